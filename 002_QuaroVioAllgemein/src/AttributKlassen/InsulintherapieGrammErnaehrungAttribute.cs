@@ -1,0 +1,12 @@
+using System;
+
+namespace QuaroVio.Allgemein.AttributKlassen
+{
+	/// <summary>
+	/// Pure marker without data; readers only check whether it is present.
+	/// </summary>
+	[AttributeUsage( AttributeTargets.Property, Inherited = false, AllowMultiple = false )]
+	public class InsulintherapieGrammErnaehrungAttribute : Attribute
+	{
+	}
+}

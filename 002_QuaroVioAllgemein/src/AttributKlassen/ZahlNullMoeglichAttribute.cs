@@ -1,0 +1,13 @@
+using System;
+
+namespace QuaroVio.Allgemein.AttributKlassen
+{
+    [AttributeUsage(AttributeTargets.Property, Inherited = false, AllowMultiple = false)]
+    public class ZahlNullMoeglichAttribute : Attribute
+    {
+        /// <summary>
+        /// Carries no data; only its presence on a property matters.
+        /// </summary>
+        public ZahlNullMoeglichAttribute() { }
+    }
+}

@@ -1,0 +1,16 @@
+namespace QuaroVio.Allgemein.Auflistungen
+{
+    public class AuflistungenBenutzerverwaltung
+    {
+        /// <summary>
+        /// Scope of user administration, from none to all.
+        /// </summary>
+        public enum ArtBenutzerverwaltung
+        {
+            keine,
+            Passwort,
+            Berechtigungen,
+            alle,
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Runtime.Serialization;
+
+namespace QuaroVio.Allgemein.Auflistungen
+{
+    public class AuflistungenEigeneMasken
+    {
+        public AuflistungenEigeneMasken()
+        {
+        }
+
+        /// <summary>
+        /// Control kinds start at 1, so 0 matches no kind; wire strings are stored text.
+        /// </summary>
+        [DataContract]
+        public enum artSteuerelementEigeneMaske
+        {
+            [EnumMember(Value = "zahl")]
+            zahl = 1,
+            [EnumMember(Value = "textkurz")]
+            freitextKurz,
+            [EnumMember(Value = "datum")]
+            datum,
+            [EnumMember(Value = "auswahl")]
+            auswahlliste,
+            [EnumMember(Value = "checkbox")]
+            checkbox,
+            [EnumMember(Value = "textlang")]
+            freitextLang,
+            [EnumMember(Value = "rechenfeld")]
+            rechenfeld,
+        }
+
+        /// <summary>
+        /// Option kinds identified by wire strings.
+        /// </summary>
+        [DataContract]
+        public enum artEigenschaftOption
+        {
+            [EnumMember(Value = "berechnung")]
+            berechnung,
+            [EnumMember(Value = "einheit")]
+            einheit,
+            [EnumMember(Value = "optionen")]
+            optionen,
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using QuaroVio.Allgemein.AttributKlassen;
+using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken;
+using System;
+using System.Windows.Data;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
+
+namespace QuaroVio.Client.Allgemein.Umrechner
+{
+    /// <summary>
+    /// Packs up to four bound values into the five-slot parameter handed to the command that opens
+    /// an entry form.
+    /// </summary>
+    public class KommandoParameterAufrufEingabemasken : IMultiValueConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Slots are preset so any value that is missing or of another type leaves a defined
+            // default: empty strings, bisherEmpfohlen.unbekannt and null.
+            object[] _arrParameter = new object[5];
+            _arrParameter[0] = String.Empty;
+            _arrParameter[1] = String.Empty;
+            _arrParameter[2] = String.Empty;
+            _arrParameter[3] = bisherEmpfohlen.unbekannt;
+            _arrParameter[4] = null;
+
+            try
+            {
+                // A non-string first value throws here, so the catch reports it and the other
+                // slots keep their defaults.
+                _arrParameter[0] = (string)values[0];
+
+                if (values.Length > 1 && values[1] != null)
+                {
+                    string _ri = values[1] as string;
+                    if (_ri != null)
+                    {
+                        _arrParameter[1] = _ri;
+                    }
+
+                    // A tab number taken from the attribute of a medication or insulin therapy
+                    // value replaces any string set just above; without the attribute, slot 1
+                    // stays empty.
+                    object _x1 = values[1];
+                    if (_x1 is artMedikament)
+                    {
+                        artMedikament _r = (artMedikament)_x1;
+                        ReiternummerAttribute _s = SprachDateien.ladeAttribut<artMedikament, ReiternummerAttribute>(_r);
+                        if (_s is not null)
+                        {
+                            _arrParameter[1] = ((ReiternummerAttribute)_s).reiternummer;
+                        }
+                    }
+
+                    object _x2 = values[1];
+                    if (_x2 is artInsulinTherapie)
+                    {
+                        artInsulinTherapie _r = (artInsulinTherapie)_x2;
+                        ReiternummerAttribute _s = SprachDateien.ladeAttribut<artInsulinTherapie, ReiternummerAttribute>(_r);
+                        if (_s is not null)
+                        {
+                            _arrParameter[1] = ((ReiternummerAttribute)_s).reiternummer;
+                        }
+                    }
+
+                    // A custom form goes into slot 4, and slot 1 then stays empty.
+                    if (values[1] is EigeneMaske _em)
+                    {
+                        _arrParameter[4] = _em;
+                    }
+                }
+
+                if (values.Length > 2 && values[2] != null)
+                {
+                    _arrParameter[2] = (string)values[2];
+                }
+
+                if (values.Length > 3)
+                {
+                    object _x4 = values[3];
+                    if (_x4 is bisherEmpfohlen)
+                    {
+                        bisherEmpfohlen _ = (bisherEmpfohlen)_x4;
+                        _arrParameter[3] = _;
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                // Both reports run, and the conversion still returns the partly filled parameter.
+                Fehlermeldungen.meldungNormal(ex);
+                BenachrichtigungFehler.meldung(ex);
+            }
+
+            // The cast to AnsichtWechseln comes after the try, so any failure in it is not caught
+            // here.
+            return (AnsichtWechseln)_arrParameter;
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using QuaroVio.Client.Allgemein.BasisKlassen;
+using QuaroVio.Client.Allgemein.Dokumentation;
+using QuaroVio.Daten;
+using Microsoft.Xaml.Behaviors;
+
+namespace QuaroVio.Client.Patient.Ansichten
+{
+    public partial class FrmGehirn : Eingabemaske
+    {
+        public FrmGehirn()
+        {
+            // Named elements such as tbcntrlGehirn stay null until this call loads the XAML.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuaroVio.Daten.Funktionen.Berechnung
+{
+    public class BerechnungOperatorKonstante : BerechnungOperatorOperand
+    {
+        public BerechnungOperatorKonstante(string konstanterWert)
+        {
+            beschriftungOperator = konstanterWert;
+        }
+    }
+}

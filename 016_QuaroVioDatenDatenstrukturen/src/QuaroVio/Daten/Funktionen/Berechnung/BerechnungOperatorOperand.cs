@@ -1,0 +1,10 @@
+namespace QuaroVio.Daten.Funktionen.Berechnung
+{
+    public abstract class BerechnungOperatorOperand : BerechnungOperatorBasis
+    {
+        #region Konstruktor
+        protected BerechnungOperatorOperand()
+        { }
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Signs
+{
+    /// <summary>
+    /// Mixed-content element with the full inline markup set and no attributes.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class sitx
+    {
+
+        private object[] itemsField;
+
+        private string[] textField;
+
+        /// <summary>
+        /// Writing throws for any Items entry whose type is not listed. An unlisted element name in
+        /// the input is dropped on read.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("gross", typeof(gross))]
+        [System.Xml.Serialization.XmlElementAttribute("halbfett", typeof(halbfett))]
+        [System.Xml.Serialization.XmlElementAttribute("hinweis", typeof(hinweis))]
+        [System.Xml.Serialization.XmlElementAttribute("hoch", typeof(hoch))]
+        [System.Xml.Serialization.XmlElementAttribute("kursiv", typeof(kursiv))]
+        [System.Xml.Serialization.XmlElementAttribute("liste", typeof(liste))]
+        [System.Xml.Serialization.XmlElementAttribute("sortaus", typeof(sortaus))]
+        [System.Xml.Serialization.XmlElementAttribute("sortein", typeof(sortein))]
+        [System.Xml.Serialization.XmlElementAttribute("tief", typeof(tief))]
+        [System.Xml.Serialization.XmlElementAttribute("uline", typeof(uline))]
+        public object[] Items
+        {
+            get
+            {
+                return this.itemsField;
+            }
+            set
+            {
+                this.itemsField = value;
+            }
+        }
+
+        /// <summary>
+        /// Text runs are gathered into one array apart from Items. Text placed between two markup
+        /// elements loses its place relative to them when the entry is written back.
+        /// </summary>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text
+        {
+            get
+            {
+                return this.textField;
+            }
+            set
+            {
+                this.textField = value;
+            }
+        }
+    }
+}

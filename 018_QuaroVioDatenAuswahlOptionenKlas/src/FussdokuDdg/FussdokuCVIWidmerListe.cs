@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.FussdokuDdg {
+    /// <summary>
+    /// Collection for the CVIWidmer file; the root element must be named "optionen".
+    /// </summary>
+    [CollectionDataContractAttribute (Name = "optionen", Namespace = "")]
+    public class FussdokuCVIWidmerListe : List<FussdokuCVIWidmer> { }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using QuaroVio.Allgemein;
+using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
+
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Neuropathie
+{
+    [DataContract(Name = "optionFragebogen", Namespace = "")]
+    [Serializable]
+    public class IIEF5Frage1 : NeuropathieFragebogenBasis
+    {
+        /// <summary>
+        /// Loads the options for IIEF5 question 1 from the stored list in stored order.
+        /// </summary>
+        public static IIEF5Frage1Liste ladeListe()
+        {
+            DatenbehaelterXml<IIEF5Frage1Liste, IIEF5Frage1> datenspeicher = new DatenbehaelterXml<IIEF5Frage1Liste, IIEF5Frage1>
+            {
+                xmlDatei = @"Neuropathie.IIEF5Frage1",
+            };
+            return datenspeicher.ladeListe();
+        }
+
+        /// <summary>
+        /// Returns the option whose speicherWert matches exactly, or whatever ladeDatensatz yields
+        /// when none does.
+        /// </summary>
+        public static IIEF5Frage1 holeOption(string wertSpeicherung)
+        {
+            DatenbehaelterXml<IIEF5Frage1Liste, IIEF5Frage1> datenspeicher = new DatenbehaelterXml<IIEF5Frage1Liste, IIEF5Frage1>
+            {
+                xmlDatei = @"Neuropathie.IIEF5Frage1",
+                predictorElement = x => (x.speicherWert == wertSpeicherung),
+            };
+            return datenspeicher.ladeDatensatz();
+        }
+    }
+
+    [CollectionDataContract(Name = "optionenFragebogen", Namespace = "")]
+    public class IIEF5Frage1Liste : List<IIEF5Frage1>
+    {
+    }
+}

@@ -1,0 +1,61 @@
+#region
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
+using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
+#endregion
+
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.PsychosozUmfeld
+{
+    /// <summary>
+    /// The entries come from the "PsychosozUmfeld.Familie" file; the element names must match the
+    /// XML, with an empty namespace.
+    /// </summary>
+    [DataContract(Name = "option", Namespace = "")]
+    public class SoziokulturellerHintergrund : AuswahlOption
+    {
+        /// <summary>
+        /// Stored value of the "not entered" option; the Familie XML must contain an entry with
+        /// this speicherWert.
+        /// </summary>
+        public const String SPEICHERWERTNICHTEINGETRAGEN = "0";
+        public static SoziokulturellerHintergrundListe ladeListe()
+        {
+            return new DatenbehaelterXml<SoziokulturellerHintergrundListe, SoziokulturellerHintergrund>
+            {
+                xmlDatei = "PsychosozUmfeld.Familie"
+            }.ladeListe();
+        }
+        /// <summary>
+        /// Reads the XML again on every call and matches the argument against speicherWert.
+        /// </summary>
+        public static SoziokulturellerHintergrund holeOption(String wertSpeicherung)
+        {
+            return new DatenbehaelterXml<SoziokulturellerHintergrundListe, SoziokulturellerHintergrund>
+            {
+                xmlDatei = "PsychosozUmfeld.Familie", predictorElement = x => (x.speicherWert == wertSpeicherung)
+            }.ladeDatensatz();
+        }
+        public static SoziokulturellerHintergrund holeOptionNichtEingetragen()
+        {
+            return holeOption(SPEICHERWERTNICHTEINGETRAGEN);
+        }
+        /// <summary>
+        /// Returns the "not entered" option for null; a value that is already set is returned
+        /// unchanged.
+        /// </summary>
+        public static SoziokulturellerHintergrund setzeStandardwert(SoziokulturellerHintergrund eigenschaft)
+        {
+            if (eigenschaft == null)
+            {
+                eigenschaft = holeOptionNichtEingetragen();
+            }
+            return eigenschaft;
+        }
+    }
+    [CollectionDataContract(Name = "optionen", Namespace = "")]
+    public class SoziokulturellerHintergrundListe : List<SoziokulturellerHintergrund>
+    {
+    }
+}

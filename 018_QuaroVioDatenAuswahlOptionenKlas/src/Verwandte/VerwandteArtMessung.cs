@@ -1,0 +1,3 @@
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte
+  {
+  }

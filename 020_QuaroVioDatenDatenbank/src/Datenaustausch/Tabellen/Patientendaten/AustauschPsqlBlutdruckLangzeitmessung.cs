@@ -1,0 +1,47 @@
+using System;
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Basisklassen;
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.Patientendaten
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPgsqlBlutdruckLangzeitmessung
+    /// </summary>
+    public class AustauschPsqlBlutdruckLangzeitmessung : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// A date key; an unset value is DateTime.MinValue, which a caller could mistake for a real
+        /// date.
+        /// </summary>
+        private DateTime mE_Parameter1;
+
+        /// <summary>
+        /// An int key paired with the date and 0 by default.
+        /// </summary>
+        private int mE_Parameter2;
+
+        public DateTime Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+
+        public int Parameter2
+        {
+            get
+            {
+                return (mE_Parameter2);
+            }
+            set
+            {
+                mE_Parameter2 = value;
+            }
+        }
+    }
+}

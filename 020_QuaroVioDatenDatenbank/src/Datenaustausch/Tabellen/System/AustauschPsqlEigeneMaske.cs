@@ -1,0 +1,28 @@
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Daten.Basisklassen;
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPgsqlEigeneMaske
+    /// </summary>
+    public class AustauschPsqlEigeneMaske : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// Lookup key that defaults to 0; the setter stores any value without checking it.
+        /// </summary>
+        private int mE_Parameter1;
+
+        public int Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Basisklassen;
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPgsqlHbA1cNormalbereich
+    /// </summary>
+    public class AustauschPsqlHbA1cNormalbereich : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// Lookup key that defaults to 0; it is not checked for range.
+        /// </summary>
+        private int mE_Parameter1;
+
+        public int Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Daten.Basisklassen;
+
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPgsqlSerienbriefvorlage
+    /// </summary>
+    public class AustauschPsqlSerienbriefvorlage : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// Lookup key that defaults to 0; the setter does no validation at all.
+        /// </summary>
+        private int mE_Parameter1;
+
+        public int Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+    }
+}

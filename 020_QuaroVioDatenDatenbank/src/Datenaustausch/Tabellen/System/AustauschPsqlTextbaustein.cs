@@ -1,0 +1,28 @@
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Basisklassen;
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPsqlTextbaustein
+    /// </summary>
+    public class AustauschPsqlTextbaustein : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// Lookup key that defaults to 0; it is stored as given.
+        /// </summary>
+        private int mE_Parameter1;
+
+        public int Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+    }
+}

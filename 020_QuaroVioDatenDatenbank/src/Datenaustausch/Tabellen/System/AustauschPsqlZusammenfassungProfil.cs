@@ -1,0 +1,28 @@
+using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
+using QuaroVio.Basisklassen;
+
+namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
+{
+    /// <summary>
+    /// Klasse Tabelle DatenaustauschPgsqlZusammenfassungProfil
+    /// </summary>
+    public class AustauschPsqlZusammenfassungProfil : DatenaustauschPsqlBasis
+    {
+        /// <summary>
+        /// Lookup key that defaults to 0; it is stored without any check.
+        /// </summary>
+        private int mE_Parameter1;
+
+        public int Parameter1
+        {
+            get
+            {
+                return (mE_Parameter1);
+            }
+            set
+            {
+                mE_Parameter1 = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace QuaroVio.Daten.Datenbank.Datenumwandlung.Tabellen.Patientendaten
+{
+    using QuaroVio.Daten.Datenbank;
+
+    /// <summary>
+    /// Empty class with a public parameterless constructor.
+    /// </summary>
+    public  class DatenumwandlungClientFussdoku
+    {
+        public DatenumwandlungClientFussdoku()
+        {
+        }
+
+    }
+}

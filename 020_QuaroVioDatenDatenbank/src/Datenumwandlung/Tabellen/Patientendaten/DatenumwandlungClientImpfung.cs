@@ -1,0 +1,15 @@
+namespace QuaroVio.Daten.Datenbank.Datenumwandlung.Tabellen.Patientendaten
+{
+    using QuaroVio.Daten.Datenbank;
+
+    /// <summary>
+    /// Declares no members. Instances carry nothing.
+    /// </summary>
+    public  class DatenumwandlungClientImpfung
+    {
+        public DatenumwandlungClientImpfung()
+        {
+        }
+
+    }
+}

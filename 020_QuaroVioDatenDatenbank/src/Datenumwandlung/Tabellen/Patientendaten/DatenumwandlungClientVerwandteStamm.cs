@@ -1,0 +1,15 @@
+namespace QuaroVio.Daten.Datenbank.Datenumwandlung.Tabellen.Patientendaten
+{
+    using QuaroVio.Daten.Datenbank;
+
+    /// <summary>
+    /// Empty class with no fields or methods.
+    /// </summary>
+    public  class DatenumwandlungClientVerwandteStamm
+    {
+        public DatenumwandlungClientVerwandteStamm()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace QuaroVio.Daten.Datenbank.Datenumwandlung.Tabellen.Patientendaten
+{
+    using QuaroVio.Daten.Datenbank;
+
+    /// <summary>
+    /// Holds no state. The constructor does nothing.
+    /// </summary>
+    public  class DatenumwandlungClientVerwandteVerlauf
+    {
+        public DatenumwandlungClientVerwandteVerlauf()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,20 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.DDG;
+using QuaroVio.Server.Daten.Export.Csv.DDG;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.DDG
+{
+	/// <summary>
+	/// Ties the ddgagfuss table to its CSV mapping; exported to "ddg" through the DDG table
+	/// factory.
+	/// </summary>
+	public class DatenbankTabelleDdgAgFuss : DatenbankTabelleBasis<ddgagfuss, CsvZuordnungDdgAgFuss>
+	{
+		public DatenbankTabelleDdgAgFuss(DPVModel modelDPV):base(modelDPV)
+		{
+		}
+	}
+}

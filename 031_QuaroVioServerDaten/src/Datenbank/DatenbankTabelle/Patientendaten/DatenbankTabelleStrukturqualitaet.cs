@@ -1,0 +1,20 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Csv.Patientendaten;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.Patientendaten
+{
+	/// <summary>
+	/// Ties the struktur table to its CSV mapping; the patient data factory supplies no subfolder
+	/// name.
+	/// </summary>
+	public class DatenbankTabelleStrukturqualitaet : DatenbankTabelleBasis<struktur, CsvZuordnungStrukturqualitaet>
+	{
+		public DatenbankTabelleStrukturqualitaet(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

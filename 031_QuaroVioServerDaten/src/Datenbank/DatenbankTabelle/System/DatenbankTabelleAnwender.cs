@@ -1,0 +1,19 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Csv.System;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.System
+{
+	/// <summary>
+	/// Ties the login table to its CSV mapping; exported to "system" through the system table
+	/// factory.
+	/// </summary>
+	public class DatenbankTabelleAnwender : DatenbankTabelleBasis<login, CsvZuordnungAnwender>
+	{
+		public DatenbankTabelleAnwender(DPVModel modelDPV) : base(modelDPV)
+		{
+		}
+	}
+}

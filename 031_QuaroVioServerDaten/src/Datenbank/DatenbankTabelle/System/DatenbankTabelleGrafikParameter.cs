@@ -1,0 +1,21 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Csv.System;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.System
+{
+	/// <summary>
+	/// Ties the gr_profile_graf table to its CSV mapping; exported to "system" through the system
+	/// table factory.
+	/// </summary>
+	public class DatenbankTabelleGrafikParameter :
+		DatenbankTabelleBasis<gr_profile_graf, CsvZuordnungGrafikParameter>
+	{
+		public DatenbankTabelleGrafikParameter(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Csv.System;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.System
+{
+	/// <summary>
+	/// Ties the sdshba1c table to its CSV mapping; exported to "system" through the system table
+	/// factory.
+	/// </summary>
+	public class DatenbankTabelleHbA1cNormalbereich :
+		DatenbankTabelleBasis<sdshba1c, CsvZuordnungHbA1cNormalbereich>
+	{
+		public DatenbankTabelleHbA1cNormalbereich(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

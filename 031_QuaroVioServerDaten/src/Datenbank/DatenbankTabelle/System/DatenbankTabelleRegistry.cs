@@ -1,0 +1,20 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Csv.System;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.System
+{
+	/// <summary>
+	/// Ties the registry table to its CSV mapping; exported to "system" through the system table
+	/// factory.
+	/// </summary>
+	public class DatenbankTabelleRegistry : DatenbankTabelleBasis<registry, CsvZuordnungRegistry>
+	{
+		public DatenbankTabelleRegistry(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

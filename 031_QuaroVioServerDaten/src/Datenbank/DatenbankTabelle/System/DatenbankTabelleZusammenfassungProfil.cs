@@ -1,0 +1,21 @@
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Csv.System;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankTabelle.System
+{
+	/// <summary>
+	/// Ties the zus_profile table to its CSV mapping; exported to "system" through the system table
+	/// factory.
+	/// </summary>
+	public class DatenbankTabelleZusammenfassungProfil :
+		DatenbankTabelleBasis<zus_profile, CsvZuordnungZusammenfassungProfil>
+	{
+		public DatenbankTabelleZusammenfassungProfil(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using QuaroVio.Server.Daten.Datenbank.Views.Patientendaten;
+using QuaroVio.Server.Daten.Modelle;
+
+using QuaroVio.Server.Daten.Basisklassen.Datenbank;
+
+namespace QuaroVio.Server.Daten.Datenbank.DatenbankView.Patientendaten
+{
+	/// <summary>
+	/// Binds the uebersicht_fotos read model; the patient data view factory finds it by namespace.
+	/// </summary>
+	public class DatenbankViewUebersichtFotos :
+		DatenbankViewBasis<uebersicht_fotos>
+	{
+		public DatenbankViewUebersichtFotos(DPVModel modelDPV)
+			: base(modelDPV)
+		{
+		}
+	}
+}

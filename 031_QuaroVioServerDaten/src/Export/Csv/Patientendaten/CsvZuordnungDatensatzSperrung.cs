@@ -1,0 +1,18 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Allgemein.Datenexport;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+using System.Linq.Expressions;
+
+namespace QuaroVio.Server.Daten.Export.Csv.Patientendaten
+{
+    /// <summary>
+    /// CSV column map for the dssperre table; columns and exclusions are left entirely to the base
+    /// class and its flags.
+    /// </summary>
+    public class CsvZuordnungDatensatzSperrung : DatenbankCsvZuordnungBasis<dssperre>
+    {
+        public CsvZuordnungDatensatzSperrung(bool exportBenchmarking, bool istSweetZentrum)
+            : base(exportBenchmarking, istSweetZentrum) { }
+    }
+}

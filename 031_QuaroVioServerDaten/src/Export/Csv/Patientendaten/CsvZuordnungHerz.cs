@@ -1,0 +1,17 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Allgemein.Datenexport;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+using System.Linq.Expressions;
+
+namespace QuaroVio.Server.Daten.Export.Csv.Patientendaten
+{
+    /// <summary>
+    /// CSV column map for the herz table; every column and exclusion comes from the base class.
+    /// </summary>
+    public class CsvZuordnungHerz : DatenbankCsvZuordnungBasis<herz>
+    {
+        public CsvZuordnungHerz(bool exportBenchmarking, bool istSweetZentrum)
+            : base(exportBenchmarking, istSweetZentrum) { }
+    }
+}

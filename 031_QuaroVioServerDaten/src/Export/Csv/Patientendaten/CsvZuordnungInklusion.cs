@@ -1,0 +1,18 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Allgemein.Datenexport;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+using System.Linq.Expressions;
+
+namespace QuaroVio.Server.Daten.Export.Csv.Patientendaten
+{
+    /// <summary>
+    /// CSV column map for the inklusion table; all column handling is inherited from the base
+    /// class.
+    /// </summary>
+    public class CsvZuordnungInklusion : DatenbankCsvZuordnungBasis<inklusion>
+    {
+        public CsvZuordnungInklusion(bool exportBenchmarking, bool istSweetZentrum)
+            : base(exportBenchmarking, istSweetZentrum) { }
+    }
+}

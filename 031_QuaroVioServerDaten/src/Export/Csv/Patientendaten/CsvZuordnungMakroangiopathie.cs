@@ -1,0 +1,18 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Allgemein.Datenexport;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+using System.Linq.Expressions;
+
+namespace QuaroVio.Server.Daten.Export.Csv.Patientendaten
+{
+    /// <summary>
+    /// CSV column map for the vaskul table; the base class decides the columns from both export
+    /// flags.
+    /// </summary>
+    public class CsvZuordnungMakroangiopathie : DatenbankCsvZuordnungBasis<vaskul>
+    {
+        public CsvZuordnungMakroangiopathie(bool exportBenchmarking, bool istSweetZentrum)
+            : base(exportBenchmarking, istSweetZentrum) { }
+    }
+}

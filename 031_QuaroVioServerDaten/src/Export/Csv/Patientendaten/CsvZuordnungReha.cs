@@ -1,0 +1,17 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Allgemein.Datenexport;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+using System.Linq.Expressions;
+
+namespace QuaroVio.Server.Daten.Export.Csv.Patientendaten
+{
+    /// <summary>
+    /// CSV column map for the reha table; all column handling is inherited from the base class.
+    /// </summary>
+    public class CsvZuordnungReha : DatenbankCsvZuordnungBasis<reha>
+    {
+        public CsvZuordnungReha(bool exportBenchmarking, bool istSweetZentrum)
+            : base(exportBenchmarking, istSweetZentrum) { }
+    }
+}

@@ -1,0 +1,19 @@
+using CsvHelper.Configuration;
+using QuaroVio.Server.Daten.Categories;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
+using QuaroVio.Server.Daten.Export.Basisklassen;
+
+
+namespace QuaroVio.Server.Daten.Export.Csv.System
+{
+    /// <summary>
+    /// Uses the base mapping unchanged for the login table; the flags only steer the base class's
+    /// field rules.
+    /// </summary>
+    public class CsvZuordnungAnwender : DatenbankCsvZuordnungBasis<login>
+    {
+        public CsvZuordnungAnwender(bool exportBenchmarking, bool istSweetZentrum) : base(exportBenchmarking, istSweetZentrum)
+        {
+        }
+    }
+}
