@@ -62,7 +62,7 @@ namespace QuaroVio.Daten.Allgemein.BasisKlassen
         /// <summary>
         /// Läd die Drucker aus dem Installierten Drucker Auflistung
         /// </summary>
-        public static ListeDrucker ladeDrucker(string nameDruckerAusgewaehlt)
+        public static ListeDrucker ladeDrucker(string nameDruckerAusgewaehlt = null)
         {
             ListeDrucker drucker = new ListeDrucker();
             // Set before the loop so that setzeAusgewaehltenDrucker can mark the matching entry

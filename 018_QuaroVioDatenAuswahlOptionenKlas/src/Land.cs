@@ -163,7 +163,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen
     {
             // The cast fails if the property holds something other than a Land. If the property is
             // missing, the null goes to holeAuswahlSpeicherWert.
-            Land speicherwertLandEinrichtung = (Land)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.adresseLand];
+            Land speicherwertLandEinrichtung = (Land)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung];
             return AuswahlOption.holeAuswahlSpeicherWert(speicherwertLandEinrichtung);
     }
 
@@ -246,7 +246,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen
          bool istLandEinrichtung;
          Land landEinrichtung;
 
-         landEinrichtung = (Land)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.adresseLand];
+         landEinrichtung = (Land)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung];
 
          // Compares stored values through holeAuswahlSpeicherWert, so either argument may be null.
          istLandEinrichtung = (AuswahlOption.holeAuswahlSpeicherWert(land) == AuswahlOption.holeAuswahlSpeicherWert(landEinrichtung));

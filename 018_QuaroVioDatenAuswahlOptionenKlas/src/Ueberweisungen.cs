@@ -31,14 +31,6 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen
 
 
     /// <summary>
-    /// Liste für die möglichen BZ-Werten zur Ueberweisung
-    /// </summary>
-    [CollectionDataContract(Name = "optionen", Namespace = "")]
-    public class UeberweisungBZWertListe : List<UeberweisungBZWert>
-      {
-      }
-
-    /// <summary>
     /// Liste für die möglichen Intervalle von Doku-Einträgen
     /// </summary>
     [CollectionDataContract(Name = "optionen", Namespace = "")]

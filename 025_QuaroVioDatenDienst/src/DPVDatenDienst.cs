@@ -478,10 +478,10 @@ namespace QuaroVio.DatenDienst
 
                         switch (eArgument.nachrichtArt)
                         {
-                            case AuflistungenWatchdog.artNachricht.Fortschritt:
+                            case AuflistungenWatchdog.artNachricht.angabeProzent:
                                 eArgument.fortschritt = Convert.ToDouble(mitteilung);
                                 break;
-                            case AuflistungenWatchdog.artNachricht.Patient:
+                            case AuflistungenWatchdog.artNachricht.angabePatienten:
                                 eArgument.fortschrittPatienten = mitteilung;
                                 break;
                         }
@@ -656,10 +656,10 @@ namespace QuaroVio.DatenDienst
 
                         switch (eArgument.nachrichtArt)
                         {
-                            case AuflistungenDdgAnerkennung.artNachricht.Fortschritt:
+                            case AuflistungenDdgAnerkennung.artNachricht.angabeProzent:
                                 eArgument.fortschritt = Convert.ToDouble(mitteilung);
                                 break;
-                            case AuflistungenDdgAnerkennung.artNachricht.Patient:
+                            case AuflistungenDdgAnerkennung.artNachricht.angabePatienten:
                                 eArgument.fortschrittPatienten = mitteilung;
                                 break;
                         }

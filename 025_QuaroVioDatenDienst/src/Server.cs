@@ -1,7 +1,7 @@
 using QuaroVio.Allgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
@@ -404,7 +404,7 @@ namespace QuaroVio.DatenDienst {
         /// Speichert eine Datei im virtuellen Pfad, der vom Server ermittelt wird
         /// </summary>
         /// <param name="nachricht">die zu verarbeitende Nachricht</param>
-        public void speicherDatei(DatenTransferNachricht nachricht) {
+        public void speicherDatei(QuaroVio.DatenKontrakt.NachrichtenKontrakt.DatenTransferNachricht nachricht) {
             string dateiPfad = ladeEinstellung("DirectoryPath") + nachricht.virtuellerPfad;
             if (File.Exists(dateiPfad)) {
                 File.Delete(dateiPfad);
@@ -435,19 +435,19 @@ namespace QuaroVio.DatenDienst {
         /// <param name="pfadDateiQuelle">die virtuelle Quelldatei</param>
         /// <param name="pfadDateiZiel">die virtuelle Zieldatei</param>
         public FehlerDateiKopieren KopiereDatei(string pfadDateiQuelle, string pfadDateiZiel, bool sollUeberschriebenWerden) {
-            FehlerDateiKopieren ergebnis = FehlerDateiKopieren.kein;
+            FehlerDateiKopieren ergebnis = FehlerDateiKopieren.KeinFehler;
 
             string pfadQuelldatei = Path.Combine(ladeEinstellung("DirectoryPath"), pfadDateiQuelle);
             string pfadZieldatei = Path.Combine(ladeEinstellung("DirectoryPath"), pfadDateiZiel);
             try {
                 if (pruefeMaximaleLaengePfad(pfadZieldatei)) {
-                    return FehlerDateiKopieren.pfad_zu_lang;
+                    return FehlerDateiKopieren.PfadZuLang;
                 }
 
                 File.Copy(pfadQuelldatei, pfadZieldatei, sollUeberschriebenWerden);
             } catch (Exception e) {
                 Trace.WriteLine(e);
-                ergebnis = FehlerDateiKopieren.fehler_beim_kopieren;
+                ergebnis = FehlerDateiKopieren.UnbekannterFehler;
             }
 
             return ergebnis;
@@ -891,24 +891,24 @@ namespace QuaroVio.DatenDienst {
         /// <returns></returns>
         public List<DirectoryInfo> ladeVerzeichnisse(string pfad, out VerzeichnisZugriffFehler zugriffFehler) {
             List<DirectoryInfo> verarbeitungsListe = new();
-            zugriffFehler = VerzeichnisZugriffFehler.kein;
+            zugriffFehler = VerzeichnisZugriffFehler.keinFehler;
             try {
                 verarbeitungsListe = new DirectoryInfo(pfad).GetDirectories().ToList();
             } catch (ArgumentNullException) {
-                zugriffFehler = VerzeichnisZugriffFehler.argument_null_exception;
+                zugriffFehler = VerzeichnisZugriffFehler.argumentNullAusnahme;
             }
             catch (ArgumentException) {
-                zugriffFehler = VerzeichnisZugriffFehler.argument_exception;
+                zugriffFehler = VerzeichnisZugriffFehler.argumentAusnahme;
             } catch (PathTooLongException) {
-                zugriffFehler = VerzeichnisZugriffFehler.pfad_zu_lang;
+                zugriffFehler = VerzeichnisZugriffFehler.pfadZuLangAusnahme;
             } catch (SecurityException) {
-                zugriffFehler = VerzeichnisZugriffFehler.keine_berechtigung;
+                zugriffFehler = VerzeichnisZugriffFehler.sicherheitsAusnahme;
             } catch (DirectoryNotFoundException) {
-                zugriffFehler = VerzeichnisZugriffFehler.verzeichnis_nicht_vorhanden;
+                zugriffFehler = VerzeichnisZugriffFehler.verzeichnisNichtGefundenAusnahme;
             } catch (UnauthorizedAccessException) {
-                zugriffFehler = VerzeichnisZugriffFehler.beschreibung_verweigert;
+                zugriffFehler = VerzeichnisZugriffFehler.nichtAuthorisierterZugriffAusnahme;
             } catch (IOException) {
-                zugriffFehler = VerzeichnisZugriffFehler.ein_ausgabe;
+                zugriffFehler = VerzeichnisZugriffFehler.zugriffsAusnahme;
             } catch (Exception e) {
                 Fehlermeldungen.meldungNormal(e);
             }

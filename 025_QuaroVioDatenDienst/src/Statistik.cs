@@ -178,14 +178,14 @@ namespace QuaroVio.DatenDienst
                         ergebnis.nachrichtArt = (AuflistungenStatistik.artNachricht)Enum.Parse(typeof(AuflistungenStatistik.artNachricht), ladeNachricht.Label);
                         switch (ergebnis.nachrichtArt)
                         {
-                            case AuflistungenStatistik.artNachricht.fehler:
-                            case AuflistungenStatistik.artNachricht.ergebnis:
+                            case AuflistungenStatistik.artNachricht.nachrichtunter:
+                            case AuflistungenStatistik.artNachricht.benachrichtigung:
                                 ergebnis.nachricht = nachrichtMitFehler;
                                 break;
                             case AuflistungenStatistik.artNachricht.fortschritt:
                                 ergebnis.fortschritt = Convert.ToDouble(nachrichtMitFehler);
                                 break;
-                            case AuflistungenStatistik.artNachricht.titel:
+                            case AuflistungenStatistik.artNachricht.kategoriefertig:
                                 ergebnis.kategorie = Convert.ToInt32(nachrichtMitFehler);
                                 break;
                         }

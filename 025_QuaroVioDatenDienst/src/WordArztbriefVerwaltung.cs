@@ -280,18 +280,18 @@ namespace QuaroVio.DatenDienst
 
         public FehlerDateiSpeichern SpeichereVorlage(string pfad, MemoryStream speicherStrom)
         {
-            FehlerDateiSpeichern ergebnis = FehlerDateiSpeichern.keinFehler;
+            FehlerDateiSpeichern ergebnis = FehlerDateiSpeichern.KeinFehler;
             try
             {
                 string strBasisPfad = Konfiguration.ladeEinstellung("DirectoryPath");
                 string strSpeicherPfad = Path.Combine(strBasisPfad, pfad);
                 if (pruefeMaximaleLaengePfad(strSpeicherPfad))
                 {
-                    return FehlerDateiSpeichern.langerPfad;
+                    return FehlerDateiSpeichern.PfadZuLang;
                 }
                 if (!liegtImOrdner(strBasisPfad, strSpeicherPfad))
                 {
-                    return FehlerDateiSpeichern.schreibFehler;
+                    return FehlerDateiSpeichern.UnbekannterFehler;
                 }
                 speicherStrom.Seek(0, SeekOrigin.Begin);
                 if (File.Exists(strSpeicherPfad))
@@ -307,7 +307,7 @@ namespace QuaroVio.DatenDienst
             catch (Exception ex)
             {
                 schreibeFehlermeldung(ex);
-                ergebnis = FehlerDateiSpeichern.schreibFehler;
+                ergebnis = FehlerDateiSpeichern.UnbekannterFehler;
             }
             return ergebnis;
         }

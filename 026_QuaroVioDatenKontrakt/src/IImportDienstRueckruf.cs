@@ -5,8 +5,7 @@
 namespace QuaroVio.DatenKontrakt
 {
     /// <summary>
-    /// Declared without ServiceContract and used as no callback contract here, so none of the shown
-    /// services can call it.
+    /// Rückruf des Importdienstes (CallbackContract von IImportDienst).
     /// </summary>
     public interface IImportDienstRueckruf
     {

@@ -1,7 +1,8 @@
 #region --- Using Statements ---
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.DatenKontrakt.NachrichtenKontrakt;
@@ -123,7 +124,7 @@ namespace QuaroVio.DatenKontrakt
         MemoryStream erstelleSicherung(bool anonym);
 
         [OperationContract]
-        MemoryStream erstellePatiententransfer(string listePatienten);
+        MemoryStream erstellePatiententransfer(string listePatienten, artVerarbeitungInterneNotizen verarbeitungNotizenIntern);
 
         [OperationContract]
         string speicherePatiententransfer(MemoryStream speicherStromPatiententransfer, Signatur signatur);

@@ -1,6 +1,6 @@
 #region --- Using Statements ---
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using System;
 using System.Collections.Generic;

@@ -4,21 +4,21 @@ using System.CodeDom.Compiler;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 
 [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[ServiceContractAttribute(Name = "QuaroVio.DDGServer", Namespace = "http://dravator.QuaroVio.QuaroVioDDGAnerkennung", ConfigurationName = "QuaroVioDDGServer", CallbackContract = typeof(QuaroVioDDGServerCallback), SessionMode = SessionMode.Required)]
+[ServiceContractAttribute(Name = "QuaroVio.DDGServer", Namespace = "http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung", ConfigurationName = "QuaroVioDDGServer", CallbackContract = typeof(QuaroVioDDGServerCallback), SessionMode = SessionMode.Required)]
 public interface QuaroVioDDGServer
 {
-    [OperationContractAttribute(Action="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbonieren", ReplyAction="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbonierenResponse")]
+    [OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbonieren", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbonierenResponse")]
     void ddgAnerkennungAbbonieren();
 
-    [OperationContractAttribute(Action="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbestellen", ReplyAction="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbestellenResponse")]
+    [OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbestellen", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ddgAnerkennungAbbestellenResponse")]
     void ddgAnerkennungAbbestellen();
 
-    [OperationContractAttribute(Action="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/setzePfadSignatur", ReplyAction="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/setzePfadSignaturResponse")]
+    [OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/setzePfadSignatur", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/setzePfadSignaturResponse")]
 	void setzePfadSignatur(Signatur signatur);
 
-    [OperationContractAttribute(Action="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/starteDatenaufbereitung", ReplyAction="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/starteDatenaufbereitungResponse")]
+    [OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/starteDatenaufbereitung", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/starteDatenaufbereitungResponse")]
 	void starteDatenaufbereitung(string artAnerkennung, string stufeAnerkennung, DateTime bezugsDatum);
 
-    [OperationContractAttribute(Action="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ueberblickDatenaufbereitung", ReplyAction="http://dravator.QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ueberblickDatenaufbereitungResponse")]
+    [OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ueberblickDatenaufbereitung", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioDDGAnerkennung/QuaroVio.DDGServer/ueberblickDatenaufbereitungResponse")]
     void ueberblickDatenaufbereitung();
 }

@@ -89,10 +89,18 @@ namespace QuaroVio.Server
     ///</summary>
     private void startePipe()
     {
-      PipeSecurity sicherheit = new PipeSecurity();
-      sicherheit.SetAccessRule(new PipeAccessRule(Benutzerrechte.ladeBenutzerJeder(), PipeAccessRights.ReadWrite | PipeAccessRights.Synchronize, AccessControlType.Allow));
+      if (Environment.OSVersion.Platform == PlatformID.Unix)
+      {
+        // Mono kennt unter Unix weder PipeSecurity noch den Nachrichtenmodus; die Leitung wird nur für den Verbindungsaufbau genutzt
+        _leitung = new NamedPipeServerStream("DPVServerUpdateCGMS", PipeDirection.In, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 1024, 1024);
+      }
+      else
+      {
+        PipeSecurity sicherheit = new PipeSecurity();
+        sicherheit.SetAccessRule(new PipeAccessRule(Benutzerrechte.ladeBenutzerJeder(), PipeAccessRights.ReadWrite | PipeAccessRights.Synchronize, AccessControlType.Allow));
 
-      _leitung = new NamedPipeServerStream("DPVServerUpdateCGMS", PipeDirection.In, 1, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024, 1024, sicherheit);
+        _leitung = new NamedPipeServerStream("DPVServerUpdateCGMS", PipeDirection.In, 1, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024, 1024, sicherheit);
+      }
       _leitung.WaitForConnection();
 
       try

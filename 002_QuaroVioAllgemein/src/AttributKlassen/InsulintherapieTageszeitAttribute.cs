@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
 using System;
 
 namespace QuaroVio.Allgemein.AttributKlassen

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
 using System;
 
 namespace QuaroVio.Allgemein.AttributKlassen

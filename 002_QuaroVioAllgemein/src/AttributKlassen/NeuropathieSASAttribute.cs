@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenNeuropathie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenNeuropathie;
 using System;
 
 namespace QuaroVio.Allgemein.AttributKlassen

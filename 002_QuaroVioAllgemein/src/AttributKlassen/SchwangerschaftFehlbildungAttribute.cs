@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft;
 using System;
 
 namespace QuaroVio.Allgemein.AttributKlassen

@@ -50,7 +50,7 @@ namespace QuaroVio.Allgemein.AttributKlassen
         public WoerterbucheintragAttribute(string eintrag, AufAlAl.artWoerterbuchErsetzung ersetzungsArt) : this(eintrag, string.Empty, ersetzungsArt)
         {
         }
-        public WoerterbucheintragAttribute(string eintrag, string alternative, AufAlAl.artWoerterbuchErsetzung ersetzungsArt) : this(eintrag, alternative, string.Empty, ersetzungsArt)
+        public WoerterbucheintragAttribute(string eintrag, string alternative, AufAlAl.artWoerterbuchErsetzung woerterbuchErsetzung) : this(eintrag, alternative, string.Empty, woerterbuchErsetzung)
         {
         }
         public WoerterbucheintragAttribute(string eintrag, AufAlAl.rechtsLinks rechtsLinks) : this(eintrag, SprachDateien.ladeWoerterbuchEintragAusEnum(rechtsLinks), string.Empty, AufAlAl.artWoerterbuchErsetzung.rechtsLinks)

@@ -61,7 +61,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			Demo,
 			[ArtInstallation(20, "wbMeldungTestSignaturPatienten",
 				"wbMeldungTestSignaturEinschraenkung")]
-			Test
+			Test,
+			Container
 		}
 
 		/// <summary>
@@ -323,7 +324,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			parameterUebergabe,
 			spracheinstellung,
 			zeitpunktStartClient,
-			pfadTemporaer
+			pfadTemporaer,
+			releaseVersion
 		}
 
 		/// <summary>

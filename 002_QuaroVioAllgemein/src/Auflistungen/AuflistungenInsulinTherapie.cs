@@ -138,7 +138,15 @@ namespace QuaroVio.Allgemein.Auflistungen
             [EnumMember(Value = "wocheninsulin")]
             wocheninsulin = 3,
             [EnumMember(Value = "keineintrag")]
-            keinEintrag = 4
+            keinEintrag = 4,
+            [EnumMember(Value = "bolus")]
+            bolus = 5,
+            [EnumMember(Value = "feste_mischung")]
+            feste_Mischung = 6,
+            [EnumMember(Value = "basal")]
+            basal = 7,
+            [EnumMember(Value = "basalrate")]
+            basalrate = 8
         }
 
         [DataContract]
@@ -239,7 +247,14 @@ namespace QuaroVio.Allgemein.Auflistungen
             anzeigePumpeTherapie = 1,
             anzeigeNurPumpe = 2,
             anzeigeWocheninsulin = 3,
-            anzeigePatientengruppeFreiwaehlbar = 4
+            anzeigePatientengruppeFreiwaehlbar = 4,
+            alleAnzeigen = 5,
+            aktuellHoch = 6,
+            aenderungAbCA1 = 7,
+            aenderungUnter1 = 8,
+            aenderungUnter1_NoBasalrate = 9,
+            artPumpe = 10,
+            artPatient = 11
         }
 
         public enum artEinlesenPumpe

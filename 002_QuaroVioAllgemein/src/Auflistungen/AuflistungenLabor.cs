@@ -229,12 +229,12 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// </summary>
             [ArtLaborwert(true, EinheitEnum = AuflistungenEinheitendefinition.einheitendefinitionParameter.GOT)]
             [Woerterbucheintrag("wbAspartatAminotransferase", "wbAspartatAminotransferaseKurz", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
-            [AnmerkungenWoerterbucheintrag("wbGlutamatOxalacetatTransaminase", auspraegungErsetzungsart: AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.klammer, anmerkungWoerterbuchErsetzungsbegriff: "wbGlutamatOxalacetatTransaminaseAspartatAminotransferaseKurz")]
+            [AnmerkungenWoerterbucheintrag("wbGlutamatOxalacetatTransaminase", art: AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.klammer, wb2: "wbGlutamatOxalacetatTransaminaseAspartatAminotransferaseKurz")]
             [System.Runtime.Serialization.EnumMemberAttribute(Value = "GOT")]
             got,
             [ArtLaborwert(true, EinheitEnum = AuflistungenEinheitendefinition.einheitendefinitionParameter.GPT)]
             [Woerterbucheintrag("wbAlaninAminotransferase", "wbAlaninAminotransferaseKurz", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
-            [AnmerkungenWoerterbucheintrag("wbGlutamatPyruvatTransaminase", auspraegungErsetzungsart: AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.klammer, anmerkungWoerterbuchErsetzungsbegriff: "wbGlutamatPyruvatTransaminaseAlaninAminotransferaseKurz")]
+            [AnmerkungenWoerterbucheintrag("wbGlutamatPyruvatTransaminase", art: AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.klammer, wb2: "wbGlutamatPyruvatTransaminaseAlaninAminotransferaseKurz")]
             [System.Runtime.Serialization.EnumMemberAttribute(Value = "GPT")]
             gpt,
             [ArtLaborwert(true, EinheitEnum = AuflistungenEinheitendefinition.einheitendefinitionParameter.Harnsaeure)]

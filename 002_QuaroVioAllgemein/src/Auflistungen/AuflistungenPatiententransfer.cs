@@ -1,4 +1,5 @@
 using QuaroVio.Allgemein.AttributKlassen;
+using Patiententransfer = QuaroVio.Allgemein.AttributKlassen.Patiententransfer;
 using System.Runtime.Serialization;
 
 namespace QuaroVio.Allgemein.Auflistungen

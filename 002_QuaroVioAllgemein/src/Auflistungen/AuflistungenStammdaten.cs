@@ -121,7 +121,13 @@ namespace QuaroVio.Allgemein.Auflistungen
             M = 1,
             D = 3,
             transgenderMaennlich = 4,
-            transgenderWeiblich = 5
+            transgenderWeiblich = 5,
+            unbekannt = 0,
+            weiblich = W,
+            maennlich = M,
+            nichtBinaer = D,
+            gemischt = 6,
+            maenlich = 7
         }
 
         /// <summary>

@@ -35,7 +35,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// 6 implicitly; 7 is unused.
             /// </summary>
             [Woerterbucheintrag("wbVerwandteVerlaufsdaten")]
-            verwandte = 8
+            verwandte = 8,
+            betreuung
         }
 
 

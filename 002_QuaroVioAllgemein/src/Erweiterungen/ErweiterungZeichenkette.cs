@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Auflistungen = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 
 namespace QuaroVio.Allgemein.Erweiterungen
 {
+    using Auflistungen = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+
     public static class ErweiterungZeichenkette
     {
         /// <summary>

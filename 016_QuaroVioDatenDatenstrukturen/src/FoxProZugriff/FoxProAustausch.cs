@@ -199,9 +199,9 @@ namespace QuaroVio.Daten.Datenstrukturen.FoxProZugriff
 
 				// Yields an empty string when no system information is stored, so the version
 				// element is then omitted.
-				if( Windows.Application.Current != null && Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.systemInformation] != null )
+				if( Windows.Application.Current != null && Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.programmInformationen] != null )
 				{
-					dpvVersion = ((Aw.SystemInformationen)Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.systemInformation]).clientVersion;
+					dpvVersion = ((Aw.SystemInformationen)Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.programmInformationen]).clientVersion;
 				}
 
 				return dpvVersion;
@@ -220,7 +220,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FoxProZugriff
 
 				if( Windows.Application.Current != null )
 				{
-					object eigenschaftSignatur = Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.fachlicherAnwender];
+					object eigenschaftSignatur = Windows.Application.Current.Properties[Auflistung.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
 					if( eigenschaftSignatur != null )
 					{

@@ -1466,7 +1466,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 			return true;
 		}
 
-		public override InsulinTherapyExamination uebertrageNachCT(InsulinTherapyExamination ergebnis, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
+		public override CT uebertrageNachCT(CT ergebnis, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
 		{
 			return ergebnis;
 		}

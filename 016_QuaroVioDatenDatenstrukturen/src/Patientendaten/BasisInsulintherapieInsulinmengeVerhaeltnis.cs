@@ -7,6 +7,7 @@ using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.Neues.Datenquelle;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
+using Auflistungen = QuaroVio.Allgemein.Auflistungen;
 
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {
@@ -40,7 +41,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         {
                             // Only meal insulin has a ratio; other insulin types at the same time
                             // of day are skipped.
-                            if (((InsulintherapieArtAttribute)System.Attribute.GetCustomAttribute(anzahlEinheitenEig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin))
+                            if (((InsulintherapieArtAttribute)System.Attribute.GetCustomAttribute(anzahlEinheitenEig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell))
                             {
                                 if (((InsulintherapieTageszeitAttribute)System.Attribute.GetCustomAttribute(anzahlEinheitenEig, typeof(InsulintherapieTageszeitAttribute))).tageszeiten.Equals(tageszeit))
                                 {
@@ -164,7 +165,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 if (((BisherEmpfohlenAttribute)System.Attribute.GetCustomAttribute(mahlzeiteninsulinGKHEig, typeof(BisherEmpfohlenAttribute))).bisherEmpfohlen.Equals(bisherEmpfohlen))
                 {
-                    if (((InsulintherapieArtAttribute)System.Attribute.GetCustomAttribute(mahlzeiteninsulinGKHEig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin))
+                    if (((InsulintherapieArtAttribute)System.Attribute.GetCustomAttribute(mahlzeiteninsulinGKHEig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell))
                     {
                         if (((InsulintherapieTageszeitAttribute)System.Attribute.GetCustomAttribute(mahlzeiteninsulinGKHEig, typeof(InsulintherapieTageszeitAttribute))).tageszeiten.Equals(tageszeit))
                         {
@@ -240,8 +241,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Tageszeiten, bei denen kein GKH- oder Insulinwert vorliegt:
             // Abendmahlzeit oder spät: da wird der Wert beim Eintragen nicht access korrekt übernommen.
             // Korrekturinsulin: da ist das KE-Äquivalent des Korrekturinsulins nicht klar bestimmt
-            if (tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abendmahlzeit || tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetmahlzeit
-                || tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.korrekturinsulin)
+            if (tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend || tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet
+                || tageszeit == Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)
             {
                 return true;
             }

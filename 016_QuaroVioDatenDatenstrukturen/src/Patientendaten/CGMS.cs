@@ -1,5 +1,5 @@
 using QuaroVio.Allgemein.AttributKlassen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;

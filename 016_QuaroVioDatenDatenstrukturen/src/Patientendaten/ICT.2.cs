@@ -3,7 +3,7 @@
 using System.Runtime.Serialization;
 
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
 using QuaroVio.Allgemein.Attribute;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie;
@@ -239,7 +239,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "dbe_frb")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeit(tageszeiten.fruehstueck)]
+        [InsulintherapieTageszeit(tageszeiten.frueh)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double durchschnittlicheErnaehrungFruehBisher
@@ -421,9 +421,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "gkh_frb")]
         [InsulintherapieGrammErnaehrungAttribute]
-        [InsulintherapieTageszeit(tageszeiten.fruehstueck)]
+        [InsulintherapieTageszeit(tageszeiten.frueh)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", tageszeiten.fruehstueck, bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", tageszeiten.frueh, bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double gKHFruehBisher
         {
@@ -441,7 +441,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Only the breakfast dose is recalculated, not the other meal times. A ratio of
                 // zero is passed through unchanged, so whatever guards the division lies in
                 // berechneMahlzeiteninsulin.
-                berechneMahlzeiteninsulin(value, bisherEmpfohlen.bisher, tageszeiten.fruehstueck);
+                berechneMahlzeiteninsulin(value, bisherEmpfohlen.bisher, tageszeiten.frueh);
             }
         }
 
@@ -600,9 +600,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "kfa_frb")]
         [InsulintherapieKorrekturfaktorAttribute]
-        [InsulintherapieTageszeit(tageszeiten.fruehstueck)]
+        [InsulintherapieTageszeit(tageszeiten.frueh)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [WoerterbucheintragAttribute("wbKorrekturfaktor", tageszeiten.fruehstueck, bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute("wbKorrekturfaktor", tageszeiten.frueh, bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorFruehBisher
         {

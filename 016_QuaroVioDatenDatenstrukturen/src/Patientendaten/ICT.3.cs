@@ -13,9 +13,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_zm1b")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorZM1Bisher
         {
@@ -28,9 +28,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_zm2b")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorZM2Bisher
         {
@@ -44,9 +44,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_mib")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorMittagBisher
         {
@@ -56,9 +56,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_zm3b")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM3)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM3, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorZM3Bisher
         {
@@ -68,9 +68,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_abb")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abend)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abend, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorAbendBisher
         {
@@ -80,9 +80,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "kfa_spb")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spät)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbKorrekturfaktor", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spät, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorSpaetBisher
         {
@@ -100,10 +100,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_frb")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.früh)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.früh, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenFruehBisher
         {
@@ -121,10 +121,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_zm1b")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenZM1Bisher
         {
@@ -134,10 +134,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_zm2b")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenZM2Bisher
         {
@@ -147,10 +147,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_mib")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenMittagBisher
         {
@@ -160,10 +160,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_zm3b")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM3)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM3, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenZM3Bisher
         {
@@ -173,10 +173,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_abb")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abend)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abend, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenAbendBisher
         {
@@ -190,10 +190,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "verz_spb")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spät)]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spät, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenSpaetBisher
         {
@@ -212,7 +212,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// notice for verzoegerungsinsulinArtFruehBisher.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "typk_frb")]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.früh, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtFruehBisherSrl
         {
             get { return QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtFruehBisher); }
@@ -224,11 +224,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// belongs to the empty choice that the getter falls back to.
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.früh)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.früh, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert verzoegerungsinsulinArtFruehBisher
         {
@@ -250,7 +250,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// its setter routes through the typed property so the change notice fires.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "typk_zm1b")]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtZM1BisherSrl
         {
             get { return QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtZM1Bisher); }
@@ -258,11 +258,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [InsulintherapieStandard]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM1, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert verzoegerungsinsulinArtZM1Bisher
         {
@@ -281,7 +281,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// records to load into this property.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "typk_zm2b")]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtZM2BisherSrl
         {
             get { return QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtZM2Bisher); }
@@ -289,11 +289,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [InsulintherapieStandard]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.ZM2, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert verzoegerungsinsulinArtZM2Bisher
         {
@@ -310,7 +310,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Serialized form of the midday type, converted both ways through InsulinTypVerzoegert.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute(Name = "typk_mib")]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtMittagBisherSrl
         {
             get { return QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtMittagBisher); }
@@ -318,11 +318,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [InsulintherapieStandard]
-        [InsulintherapieArt(Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.Verzoegert)]
-        [InsulintherapieTageszeit(Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag)]
-        [BisherEmpfohlen(Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [InsulintherapieArt(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittag, Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert verzoegerungsinsulinArtMittagBisher
         {

@@ -27,8 +27,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "typk_zm3b")]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegZM3,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.zm3,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtZM3BisherSrl
         {
             // Reads through the typed property, not the field, so an unset value is first replaced
@@ -41,13 +41,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { verzoegerungsinsulinArtZM3Bisher = InsulinTypVerzoegert.ladeInsulinTyp(value); }
         }
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.InsulinVerzoegert)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegZM3)]
-        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegZM3,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.zm3,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeerAttribute("---")]
         public InsulinTypVerzoegert verzoegerungsinsulinArtZM3Bisher
         {
@@ -72,8 +72,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "typk_abb")]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegAbend,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.abend,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtAbendBisherSrl
         {
             // Same round trip as the ZM3 value, for the evening slot under the key "typk_abb".
@@ -83,13 +83,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { verzoegerungsinsulinArtAbendBisher = InsulinTypVerzoegert.ladeInsulinTyp(value); }
         }
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.InsulinVerzoegert)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegAbend)]
-        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegAbend,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.abend,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeerAttribute("---")]
         public InsulinTypVerzoegert verzoegerungsinsulinArtAbendBisher
         {
@@ -111,8 +111,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "typk_spb")]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegSpaet,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.spaet,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtSpaetBisherSrl
         {
             // The serialized late-evening value is taken from the typed property, so it is never
@@ -123,13 +123,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { verzoegerungsinsulinArtSpaetBisher = InsulinTypVerzoegert.ladeInsulinTyp(value); }
         }
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.InsulinVerzoegert)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegSpaet)]
-        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [WoerterbucheintragAttribute("wbInsulinVerzoegArt",
-            AuflistungenInsulinTherapie.tageszeiten.InsulinVerzoegSpaet,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+            AuflistungenInsulinTherapie.tageszeiten.spaet,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeerAttribute("---")]
         public InsulinTypVerzoegert verzoegerungsinsulinArtSpaetBisher
         {
@@ -149,8 +149,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// "gkal_b" - Kalorienangabe gesamt, also Kalorien Mahlzeiten + Kalorien Snacks
         /// </summary>
         [DataMember(Name = "gkal_b")]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
-        [WoerterbucheintragAttribute("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.Anzahl)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public double gesamtkalorienBisher
         {
@@ -162,8 +162,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// "praep_b" - wenn Verzögerungsinsulin verwendet wird (also kein CSII)- bisherige(s) Insulin(präparate)
         /// </summary>
         [DataMember(Name = "praep_b")]
-        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
-        [WoerterbucheintragAttribute("wbTherapieBisher", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.KurztextId)]
+        [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute("wbTherapieBisher", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZeichenkettenKonvertierungAttribute]
         public string insulinpraeparatBisher
@@ -176,7 +176,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// "ins_abw" - Ist im Vergleich zur empfohlenen Insulindosis? Falls 'ja', wie 
         /// </summary>
         [DataMember(Name = "ins_abw")]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WoerterbucheintragAttribute("wbInsulindosisAbweichend")]
         [AnmerkungenWoerterbucheintrag("wbInsulindosisAbweichendAnmerkung")]
         [VomBenutzerAenderbar]
@@ -191,7 +191,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         /// <remarks>Auswahlmöglichkeiten: nein, ja</remarks>
         [DataMember(Name = "bolr_b")]
-        [WoerterbucheintragAttribute("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.Anzahl)]
+        [WoerterbucheintragAttribute("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int bolusrechnerBisherSrl
         {
             // The data contract stores this flag as an int under "bolr_b". The bool property is
@@ -205,9 +205,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// "bolr_b" - falls CSII: Bolusrechnerfunktion bisher
         /// </summary>
         
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.Anzahl)]
+        [WoerterbucheintragAttribute("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool bolusrechnerBisher
         {
             get { return _bolusrechnerBisher; }
@@ -219,9 +219,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         /// <remarks>Auswahlmöglichkeiten: nein, ja</remarks>
         [DataMember(Name = "smrtpn_b")]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbTherapieBisher", "wbSmartPen", AuflistungenAllgemein.artWoerterbuchErsetzung.Anzahl)]
+        [WoerterbucheintragAttribute("wbTherapieBisher", "wbSmartPen", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool SmartPenBisher
         {
             get { return _smartPenBisher; }
@@ -233,7 +233,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [WertBerechnet()]
         [InsulintherapieVerteilungErnaehrung]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.BisherWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WoerterbucheintragAttribute("wbErnaehrungEinheitenGesamtBisher")]
         public double gesamtErnaehrungBisher
         {
@@ -246,11 +246,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_fre")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Frueh)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenFruehEmpfohlen
         {
@@ -266,7 +266,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // and it is given the new value directly rather than reading it back. Moving it
                 // above the assignment would let berechneGKH see the old dose if it reads the
                 // stored fields.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Frueh);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
             }
         }
 
@@ -275,11 +275,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_zm1e")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM1)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenZM1Empfohlen
         {
@@ -291,7 +291,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Same order as the breakfast dose: store, announce, then recalculate for the
                 // second breakfast slot only. Each setter passes its own time of day, so copying a
                 // setter without changing that argument would recalculate the wrong meal.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM1);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.zm1);
             }
         }
 
@@ -300,11 +300,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_zm2e")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM2)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenZM2Empfohlen
         {
@@ -315,7 +315,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert(nameof(mahlzeiteninsulinEinheitenZM2Empfohlen));
                 // Recalculation for the second snack slot. The tag passed here must match the
                 // InsulintherapieTageszeit attribute on this property.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM2);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.zm2);
             }
         }
 
@@ -324,11 +324,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_mie")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Mit)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenMittagEmpfohlen
         {
@@ -339,7 +339,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert(nameof(mahlzeiteninsulinEinheitenMittagEmpfohlen));
                 // Recalculation for lunch. It runs on every assignment, including the one made
                 // while the record is deserialized from "ebe_mie".
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Mit);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
             }
         }
 
@@ -348,11 +348,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_zm3e")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM3)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenZM3Empfohlen
         {
@@ -363,7 +363,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert(nameof(mahlzeiteninsulinEinheitenZM3Empfohlen));
                 // Recalculation for the third snack slot. It fires even when the new value equals
                 // the old one, because there is no equality check.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM3);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.zm3);
             }
         }
 
@@ -372,11 +372,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_abe")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Abend)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenAbendEmpfohlen
         {
@@ -386,7 +386,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 _mahlzeiteninsulinEinheitenAbendEmpfohlen = value;
                 HinweisEigenschaftGeaendert(nameof(mahlzeiteninsulinEinheitenAbendEmpfohlen));
                 // Recalculation for dinner. The value is used exactly as stored, without rounding.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Abend);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.abend);
             }
         }
 
@@ -395,11 +395,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_spe")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Spaet)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
+        [InsulintherapieTageszeitAttribute(AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         // Hinweis: hier darf "WertLeer" NICHT stehen, da ansonsten das gebolusGes auf 0 zurück führen würde, 
         // sollte die entsprechende Eigenschaft nicht initialisiert angegeben werden!
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double mahlzeiteninsulinEinheitenSpaetEmpfohlen
         {
@@ -411,7 +411,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Recalculation for the late meal. As in the other meal setters, the notification
                 // is raised before the totals change, so listeners that read totals during the
                 // notification still see the old sums.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert, AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Spaet);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, AuflistungenInsulinTherapie.tageszeiten.spaet);
             }
         }
         
@@ -420,8 +420,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "typa_fre")]
         [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt",
-            AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Frueh,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+            AuflistungenInsulinTherapie.tageszeiten.frueh,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string mahlzeiteninsulinArtFruehEmpfohlenSrl
         {
             // Reads through the typed property, so the stored value comes from the empty type when
@@ -434,13 +434,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Frueh)]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt",
-            AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_Frueh,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+            AuflistungenInsulinTherapie.tageszeiten.frueh,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtFruehEmpfohlen
         {
@@ -463,8 +463,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "typa_zm1e")]
         [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt",
-            AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM1,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+            AuflistungenInsulinTherapie.tageszeiten.zm1,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string mahlzeiteninsulinArtZM1EmpfohlenSrl
         {
             // Serialized under "typa_zm1e" from the non-null typed value.
@@ -475,13 +475,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.InsulinKlar)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM1)]
-        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt",
-            AuflistungenInsulinTherapie.tageszeiten.Mahlzeit_ZM1,
-            AuflistungenInsulinTherapie.bisherEmpfohlen.EmpfohlenWert)]
+            AuflistungenInsulinTherapie.tageszeiten.zm1,
+            AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtZM1Empfohlen
         {

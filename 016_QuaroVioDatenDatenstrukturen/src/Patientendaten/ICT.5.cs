@@ -28,7 +28,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Zm2_EmpfohlenInsulinTyp / Spaltenname typa_zm2e
         /// </summary>
         [DataMember(Name="typa_zm2e")]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public String mahlzeiteninsulinArtZM2EmpfohlenSrl
         {
             // The string form is the one written to and read from storage under "typa_zm2e". It
@@ -45,11 +45,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_ZM2_EmpfohlenInsulinTyp / Spaltenname typa_zm2e
         /// </summary>
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.KlarSchnell)]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtZM2Empfohlen
         {
@@ -80,7 +80,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Mittag_EmpfohlenInsulinTyp / Spaltenname typa_mie
         /// </summary>
         [DataMember(Name="typa_mie")]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public String mahlzeiteninsulinArtMittagEmpfohlenSrl
         {
             get { return InsulinTypKlar.holeSpeicherWert(this.mahlzeiteninsulinArtMittagEmpfohlen); }
@@ -93,11 +93,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Mittag_EmpfohlenInsulinTyp 
         /// </summary>
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.KlarSchnell)]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtMittagEmpfohlen
         {
@@ -124,7 +124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Zm3_EmpfohlenInsulinTyp 
         /// </summary>
         [DataMember(Name="typa_zm3e")]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm3, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public String mahlzeiteninsulinArtZM3EmpfohlenSrl
         {
             get { return InsulinTypKlar.holeSpeicherWert(this.mahlzeiteninsulinArtZM3Empfohlen); }
@@ -137,11 +137,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Zm3_EmpfohlenInsulinTyp 
         /// </summary>
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.KlarSchnell)]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm3)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm3, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtZM3Empfohlen
         {
@@ -167,7 +167,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Abend_EmpfohlenInsulinTyp / Spaltenname typa_abe
         /// </summary>
         [DataMember(Name="typa_abe")]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abendessen, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public String mahlzeiteninsulinArtAbendEmpfohlenSrl
         {
             get { return InsulinTypKlar.holeSpeicherWert(this.mahlzeiteninsulinArtAbendEmpfohlen); }
@@ -179,11 +179,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Abend_EmpfohlenInsulinTyp / Spaltenname typa_abe
         /// </summary>
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.KlarSchnell)]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abendessen)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abendessen, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtAbendEmpfohlen
         {
@@ -207,7 +207,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Spaet_EmpfohlenInsulinTyp / Spaltenname typa_spe
         /// </summary>
         [DataMember(Name="typa_spe")]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spaetmahlzeit, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public String mahlzeiteninsulinArtSpaetEmpfohlenSrl
         {
             get { return InsulinTypKlar.holeSpeicherWert(this.mahlzeiteninsulinArtSpaetEmpfohlen); }
@@ -219,11 +219,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typ sofortiges Mahlzeiteninsulin klar_Spaet_EmpfohlenInsulinTyp / Spaltenname typa_spe
         /// </summary>
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.KlarSchnell)]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spaetmahlzeit)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieArtAttribute(Auflistungen.AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
-        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spaetmahlzeit, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [WoerterbucheintragAttribute("wbInsulinSchnellAllgemeinArt", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeerAttribute("---")]
         public InsulinTypKlar mahlzeiteninsulinArtSpaetEmpfohlen
         {
@@ -250,8 +250,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_fre")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Fruehstueck)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungFruehEmpfohlen
         {
@@ -267,7 +267,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // so the base class reads the Empfohlen values of this therapy form. Setting the
                 // same value again still notifies and recalculates. Zero and negative grams are
                 // not rejected here.
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
         
@@ -276,8 +276,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_zm1e")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm1)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungZM1Empfohlen
         {
@@ -288,7 +288,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungZM1Empfohlen");
                 // The same order applies as for breakfast: store, notify, then recalculate the
                 // recommended total.
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -297,8 +297,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>        
         [DataMember(Name="dbe_zm2e")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungZM2Empfohlen
         {
@@ -308,7 +308,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 this._durchschnittlicheErnaehrungZM2Empfohlen = value;
                 // The total is recalculated after the Zm2 share is stored.
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungZM2Empfohlen");
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -317,8 +317,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_mie")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungMittagEmpfohlen
         {
@@ -328,7 +328,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 this._durchschnittlicheErnaehrungMittagEmpfohlen = value;
                 // The total is recalculated after the lunch share is stored.
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungMittagEmpfohlen");
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -337,8 +337,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_zm3e")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm3)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungZM3Empfohlen
         {
@@ -348,7 +348,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 this._durchschnittlicheErnaehrungZM3Empfohlen = value;
                 // The total is recalculated after the Zm3 share is stored.
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungZM3Empfohlen");
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -357,8 +357,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_abe")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Abendessen)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungAbendEmpfohlen
         {
@@ -368,7 +368,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 this._durchschnittlicheErnaehrungAbendEmpfohlen = value;
                 // The total is recalculated after the evening share is stored.
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungAbendEmpfohlen");
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -377,8 +377,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="dbe_spe")]
         [InsulintherapieVerteilungErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Spaetmahlzeit)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double durchschnittlicheErnaehrungSpaetEmpfohlen
         {
@@ -390,7 +390,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // these members also runs the recalculation once per member, each time with only
                 // the members read so far.
                 HinweisEigenschaftGeaendert("durchschnittlicheErnaehrungSpaetEmpfohlen");
-                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, this.GetType());
+                this.berechneGesamtErnaehrung(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, this.GetType());
             }
         }
 
@@ -400,9 +400,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="gkh_fre")]
         [InsulintherapieGrammErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Fruehstueck)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
-        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Fruehstueck, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double gKHFruehEmpfohlen
         {
@@ -416,7 +416,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("gKHFruehEmpfohlen");
                 // Only this meal time is recalculated, and in the Empfohlen set. Other meals and
                 // the previous values stay untouched.
-                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Fruehstueck);
+                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh);
             }
         }
 
@@ -425,9 +425,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="gkh_zm1e")]
         [InsulintherapieGrammErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm1)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
-        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm1, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double gKHZM1Empfohlen
         {
@@ -438,7 +438,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("gKHZM1Empfohlen");
                 // Same pattern: store, notify, then recalculate meal insulin for Zm1 in the
                 // recommended set.
-                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm1);
+                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1);
             }
         }
 
@@ -447,9 +447,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="gkh_zm2e")]
         [InsulintherapieGrammErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
-        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double gKHZM2Empfohlen
         {
@@ -460,7 +460,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("gKHZM2Empfohlen");
                 // Same pattern: store, notify, then recalculate meal insulin for Zm2 in the
                 // recommended set.
-                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Zm2);
+                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2);
             }
         }
 
@@ -469,9 +469,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="gkh_mie")]
         [InsulintherapieGrammErnaehrungAttribute]
-        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen)]
-        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
-        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen)]
+        [InsulintherapieTageszeitAttribute(Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [BisherEmpfohlenAttribute(Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute("wbGrammKohlenhydratProInsulinEinheiten", Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public Double gKHMittagEmpfohlen
         {
@@ -482,7 +482,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("gKHMittagEmpfohlen");
                 // Same pattern: store, notify, then recalculate meal insulin for lunch in the
                 // recommended set.
-                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.Empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.Mittagessen);
+                this.berechneMahlzeiteninsulin(value, Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag);
             }
         }
 	   #endregion

@@ -45,9 +45,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "gkh_abe")]
         [InsulintherapieGrammErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abe)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbGrammKohlenhydratProInsulinEinheiten", AuflistungenInsulinTherapie.tageszeiten.abe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbGrammKohlenhydratProInsulinEinheiten", AuflistungenInsulinTherapie.tageszeiten.abend, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double gKHAbendEmpfohlen {
             get { return _gKHAbendEmpfohlen; }
@@ -61,7 +61,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // ratio setters, it runs on every assignment, including assigning the same value
                 // again.
                 berechneMahlzeiteninsulin(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, 
-                                          AuflistungenInsulinTherapie.tageszeiten.abe);
+                                          AuflistungenInsulinTherapie.tageszeiten.abend);
             }
         }
 
@@ -70,9 +70,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "gkh_spe")]
         [InsulintherapieGrammErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spe)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbGrammKohlenhydratProInsulinEinheiten", AuflistungenInsulinTherapie.tageszeiten.spe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbGrammKohlenhydratProInsulinEinheiten", AuflistungenInsulinTherapie.tageszeiten.spaet, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double gKHSpaetEmpfohlen {
             get { return _gKHSpaetEmpfohlen; }
@@ -84,7 +84,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Recalculates the late mealtime insulin. Only the carbohydrate ratios trigger a
                 // recalculation; correction factors and basal units only raise the notification.
                 berechneMahlzeiteninsulin(value, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen, 
-                                          AuflistungenInsulinTherapie.tageszeiten.spe);
+                                          AuflistungenInsulinTherapie.tageszeiten.spaet);
             }
         }
 
@@ -94,9 +94,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "kfa_fre")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fre)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.fre, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorFruehEmpfohlen {
             get { return _korrekturfaktorFruehEmpfohlen; }
@@ -150,9 +150,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "kfa_mie")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mie)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.mie, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.mittag, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorMittagEmpfohlen {
             get { return _korrekturfaktorMittagEmpfohlen; }
@@ -186,9 +186,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "kfa_abe")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abe)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.abe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.abend, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorAbendEmpfohlen {
             get { return _korrekturfaktorAbendEmpfohlen; }
@@ -204,9 +204,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "kfa_spe")]
         [InsulintherapieKorrekturfaktor]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spe)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.spe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbKorrekturfaktor", AuflistungenInsulinTherapie.tageszeiten.spaet, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double korrekturfaktorSpaetEmpfohlen {
             get { return _korrekturfaktorSpaetEmpfohlen; }
@@ -223,10 +223,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "verz_fre")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fre)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.fre, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenFruehEmpfohlen {
             get { return _verzoegerungsinsulinEinheitenFruehEmpfohlen; }
@@ -243,7 +243,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "verz_zm1e")]
         [InsulintherapieInsulinEinheiten]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.zm1, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
@@ -262,7 +262,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "verz_zm2e")]
         [InsulintherapieInsulinEinheiten]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm2)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.zm2, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
@@ -280,10 +280,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "verz_mie")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mie)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.mie, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.mittag, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenMittagEmpfohlen {
             get { return _verzoegerungsinsulinEinheitenMittagEmpfohlen; }
@@ -300,7 +300,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "verz_zm3e")]
         [InsulintherapieInsulinEinheiten]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm3)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]        
         [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.zm3, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
@@ -318,10 +318,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "verz_abe")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abe)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.abe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.abend, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenAbendEmpfohlen {
             get { return _verzoegerungsinsulinEinheitenAbendEmpfohlen; }
@@ -337,10 +337,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "verz_spe")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spe)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.spe, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbEinheitenVerzoegerungsinsulin", AuflistungenInsulinTherapie.tageszeiten.spaet, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double verzoegerungsinsulinEinheitenSpaetEmpfohlen {
             get { return _verzoegerungsinsulinEinheitenSpaetEmpfohlen; }
@@ -352,7 +352,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "typk_fre")]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", AuflistungenInsulinTherapie.tageszeiten.fre, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string verzoegerungsinsulinArtFruehEmpfohlenSrl {
             // Serialized form of the morning basal insulin type. The getter goes through the typed
             // property, so an unset slot is first replaced by the empty type and then written via
@@ -370,11 +370,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// choice.
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fre)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbInsulinVerzoegArt", AuflistungenInsulinTherapie.tageszeiten.fre, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbInsulinVerzoegArt", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [WertLeer("---")]
         public AuswahlOptionen.Klassen.Insulintherapie.InsulinTypVerzoegert verzoegerungsinsulinArtFruehEmpfohlen {
             get {
@@ -411,7 +411,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// text shown for the empty choice.
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.Verzögert)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]

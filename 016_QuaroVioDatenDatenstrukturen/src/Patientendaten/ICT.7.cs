@@ -251,7 +251,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "bolr_e")]
         [Woerterbucheintrag("wbTherapieEmpfohlen",
             "wbBolusrechner",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Zeichenkette)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int bolusrechnerEmpfohlenSrl
         {
             // The bool is stored as an integer, 1 for true and 0 for false, under the "bolrech_e"
@@ -267,7 +267,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbTherapieEmpfohlen",
             "wbBolusrechner",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Zeichenkette)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool bolusrechnerEmpfohlen
         {
             get { return _bolusrechnerEmpfohlen; }
@@ -286,7 +286,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbTherapieEmpfohlen",
             "wbSmartPen",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Zeichenkette)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool SmartPenEmpfohlen
         {
             get { return _smartPenEmpfohlen; }
@@ -303,7 +303,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [Woerterbucheintrag("wbTherapieEmpfohlen",
             "wbKalorienGesamt",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Zeichenkette)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public double gesamtkalorienEmpfohlen
         {
@@ -322,7 +322,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [Woerterbucheintrag("wbTherapieEmpfohlen",
             "wbInsulinpraeparate",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Woerterbuch)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZeichenkettenKonvertierung]
         public string insulinpraeparatEmpfohlen
@@ -477,8 +477,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Sums the injections of all seven times of day. The list of times must be kept in
             // step with the tageszeiten values that carry InsulintherapieTageszeit attributes, or
             // a time of day is silently left out.
-            zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.fruehstueck);
-            zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.vormittag);
+            zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
+            zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.zm1);
             zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.zm2);
             zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
             zaehl += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.zm3);
@@ -526,7 +526,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute), true));
                     if (insuArt != null)
                     {
-                        if (insuArt.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.kurzwirksam))
+                        if (insuArt.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.schnell))
                         {
                             // The cast requires unit properties to be of type double.
                             wertK = (double)eig.GetValue(this, null);

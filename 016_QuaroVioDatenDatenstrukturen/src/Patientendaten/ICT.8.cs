@@ -169,9 +169,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                     // Fast insulin units for the four CT times of day are computed from the ICT
                     // fields; the grouping is done inside the base class method.
-                    ergebnis.altinsulinEinheitenMorgensBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.morgens);
-                    ergebnis.altinsulinEinheitenMittagsBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittags);
-                    ergebnis.altinsulinEinheitenAbendsBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abends);
+                    ergebnis.altinsulinEinheitenMorgensBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
+                    ergebnis.altinsulinEinheitenMittagsBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
+                    ergebnis.altinsulinEinheitenAbendsBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abend);
                     ergebnis.altinsulinEinheitenSpaetBisher = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.spaet);
                     // The ICT slots are folded into the four CT times of day: early, ZM1 and ZM2
                     // become morning, midday and ZM3 become midday. For example 4 + 2 + 0 units
@@ -221,9 +221,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     ergebnis.ernaehrungSpaetEmpfohlen = durchschnittlicheErnaehrungSpaetEmpfohlen;
                     ergebnis.gesamtErnaehrungEmpfohlen = gesamtErnaehrungEmpfohlen;
 
-                    ergebnis.altinsulinEinheitenMorgensEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.morgens);
-                    ergebnis.altinsulinEinheitenMittagsEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittags);
-                    ergebnis.altinsulinEinheitenAbendsEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abends);
+                    ergebnis.altinsulinEinheitenMorgensEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
+                    ergebnis.altinsulinEinheitenMittagsEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
+                    ergebnis.altinsulinEinheitenAbendsEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abend);
                     ergebnis.altinsulinEinheitenSpaetEmpfohlen = berechneMahlzeitinsulinEinheitenCT(GetType(), bisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.spaet);
                     ergebnis.verzoegerungsinsulinEinheitenMorgensEmpfohlen = verzoegerungsinsulinEinheitenFruehEmpfohlen + verzoegerungsinsulinEinheitenZM1Empfohlen + verzoegerungsinsulinEinheitenZM2Empfohlen;
                     ergebnis.verzoegerungsinsulinEinheitenMittagsEmpfohlen = verzoegerungsinsulinEinheitenMittagEmpfohlen + verzoegerungsinsulinEinheitenZM3Empfohlen;

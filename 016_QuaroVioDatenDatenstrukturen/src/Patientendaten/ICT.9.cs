@@ -26,11 +26,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
   /// <para>Name Klasse: ICT</para>
   /// <para>Stereotyp  : entity</para>
   /// </summary>
-  [DataContract(Name = "vfpbasisuntersuchungsdaten", Namespace = "")]
-  [WoerterbucheintragAttribute("wbICT")]
-  [DatenVonPatientAttribute]
-  [KlassenListeAttribute(typeof(ICTListe))]
-  public class ICT : BasisInsulintherapieInsulinmengeVerhaeltnis
+  public partial class ICT : BasisInsulintherapieInsulinmengeVerhaeltnis
   {
     #region NEU Methoden
 

@@ -276,8 +276,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "ebe_frb")]
         [InsulintherapieInsulinEinheiten()]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fruehstueck)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenFruehBisher
@@ -295,7 +295,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // set. This includes sets made while deserializing, so the derived value follows
                 // whatever was stored. It runs after the change notification, so listeners see the
                 // new dose first and then any change berechneGKH makes.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.fruehstueck);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.frueh);
 
 
             }
@@ -303,8 +303,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         
         [DataMember(Name = "ebe_zm1b")]
         [InsulintherapieInsulinEinheiten()]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenZM1Bisher
@@ -320,14 +320,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 
                 // Same recalculation as breakfast, for the first snack. If the meal time passed
                 // here is changed, the ratio of a different meal would be overwritten.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zm1);
             }
         }
         
         [DataMember(Name = "ebe_zm2b")]
         [InsulintherapieInsulinEinheiten()]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm2)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenZM2Bisher
@@ -343,14 +343,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 
                 // The time-of-day argument has to match this property's InsulintherapieTageszeit
                 // attribute. Otherwise the ratio is recalculated for the wrong meal.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zm2);
             }
         }
         
         [DataMember(Name = "ebe_mib")]
         [InsulintherapieInsulinEinheiten()]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittag)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenMittagBisher
@@ -372,8 +372,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         
         [DataMember(Name = "ebe_zm3b")]
         [InsulintherapieInsulinEinheiten()]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm3)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenZM3Bisher
@@ -388,14 +388,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert(nameof(mahlzeiteninsulinEinheitenZM3Bisher));
                 
                 // Recalculation for the third snack, under the same rule as the other meal times.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.zm3);
             }
         }
         
         [DataMember(Name = "ebe_abb")]
         [InsulintherapieInsulinEinheiten()]
         [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenAbendBisher
@@ -416,8 +416,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "ebe_spb")]
         [InsulintherapieInsulinEinheiten()]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.Spaet)]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
         public double mahlzeiteninsulinEinheitenSpaetBisher
@@ -433,7 +433,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 
                 // Recalculation for the late meal. The enum member here is spelled Spaet with a
                 // capital letter.
-                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.Spaet);
+                berechneGKH(value, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, AuflistungenInsulinTherapie.tageszeiten.spaet);
 
             }
         }
@@ -446,7 +446,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// property below carries no DataMember, so it is restored only through this setter.
         /// </summary>
         [DataMember(Name = "typa_frb")]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.fruehstueck, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         
         public String mahlzeiteninsulinArtFruehBisherSrl { 
             get
@@ -470,11 +470,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// empty value is shown as "---".
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fruehstueck)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.fruehstueck, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.frueh, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public InsulinTypKlar mahlzeiteninsulinArtFruehBisher
         {
@@ -504,7 +504,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// unchanged, or existing stored data will no longer load.
         /// </summary>
         [DataMember(Name = "typa_zm1b")]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zm1, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public String mahlzeiteninsulinArtZM1BisherSrl
         {
             get
@@ -524,11 +524,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// through the Srl string property above.
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zm1, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public InsulinTypKlar mahlzeiteninsulinArtZM1Bisher
         {
@@ -554,7 +554,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// typa_zm2b.
         /// </summary>
         [DataMember(Name = "typa_zm2b")]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zm2, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public String mahlzeiteninsulinArtZM2BisherSrl
         {
             get
@@ -571,11 +571,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Typed second-snack insulin type, with "---" shown when empty.
         /// </summary>
         [InsulintherapieStandard]
-        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.MahlzeiteninsulinEinheiten)]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
+        [InsulintherapieArt(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt", AuflistungenInsulinTherapie.tageszeiten.zm2, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [WertLeer("---")]
         public InsulinTypKlar mahlzeiteninsulinArtZM2Bisher
         {

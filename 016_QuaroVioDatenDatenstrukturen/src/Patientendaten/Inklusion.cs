@@ -10,6 +10,7 @@ using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Inklusion;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenzugriff;
+using Auflistungen = QuaroVio.Allgemein.Auflistungen;
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {
     /// <summary>

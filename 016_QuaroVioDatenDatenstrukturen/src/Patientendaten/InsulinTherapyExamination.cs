@@ -36,7 +36,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     [KlassenListeAttribute(typeof(ListeCT))]
     [DatenVonPatientAttribute]
     [WoerterbucheintragAttribute(eintragWoerterbuch: "wbStandard1Bis4Injektionen")]
-    public class InsulinTherapyExamination : BasisInsulinTherapie
+    public class CT : BasisInsulinTherapie
     {
         /// <summary>
         /// Unit fields start at 0. That is also what every zero guard in the calculations treats as
@@ -1923,12 +1923,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Used by ladeDatensatz with an object initializer. A record created this way has patient
         /// number 0 and the default date until they are set.
         /// </summary>
-        public InsulinTherapyExamination() { }
+        public CT() { }
 
         /// <summary>
         /// Both values go through their setters, so the date raises its change notice.
         /// </summary>
-        public InsulinTherapyExamination(int patNum, DateTime datum)
+        public CT(int patNum, DateTime datum)
         {
             patnummer = patNum;
             untersuchungsdatum = datum;
@@ -1945,7 +1945,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// unit counts, then per-kg dose and shares. The unit counts must be written before
         /// berechneUebersichtAnteile runs, because the shares and per-kg dose read them.
         /// </summary>
-        public InsulinTherapyExamination berechneUebersicht(InsulinTherapyExamination ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie artInsulintherapie)
+        public CT berechneUebersicht(CT ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie artInsulintherapie)
         {
             switch (bisherEmpfohlen)
             {
@@ -1974,7 +1974,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// reflection query. It relies on gesamttagesdosis and the unit counts already being set,
         /// and on the weight data from setzeWerteVerlauf or the weight setters.
         /// </summary>
-        public InsulinTherapyExamination berechneUebersichtAnteile(InsulinTherapyExamination ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
+        public CT berechneUebersichtAnteile(CT ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
         {
             switch (bisherEmpfohlen)
             {
@@ -2311,7 +2311,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Every meal setter there triggers berechneGesamtErnaehrung. The copied total is assigned
         /// after them, so ergebnis ends with this record's total.
         /// </summary>
-        public InsulinTherapyExamination uebertrageErnaehrungNachCT(InsulinTherapyExamination ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
+        public CT uebertrageErnaehrungNachCT(CT ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
         {
             switch (bisherEmpfohlen)
             {
@@ -2547,7 +2547,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// there. The caller must use the returned object, although it is the same ergebnis
         /// instance that was passed in.
         /// </summary>
-        public override InsulinTherapyExamination uebertrageNachCT(InsulinTherapyExamination ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
+        public override CT uebertrageNachCT(CT ergebnis, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
         {
             // When ergebnis has a different hash code, its fields on this side are cleared first,
             // so values absent here cannot survive from ergebnis. When ergebnis is this same
@@ -2644,12 +2644,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         /// <summary>
         /// Carries the previous examination's recommended therapy into this record's previous side.
-        /// The argument must be an InsulinTherapyExamination, otherwise the cast throws
+        /// The argument must be an CT, otherwise the cast throws
         /// InvalidCastException before anything is copied.
         /// </summary>
         public override void uebernehmeTherapieFruehereUntersuchung(BasisInsulinTherapie insulintherapieUebernahme)
         {
-            InsulinTherapyExamination insulintherapie = (InsulinTherapyExamination)insulintherapieUebernahme;
+            CT insulintherapie = (CT)insulintherapieUebernahme;
             // Meal data is taken over first, then the calories. The base helper works on
             // BasisInsulinTherapie, so calories and the correction factor are copied by hand here.
             uebernehmeTherapieLetzteUntersuchungErnaehrung(insulintherapieUebernahme);
@@ -2752,12 +2752,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Never returns null. When nothing is stored, a new empty record for this patient and date
         /// is returned instead, and it is not saved at that point.
         /// </summary>
-        public static InsulinTherapyExamination ladeDatensatz(int patNum, DateTime datum)
+        public static CT ladeDatensatz(int patNum, DateTime datum)
         {
-            InsulinTherapyExamination rueckgabe = ladeCTTherapie(patNum, datum, string.Empty);
+            CT rueckgabe = ladeCTTherapie(patNum, datum, string.Empty);
             if (rueckgabe == null)
             {
-                rueckgabe = new InsulinTherapyExamination() { patnummer = patNum, untersuchungsdatum = datum };
+                rueckgabe = new CT() { patnummer = patNum, untersuchungsdatum = datum };
             }
             return rueckgabe;
         }
@@ -2766,7 +2766,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Loads by patient master data and signature with an empty path. The record is prepared
         /// for editing by ladeDatensatzFuerBearbeitung, which is given null when nothing is stored.
         /// </summary>
-        public static InsulinTherapyExamination ladeDatensatz(Stamm stamm, DateTime datum, Signatur signatur)
+        public static CT ladeDatensatz(Stamm stamm, DateTime datum, Signatur signatur)
         {
             return ladeTherapieFuerBearbeitung(stamm.patnummer, datum, stamm.nachname, stamm.vorname, signatur, string.Empty);
         }
@@ -2774,7 +2774,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// An empty path is passed on to ladeCTTherapie.
         /// </summary>
-        public static InsulinTherapyExamination ladeDatensatz(Verlauf verlauf, DateTime datum)
+        public static CT ladeDatensatz(Verlauf verlauf, DateTime datum)
         {
             return ladeDatensatz(verlauf, datum, string.Empty);
         }
@@ -2783,31 +2783,31 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// The examination kind of the Verlauf selects the loading procedure "ladeverlauf" through
         /// its TerminArt save value.
         /// </summary>
-        public static InsulinTherapyExamination ladeDatensatz(Verlauf verlauf, DateTime datum, string pfad)
+        public static CT ladeDatensatz(Verlauf verlauf, DateTime datum, string pfad)
         {
             return ladeTherapieFuerBearbeitung(verlauf.patnummer, datum, verlauf.nachname, verlauf.vorname, pfad, verlauf.art, verlauf.signatur);
         }
 
-        private static InsulinTherapyExamination ladeTherapieFuerBearbeitung(int patNum, DateTime datum, string nname, string vname, Signatur signatur, string pfad)
+        private static CT ladeTherapieFuerBearbeitung(int patNum, DateTime datum, string nname, string vname, Signatur signatur, string pfad)
         {
-            return BasisUntersuchungsdatenPatient.ladeDatensatzFuerBearbeitung<InsulinTherapyExamination>((BasisUntersuchungsdatenPatient)ladeCTTherapie(patNum, datum, pfad), patNum, nname, vname, datum, signatur);
+            return BasisUntersuchungsdatenPatient.ladeDatensatzFuerBearbeitung<CT>((BasisUntersuchungsdatenPatient)ladeCTTherapie(patNum, datum, pfad), patNum, nname, vname, datum, signatur);
         }
 
-        private static InsulinTherapyExamination ladeTherapieFuerBearbeitung(int patNum, DateTime datum, string nname, string vname, string pfad, AuflistungenVerlauf.artUntersuchung art, Signatur signatur)
+        private static CT ladeTherapieFuerBearbeitung(int patNum, DateTime datum, string nname, string vname, string pfad, AuflistungenVerlauf.artUntersuchung art, Signatur signatur)
         {
-            return BasisUntersuchungsdatenPatient.ladeDatensatzFuerBearbeitung<InsulinTherapyExamination>((BasisUntersuchungsdatenPatient)ladeCTTherapie(patNum, datum, pfad, art), patNum, nname, vname, datum, signatur);
+            return BasisUntersuchungsdatenPatient.ladeDatensatzFuerBearbeitung<CT>((BasisUntersuchungsdatenPatient)ladeCTTherapie(patNum, datum, pfad, art), patNum, nname, vname, datum, signatur);
         }
 
         /// <summary>
         /// Like ladeDatensatz, this never returns null. setzeStandardwerte is empty in this class,
         /// so the loaded or new record is returned unchanged.
         /// </summary>
-        public static InsulinTherapyExamination ladeTherapieFuerAusgabe(int patNum, DateTime datum)
+        public static CT ladeTherapieFuerAusgabe(int patNum, DateTime datum)
         {
-            InsulinTherapyExamination ausgabe = ladeCTTherapie(patNum, datum, string.Empty);
+            CT ausgabe = ladeCTTherapie(patNum, datum, string.Empty);
             if (ausgabe == null)
             {
-                ausgabe = new InsulinTherapyExamination(patNum, datum);
+                ausgabe = new CT(patNum, datum);
             }
             ausgabe.setzeStandardwerte();
             return ausgabe;
@@ -2817,18 +2817,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Returns null when no record exists for this patient and date. The callers above check
         /// for that.
         /// </summary>
-        public static InsulinTherapyExamination ladeCTTherapie(int patNum, DateTime datum, string pfad)
+        public static CT ladeCTTherapie(int patNum, DateTime datum, string pfad)
         {
-            return DatenbehaelterUntersuchungsdaten.ladeDatensatz<ListeCT, InsulinTherapyExamination>(patNum, datum, pfad);
+            return DatenbehaelterUntersuchungsdaten.ladeDatensatz<ListeCT, CT>(patNum, datum, pfad);
         }
 
         /// <summary>
         /// Passes the examination kind as its TerminArt save value, so the data layer can pick the
         /// matching record.
         /// </summary>
-        private static InsulinTherapyExamination ladeCTTherapie(int patNum, DateTime datum, string pfad, AuflistungenVerlauf.artUntersuchung art)
+        private static CT ladeCTTherapie(int patNum, DateTime datum, string pfad, AuflistungenVerlauf.artUntersuchung art)
         {
-            return DatenbehaelterUntersuchungsdaten.ladeDatensatz<ListeCT, InsulinTherapyExamination>(patNum, datum, pfad, "ladeverlauf", AuswahlOptionen.Klassen.TerminArt.holeSpeicherwert(art));
+            return DatenbehaelterUntersuchungsdaten.ladeDatensatz<ListeCT, CT>(patNum, datum, pfad, "ladeverlauf", AuswahlOptionen.Klassen.TerminArt.holeSpeicherwert(art));
         }
 
         /// <summary>
@@ -2836,14 +2836,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         public static bool istDatensatzVorhanden(int patNum, DateTime datum)
         {
-            return DatenbehaelterUntersuchungsdaten.istDatensatzVorhanden<ListeCT, InsulinTherapyExamination>(patNum, datum);
+            return DatenbehaelterUntersuchungsdaten.istDatensatzVorhanden<ListeCT, CT>(patNum, datum);
         }
 
         #endregion
 
         #region Schreiben von Datensätzen
 
-        public static void speichereDatensatz(InsulinTherapyExamination datensatz, string pfad)
+        public static void speichereDatensatz(CT datensatz, string pfad)
         {
         }
 
@@ -2863,7 +2863,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// dinner, late meal. Only the recommended side is used. Each label is looked up in the
         /// language files on every conversion.
         /// </summary>
-        public static implicit operator List<struktErnaehrung>(InsulinTherapyExamination ctTherapie)
+        public static implicit operator List<struktErnaehrung>(CT ctTherapie)
         {
             return new List<struktErnaehrung>{
                 new struktErnaehrung(ladeZeichenKetten("wbFruehstueck"), ladeZeichenKetten("wbFrueh"),ctTherapie.ernaehrungFruehEmpfohlen), new struktErnaehrung(ladeZeichenKetten("wbZwischenmahlzeit1"), ladeZeichenKetten("wbZwischenmahlzeit1Kurz"),ctTherapie.ernaehrungZM1Empfohlen), new struktErnaehrung(ladeZeichenKetten("wbZwischenmahlzeit2"), ladeZeichenKetten("wbZwischenmahlzeit2Kurz"),ctTherapie.ernaehrungZM2Empfohlen), new struktErnaehrung(ladeZeichenKetten("wbMittagessen"), ladeZeichenKetten("wbMittag"),ctTherapie.ernaehrungMittagEmpfohlen), new struktErnaehrung(ladeZeichenKetten("wbZwischenmahlzeit3"), ladeZeichenKetten("wbZwischenmahlzeit3Kurz"),ctTherapie.ernaehrungZM3Empfohlen), new struktErnaehrung(ladeZeichenKetten("wbAbendessen"), ladeZeichenKetten("wbAbend"),ctTherapie.ernaehrungAbendEmpfohlen),new struktErnaehrung(ladeZeichenKetten("wbSpaetmahlzeit"), ladeZeichenKetten("wbSpaet"),ctTherapie.ernaehrungSpaetEmpfohlen)
@@ -2876,7 +2876,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// first three characters of their long name, while delayed-acting types appear as their
         /// stored value.
         /// </summary>
-        public static implicit operator List<struktCTTherapie>(InsulinTherapyExamination ctTherapie)
+        public static implicit operator List<struktCTTherapie>(CT ctTherapie)
         {
             return new List<struktCTTherapie>{
                 new struktCTTherapie(ladeZeichenKetten("wbMorgens"),

@@ -2,7 +2,7 @@ using QuaroVio.Allgemein.AttributKlassen;
 using System;
 using System.Reflection;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using System.Runtime.Serialization;
 using Auflistungen = QuaroVio.Allgemein.Auflistungen;
 

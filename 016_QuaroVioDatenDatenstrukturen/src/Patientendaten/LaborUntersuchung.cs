@@ -1,9 +1,9 @@
 using QuaroVio.Allgemein;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.AttributKlassen.Verlauf;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenLabor;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenLabor;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.EreignisArgumente;
 using QuaroVio.Allgemein.Funktionen;

@@ -24,6 +24,7 @@ using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenzugriff;
 
 using QuaroVio.Proxy.Allgemein.Schnittstellen;
+using Auflistungen = QuaroVio.Allgemein.Auflistungen;
 
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {

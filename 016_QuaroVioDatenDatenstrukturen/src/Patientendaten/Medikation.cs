@@ -35,28 +35,28 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private JaNeinKontraindikation _alphaGlucosidasehemmerAcarbose;
         [DataMember(Name = "alp_acarb")]
-        [WoerterbucheintragAttribute("wbAcarbose", AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [WoerterbucheintragAttribute("wbAcarbose", AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public string alphaGlucosidasehemmerAcarboseSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(alphaGlucosidasehemmerAcarbose); } set { alphaGlucosidasehemmerAcarbose = JaNeinKontraindikation.holeOption(value); } }
         /// <summary>
         /// ArtMedikamentAttribute assigns the drug to its class. The roll-up, the Nein helpers, the
         /// copy from an earlier visit and initialisation all find drugs through this attribute
         /// alone. A new drug without it is ignored by all of them.
         /// </summary>
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAcarbose"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAcarbose"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public JaNeinKontraindikation alphaGlucosidasehemmerAcarbose { get { return _alphaGlucosidasehemmerAcarbose; } set { _alphaGlucosidasehemmerAcarbose = value; HinweisEigenschaftGeaendert("alphaGlucosidasehemmerAcarbose"); } }
 
         private JaNeinKontraindikation _alphaGlucosidasehemmerMiglitol;
         [DataMember(Name = "alp_miglit")]
-        [WoerterbucheintragAttribute("wbMiglitol", AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [WoerterbucheintragAttribute("wbMiglitol", AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public string alphaGlucosidasehemmerMiglitolSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(alphaGlucosidasehemmerMiglitol); } set { alphaGlucosidasehemmerMiglitol = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMiglitol"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMiglitol"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public JaNeinKontraindikation alphaGlucosidasehemmerMiglitol { get { return _alphaGlucosidasehemmerMiglitol; } set { _alphaGlucosidasehemmerMiglitol = value; HinweisEigenschaftGeaendert("alphaGlucosidasehemmerMiglitol"); } }
 
         private JaNeinKontraindikation _alphaGlucosidasehemmerSonstige;
         [DataMember(Name = "alp_sonst")]
-        [WoerterbucheintragAttribute("wbAlphaGlucosidasehemmerSonstige", AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [WoerterbucheintragAttribute("wbAlphaGlucosidasehemmerSonstige", AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public string alphaGlucosidasehemmerSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(alphaGlucosidasehemmerSonstige); } set { alphaGlucosidasehemmerSonstige = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer)]
         public JaNeinKontraindikation alphaGlucosidasehemmerSonstige { get { return _alphaGlucosidasehemmerSonstige; } set { _alphaGlucosidasehemmerSonstige = value; HinweisEigenschaftGeaendert("alphaGlucosidasehemmerSonstige"); } }
 
         /// <summary>
@@ -65,14 +65,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// KopierenNichtErlaubtAttribute keeps the total out of copying, since it is always derived
         /// from its members.
         /// </summary>
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer alphaGlucosidasehemmerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.alphaGlucosidasehemmer);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer alphaGlucosidasehemmerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.AlphaGlucosidasehemmer);
 
         private JaNeinKontraindikation _hypertonieACEHemmer;
         [DataMember(Name = "hyp_acehem")]
-        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieACEHemmerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieACEHemmer); } set { hypertonieACEHemmer = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinKontraindikation hypertonieACEHemmer { get { return _hypertonieACEHemmer; } set { _hypertonieACEHemmer = value; HinweisEigenschaftGeaendert("hypertonieACEHemmer"); } }
 
         /// <summary>
@@ -81,9 +81,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private JaNeinLeer _hypertonieReninhemmer;
         [DataMember(Name = "hyp_renin")]
-        [WoerterbucheintragAttribute("wbReninhemmer", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbReninhemmer", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieReninhemmerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieReninhemmer); } set { hypertonieReninhemmer = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbReninhemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbReninhemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieReninhemmer { get { return _hypertonieReninhemmer; } set { _hypertonieReninhemmer = value; HinweisEigenschaftGeaendert("hypertonieReninhemmer"); } }
 
         private JaNeinLeer _hypertonieATRezeptorAntagonisten;
@@ -92,38 +92,38 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// covers AT receptor antagonists.
         /// </summary>
         [DataMember(Name = "hyp_acerez")]
-        [WoerterbucheintragAttribute("wbAngiotensinRezeptorAntagonisten", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbAngiotensinRezeptorAntagonisten", AuflistungenMedikation.artMedikament.Hypertonie)]
         [AnmerkungenWoerterbucheintragAttribute("wbAngiotensinRezeptorAntagonistenLang")]
         public string hypertonieATRezeptorAntagonistenSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieATRezeptorAntagonisten); } set { hypertonieATRezeptorAntagonisten = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinRezeptorAntagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinRezeptorAntagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieATRezeptorAntagonisten { get { return _hypertonieATRezeptorAntagonisten; } set { _hypertonieATRezeptorAntagonisten = value; HinweisEigenschaftGeaendert("hypertonieATRezeptorAntagonisten"); } }
 
         private JaNeinLeer _hypertonieCalciumantagonisten;
         [DataMember(Name = "hyp_caant")]
-        [WoerterbucheintragAttribute("wbCalciumantagonisten", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbCalciumantagonisten", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieCalciumantagonistenSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieCalciumantagonisten); } set { hypertonieCalciumantagonisten = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCalciumantagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCalciumantagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieCalciumantagonisten { get { return _hypertonieCalciumantagonisten; } set { _hypertonieCalciumantagonisten = value; HinweisEigenschaftGeaendert("hypertonieCalciumantagonisten"); } }
 
         private JaNeinKontraindikation _hypertonieBetablocker;
         [DataMember(Name = "hyp_beta")]
-        [WoerterbucheintragAttribute("wbBetablocker", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbBetablocker", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieBetablockerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieBetablocker); } set { hypertonieBetablocker = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinKontraindikation hypertonieBetablocker { get { return _hypertonieBetablocker; } set { _hypertonieBetablocker = value; HinweisEigenschaftGeaendert("hypertonieBetablocker"); } }
 
         private JaNeinLeer _hypertonieAlphablocker;
         [DataMember(Name = "hyp_alpha")]
-        [WoerterbucheintragAttribute("wbAlphablocker", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbAlphablocker", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieAlphablockerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieAlphablocker); } set { hypertonieAlphablocker = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlphablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlphablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieAlphablocker { get { return _hypertonieAlphablocker; } set { _hypertonieAlphablocker = value; HinweisEigenschaftGeaendert("hypertonieAlphablocker"); } }
 
         private JaNeinLeer _hypertonieVasodilatantien;
         [DataMember(Name = "hyp_vaso")]
-        [WoerterbucheintragAttribute("wbVasodilatantien", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbVasodilatantien", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieVasodilatantienSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieVasodilatantien); } set { hypertonieVasodilatantien = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbVasodilatantien"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbVasodilatantien"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieVasodilatantien { get { return _hypertonieVasodilatantien; } set { _hypertonieVasodilatantien = value; HinweisEigenschaftGeaendert("hypertonieVasodilatantien"); } }
 
         private JaNeinLeer _hypertonieAldosteronantagonist;
@@ -133,29 +133,29 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// updated.
         /// </summary>
         [DataMember(Name = "hyp_mra")]
-        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.Hypertonie)]
         [AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo")]
         public string HypertonieAldosteronantagonistSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HypertonieAldosteronantagonist); } set { HypertonieAldosteronantagonist = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer HypertonieAldosteronantagonist { get { return _hypertonieAldosteronantagonist; } set { _hypertonieAldosteronantagonist = value; HinweisEigenschaftGeaendert("HypertonieAldosteronantagonist"); } }
 
         private JaNeinLeer _hypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal;
         [DataMember(Name = "hyp_mrans")]
-        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.Hypertonie)]
         [AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal")]
         public string HypertonieMineralokortikoidrezeptorAntagonistNichtsteroidalSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal); } set { HypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer HypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal { get { return _hypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal; } set { _hypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal = value; HinweisEigenschaftGeaendert("HypertonieMineralokortikoidrezeptorAntagonistNichtsteroidal"); } }
 
         private JaNeinLeer _hypertonieDiuretika;
         [DataMember(Name = "hyp_diur")]
-        [WoerterbucheintragAttribute("wbDiuretika", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbDiuretika", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieDiuretikaSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieDiuretika); } set { hypertonieDiuretika = JaNeinLeer.holeOption(value); } }
         /// <summary>
         /// Unlike most drugs, this setter does more than store the value. See
         /// setzeDiuretikaSpeziellNein for the rule it enforces.
         /// </summary>
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieDiuretika
         {
             get { return _hypertonieDiuretika; }
@@ -174,9 +174,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private JaNeinLeer _hypertonieDiuretikaSchleifen;
         [DataMember(Name = "hyp_dius")]
-        [WoerterbucheintragAttribute("wbDiuretikaSchleifen", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbDiuretikaSchleifen", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieDiuretikaSchleifenSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieDiuretikaSchleifen); } set { hypertonieDiuretikaSchleifen = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretikaSchleifen"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretikaSchleifen"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieDiuretikaSchleifen
         {
             get { return _hypertonieDiuretikaSchleifen; }
@@ -192,9 +192,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private JaNeinKontraindikation _hypertonieDiuretikaThiazid;
         [DataMember(Name = "hyp_diut")]
-        [WoerterbucheintragAttribute("wbDiuretikaThiazid", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbDiuretikaThiazid", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieDiuretikaThiazidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieDiuretikaThiazid); } set { hypertonieDiuretikaThiazid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretikaThiazid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretikaThiazid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinKontraindikation hypertonieDiuretikaThiazid
         {
             get { return _hypertonieDiuretikaThiazid; }
@@ -210,65 +210,65 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private JaNeinLeer _hypertonieSonstige;
         [DataMember(Name = "hyp_sonst")]
-        [WoerterbucheintragAttribute("wbHypertonieSonstige", AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [WoerterbucheintragAttribute("wbHypertonieSonstige", AuflistungenMedikation.artMedikament.Hypertonie)]
         public string hypertonieSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(hypertonieSonstige); } set { hypertonieSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie)]
         public JaNeinLeer hypertonieSonstige { get { return _hypertonieSonstige; } set { _hypertonieSonstige = value; HinweisEigenschaftGeaendert("hypertonieSonstige"); } }
 
         /// <summary>
         /// Grouped under herzkreislaufMedikamente, so setzeMedikamenteDiabetesAufNein leaves
         /// antihypertensives untouched.
         /// </summary>
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.antihypertensiva), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer hypertonieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.antihypertensiva);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Hypertonie), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer hypertonieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Hypertonie);
 
         private JaNeinKontraindikation _lipidsenkerStatine;
         [DataMember(Name = "lip_statin")]
-        [WoerterbucheintragAttribute("wbStatine", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbStatine", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerStatineSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerStatine); } set { lipidsenkerStatine = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbStatine"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbStatine"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinKontraindikation lipidsenkerStatine { get { return _lipidsenkerStatine; } set { _lipidsenkerStatine = value; HinweisEigenschaftGeaendert("lipidsenkerStatine"); } }
 
         private JaNeinLeer _lipidsenkerFibrate;
         [DataMember(Name = "lip_fibr")]
-        [WoerterbucheintragAttribute("wbFibrate", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbFibrate", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerFibrateSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerFibrate); } set { lipidsenkerFibrate = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbFibrate"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbFibrate"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerFibrate { get { return _lipidsenkerFibrate; } set { _lipidsenkerFibrate = value; HinweisEigenschaftGeaendert("lipidsenkerFibrate"); } }
 
         private JaNeinLeer _lipidsenkerEzetrol;
         [DataMember(Name = "lip_ezet")]
-        [WoerterbucheintragAttribute("wbEzetrol", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbEzetrol", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerEzetrolSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerEzetrol); } set { lipidsenkerEzetrol = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbEzetrol"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbEzetrol"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerEzetrol { get { return _lipidsenkerEzetrol; } set { _lipidsenkerEzetrol = value; HinweisEigenschaftGeaendert("lipidsenkerEzetrol"); } }
 
         private JaNeinLeer _lipidsenkerNikotinsaeure;
         [DataMember(Name = "lip_niko")]
-        [WoerterbucheintragAttribute("wbNikotinsaeure", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbNikotinsaeure", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerNikotinsaeureSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerNikotinsaeure); } set { lipidsenkerNikotinsaeure = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNikotinsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNikotinsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerNikotinsaeure { get { return _lipidsenkerNikotinsaeure; } set { _lipidsenkerNikotinsaeure = value; HinweisEigenschaftGeaendert("lipidsenkerNikotinsaeure"); } }
 
         private JaNeinLeer _lipidsenkerPCSK9InhibitorEvolocumab;
         [DataMember(Name = "lip_pcsk9")]
-        [WoerterbucheintragAttribute("wbPCSK9InhibitorEvolocumab", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbPCSK9InhibitorEvolocumab", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerPCSK9InhibitorEvolocumabSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerPCSK9InhibitorEvolocumab); } set { lipidsenkerPCSK9InhibitorEvolocumab = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPCSK9InhibitorEvolocumab"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPCSK9InhibitorEvolocumab"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerPCSK9InhibitorEvolocumab { get { return _lipidsenkerPCSK9InhibitorEvolocumab; } set { _lipidsenkerPCSK9InhibitorEvolocumab = value; HinweisEigenschaftGeaendert("lipidsenkerPCSK9InhibitorEvolocumab"); } }
 
         private JaNeinLeer _lipidsenkerBempedoinsaeure;
         [DataMember(Name = "lip_bemp")]
-        [WoerterbucheintragAttribute("wbBempedoinsaeure", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbBempedoinsaeure", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerBempedoinsaeureSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerBempedoinsaeure); } set { lipidsenkerBempedoinsaeure = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBempedoinsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBempedoinsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerBempedoinsaeure { get { return _lipidsenkerBempedoinsaeure; } set { _lipidsenkerBempedoinsaeure = value; HinweisEigenschaftGeaendert("lipidsenkerBempedoinsaeure"); } }
 
         private JaNeinLeer _lipidsenkerInclisiran;
         [DataMember(Name = "lip_incl")]
-        [WoerterbucheintragAttribute("wbInclisiran", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbInclisiran", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerInclisiranSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerInclisiran); } set { lipidsenkerInclisiran = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbInclisiran"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbInclisiran"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerInclisiran { get { return _lipidsenkerInclisiran; } set { _lipidsenkerInclisiran = value; HinweisEigenschaftGeaendert("lipidsenkerInclisiran"); } }
 
         private JaNeinLeer _lipidsenkerIcosapentEthyl;
@@ -277,96 +277,96 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// dictionary entry as written, not the property name.
         /// </summary>
         [DataMember(Name = "lip_icos")]
-        [WoerterbucheintragAttribute("wbIcosapenEthyl", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbIcosapenEthyl", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerIcosapentEthylSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerIcosapentEthyl); } set { lipidsenkerIcosapentEthyl = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIcosapenEthyl"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIcosapenEthyl"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerIcosapentEthyl { get { return _lipidsenkerIcosapentEthyl; } set { _lipidsenkerIcosapentEthyl = value; HinweisEigenschaftGeaendert("lipidsenkerIcosapentEthyl"); } }
 
         private JaNeinLeer _lipidsenkerSonstige;
         [DataMember(Name = "lip_sonst")]
-        [WoerterbucheintragAttribute("wbLipidsenkerSonstige", AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [WoerterbucheintragAttribute("wbLipidsenkerSonstige", AuflistungenMedikation.artMedikament.Lipidsenker)]
         public string lipidsenkerSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(lipidsenkerSonstige); } set { lipidsenkerSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker)]
         public JaNeinLeer lipidsenkerSonstige { get { return _lipidsenkerSonstige; } set { _lipidsenkerSonstige = value; HinweisEigenschaftGeaendert("lipidsenkerSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.lipidsenkerAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer lipidsenkerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.lipidsenkerAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Lipidsenker), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer lipidsenkerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Lipidsenker);
 
         private JaNeinLeer _neuropathieGabapentin;
         [DataMember(Name = "neu_gabape")]
-        [WoerterbucheintragAttribute("wbGabapentin", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbGabapentin", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieGabapentinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieGabapentin); } set { neuropathieGabapentin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGabapentin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGabapentin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieGabapentin { get { return _neuropathieGabapentin; } set { _neuropathieGabapentin = value; HinweisEigenschaftGeaendert("neuropathieGabapentin"); } }
 
         private JaNeinLeer _neuropathieCapsaicinLokal;
         [DataMember(Name = "neu_capsai")]
-        [WoerterbucheintragAttribute("wbCapsaizinLokal", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbCapsaizinLokal", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieCapsaicinLokalSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieCapsaicinLokal); } set { neuropathieCapsaicinLokal = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCapsaizinLokal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCapsaizinLokal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieCapsaicinLokal { get { return _neuropathieCapsaicinLokal; } set { _neuropathieCapsaicinLokal = value; HinweisEigenschaftGeaendert("neuropathieCapsaicinLokal"); } }
 
         private JaNeinLeer _neuropathieDuloxetin;
         [DataMember(Name = "neu_dulox")]
-        [WoerterbucheintragAttribute("wbDuloxetin", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbDuloxetin", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieDuloxetinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieDuloxetin); } set { neuropathieDuloxetin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDuloxetin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDuloxetin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieDuloxetin { get { return _neuropathieDuloxetin; } set { _neuropathieDuloxetin = value; HinweisEigenschaftGeaendert("neuropathieDuloxetin"); } }
 
         private JaNeinLeer _neuropathiePregabalin;
         [DataMember(Name = "neu_pregab")]
-        [WoerterbucheintragAttribute("wbPregabalin", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbPregabalin", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathiePregabalinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathiePregabalin); } set { neuropathiePregabalin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPregabalin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPregabalin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathiePregabalin { get { return _neuropathiePregabalin; } set { _neuropathiePregabalin = value; HinweisEigenschaftGeaendert("neuropathiePregabalin"); } }
 
         private JaNeinLeer _neuropathieAlphaLiponsaeure;
         [DataMember(Name = "neu_thioc")]
-        [WoerterbucheintragAttribute("wbAlphaLiponsaeure", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbAlphaLiponsaeure", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieAlphaLiponsaeureSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieAlphaLiponsaeure); } set { neuropathieAlphaLiponsaeure = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlphaLiponsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlphaLiponsaeure"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieAlphaLiponsaeure { get { return _neuropathieAlphaLiponsaeure; } set { _neuropathieAlphaLiponsaeure = value; HinweisEigenschaftGeaendert("neuropathieAlphaLiponsaeure"); } }
 
         private JaNeinLeer _neuropathieBenfotiamin;
         [DataMember(Name = "neu_benf")]
-        [WoerterbucheintragAttribute("wbBenfotiamin", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbBenfotiamin", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieBenfotiaminSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieBenfotiamin); } set { neuropathieBenfotiamin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBenfotiamin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBenfotiamin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieBenfotiamin { get { return _neuropathieBenfotiamin; } set { _neuropathieBenfotiamin = value; HinweisEigenschaftGeaendert("neuropathieBenfotiamin"); } }
 
         private JaNeinLeer _neuropathieSonstige;
         [DataMember(Name = "neu_sonst")]
-        [WoerterbucheintragAttribute("wbNeuropathieSonstige", AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [WoerterbucheintragAttribute("wbNeuropathieSonstige", AuflistungenMedikation.artMedikament.Neuropathie)]
         public string neuropathieSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(neuropathieSonstige); } set { neuropathieSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie)]
         public JaNeinLeer neuropathieSonstige { get { return _neuropathieSonstige; } set { _neuropathieSonstige = value; HinweisEigenschaftGeaendert("neuropathieSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.neuropathieAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer neuropathieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.neuropathieAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Neuropathie), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer neuropathieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Neuropathie);
 
         private JaNeinKontraindikation _sulfonylharnstoffGlibenclamid;
         [DataMember(Name = "sul_glib")]
-        [WoerterbucheintragAttribute("wbGlibenclamid", AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [WoerterbucheintragAttribute("wbGlibenclamid", AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public string sulfonylharnstoffGlibenclamidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sulfonylharnstoffGlibenclamid); } set { sulfonylharnstoffGlibenclamid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlibenclamid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlibenclamid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public JaNeinKontraindikation sulfonylharnstoffGlibenclamid { get { return _sulfonylharnstoffGlibenclamid; } set { _sulfonylharnstoffGlibenclamid = value; HinweisEigenschaftGeaendert("sulfonylharnstoffGlibenclamid"); } }
 
         private JaNeinKontraindikation _sulfonylharnstoffGlimepirid;
         [DataMember(Name = "sul_glim")]
-        [WoerterbucheintragAttribute("wbGlimepirid", AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [WoerterbucheintragAttribute("wbGlimepirid", AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public string sulfonylharnstoffGlimepiridSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sulfonylharnstoffGlimepirid); } set { sulfonylharnstoffGlimepirid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlimepirid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlimepirid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public JaNeinKontraindikation sulfonylharnstoffGlimepirid { get { return _sulfonylharnstoffGlimepirid; } set { _sulfonylharnstoffGlimepirid = value; HinweisEigenschaftGeaendert("sulfonylharnstoffGlimepirid"); } }
 
         private JaNeinKontraindikation _sulfonylharnstoffSonstige;
         [DataMember(Name = "sul_sonst")]
-        [WoerterbucheintragAttribute("wbSulfonylharnstoffeSonstige", AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [WoerterbucheintragAttribute("wbSulfonylharnstoffeSonstige", AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public string sulfonylharnstoffSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sulfonylharnstoffSonstige); } set { sulfonylharnstoffSonstige = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sulfonylharnstoffe)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SulfonylHarnstoffe)]
         public JaNeinKontraindikation sulfonylharnstoffSonstige { get { return _sulfonylharnstoffSonstige; } set { _sulfonylharnstoffSonstige = value; HinweisEigenschaftGeaendert("sulfonylharnstoffSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sulfonylharnstoffe), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer sulfonylharnstoffGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.sulfonylharnstoffe);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SulfonylHarnstoffe), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer sulfonylharnstoffGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.SulfonylHarnstoffe);
 
         /// <summary>
         /// Same drug as hypertonieACEHemmer, but a separate value in a different class with its own
@@ -374,170 +374,170 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private JaNeinLeer _nephropathieACEHemmer;
         [DataMember(Name = "nep_ace")]
-        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.Nephropathie)]
         public string nephropathieACEHemmerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(nephropathieACEHemmer); } set { nephropathieACEHemmer = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie)]
         public JaNeinLeer nephropathieACEHemmer { get { return _nephropathieACEHemmer; } set { _nephropathieACEHemmer = value; HinweisEigenschaftGeaendert("nephropathieACEHemmer"); } }
 
         private JaNeinLeer _nephropathieAntihypertensivaAndere;
         [DataMember(Name = "nep_anti")]
-        [WoerterbucheintragAttribute("wbAntihypertensivaAndere", AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [WoerterbucheintragAttribute("wbAntihypertensivaAndere", AuflistungenMedikation.artMedikament.Nephropathie)]
         public string nephropathieAntihypertensivaAndereSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(nephropathieAntihypertensivaAndere); } set { nephropathieAntihypertensivaAndere = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAntihypertensivaAndere"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAntihypertensivaAndere"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie)]
         public JaNeinLeer nephropathieAntihypertensivaAndere { get { return _nephropathieAntihypertensivaAndere; } set { _nephropathieAntihypertensivaAndere = value; HinweisEigenschaftGeaendert("nephropathieAntihypertensivaAndere"); } }
 
         private JaNeinLeer _nephropathieAldosteronantagonist;
         [DataMember(Name = "nep_mra")]
-        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.Nephropathie)]
         [AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo")]
         public string NephropathieAldosteronantagonistSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(NephropathieAldosteronantagonist); } set { NephropathieAldosteronantagonist = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie)]
         public JaNeinLeer NephropathieAldosteronantagonist { get { return _nephropathieAldosteronantagonist; } set { _nephropathieAldosteronantagonist = value; HinweisEigenschaftGeaendert("NephropathieAldosteronantagonist"); } }
 
         private JaNeinLeer _nephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal;
         [DataMember(Name = "nep_miner")]
-        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.Nephropathie)]
         [AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal")]
         public string NephropathieMineralokortikoidrezeptorAntagonistNichtsteroidalSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(NephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal); } set { NephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie)]
         public JaNeinLeer NephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal { get { return _nephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal; } set { _nephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal = value; HinweisEigenschaftGeaendert("NephropathieMineralokortikoidrezeptorAntagonistNichtsteroidal"); } }
 
         private JaNeinLeer _nephropathieSonstige;
         [DataMember(Name = "nep_sonst")]
-        [WoerterbucheintragAttribute("wbNephropathieSonstige", AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [WoerterbucheintragAttribute("wbNephropathieSonstige", AuflistungenMedikation.artMedikament.Nephropathie)]
         public string nephropathieSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(nephropathieSonstige); } set { nephropathieSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie)]
         public JaNeinLeer nephropathieSonstige { get { return _nephropathieSonstige; } set { _nephropathieSonstige = value; HinweisEigenschaftGeaendert("nephropathieSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.nephropathieAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer nephropathieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.nephropathieAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Nephropathie), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer nephropathieGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Nephropathie);
 
         private JaNeinKontraindikation _insulinsensitizerRosiglitazon;
         [DataMember(Name = "sen_rosi")]
-        [WoerterbucheintragAttribute("wbRosiglitazon", AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [WoerterbucheintragAttribute("wbRosiglitazon", AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public string insulinsensitizerRosiglitazonSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(insulinsensitizerRosiglitazon); } set { insulinsensitizerRosiglitazon = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRosiglitazon"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRosiglitazon"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public JaNeinKontraindikation insulinsensitizerRosiglitazon { get { return _insulinsensitizerRosiglitazon; } set { _insulinsensitizerRosiglitazon = value; HinweisEigenschaftGeaendert("insulinsensitizerRosiglitazon"); } }
 
         private JaNeinKontraindikation _insulinsensitizerPioglitazon;
         [DataMember(Name = "sen_pio")]
-        [WoerterbucheintragAttribute("wbPioglitazon", AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [WoerterbucheintragAttribute("wbPioglitazon", AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public string insulinsensitizerPioglitazonSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(insulinsensitizerPioglitazon); } set { insulinsensitizerPioglitazon = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPioglitazon"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbPioglitazon"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public JaNeinKontraindikation insulinsensitizerPioglitazon { get { return _insulinsensitizerPioglitazon; } set { _insulinsensitizerPioglitazon = value; HinweisEigenschaftGeaendert("insulinsensitizerPioglitazon"); } }
 
         private JaNeinKontraindikation _insulinsensitizerSonstige;
         [DataMember(Name = "sen_sonst")]
-        [WoerterbucheintragAttribute("wbInsulinsensitizerSonstige", AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [WoerterbucheintragAttribute("wbInsulinsensitizerSonstige", AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public string insulinsensitizerSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(insulinsensitizerSonstige); } set { insulinsensitizerSonstige = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.insulinsensitizer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Insulinsensitizer)]
         public JaNeinKontraindikation insulinsensitizerSonstige { get { return _insulinsensitizerSonstige; } set { _insulinsensitizerSonstige = value; HinweisEigenschaftGeaendert("insulinsensitizerSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.insulinsensitizer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer insulinsensitizerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.insulinsensitizer);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Insulinsensitizer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer insulinsensitizerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Insulinsensitizer);
 
         private JaNeinKontraindikation _glinidRepaglinide;
         [DataMember(Name = "gli_repa")]
-        [WoerterbucheintragAttribute("wbRepaglinide", AuflistungenMedikation.artMedikament.glinide)]
+        [WoerterbucheintragAttribute("wbRepaglinide", AuflistungenMedikation.artMedikament.Glinide)]
         public string glinidRepaglinideSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(glinidRepaglinide); } set { glinidRepaglinide = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRepaglinide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.glinide)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRepaglinide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Glinide)]
         public JaNeinKontraindikation glinidRepaglinide { get { return _glinidRepaglinide; } set { _glinidRepaglinide = value; HinweisEigenschaftGeaendert("glinidRepaglinide"); } }
 
         private JaNeinKontraindikation _glinidNateglinide;
         [DataMember(Name = "gli_nate")]
-        [WoerterbucheintragAttribute("wbNateglinide", AuflistungenMedikation.artMedikament.glinide)]
+        [WoerterbucheintragAttribute("wbNateglinide", AuflistungenMedikation.artMedikament.Glinide)]
         public string glinidNateglinideSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(glinidNateglinide); } set { glinidNateglinide = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNateglinide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.glinide)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNateglinide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Glinide)]
         public JaNeinKontraindikation glinidNateglinide { get { return _glinidNateglinide; } set { _glinidNateglinide = value; HinweisEigenschaftGeaendert("glinidNateglinide"); } }
 
         private JaNeinKontraindikation _glinidSonstige;
         [DataMember(Name = "gli_sonst")]
-        [WoerterbucheintragAttribute("wbGlinideSonstige", AuflistungenMedikation.artMedikament.glinide)]
+        [WoerterbucheintragAttribute("wbGlinideSonstige", AuflistungenMedikation.artMedikament.Glinide)]
         public string glinidSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(glinidSonstige); } set { glinidSonstige = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.glinide)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Glinide)]
         public JaNeinKontraindikation glinidSonstige { get { return _glinidSonstige; } set { _glinidSonstige = value; HinweisEigenschaftGeaendert("glinidSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.glinide), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer glinidGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.glinide);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Glinide), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer glinidGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Glinide);
 
         private JaNeinLeer _khkNitrate;
         [DataMember(Name = "kor_nitrat")]
-        [WoerterbucheintragAttribute("wbNitrate", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbNitrate", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkNitrateSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkNitrate); } set { khkNitrate = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNitrate"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNitrate"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinLeer khkNitrate { get { return _khkNitrate; } set { _khkNitrate = value; HinweisEigenschaftGeaendert("khkNitrate"); } }
 
         private JaNeinLeer _khkBetablocker;
         [DataMember(Name = "kor_beta")]
-        [WoerterbucheintragAttribute("wbBetablocker", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbBetablocker", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkBetablockerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkBetablocker); } set { khkBetablocker = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetablocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinLeer khkBetablocker { get { return _khkBetablocker; } set { _khkBetablocker = value; HinweisEigenschaftGeaendert("khkBetablocker"); } }
 
         private JaNeinLeer _khkCalciumantagonisten;
         [DataMember(Name = "kor_caant")]
-        [WoerterbucheintragAttribute("wbCalciumantagonisten", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbCalciumantagonisten", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkCalciumantagonistenSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkCalciumantagonisten); } set { khkCalciumantagonisten = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCalciumantagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCalciumantagonisten"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinLeer khkCalciumantagonisten { get { return _khkCalciumantagonisten; } set { _khkCalciumantagonisten = value; HinweisEigenschaftGeaendert("khkCalciumantagonisten"); } }
 
         private JaNeinKontraindikation _khkThrombozytenaggregationshemmer;
         [DataMember(Name = "kor_thro")]
-        [WoerterbucheintragAttribute("wbThrombozytenaggregationshemmer", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbThrombozytenaggregationshemmer", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkThrombozytenaggregationshemmerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkThrombozytenaggregationshemmer); } set { khkThrombozytenaggregationshemmer = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbThrombozytenaggregationshemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbThrombozytenaggregationshemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinKontraindikation khkThrombozytenaggregationshemmer { get { return _khkThrombozytenaggregationshemmer; } set { _khkThrombozytenaggregationshemmer = value; HinweisEigenschaftGeaendert("khkThrombozytenaggregationshemmer"); } }
 
         private JaNeinLeer _khkOraleAntikoagulanzien;
         [DataMember(Name = "kor_oant")]
-        [WoerterbucheintragAttribute("wbAntikoagulanzienOral", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbAntikoagulanzienOral", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkOraleAntikoagulanzienSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkOraleAntikoagulanzien); } set { khkOraleAntikoagulanzien = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAntikoagulanzienOral"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAntikoagulanzienOral"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinLeer khkOraleAntikoagulanzien { get { return _khkOraleAntikoagulanzien; } set { _khkOraleAntikoagulanzien = value; HinweisEigenschaftGeaendert("khkOraleAntikoagulanzien"); } }
 
         private JaNeinLeer _khkSonstige;
         [DataMember(Name = "kor_sonst")]
-        [WoerterbucheintragAttribute("wbKoronareHerzkrankheitSonstige", AuflistungenMedikation.artMedikament.khkAndere)]
+        [WoerterbucheintragAttribute("wbKoronareHerzkrankheitSonstige", AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public string khkSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(khkSonstige); } set { khkSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit)]
         public JaNeinLeer khkSonstige { get { return _khkSonstige; } set { _khkSonstige = value; HinweisEigenschaftGeaendert("khkSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.khkAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer khkGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.khkAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer khkGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.KoronareHerzkrankheit);
 
         private JaNeinLeer _adipositasSibutramin;
         [DataMember(Name = "adi_sibu")]
-        [WoerterbucheintragAttribute("wbSibutramin", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbSibutramin", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasSibutraminSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasSibutramin); } set { adipositasSibutramin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSibutramin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSibutramin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinLeer adipositasSibutramin { get { return _adipositasSibutramin; } set { _adipositasSibutramin = value; HinweisEigenschaftGeaendert("adipositasSibutramin"); } }
 
         private JaNeinLeer _adipositasOrlistat;
         [DataMember(Name = "adi_orli")]
-        [WoerterbucheintragAttribute("wbOrlistat", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbOrlistat", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasOrlistatSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasOrlistat); } set { adipositasOrlistat = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbOrlistat"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbOrlistat"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinLeer adipositasOrlistat { get { return _adipositasOrlistat; } set { _adipositasOrlistat = value; HinweisEigenschaftGeaendert("adipositasOrlistat"); } }
 
         private JaNeinLeer _adipositasRimonabant;
         [DataMember(Name = "adi_rimo")]
-        [WoerterbucheintragAttribute("wbRimonabant", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbRimonabant", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasRimonabantSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasRimonabant); } set { adipositasRimonabant = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRimonabant"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbRimonabant"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinLeer adipositasRimonabant { get { return _adipositasRimonabant; } set { _adipositasRimonabant = value; HinweisEigenschaftGeaendert("adipositasRimonabant"); } }
 
         private JaNeinLeer _adipositasNaltrexon;
         [DataMember(Name = "adi_nalt")]
-        [WoerterbucheintragAttribute("wbNaltrexonBupropion", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbNaltrexonBupropion", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasNaltrexonSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasNaltrexon); } set { adipositasNaltrexon = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNaltrexonBupropion"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbNaltrexonBupropion"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinLeer adipositasNaltrexon { get { return _adipositasNaltrexon; } set { _adipositasNaltrexon = value; HinweisEigenschaftGeaendert("adipositasNaltrexon"); } }
 
         private JaNeinKontraindikation _adipositasGlp1Analoga;
         [DataMember(Name = "adi_glpa")]
-        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaSaxenda", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaSaxenda", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasGlp1AnalogaSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasGlp1Analoga); } set { adipositasGlp1Analoga = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaSaxenda"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaSaxenda"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinKontraindikation adipositasGlp1Analoga { get { return _adipositasGlp1Analoga; } set { _adipositasGlp1Analoga = value; HinweisEigenschaftGeaendert("adipositasGlp1Analoga"); } }
 
         private JaNeinKontraindikation _adipositasGlp1Semaglutid;
@@ -546,9 +546,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// tirzepatide. The keys follow the order they were added in, not the drug names.
         /// </summary>
         [DataMember(Name = "adi_glp2")]
-        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaWegovy", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaWegovy", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasGlp1SemaglutidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasGlp1Semaglutid); } set { adipositasGlp1Semaglutid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaWegovy"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1AnalogaWegovy"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinKontraindikation adipositasGlp1Semaglutid { get { return _adipositasGlp1Semaglutid; } set { _adipositasGlp1Semaglutid = value; HinweisEigenschaftGeaendert("adipositasGlp1Semaglutid"); } }
 
         private JaNeinKontraindikation _adipositasGlp1GipTirzepatid;
@@ -557,262 +557,262 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// DataMember name "adi_glp3".
         /// </summary>
         [DataMember(Name = "adi_glp3")]
-        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1GipAnalogaZepbound", AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [WoerterbucheintragAttribute("wbGlucagonLikePeptid1GipAnalogaZepbound", AuflistungenMedikation.artMedikament.Adipositas)]
         public string adipositasGlpGipTirzepatidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(adipositasGlp1GipTirzepatid); } set { adipositasGlp1GipTirzepatid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1GipAnalogaZepbound"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbGlucagonLikePeptid1GipAnalogaZepbound"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas)]
         public JaNeinKontraindikation adipositasGlp1GipTirzepatid { get { return _adipositasGlp1GipTirzepatid; } set { _adipositasGlp1GipTirzepatid = value; HinweisEigenschaftGeaendert("adipositasGlp1GipTirzepatid"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.adipositasAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer adipositasGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.adipositasAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Adipositas), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer adipositasGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Adipositas);
 
         private JaNeinKontraindikation _inkretinverstaerkerExenatide;
         [DataMember(Name = "ink_exan")]
-        [WoerterbucheintragAttribute("wbExenatide", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbExenatide", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerExenatideSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerExenatide); } set { inkretinverstaerkerExenatide = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbExenatide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbExenatide"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerExenatide { get { return _inkretinverstaerkerExenatide; } set { _inkretinverstaerkerExenatide = value; HinweisEigenschaftGeaendert("inkretinverstaerkerExenatide"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerLiraglutid;
         [DataMember(Name = "ink_lira")]
-        [WoerterbucheintragAttribute("wbLiraglutid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbLiraglutid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerLiraglutidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerLiraglutid); } set { inkretinverstaerkerLiraglutid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLiraglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLiraglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerLiraglutid { get { return _inkretinverstaerkerLiraglutid; } set { _inkretinverstaerkerLiraglutid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerLiraglutid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerExenatideRetard;
         [DataMember(Name = "ink_exan_r")]
-        [WoerterbucheintragAttribute("wbExenatideRetard", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbExenatideRetard", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerExenatideRetardSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerExenatideRetard); } set { inkretinverstaerkerExenatideRetard = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbExenatideRetard"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbExenatideRetard"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerExenatideRetard { get { return _inkretinverstaerkerExenatideRetard; } set { _inkretinverstaerkerExenatideRetard = value; HinweisEigenschaftGeaendert("inkretinverstaerkerExenatideRetard"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerLixisenatid;
         [DataMember(Name = "ink_lixi")]
-        [WoerterbucheintragAttribute("wbLixisenatid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbLixisenatid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerLixisenatidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerLixisenatid); } set { inkretinverstaerkerLixisenatid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLixisenatid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLixisenatid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerLixisenatid { get { return _inkretinverstaerkerLixisenatid; } set { _inkretinverstaerkerLixisenatid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerLixisenatid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerDulaglutid;
         [DataMember(Name = "ink_dula")]
-        [WoerterbucheintragAttribute("wbDulaglutid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbDulaglutid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerDulaglutidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerDulaglutid); } set { inkretinverstaerkerDulaglutid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDulaglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDulaglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerDulaglutid { get { return _inkretinverstaerkerDulaglutid; } set { _inkretinverstaerkerDulaglutid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerDulaglutid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerAlbiglutid;
         [DataMember(Name = "ink_albi")]
-        [WoerterbucheintragAttribute("wbAlbiglutid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbAlbiglutid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerAlbiglutidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerAlbiglutid); } set { inkretinverstaerkerAlbiglutid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlbiglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAlbiglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerAlbiglutid { get { return _inkretinverstaerkerAlbiglutid; } set { _inkretinverstaerkerAlbiglutid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerAlbiglutid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerSemaglutid;
         [DataMember(Name = "ink_sema")]
-        [WoerterbucheintragAttribute("wbSemaglutid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbSemaglutid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerSemaglutidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerSemaglutid); } set { inkretinverstaerkerSemaglutid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSemaglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSemaglutid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerSemaglutid { get { return _inkretinverstaerkerSemaglutid; } set { _inkretinverstaerkerSemaglutid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerSemaglutid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerSemaglutidOral;
         [DataMember(Name = "ink_semo")]
-        [WoerterbucheintragAttribute("wbSemaglutidOral", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbSemaglutidOral", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerSemaglutidOralSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerSemaglutidOral); } set { inkretinverstaerkerSemaglutidOral = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSemaglutidOral"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSemaglutidOral"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerSemaglutidOral { get { return _inkretinverstaerkerSemaglutidOral; } set { _inkretinverstaerkerSemaglutidOral = value; HinweisEigenschaftGeaendert("inkretinverstaerkerSemaglutidOral"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerTirzepatid;
         [DataMember(Name = "ink_tirz")]
-        [WoerterbucheintragAttribute("wbTirzepatid", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbTirzepatid", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerTirzepatidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerTirzepatid); } set { inkretinverstaerkerTirzepatid = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbTirzepatid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbTirzepatid"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerTirzepatid
             { get { return _inkretinverstaerkerTirzepatid; } set { _inkretinverstaerkerTirzepatid = value; HinweisEigenschaftGeaendert("inkretinverstaerkerTirzepatid"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerSitagliptin;
         [DataMember(Name = "ink_sita")]
-        [WoerterbucheintragAttribute("wbSitagliptin", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbSitagliptin", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerSitagliptinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerSitagliptin); } set { inkretinverstaerkerSitagliptin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSitagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSitagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerSitagliptin { get { return _inkretinverstaerkerSitagliptin; } set { _inkretinverstaerkerSitagliptin = value; HinweisEigenschaftGeaendert("inkretinverstaerkerSitagliptin"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerVildagliptin;
         [DataMember(Name = "ink_vilda")]
-        [WoerterbucheintragAttribute("wbVildagliptin", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbVildagliptin", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerVildagliptinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerVildagliptin); } set { inkretinverstaerkerVildagliptin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbVildagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbVildagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerVildagliptin { get { return _inkretinverstaerkerVildagliptin; } set { _inkretinverstaerkerVildagliptin = value; HinweisEigenschaftGeaendert("inkretinverstaerkerVildagliptin"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerSaxagliptin;
         [DataMember(Name = "ink_saxa")]
-        [WoerterbucheintragAttribute("wbSaxagliptin", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbSaxagliptin", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerSaxagliptinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerSaxagliptin); } set { inkretinverstaerkerSaxagliptin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSaxagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSaxagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerSaxagliptin { get { return _inkretinverstaerkerSaxagliptin; } set { _inkretinverstaerkerSaxagliptin = value; HinweisEigenschaftGeaendert("inkretinverstaerkerSaxagliptin"); } }
 
         private JaNeinKontraindikation _inkretinverstaerkerLinagliptin;
         [DataMember(Name = "ink_lina")]
-        [WoerterbucheintragAttribute("wbLinagliptin", AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [WoerterbucheintragAttribute("wbLinagliptin", AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public string inkretinverstaerkerLinagliptinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(inkretinverstaerkerLinagliptin); } set { inkretinverstaerkerLinagliptin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLinagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLinagliptin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker)]
         public JaNeinKontraindikation inkretinverstaerkerLinagliptin { get { return _inkretinverstaerkerLinagliptin; } set { _inkretinverstaerkerLinagliptin = value; HinweisEigenschaftGeaendert("inkretinverstaerkerLinagliptin"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.inkretinverstaerker), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer inkretinverstaerkerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.inkretinverstaerker);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Inkretinverstaerker), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer inkretinverstaerkerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Inkretinverstaerker);
 
         private JaNeinKontraindikation _sglt2HemmerDapagliflozin;
         [DataMember(Name = "sgl_forxig")]
-        [WoerterbucheintragAttribute("wbDapagliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbDapagliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerDapagliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerDapagliflozin); } set { sglt2HemmerDapagliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDapagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDapagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerDapagliflozin { get { return _sglt2HemmerDapagliflozin; } set { _sglt2HemmerDapagliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerDapagliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerCanagliflozin;
         [DataMember(Name = "sgl_invoka")]
-        [WoerterbucheintragAttribute("wbCanagliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbCanagliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerCanagliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerCanagliflozin); } set { sglt2HemmerCanagliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCanagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbCanagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerCanagliflozin { get { return _sglt2HemmerCanagliflozin; } set { _sglt2HemmerCanagliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerCanagliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerEmpagliflozin;
         [DataMember(Name = "sgl_empagl")]
-        [WoerterbucheintragAttribute("wbEmpagliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbEmpagliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerEmpagliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerEmpagliflozin); } set { sglt2HemmerEmpagliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbEmpagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbEmpagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerEmpagliflozin { get { return _sglt2HemmerEmpagliflozin; } set { _sglt2HemmerEmpagliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerEmpagliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerErtugliflozin;
         [DataMember(Name = "sgl_ertugl")]
-        [WoerterbucheintragAttribute("wbErtugliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbErtugliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerErtugliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerErtugliflozin); } set { sglt2HemmerErtugliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbErtugliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbErtugliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerErtugliflozin { get { return _sglt2HemmerErtugliflozin; } set { _sglt2HemmerErtugliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerErtugliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerBexagliflozin;
         [DataMember(Name = "sgl_bexa")]
-        [WoerterbucheintragAttribute("wbBexagliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbBexagliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerBexagliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerBexagliflozin); } set { sglt2HemmerBexagliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBexagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBexagliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerBexagliflozin { get { return _sglt2HemmerBexagliflozin; } set { _sglt2HemmerBexagliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerBexagliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerIpragliflozin;
         [DataMember(Name = "sgl_ipra")]
-        [WoerterbucheintragAttribute("wbIpragliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbIpragliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerIpragliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerIpragliflozin); } set { sglt2HemmerIpragliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIpragliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIpragliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerIpragliflozin { get { return _sglt2HemmerIpragliflozin; } set { _sglt2HemmerIpragliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerIpragliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerLuseogliflozin;
         [DataMember(Name = "sgl_luse")]
-        [WoerterbucheintragAttribute("wbLuseogliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbLuseogliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerLuseogliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerLuseogliflozin); } set { sglt2HemmerLuseogliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLuseogliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLuseogliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerLuseogliflozin { get { return _sglt2HemmerLuseogliflozin; } set { _sglt2HemmerLuseogliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerLuseogliflozin"); } }
 
         private JaNeinKontraindikation _sglt2HemmerTofogliflozin;
         [DataMember(Name = "sgl_tofo")]
-        [WoerterbucheintragAttribute("wbTofogliflozin", AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [WoerterbucheintragAttribute("wbTofogliflozin", AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public string sglt2HemmerTofogliflozinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(sglt2HemmerTofogliflozin); } set { sglt2HemmerTofogliflozin = JaNeinKontraindikation.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbTofogliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbTofogliflozin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer)]
         public JaNeinKontraindikation sglt2HemmerTofogliflozin { get { return _sglt2HemmerTofogliflozin; } set { _sglt2HemmerTofogliflozin = value; HinweisEigenschaftGeaendert("sglt2HemmerTofogliflozin"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.sglt2Hemmer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.antidiabetika), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer sglt2HemmerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.sglt2Hemmer);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.SGLT2Hemmer), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Diabetes), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer sglt2HemmerGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.SGLT2Hemmer);
 
         private JaNeinLeer _schilddrueseThyreostatika;
         [DataMember(Name = "sd_statika")]
-        [WoerterbucheintragAttribute("wbThyreostatika", AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [WoerterbucheintragAttribute("wbThyreostatika", AuflistungenMedikation.artMedikament.Schilddruese)]
         public string schilddrueseThyreostatikaSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(schilddrueseThyreostatika); } set { schilddrueseThyreostatika = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbThyreostatika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbThyreostatika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Schilddruese)]
         public JaNeinLeer schilddrueseThyreostatika { get { return _schilddrueseThyreostatika; } set { _schilddrueseThyreostatika = value; HinweisEigenschaftGeaendert("schilddrueseThyreostatika"); } }
 
         private JaNeinLeer _schilddrueseIodid;
         [DataMember(Name = "sd_jod")]
-        [WoerterbucheintragAttribute("wbIodid", AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [WoerterbucheintragAttribute("wbIodid", AuflistungenMedikation.artMedikament.Schilddruese)]
         public string schilddrueseIodidSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(schilddrueseIodid); } set { schilddrueseIodid = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIodid"), AnmerkungenWoerterbucheintragAttribute("wbIodidHinweis"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIodid"), AnmerkungenWoerterbucheintragAttribute("wbIodidHinweis"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Schilddruese)]
         public JaNeinLeer schilddrueseIodid { get { return _schilddrueseIodid; } set { _schilddrueseIodid = value; HinweisEigenschaftGeaendert("schilddrueseIodid"); } }
 
         private JaNeinLeer _schilddrueseLThyroxin;
         [DataMember(Name = "sd_lthyrox")]
-        [WoerterbucheintragAttribute("wbLThyroxin", AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [WoerterbucheintragAttribute("wbLThyroxin", AuflistungenMedikation.artMedikament.Schilddruese)]
         public string schilddrueseLThyroxinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(schilddrueseLThyroxin); } set { schilddrueseLThyroxin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLThyroxin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.schilddrueseAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbLThyroxin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Schilddruese)]
         public JaNeinLeer schilddrueseLThyroxin { get { return _schilddrueseLThyroxin; } set { _schilddrueseLThyroxin = value; HinweisEigenschaftGeaendert("schilddrueseLThyroxin"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.schilddrueseAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer schilddrueseGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.schilddrueseAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Schilddruese), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer schilddrueseGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Schilddruese);
 
         private JaNeinLeer _herzinsuffizienzACEHemmer;
         [DataMember(Name = "ins_acehem")]
-        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzACEHemmerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzACEHemmer); } set { HerzinsuffizienzACEHemmer = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinConvertingEnzymeHemmer"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzACEHemmer { get { return _herzinsuffizienzACEHemmer; } set { _herzinsuffizienzACEHemmer = value; HinweisEigenschaftGeaendert("HerzinsuffizienzACEHemmer"); } }
 
         private JaNeinLeer _herzinsuffizienzAngiotensinrezeptorblocker;
         [DataMember(Name = "ins_acerez")]
-        [WoerterbucheintragAttribute("wbAngiotensinrezeptorblocker", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbAngiotensinrezeptorblocker", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzAngiotensinrezeptorblockerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzAngiotensinrezeptorblocker); } set { HerzinsuffizienzAngiotensinrezeptorblocker = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinrezeptorblocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAngiotensinrezeptorblocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzAngiotensinrezeptorblocker { get { return _herzinsuffizienzAngiotensinrezeptorblocker; } set { _herzinsuffizienzAngiotensinrezeptorblocker = value; HinweisEigenschaftGeaendert("HerzinsuffizienzAngiotensinrezeptorblocker"); } }
 
         private JaNeinLeer _herzinsuffizienzBetarezeptorblocker;
         [DataMember(Name = "ins_beta")]
-        [WoerterbucheintragAttribute("wbBetarezeptorblocker", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbBetarezeptorblocker", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzBetarezeptorblockerSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzBetarezeptorblocker); } set { HerzinsuffizienzBetarezeptorblocker = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetarezeptorblocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbBetarezeptorblocker"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzBetarezeptorblocker { get { return _herzinsuffizienzBetarezeptorblocker; } set { _herzinsuffizienzBetarezeptorblocker = value; HinweisEigenschaftGeaendert("HerzinsuffizienzBetarezeptorblocker"); } }
 
         private JaNeinLeer _herzinsuffizienzSGLT2Inhibitoren;
         [DataMember(Name = "ins_sglt2")]
-        [WoerterbucheintragAttribute("wbSodiumGlucoseCotransporter2InhibitorenKurz", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbSodiumGlucoseCotransporter2InhibitorenKurz", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzSGLT2InhibitorenSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzSGLT2Inhibitoren); } set { HerzinsuffizienzSGLT2Inhibitoren = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSodiumGlucoseCotransporter2InhibitorenKurz"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSodiumGlucoseCotransporter2InhibitorenKurz"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzSGLT2Inhibitoren { get { return _herzinsuffizienzSGLT2Inhibitoren; } set { _herzinsuffizienzSGLT2Inhibitoren = value; HinweisEigenschaftGeaendert("HerzinsuffizienzSGLT2Inhibitoren"); } }
 
         private JaNeinLeer _herzinsuffizienzSacubitrilValsartan;
         [DataMember(Name = "ins_sacu")]
-        [WoerterbucheintragAttribute("wbSacubitrilValsartan", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbSacubitrilValsartan", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzSacubitrilValsartanSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzSacubitrilValsartan); } set { HerzinsuffizienzSacubitrilValsartan = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSacubitrilValsartan"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSacubitrilValsartan"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzSacubitrilValsartan { get { return _herzinsuffizienzSacubitrilValsartan; } set { _herzinsuffizienzSacubitrilValsartan = value; HinweisEigenschaftGeaendert("HerzinsuffizienzSacubitrilValsartan"); } }
 
         private JaNeinLeer _herzinsuffizienzIvabradin;
         [DataMember(Name = "ins_ivab")]
-        [WoerterbucheintragAttribute("wbIvabradin", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbIvabradin", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzIvabradinSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzIvabradin); } set { HerzinsuffizienzIvabradin = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIvabradin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbIvabradin"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzIvabradin { get { return _herzinsuffizienzIvabradin; } set { _herzinsuffizienzIvabradin = value; HinweisEigenschaftGeaendert("HerzinsuffizienzIvabradin"); } }
 
         private JaNeinLeer _herzinsuffizienzAldosteronantagonist;
         [DataMember(Name = "ins_miner")]
-        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbAldosteronantagonist", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         [AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo")]
         public string HerzinsuffizienzAldosteronantagonistSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzAldosteronantagonist); } set { HerzinsuffizienzAldosteronantagonist = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbAldosteronantagonist"), AnmerkungenWoerterbucheintragAttribute("wbAldosteronantagonistInfo"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzAldosteronantagonist { get { return _herzinsuffizienzAldosteronantagonist; } set { _herzinsuffizienzAldosteronantagonist = value; HinweisEigenschaftGeaendert("HerzinsuffizienzAldosteronantagonist"); } }
 
         private JaNeinLeer _herzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal;
         [DataMember(Name = "ins_mrans")]
-        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         [AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal")]
         public string HerzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidalSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal); } set { HerzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidalKurz"), AnmerkungenWoerterbucheintragAttribute("wbMineralokortikoidrezeptorAntagonistNichtsteroidal"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal { get { return _herzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal; } set { _herzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal = value; HinweisEigenschaftGeaendert("HerzinsuffizienzMineralokortikoidrezeptorAntagonistNichtsteroidal"); } }
 
         private JaNeinLeer _herzinsuffizienzDiuretika;
         [DataMember(Name = "ins_diur")]
-        [WoerterbucheintragAttribute("wbDiuretika", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbDiuretika", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzDiuretikaSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzDiuretika); } set { HerzinsuffizienzDiuretika = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDiuretika"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzDiuretika { get { return _herzinsuffizienzDiuretika; } set { _herzinsuffizienzDiuretika = value; HinweisEigenschaftGeaendert("HerzinsuffizienzDiuretika"); } }
 
         private JaNeinLeer _herzinsuffizienzDigitalisglykoside;
         [DataMember(Name = "ins_digi")]
-        [WoerterbucheintragAttribute("wbDigitalisglykoside", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbDigitalisglykoside", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzDigitalisglykosideSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzDigitalisglykoside); } set { HerzinsuffizienzDigitalisglykoside = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDigitalisglykoside"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbDigitalisglykoside"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzDigitalisglykoside { get { return _herzinsuffizienzDigitalisglykoside; } set { _herzinsuffizienzDigitalisglykoside = value; HinweisEigenschaftGeaendert("HerzinsuffizienzDigitalisglykoside"); } }
 
         private JaNeinLeer _herzinsuffizienzSonstige;
@@ -821,13 +821,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// rather than a key specific to its group.
         /// </summary>
         [DataMember(Name = "ins_sonst")]
-        [WoerterbucheintragAttribute("wbSonstige", AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [WoerterbucheintragAttribute("wbSonstige", AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public string HerzinsuffizienzSonstigeSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(HerzinsuffizienzSonstige); } set { HerzinsuffizienzSonstige = JaNeinLeer.holeOption(value); } }
-        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere)]
+        [VomBenutzerAenderbarAttribute(), WoerterbucheintragAttribute("wbSonstige"), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz)]
         public JaNeinLeer HerzinsuffizienzSonstige { get { return _herzinsuffizienzSonstige; } set { _herzinsuffizienzSonstige = value; HinweisEigenschaftGeaendert("HerzinsuffizienzSonstige"); } }
 
-        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.herzkreislaufMedikamente), KopierenNichtErlaubtAttribute()]
-        public JaNeinLeer HerzinsuffizienzGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.herzinsuffizienzAndere);
+        [WertBerechnetAttribute(), ArtMedikamentAttribute(AuflistungenMedikation.artMedikament.Herzinsuffizienz), GruppeMedikamentAttribute(AuflistungenMedikation.gruppeMedikament.Weitere), KopierenNichtErlaubtAttribute()]
+        public JaNeinLeer HerzinsuffizienzGesamt => holeMedikamentenWertGesamt(AuflistungenMedikation.artMedikament.Herzinsuffizienz);
 
         /// <summary>
         /// Not a drug: it has no ArtMedikamentAttribute. Roll-ups, the Nein helpers and the copy
@@ -889,7 +889,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         public void setzeMedikamenteDiabetesAufNein()
         {
-            foreach (System.Reflection.PropertyInfo eigDiabetikum in GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(GruppeMedikamentAttribute)) && ((GruppeMedikamentAttribute)Attribute.GetCustomAttribute(eig, typeof(GruppeMedikamentAttribute))).medikamentGruppe.Equals(AuflistungenMedikation.gruppeMedikament.antidiabetika)))
+            foreach (System.Reflection.PropertyInfo eigDiabetikum in GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(GruppeMedikamentAttribute)) && ((GruppeMedikamentAttribute)Attribute.GetCustomAttribute(eig, typeof(GruppeMedikamentAttribute))).medikamentGruppe.Equals(AuflistungenMedikation.gruppeMedikament.Diabetes)))
             {
                 AuflistungenMedikation.artMedikament tmpArtDiab = ((ArtMedikamentAttribute)Attribute.GetCustomAttribute(eigDiabetikum, typeof(ArtMedikamentAttribute))).medikamentArt;
                 // WertBerechnetAttribute is excluded here because the Gesamt properties have no

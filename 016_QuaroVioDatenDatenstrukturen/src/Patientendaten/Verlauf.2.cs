@@ -7,6 +7,7 @@ using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Verlaufsdaten;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using Auflistungen = QuaroVio.Allgemein.Auflistungen;
 
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {
@@ -14,7 +15,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     {
         [DataMember(Name = "sport_sc")]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbSportAnleitung", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.Haken, "wbSportHinweis")]
+        [AnmerkungenWoerterbucheintrag("wbSportAnleitung", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.umbruch, "wbSportHinweis")]
         [Woerterbucheintrag("wbSchulsport")]
         [ZahlNullMoeglich]
         public String Schulsport
@@ -428,7 +429,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_norm")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbNormal", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbNormal", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenNormal
         {
@@ -438,7 +439,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_nnor")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbNormalNichtMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbNormalNichtMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenNichtNormal
         {
@@ -449,7 +450,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_hyp")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbLipohypertrophie", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbLipohypertrophie", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenLipohypertrophie
         {
@@ -459,7 +460,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_atr")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbLipoatrophie", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbLipoatrophie", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenLipoatrophie
         {
@@ -469,7 +470,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_entz")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbEntzuendet", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbEntzuendet", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenEntzuendet
         {
@@ -479,7 +480,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "spr_haem")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSpritzstellen", "wbHaematom", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbSpritzstellen", "wbHaematom", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbSpritzstellenInfo")]
         public bool SpritzstellenHaematom
         {
@@ -558,7 +559,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTannerstadiumBrust", "wbTannerstadiumGenitalien", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.HinteresWortTeilString)]
+        [Woerterbucheintrag("wbTannerstadiumBrust", "wbTannerstadiumGenitalien", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.tannerbrustgenital)]
         public int tannerstadiumGenitalBrust
         {
             get { return _tannerstadiumGenitalBrust; }
@@ -567,7 +568,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "test_l")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbHodenvolumen", "wbLinksMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WortAngehaengt)]
+        [Woerterbucheintrag("wbHodenvolumen", "wbLinksMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public int hodenvolumenLinks
         {
             get { return _hodenvolumenLinks; }
@@ -576,7 +577,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "test_r")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbHodenvolumen", "wbRechtsMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WortAngehaengt)]
+        [Woerterbucheintrag("wbHodenvolumen", "wbRechtsMinuskel", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public int hodenvolumenRechts
         {
             get { return _hodenvolumenRechts; }
@@ -593,7 +594,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "med_eiweis")]
-        [Woerterbucheintrag("wbDiabetestherapie", "wbKostEiweissreduziert", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbDiabetestherapie", "wbKostEiweissreduziert", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         public String diabetestherapieEiweissreduziertSrl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert(diabetestherapieEiweissreduziert); }
@@ -603,7 +604,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiabetestherapie", "wbKostEiweissreduziert", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbDiabetestherapie", "wbKostEiweissreduziert", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         public JaNeinLeer diabetestherapieEiweissreduziert
         {
             get { return _diabetestherapieEiweissreduziert; }
@@ -611,14 +612,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nur_diaet")]
-        [Woerterbucheintrag("wbDiabetestherapie", "wbLifestyleNur", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbDiabetestherapie", "wbLifestyleNur", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         public String diabetestherapieDiaetLifestyleSrl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert(diabetestherapieDiaetLifestyle); }
             set { diabetestherapieDiaetLifestyle = JaNeinLeer.holeOption(value); }
         }
 
-        [Woerterbucheintrag("wbDiabetestherapie", "wbLifestyleNur", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbDiabetestherapie", "wbLifestyleNur", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [VomBenutzerAenderbar]
         public JaNeinLeer diabetestherapieDiaetLifestyle
         {
@@ -627,7 +628,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "med_sulfon")]
-        [Woerterbucheintrag("wbMedikation", "wbSulfonylharnstoffe", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Wort)]
+        [Woerterbucheintrag("wbMedikation", "wbSulfonylharnstoffe", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         public String medikamentSulfonylharnstoffeSrl
         {
             // Getter maps the option to its stored value; setter maps the stored string to a

@@ -8,9 +8,9 @@ using QuaroVio.Allgemein.AttributKlassen.RTF;
 using QuaroVio.Allgemein.AttributKlassen.Validierung;
 using QuaroVio.Allgemein.AttributKlassen.Wertebereich;
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 
@@ -28,10 +28,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// blood-sugar-lowering drug. Code that groups flags by these attributes picks it up without
     /// being named here.
     /// </summary>
-    [ArtMedikament(artMedikament.sulfonylharnstoffe)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.SulfonylHarnstoffe)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbSulfonylharnstoffe", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbSulfonylharnstoffe", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentSulfonylharnstoffe
     {
         // Like the other flags here, it is a plain getter and does no conversion.
@@ -51,7 +51,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// without the key does not.
     /// </summary>
     [DataMember(Name = "med_biguan")]
-    [Woerterbucheintrag("wbMedikation", "wbBiguanide", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbBiguanide", artWoerterbuchErsetzung.keine)]
     public string medikamentBiguanideSrl
     {
         // Converts the current option to its storage code for saving. The typed property stays the
@@ -62,10 +62,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
         set => medikamentBiguanide = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.biguanide)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.Biguanide)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbBiguanide", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbBiguanide", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentBiguanide
     {
         get => _medikamentBiguanide;
@@ -77,17 +77,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_glin")]
-    [Woerterbucheintrag("wbMedikation", "wbGlinide", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbGlinide", artWoerterbuchErsetzung.keine)]
     public string medikamentGlinideSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentGlinide);
         set => medikamentGlinide = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.glinide)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.Glinide)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbGlinide", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbGlinide", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentGlinide
     {
         get => _medikamentGlinide;
@@ -99,17 +99,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_alpha")]
-    [Woerterbucheintrag("wbMedikation", "wbAlphaGlucosidasehemmer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAlphaGlucosidasehemmer", artWoerterbuchErsetzung.keine)]
     public string medikamentAlphaGlucosidasehemmerSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentAlphaGlucosidasehemmer);
         set => medikamentAlphaGlucosidasehemmer = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.alphaGlucosidasehemmer)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.AlphaGlucosidasehemmer)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbAlphaGlucosidasehemmer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAlphaGlucosidasehemmer", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentAlphaGlucosidasehemmer
     {
         get => _medikamentAlphaGlucosidasehemmer;
@@ -121,17 +121,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_sensi")]
-    [Woerterbucheintrag("wbMedikation", "wbInsulinsensitizer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbInsulinsensitizer", artWoerterbuchErsetzung.keine)]
     public string medikamentInsulinsensitizerSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentInsulinsensitizer);
         set => medikamentInsulinsensitizer = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.insulinsensitizer)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.Insulinsensitizer)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbInsulinsensitizer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbInsulinsensitizer", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentInsulinsensitizer
     {
         get => _medikamentInsulinsensitizer;
@@ -143,7 +143,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_inkret")]
-    [Woerterbucheintrag("wbMedikation", "wbInkretinverstaerker", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbInkretinverstaerker", artWoerterbuchErsetzung.keine)]
     public string medikamentInkretinverstaerkerSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentInkretinverstaerker);
@@ -154,10 +154,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// All oral blood-sugar-lowering flags share the same pattern: a string property for storage
     /// and a typed property that notifies on set.
     /// </summary>
-    [ArtMedikament(artMedikament.inkretinverstaerker)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.Inkretinverstaerker)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbInkretinverstaerker", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbInkretinverstaerker", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentInkretinverstaerker
     {
         get => _medikamentInkretinverstaerker;
@@ -173,7 +173,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// stay exactly as written.
     /// </summary>
     [DataMember(Name = "med_sglt2")]
-    [Woerterbucheintrag("wbMedikation", "wbSodiumGlucoseCotransporter2Hemmer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbSodiumGlucoseCotransporter2Hemmer", artWoerterbuchErsetzung.keine)]
     public string medikamentSGLT2HemmerSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentSGLT2Hemmer);
@@ -184,10 +184,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// The attribute names the full drug class, while the property and the "med_sglt2" key use the
     /// short form. Both refer to the same flag.
     /// </summary>
-    [ArtMedikament(artMedikament.sodiumGlucoseCotransporter2Hemmer)]
-    [GruppeMedikament(gruppeMedikament.oralHypoglaemika)]
+    [ArtMedikament(artMedikament.SGLT2Hemmer)]
+    [GruppeMedikament(gruppeMedikament.Diabetes)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbSodiumGlucoseCotransporter2Hemmer", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbSodiumGlucoseCotransporter2Hemmer", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentSGLT2Hemmer
     {
         get => _medikamentSGLT2Hemmer;
@@ -199,7 +199,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_hyper")]
-    [Woerterbucheintrag("wbMedikation", "wbHypertonie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbHypertonie", artWoerterbuchErsetzung.keine)]
     public string medikamentHypertonieSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentHypertonie);
@@ -210,10 +210,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// Flags from here on are grouped as komorbiditaet, not oralHypoglaemika. Moving a flag between
     /// groups changes only its attributes, not its storage key.
     /// </summary>
-    [ArtMedikament(artMedikament.hypertonie)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Hypertonie)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbHypertonie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbHypertonie", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentHypertonie
     {
         get => _medikamentHypertonie;
@@ -229,7 +229,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// this flag.
     /// </summary>
     [DataMember(Name = "med_pille")]
-    [Woerterbucheintrag("wbMedikation", "wbAntikonzeptivaOral", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAntikonzeptivaOral", artWoerterbuchErsetzung.keine)]
     public string medikamentOraleAntikonzeptivaSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentOraleAntikonzeptiva);
@@ -243,10 +243,10 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// <summary>
     /// The enum member is spelled orageAntikonzeptiva and is used as it stands.
     /// </summary>
-    [ArtMedikament(artMedikament.orageAntikonzeptiva)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.AntikonzeptivaOral)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbAntikonzeptivaOral", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAntikonzeptivaOral", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentOraleAntikonzeptiva
     {
         get => _medikamentOraleAntikonzeptiva;
@@ -270,17 +270,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_insuff")]
-    [Woerterbucheintrag("wbMedikation", "wbHerzinsuffizienz", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbHerzinsuffizienz", artWoerterbuchErsetzung.keine)]
     public string medikamentHerzinsuffizienzSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentHerzinsuffizienz);
         set => medikamentHerzinsuffizienz = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.herzinsuffizienz)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Herzinsuffizienz)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbHerzinsuffizienz", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbHerzinsuffizienz", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentHerzinsuffizienz
     {
         get => _medikamentHerzinsuffizienz;
@@ -296,17 +296,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// names, so each pair must be kept in step by hand.
     /// </summary>
     [DataMember(Name = "med_hkrank")]
-    [Woerterbucheintrag("wbMedikation", "wbKoronareHerzkrankheit", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbKoronareHerzkrankheit", artWoerterbuchErsetzung.keine)]
     public string medikamentKHKSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentKHK);
         set => medikamentKHK = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.koronareHerzkrankheit)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.KoronareHerzkrankheit)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbKoronareHerzkrankheit", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbKoronareHerzkrankheit", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentKHK
     {
         get => _medikamentKHK;
@@ -320,17 +320,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_stoffw")]
-    [Woerterbucheintrag("wbMedikation", "wbFettstoffwechsel", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbFettstoffwechsel", artWoerterbuchErsetzung.keine)]
     public string medikamentFettstoffwechselSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentFettstoffwechsel);
         set => medikamentFettstoffwechsel = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.fettstoffwechsel)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Lipidsenker)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbFettstoffwechsel", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbFettstoffwechsel", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentFettstoffwechsel
     {
         get => _medikamentFettstoffwechsel;
@@ -342,17 +342,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_nephro")]
-    [Woerterbucheintrag("wbMedikation", "wbNephropathie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbNephropathie", artWoerterbuchErsetzung.keine)]
     public string medikamentNephropathieSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentNephropathie);
         set => medikamentNephropathie = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.nephropathie)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Nephropathie)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbNephropathie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbNephropathie", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentNephropathie
     {
         get => _medikamentNephropathie;
@@ -364,17 +364,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_neuro")]
-    [Woerterbucheintrag("wbMedikation", "wbNeuropathie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbNeuropathie", artWoerterbuchErsetzung.keine)]
     public string medikamentNeuropathieSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentNeuropathie);
         set => medikamentNeuropathie = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.neuropathie)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Neuropathie)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbNeuropathie", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbNeuropathie", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentNeuropathie
     {
         get => _medikamentNeuropathie;
@@ -386,17 +386,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_adipos")]
-    [Woerterbucheintrag("wbMedikation", "wbAdipositas", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAdipositas", artWoerterbuchErsetzung.keine)]
     public string medikamentAdipositasSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentAdipositas);
         set => medikamentAdipositas = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.adipositas)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Adipositas)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbAdipositas", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbAdipositas", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentAdipositas
     {
         get => _medikamentAdipositas;
@@ -408,17 +408,17 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     }
 
     [DataMember(Name = "med_sd")]
-    [Woerterbucheintrag("wbMedikation", "wbSchilddruese", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbSchilddruese", artWoerterbuchErsetzung.keine)]
     public string medikamentSchilddrueseSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentSchilddruese);
         set => medikamentSchilddruese = JaNeinLeer.holeOption(value);
     }
 
-    [ArtMedikament(artMedikament.schilddruese)]
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [ArtMedikament(artMedikament.Schilddruese)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbSchilddruese", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbSchilddruese", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentSchilddruese
     {
         get => _medikamentSchilddruese;
@@ -434,7 +434,7 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// saved records.
     /// </summary>
     [DataMember(Name = "med_frei")]
-    [Woerterbucheintrag("wbMedikation", "wbFeldFreiDefinierbar", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbFeldFreiDefinierbar", artWoerterbuchErsetzung.keine)]
     public string medikamentFreiDefinierbarSrl
     {
         get => AuswahlOption.holeAuswahlSpeicherWert(medikamentFreiDefinierbar);
@@ -447,9 +447,9 @@ public partial class Verlauf : BasisUntersuchungsdatenPatient
     /// This flag carries a group but no ArtMedikament attribute. Logic that selects flags by drug
     /// type will not see it, while logic that selects by group will.
     /// </summary>
-    [GruppeMedikament(gruppeMedikament.komorbiditaet)]
+    [GruppeMedikament(gruppeMedikament.Weitere)]
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbMedikation", "wbFeldFreiDefinierbar", artWoerterbuchErsetzung.keineKommentare)]
+    [Woerterbucheintrag("wbMedikation", "wbFeldFreiDefinierbar", artWoerterbuchErsetzung.keine)]
     public JaNeinLeer medikamentFreiDefinierbar
     {
         get => _medikamentFreiDefinierbar;

@@ -24,7 +24,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		/// </summary>
 		[DataMember(Name = "wbf_a1")]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbMedikation", "wbPraeparateUndDosierung", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKombiniert)]
+		[Woerterbucheintrag("wbMedikation", "wbPraeparateUndDosierung", artWoerterbuchErsetzung.medikation)]
 		[ZeichenkettenKonvertierung()]
 		public string medikamentePraeparateDosierung
 		{
@@ -651,7 +651,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "sd_t4")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbTetrajodthyronin", "wbTetrajodthyroninKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbTetrajodthyronin", "wbTetrajodthyroninKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double t4
 		{
 			get { return _t4; }
@@ -665,7 +665,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "sd_fte")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbT4Frei", "wbT4FreiKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbT4Frei", "wbT4FreiKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double fT4
 		{
 			get { return _fT4; }
@@ -679,7 +679,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "sd_t3")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbTrijodthyronin", "wbTrijodthyroninKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbTrijodthyronin", "wbTrijodthyroninKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double t3
 		{
 			get { return _t3; }
@@ -693,7 +693,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "sd_ft3")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbT3Frei", "wbT3FreiKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbT3Frei", "wbT3FreiKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double fT3
 		{
 			get { return _fT3; }
@@ -708,7 +708,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
 		[AnmerkungenWoerterbucheintrag("wbThyreoideaStimulierendesHormon")]
-		[Woerterbucheintrag("wbThyreoideaStimulierendesHormonThyreotropin", "wbThyreoideaStimulierendesHormonKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbThyreoideaStimulierendesHormonThyreotropin", "wbThyreoideaStimulierendesHormonKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double tsh
 		{
 			get { return _tsh; }
@@ -768,8 +768,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "got")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[AnmerkungenWoerterbucheintrag("wbGlutamatOxalacetatTransaminase", artAnmerkungWoerterbuchErsetzung.ersetzungTabelleAnmerkungWbErsetztWbKurzMitWbLangem, "wbGlutamatOxalacetatTransaminaseAspartatAminotransferaseKurz")]
-		[Woerterbucheintrag("wbAspartatAminotransferase", "wbAspartatAminotransferaseKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[AnmerkungenWoerterbucheintrag("wbGlutamatOxalacetatTransaminase", artAnmerkungWoerterbuchErsetzung.klammer, "wbGlutamatOxalacetatTransaminaseAspartatAminotransferaseKurz")]
+		[Woerterbucheintrag("wbAspartatAminotransferase", "wbAspartatAminotransferaseKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double got
 		{
 			get { return _got; }
@@ -786,7 +786,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "ggt")]
 		[AttributVerlauf.Laborwert()]
 		[VomBenutzerAenderbar()]
-		[Woerterbucheintrag("wbGammaGlutamyltransferase", "wbGammaGlutamyltransferaseKurz", artWoerterbuchErsetzung.ersetzungWoerterbucheintragKurzMitLangem)]
+		[Woerterbucheintrag("wbGammaGlutamyltransferase", "wbGammaGlutamyltransferaseKurz", artWoerterbuchErsetzung.rechtsLinks)]
 		public double ggt
 		{
 			get { return _ggt; }

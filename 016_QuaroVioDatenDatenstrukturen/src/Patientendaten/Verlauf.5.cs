@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows;
 using QuaroVio.Allgemein.AttributKlassen;
+using QuaroVio.Allgemein.AttributKlassen.Verlauf;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
@@ -24,9 +25,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "gpt")] 
         [Laborwert]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag(nameof(DatenLocal.wbGlutamatPyruvatTransaminase), artAnmerkungWoerterbuchErsetzung.KeineErsetzung,
+        [AnmerkungenWoerterbucheintrag(nameof(DatenLocal.wbGlutamatPyruvatTransaminase), artAnmerkungWoerterbuchErsetzung.keine,
             nameof(DatenLocal.wbGlutamatPyruvatTransaminaseAlaninAminotransferaseKurz))]
-        [Woerterbucheintrag(nameof(DatenLocal.wbAlaninAminotransferase), nameof(DatenLocal.wbAlaninAminotransferaseKurz), artWoerterbuchErsetzung.LangKurz)] 
+        [Woerterbucheintrag(nameof(DatenLocal.wbAlaninAminotransferase), nameof(DatenLocal.wbAlaninAminotransferaseKurz), artWoerterbuchErsetzung.rechtsLinks)] 
         public double gpt
         {
             get { return _gpt; }
@@ -149,7 +150,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [Laborwert]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag(nameof(DatenLocal.wbThyreoperoxidaseKurz))]
-        [Woerterbucheintrag(nameof(DatenLocal.wbAntikoerperMikrosomal), nameof(DatenLocal.wbAntikoerperMikrosomalTPOAKKurz), artWoerterbuchErsetzung.LangKurz)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbAntikoerperMikrosomal), nameof(DatenLocal.wbAntikoerperMikrosomalTPOAKKurz), artWoerterbuchErsetzung.rechtsLinks)]
         public string immunologieTPO 
         {
             get { return _immunologieTPO; }
@@ -165,7 +166,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ak_sd_tak")]
         [Laborwert]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(nameof(DatenLocal.wbThyreoglobulinAntikoerper), nameof(DatenLocal.wbThyreoglobulinAntikoerperKurz), artWoerterbuchErsetzung.LangKurz)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbThyreoglobulinAntikoerper), nameof(DatenLocal.wbThyreoglobulinAntikoerperKurz), artWoerterbuchErsetzung.rechtsLinks)]
         public string immunologieTAK 
         {
             get { return _immunologieTAK; }
@@ -181,7 +182,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ak_sd_tra")]
         [Laborwert]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(nameof(DatenLocal.wbTSHRezeptorAntikoerper), nameof(DatenLocal.wbTSHRezeptorAntikoerperKurz), artWoerterbuchErsetzung.LangKurz)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbTSHRezeptorAntikoerper), nameof(DatenLocal.wbTSHRezeptorAntikoerperKurz), artWoerterbuchErsetzung.rechtsLinks)]
         public string immunologieTRAK 
         {
             get { return _immunologieTRAK; }
@@ -245,7 +246,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ak_gad")]
         [Laborwert]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(nameof(DatenLocal.wbGlutamatDecarboxylaseAntikoerper), nameof(DatenLocal.wbGlutamatDecarboxylaseAntikoerperKurz), artWoerterbuchErsetzung.LangKurz)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbGlutamatDecarboxylaseAntikoerper), nameof(DatenLocal.wbGlutamatDecarboxylaseAntikoerperKurz), artWoerterbuchErsetzung.rechtsLinks)]
         public string immunologieGAD 
         {
             get { return _immunologieGAD; }
@@ -437,7 +438,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         /// <summary>Datum der Metabolischen Chirurgie für die Serialisierung</summary>
         [DataMember(Name = "bariat_dat")]
-        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.Ersatz1)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.zusammenhaengen)]
         public string datumMetabolischeChirurgieSrl
         {
             // The serialized form is a string built from datumMetabolischeChirurgie, which itself
@@ -449,7 +450,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         /// <summary>Felddatum der Metabolischen Chirurgie</summary>
-        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.Ersatz1)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.zusammenhaengen)]
         public DateTime? datumMetabolischeChirurgie { 
             // The getter reads from metabolischeChirurgieFuzzyDatum, not from
             // _datumMetabolischeChirurgie; the backing field written in the setter is never read
@@ -498,7 +499,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         /// <summary>Felddatum der Metabolischen Chirurgie und die Genauigkeit, z.B. exaktes Datum, Monat, Jahr, Alter, nur Jahr bzw. nur Alter bekannt</summary>
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.Ersatz1)]
+        [Woerterbucheintrag(nameof(DatenLocal.wbChirurgieMetabolisch), nameof(DatenLocal.wbDatum), artWoerterbuchErsetzung.zusammenhaengen)]
         public Daten.Allgemein.BasisKlassen.FuzzyDatum metabolischeChirurgieFuzzyDatum
         {
             get { return _metabolischeChirurgieFuzzyDatum; }

@@ -866,7 +866,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "selbst_uz")]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbAnzahlProWoche")]
-        [Woerterbucheintrag("wbSelbstkontrolleKeton", "wbSelbstkontrolleUrinzucker", AuflistungenAllgemein.artWoerterbuchErsetzung.keton)]
+        [Woerterbucheintrag("wbSelbstkontrolleKeton", "wbSelbstkontrolleUrinzucker", AuflistungenAllgemein.artWoerterbuchErsetzung.urinzuckerketon)]
         [ZahlNullMoeglich]
         public string selbstkontrolleUrinzucker
         {
@@ -930,7 +930,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "sport_woch")]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbSportAnleitung", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.auswahl, "wbSportHinweis")]
+        [AnmerkungenWoerterbucheintrag("wbSportAnleitung", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.umbruch, "wbSportHinweis")]
         [Woerterbucheintrag("wbVereinssport", "wbVereinssportBetrieblichesGesundheitsmanagement", AuflistungenAllgemein.artWoerterbuchErsetzung.vereinssport)]
         [ZahlNullMoeglich]
         public string sport

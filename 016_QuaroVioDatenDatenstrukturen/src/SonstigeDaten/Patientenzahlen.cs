@@ -11,7 +11,7 @@ using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Allgemein.Funktionen.XmlApp;
 using System.Runtime.Serialization.Json;
 using System.Windows;
-using QuaroVio.Datenzugriff;
+using QuaroVio.Daten.Datenzugriff;
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenzugriff.DatenspeicherVfpXml;
 using QuaroVio.Daten.Datenstrukturen.Auswertungen;

@@ -166,16 +166,16 @@ public class ArtPass : AuswahlOption
 	}
 
 	/// <summary>
-	/// Ages up to and including 18.0 map to bis18Jahre, so 18.5 gives ab19Jahre. NaN also maps to
-	/// bis18Jahre, because the test is negated.
+	/// Ages up to and including 18.0 map to KinderJugendliche, so 18.5 gives Erwachsene. NaN also maps to
+	/// KinderJugendliche, because the test is negated.
 	/// </summary>
 	public static AltersgruppePatient ErmittleAltersgruppe(double alterPatient)
 	{
 		if (!(alterPatient > 18.0))
 		{
-			return AltersgruppePatient.bis18Jahre;
+			return AltersgruppePatient.KinderJugendliche;
 		}
-		return AltersgruppePatient.ab19Jahre;
+		return AltersgruppePatient.Erwachsene;
 	}
 
 	public static ArtPassListe ladeListe()

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 // Anwendung je nach Artikel Auswahl_Namenskonventionen
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDiabetespass;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDiabetespass;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 
 namespace QuaroVio.Daten.AuswahlOptionen.Klassen.DiabetesPass

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 // Anwendung je nach Artikel Auswahl_Namenskonventionen
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDiabetespass;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDiabetespass;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 

@@ -319,7 +319,7 @@ public class DiabTyp : AuswahlOptionAnzeige
 		bool result = false;
 		try
 		{
-			result = (bool)Application.Current.Properties[(object)AuflistungenAllgemein.eigenschaftenApplication.istZentrumSWEET];
+			result = (bool)Application.Current.Properties[(object)AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum];
 			return result;
 		}
 		catch (Exception e)

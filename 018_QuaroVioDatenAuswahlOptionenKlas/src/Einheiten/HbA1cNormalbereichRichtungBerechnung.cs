@@ -38,7 +38,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten
         }
 
         /// <summary>
-        /// Maps the calculation direction to its stored value. keineBerechnung and any unknown
+        /// Maps the calculation direction to its stored value. keine and any unknown
         /// value fall back to an empty string, so the result depends on whether an entry with an
         /// empty speicherWert exists.
         /// </summary>
@@ -48,13 +48,13 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten
 
             switch (richtung)
             {
-                case (AuflistungenEinheitendefinition.richtungBerechnung.einheit_der_KK_in_HbA1cAlterMod):
+                case (AuflistungenEinheitendefinition.richtungBerechnung.berechnungVonNormalbereich):
                     speicherWert = HbA1cNormalbereichRichtungBerechnung.RICHTUNGBERECHNUNGVONNORMALBEREICH;
                     break;
-                case (AuflistungenEinheitendefinition.richtungBerechnung.HbA1cAlterEinheit_in_einheit_der_KK):
+                case (AuflistungenEinheitendefinition.richtungBerechnung.berechnungAusNormalbereich):
                     speicherWert = HbA1cNormalbereichRichtungBerechnung.RICHTUNGBERECHNUNGAUSNORMALBEREICH;
                     break;
-                case (AuflistungenEinheitendefinition.richtungBerechnung.keineBerechnung):
+                case (AuflistungenEinheitendefinition.richtungBerechnung.keine):
                     speicherWert = string.Empty;
                     break;
                 default:

@@ -82,9 +82,9 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Empfaenger
 
         public static bool istFrau(Anrede anrede)
         {
-            // Compares the stored value against the enum member name "frau". This works only while
+            // Compares the stored value against the enum member name "Frau". This works only while
             // the XML's speicherWert literally equals that name.
-            return holeAuswahlSpeicherWert(anrede) == AuflistungenEmpfaenger.anredeEmpfaenger.frau.ToString();
+            return holeAuswahlSpeicherWert(anrede) == AuflistungenEmpfaenger.anredeEmpfaenger.Frau.ToString();
         }
     }
 

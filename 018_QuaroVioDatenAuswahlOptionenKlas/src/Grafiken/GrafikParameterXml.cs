@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenGrafiken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenGrafiken;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;

@@ -63,31 +63,31 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Import
       ErstelleDatumFilterZeitraumVonBisHandler methodeDatumFilterZeitraumVonBis = holeDatumZeitraumAlleDaten; ;
       switch (artZeitraum)
       {
-        case AuflistungenImport.artFilterungZeitraum.AktuelleWoche:
+        case AuflistungenImport.artFilterungZeitraum.wocheAktuell:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumWocheAktuell;
           break;
-        case AuflistungenImport.artFilterungZeitraum.LetzteWoche:
+        case AuflistungenImport.artFilterungZeitraum.wocheLetzte:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumWocheLetzte;
           break;
-        case AuflistungenImport.artFilterungZeitraum.AktuellerMonat:
+        case AuflistungenImport.artFilterungZeitraum.monatAktuell:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumMonatAktuell;
           break;
-        case AuflistungenImport.artFilterungZeitraum.LetzterMonat:
+        case AuflistungenImport.artFilterungZeitraum.monatLetzter:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumMonatLetzter;
           break;
-        case AuflistungenImport.artFilterungZeitraum.AktuellesQuartal:
+        case AuflistungenImport.artFilterungZeitraum.quartalAktuell:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumQuartalAktuell;
           break;
-        case AuflistungenImport.artFilterungZeitraum.LetztesQuartal:
+        case AuflistungenImport.artFilterungZeitraum.quartalLetztes:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumQuartalLetztes;
           break;
-        case AuflistungenImport.artFilterungZeitraum.AktuellesJahr:
+        case AuflistungenImport.artFilterungZeitraum.jahrAktuell:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumJahrAktuell;
           break;
-        case AuflistungenImport.artFilterungZeitraum.LetztesJahr:
+        case AuflistungenImport.artFilterungZeitraum.jahrLetztes:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumJahrLetztes;
           break;
-        case AuflistungenImport.artFilterungZeitraum.AlleDaten:
+        case AuflistungenImport.artFilterungZeitraum.alleDaten:
           methodeDatumFilterZeitraumVonBis = holeDatumZeitraumAlleDaten;
           break;
       }

@@ -6,7 +6,7 @@ using System.Windows.Media;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
-using QuaroVio.Allgemein.KlassenErweiterungen;
+using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 
@@ -167,15 +167,15 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
         {
             return LadeInsuline(new List<AuflistungenInsulinTherapie.insulinpraeparatGruppierung>
                 {
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.schnelleWirkung,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.intermediaereWirkung,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.langeWirkung,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix50_50Menschlich,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix70_30Menschlich,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix25_75Analog,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix50_50Analog,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix70_30Analog,
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.praemix85_15Analog
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.schnell,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.nph,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.lang,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.misch
                 }
             );
         }
@@ -184,7 +184,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
         {
             return LadeInsuline(new List<AuflistungenInsulinTherapie.insulinpraeparatGruppierung>
                 {
-                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.schnelleWirkung,
+                    AuflistungenInsulinTherapie.insulinpraeparatGruppierung.schnell,
                     AuflistungenInsulinTherapie.insulinpraeparatGruppierung.wocheninsulin
                 }
             );
@@ -262,7 +262,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
             {
                 if (insulin != null && insulin.schluessel != schluesselLeererWert) { ergebnis = true; }
             }
-            catch (Exception ex) { ex.meldungNormal(); }
+            catch (Exception ex) { Fehlermeldungen.meldungNormal(ex); }
 
             return ergebnis;
         }
@@ -338,7 +338,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
                 case AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.aenderungUnter1_NoBasalrate:
                 {   
                     // Unlike the mode above, this one keeps every kind except basal, including
-                    // keineAngabe.
+                    // keinEintrag.
                     daten.predictorElement = x => (x.artInsulinpraeparat != AuflistungenInsulinTherapie.artInsulinPraeparat.basal);
                 }
 
@@ -349,9 +349,9 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
 
             if (ladePraeparate)
             {
-                // Kinds with "keineAngabe" are removed before preparations load, so no preparation
+                // Kinds with "keinEintrag" are removed before preparations load, so no preparation
                 // list is fetched for them.
-                ergebnis.RemoveAll(x => x.artInsulinpraeparat == AuflistungenInsulinTherapie.artInsulinPraeparat.keineAngabe);
+                ergebnis.RemoveAll(x => x.artInsulinpraeparat == AuflistungenInsulinTherapie.artInsulinPraeparat.keinEintrag);
                 
                 // Preparations are loaded per kind by its schluessel, and each assignment raises
                 // change notification.

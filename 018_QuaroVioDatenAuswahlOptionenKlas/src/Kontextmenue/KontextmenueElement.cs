@@ -4,9 +4,9 @@ using QuaroVio.Allgemein.AttributKlassen;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Erweiterungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenKontextMenue;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenKontextMenue;
 
 namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Kontextmenue
 {

@@ -25,7 +25,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Makroangiopathie
 
 		public static UlkusAkut holeOptionUnbekannt()
 		{
-			return holeOption(speicherWertUnbekannt);
+			return holeOption(SPEICHERWERTUNBEKANNT);
 		}
 
 		/// <summary>

@@ -58,7 +58,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Medikation
         private String setzeBeschriftung()
         {
           String ergebnis = SprachDateien.ladeZeichenKetten(WOERTERBUCHEINTRAG);
-          if (((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.land]).speicherWert == "D")
+          if (((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung]).speicherWert == "D")
           {
             ergebnis = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(WOERTERBUCHEINTRAGERSETZUNG, monatStr, jahr);
           }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.KlassenErweiterungen;
+using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 
 namespace QuaroVio.Daten.AuswahlOptionen.Klassen.MedikationPraeventiv

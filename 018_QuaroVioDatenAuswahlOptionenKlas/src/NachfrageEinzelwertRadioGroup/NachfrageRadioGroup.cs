@@ -7,7 +7,7 @@ using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.SpeziellDPV;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
-using QuaroVio.Allgemein.KlassenErweiterungen;
+using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 
 namespace QuaroVio.Daten.AuswahlOptionen.Klassen.NachfrageEinzelwertRadioGroup
@@ -74,7 +74,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.NachfrageEinzelwertRadioGroup
                     eintrag.ErgebnisNachfrage = (MessageBoxResult)eintrag.ergebnisnachfrage;
                     string text = eintrag.bezeichnungLang;
                     eintrag.bezeichnungLang =
-                        ZeichenkettenErsetzung.ersetzeZeichenkette(text, versucheTextKeySuche: true, listeErsetzungen.ToArray());
+                        ZeichenkettenErsetzung.ersetzeZeichenkette(text, parameterIstSchluessel: true, listeErsetzungen.ToArray());
                 }
             }
 

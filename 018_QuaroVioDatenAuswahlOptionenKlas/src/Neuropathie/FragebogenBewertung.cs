@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 
 using QuaroVio.Allgemein;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenNeuropathie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenNeuropathie;
 
 namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Neuropathie
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 
@@ -64,15 +64,15 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Patientenfrageboegen
 
             if (lngPunkte < 7)
             {
-                return Ampelfarben.Gruen;
+                return Ampelfarben.gruen;
             }
             else if (lngPunkte < 15)
             {
-                return Ampelfarben.Gelb;
+                return Ampelfarben.gelb;
             }
             else
             {
-                return Ampelfarben.Rot;
+                return Ampelfarben.rot;
             }
         }
     }

@@ -9,7 +9,7 @@ using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Datum;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
-using QuaroVio.Daten.AuswahlOptionen.AttributKlassen;
+using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;
 #endregion
@@ -118,7 +118,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.PatientengruppeFreiWaehlbar
     private Boolean istLandDeutschland()
     {
       // Throws if the land property is missing or not a Land.
-      return Land.IstDeutschland( (Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.land] );
+      return Land.IstDeutschland( (Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] );
     }
     /// <summary>
     /// Loads the options of one group, runs each option's visibility method, and then drops every

@@ -1,30 +1,28 @@
-namespace Proxy {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Name="QuaroVio.WatchdogServer", Namespace="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer", ConfigurationName="QuaroVioWatchdogServer", CallbackContract=typeof(QuaroVioWatchdogServerCallback), SessionMode=System.ServiceModel.SessionMode.Required)]
+    [System.ServiceModel.ServiceContractAttribute(Name="QuaroVio.WatchdogServer", Namespace="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer", ConfigurationName="QuaroVioWatchdogServer", CallbackContract=typeof(QuaroVioWatchdogServerCallback), SessionMode=System.ServiceModel.SessionMode.Required)]
     public interface QuaroVioWatchdogServer {
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbonieren", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbonierenResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbonieren", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbonierenResponse")]
         void watchdogAbbonieren();
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbestellen", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbestellenResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbestellen", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/watchdogAbbestellenResponse")]
         void watchdogAbbestellen();
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/setzePfadSignatur", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/setzePfadSignaturResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/setzePfadSignatur", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/setzePfadSignaturResponse")]
         void setzePfadSignatur(QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur signatur);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/starteDatenaufbereitung", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/starteDatenaufbereitungResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/starteDatenaufbereitung", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/starteDatenaufbereitungResponse")]
         void starteDatenaufbereitung(System.DateTime bezugsDatum);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/ueberblickDatenaufbereitung", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/ueberblickDatenaufbereitungResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/ueberblickDatenaufbereitung", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/ueberblickDatenaufbereitungResponse")]
         void ueberblickDatenaufbereitung();
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface QuaroVioWatchdogServerCallback {
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/sendeWatchdogNachricht", ReplyAction="http://uni-valrotor.QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/sendeWatchdogNachrichtResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/sendeWatchdogNachricht", ReplyAction="http://hochschule.example/QuaroVio.QuaroVioWatchdogServer/QuaroVio.WatchdogServer/sendeWatchdogNachrichtResponse")]
         void sendeWatchdogNachricht(QuaroVio.Allgemein.Austausch.AustauschWatchdogBenachrichtigung nachricht);
     }
-}

@@ -3,7 +3,6 @@ using System;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
-using QuaroVio.Allgemein.AttributKlassen.Beschriftung;
 
 
 namespace QuaroVio.Allgemein.AttributKlassen.Patiententransfer

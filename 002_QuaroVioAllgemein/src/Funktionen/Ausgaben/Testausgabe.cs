@@ -37,6 +37,14 @@ namespace QuaroVio.Allgemein.Funktionen.Ausgaben
         }
 
         /// <summary>
+        /// Trace output of UserControlText; like schreibeZeileDebug it writes nothing.
+        /// </summary>
+        public static void schreibeZeile_mimeren(string text,
+                                                 params object[] werte)
+        {
+        }
+
+        /// <summary>
         /// The body is empty, so this call never produces output.
         /// </summary>
         public static void schreibeZeileDebug(string text,

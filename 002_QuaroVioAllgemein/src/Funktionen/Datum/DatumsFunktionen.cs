@@ -494,7 +494,7 @@ namespace QuaroVio.Allgemein.Funktionen.Datum
         {
             // The number is cast straight to the month enum, so which text is returned depends on
             // how that enum's values are numbered.
-            return QuaroVio.Allgemein.SprachDateien.ladeWoerterbuchEintragAusEnum((QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl.monate)monat);
+            return QuaroVio.Allgemein.Funktionen.SprachDateien.ladeWoerterbuchEintragAusEnum((QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl.monate)monat);
         }
     }
 }

@@ -1,6 +1,6 @@
 using QuaroVio.Allgemein.AttributKlassen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;

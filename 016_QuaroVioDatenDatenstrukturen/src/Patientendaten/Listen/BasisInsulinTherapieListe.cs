@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
 using QuaroVio.Daten.Datenzugriff;
 using System;
 using System.Collections.Generic;

@@ -111,7 +111,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             listeDaten.Where(y => !y.datenInDatenbank).ToList().ForEach(x =>
             {
                 Func<PropertyInfo, BasisUntersuchungsdatenPatient, string> holeWert = new Func<PropertyInfo, BasisUntersuchungsdatenPatient, string>(holeWertEigenschaft);
-                VerlaufTabelle vt = new VerlaufTabelle(Allgemein.Auflistungen.AuflistungenKontextMenue.modusBearbeitung.NEU)
+                VerlaufTabelle vt = new VerlaufTabelle(QuaroVio.Allgemein.Auflistungen.AuflistungenKontextMenue.modusBearbeitung.NEU)
                 {
                     wert = holeWert(_feldEigenschaft, x),
                     wert2 = holeWert(_feldEigenschaft2, x),
@@ -124,7 +124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     // The unit comes from the definition valid on the row's date, so older rows
                     // can show a different unit.
                     var einheitendef =
-                        ((EinheitendefinitionListe)Application.Current.Properties[Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.EINHEITENDEFINITION]).passendeEinheitendefinition(vt.datum);
+                        ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.EINHEITENDEFINITION]).passendeEinheitendefinition(vt.datum);
                     vt.einheit = einheitendef.holeEinheit(_einheitVariabel).bezeichnungKurz;
                 }
                 this.Add(vt);

@@ -150,7 +150,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der hba1c-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.hba1c, "hba1c")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.HbA1c, "hba1c")]
 		[EinheitNurObergrenze]
 		public EinheitParameter hba1cParameter
 		{
@@ -164,7 +164,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit des a1c-Wertes
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.hba1c)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.HbA1c)]
 		public Einheit hba1c
 		{
 			// The unit is looked up from a resource key plus the stored unit value of the
@@ -189,7 +189,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der blutzucker-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.bz, "bz")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Blutzucker, "bz")]
 		public EinheitParameter blutzuckerParameter
 		{
 			get { return this._blutzucker; }
@@ -202,7 +202,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der blutzucker-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.bz)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Blutzucker)]
 		public Einheit blutzucker
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_bz", EinheitParameter.holeEinheit(blutzuckerParameter)); }
@@ -223,7 +223,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der urinzucker-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.uz, "uz")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Urinzucker, "uz")]
 		[EinheitNurObergrenze]
 		public EinheitParameter urinzuckerParameter
 		{
@@ -237,7 +237,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der urinzucker-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.uz)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Urinzucker)]
 		public Einheit urinzucker
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_uz", EinheitParameter.holeEinheit(urinzuckerParameter)); }
@@ -258,7 +258,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der bikarbonat-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.bikarbonat_blu, "bikarb_blu")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Bikarbonat, "bikarb_blu")]
 		public EinheitParameter bikarbonatParameter
 		{
 			get { return this._bikarbonatParameter; }
@@ -271,7 +271,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der bikarbonat-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.bikarbonat_blu)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Bikarbonat)]
 		public Einheit bikarbonat
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_bikarb_blu", EinheitParameter.holeEinheit(bikarbonatParameter)); }
@@ -292,7 +292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der beta-ohydroxybuttersaeure-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.hydrbut, "hydrbut")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.BetaOhButyrat, "hydrbut")]
 		public EinheitParameter betaOhButyratParameter
 		{
 			get { return this._betaOhButyratParameter; }
@@ -305,7 +305,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der beta-ohydroxybuttersaeure-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.hydrbut)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.BetaOhButyrat)]
 		public Einheit betaOhButyrat
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_hydrbut", EinheitParameter.holeEinheit(betaOhButyratParameter)); }
@@ -326,7 +326,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der fructosamin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.fructosamin, "fructo")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Fructosamin, "fructo")]
 		public EinheitParameter fructosaminParameter
 		{
 			get { return this._fructosamin; }
@@ -339,7 +339,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der fructosamin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.fructosamin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Fructosamin)]
 		public Einheit fructosamin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_fructo", EinheitParameter.holeEinheit(fructosaminParameter)); }
@@ -360,7 +360,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der cPeptid-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.c_pep, "c_pep")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.CPeptid, "c_pep")]
 		public EinheitParameter cPeptidParameter
 		{
 			get { return this._cPeptid; }
@@ -373,7 +373,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der cPeptid-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.c_pep)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.CPeptid)]
 		public Einheit cPeptid
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_c_pep", EinheitParameter.holeEinheit(cPeptidParameter)); }
@@ -394,7 +394,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der insulin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.insulin, "insulin")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Insulin, "insulin")]
 		public EinheitParameter InsulinParameter
 		{
 			get { return this._insulin; }
@@ -405,7 +405,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			}
 		}
 
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.insulin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Insulin)]
 		public Einheit Insulin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_insulin", EinheitParameter.holeEinheit(InsulinParameter)); }
@@ -426,7 +426,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der kalium-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.kalium, "kalium")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kalium, "kalium")]
 		public EinheitParameter kaliumParameter
 		{
 			get { return this._kalium; }
@@ -439,7 +439,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der kalium-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.kalium)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kalium)]
 		public Einheit kalium
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_kalium", EinheitParameter.holeEinheit(kaliumParameter)); }
@@ -460,7 +460,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der natrium-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.natrium, "natrium")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Natrium, "natrium")]
 		public EinheitParameter natriumParameter
 		{
 			get { return this._natrium; }
@@ -473,7 +473,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der natrium-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.natrium)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Natrium)]
 		public Einheit natrium
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_natrium", EinheitParameter.holeEinheit(natriumParameter)); }
@@ -497,7 +497,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die Parameter der lipide-Messung
 		/// SystemVariable 
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.lipide, "chol")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lipide, "chol")]
 		public EinheitParameter lipideParameter
 		{
 			get { return this._lipide; }
@@ -511,7 +511,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die eingelesene Einheit der lipide-Messung
 		/// SystemVariable sie wird nicht angezeigt
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.lipide)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lipide)]
 		public Einheit lipide
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_chol", EinheitParameter.holeEinheit(lipideParameter)); }
@@ -544,7 +544,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der cholesterin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.cholesterin, "chol")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Cholesterin, "chol")]
 		public EinheitParameter cholesterinParameter
 		{
 			get { return this._cholesterin; }
@@ -557,7 +557,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der cholesterin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.cholesterin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Cholesterin)]
 		public Einheit cholesterin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_chol", EinheitParameter.holeEinheit(cholesterinParameter)); }
@@ -578,7 +578,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der hdl-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.hdl, "chol_hdl")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.HDL, "chol_hdl")]
 		public EinheitParameter hdlParameter
 		{
 			get { return this._hdl; }
@@ -591,7 +591,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der hdl-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.hdl)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.HDL)]
 		public Einheit hdl
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_chol", EinheitParameter.holeEinheit(hdlParameter)); }
@@ -612,7 +612,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der ldl-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ldl, "chol_ldl")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.LDL, "chol_ldl")]
 		public EinheitParameter ldlParameter
 		{
 			get { return this._ldl; }
@@ -625,7 +625,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der ldl-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ldl)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.LDL)]
 		public Einheit ldl
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_chol", EinheitParameter.holeEinheit(ldlParameter)); }
@@ -646,7 +646,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der triglyceride-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.triglyceride, "tg")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Triglyceride, "tg")]
 		public EinheitParameter triglycerideParameter
 		{
 			get { return this._triglyceride; }
@@ -659,7 +659,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der triglyceride-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.triglyceride)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Triglyceride)]
 		public Einheit triglyceride
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_tg", EinheitParameter.holeEinheit(triglycerideParameter)); }
@@ -680,7 +680,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der lpa-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.lpa, "lpa")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lpa, "lpa")]
 		public EinheitParameter lpaParameter
 		{
 			get { return this._lpa; }
@@ -693,7 +693,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der lpa-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.lpa)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lpa)]
 		public Einheit lpa
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_lpa", EinheitParameter.holeEinheit(lpaParameter)); }
@@ -714,7 +714,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der apoB-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.apoB, "apob")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ApoB, "apob")]
 		public EinheitParameter apoBParameter
 		{
 			get { return this._apoB; }
@@ -727,7 +727,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der apoB-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.apoB)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ApoB)]
 		public Einheit apoB
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_apob", EinheitParameter.holeEinheit(apoBParameter)); }
@@ -748,7 +748,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der Standardeinheit t4
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.t4, "sd_t4")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDT4, "sd_t4")]
 		public EinheitParameter t4Parameter
 		{
 			get { return this._t4; }
@@ -761,7 +761,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der t4
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.t4)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDT4)]
 		public Einheit t4
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sd_t4", EinheitParameter.holeEinheit(t4Parameter)); }
@@ -782,7 +782,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der Standardeinheit t3
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.t3, "sd_t3")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDT3, "sd_t3")]
 		public EinheitParameter t3Parameter
 		{
 			get { return this._t3; }
@@ -795,7 +795,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der t3
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.t3)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDT3)]
 		public Einheit t3
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sd_t3", EinheitParameter.holeEinheit(t3Parameter)); }
@@ -816,7 +816,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der Standardeinheit fT3
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.fT3, "sd_ft3")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDFT3, "sd_ft3")]
 		public EinheitParameter fT3Parameter
 		{
 			get { return this._fT3; }
@@ -829,7 +829,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der fT3
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.fT3)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDFT3)]
 		public Einheit fT3
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sd_ft3", EinheitParameter.holeEinheit(fT3Parameter)); }
@@ -850,7 +850,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der Standardeinheit fT4
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.fT4, "sd_fte")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDFT4, "sd_fte")]
 		public EinheitParameter fT4Parameter
 		{
 			get { return this._fT4; }
@@ -863,7 +863,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der fT4
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.fT4)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDFT4)]
 		public Einheit fT4
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sd_fte", EinheitParameter.holeEinheit(fT4Parameter)); }
@@ -884,7 +884,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der Standardeinheit tsh
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.tsh, "sd_tsh")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDTSH, "sd_tsh")]
 		public EinheitParameter tshParameter
 		{
 			get { return this._tsh; }
@@ -898,7 +898,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der tsh
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.tsh)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.SDTSH)]
 		public Einheit tsh
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sd_tsh", EinheitParameter.holeEinheit(tshParameter)); }
@@ -923,7 +923,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die Parameter der urinalbumin-Messung
 		/// SystemVariable, nicht verwendet
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbumin, "urin_album")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Urinalbumin, "urin_album")]
 		public EinheitParameter urinalbuminParameter
 		{
 			get { return this._urinalbumin; }
@@ -937,7 +937,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die eingelesene Einheit der urinalbumin-Messung
 		/// SystemVariable, nicht angezeigt
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbumin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Urinalbumin)]
 		public Einheit urinalbumin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_konz", EinheitParameter.holeEinheit(urinalbuminParameter)); }
@@ -958,7 +958,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der urinalbumin-Konzentrationsmessung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminKonzentrationsmessung, "ua_konz")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminKonzentration, "ua_konz")]
 		public EinheitParameter urinalbuminKonzentrationsmessungParameter
 		{
 			get { return this._urinalbuminKonzentrationsmessung; }
@@ -971,7 +971,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der urinalbumin-Konzentrationsmessung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminKonzentrationsmessung)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminKonzentration)]
 		public Einheit urinalbuminKonzentrationsmessung
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_konz", EinheitParameter.holeEinheit(urinalbuminKonzentrationsmessungParameter)); }
@@ -992,7 +992,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der urinalbumin-Sammelmessung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminSammelmessung, "ua_samm")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminSammelmessung, "ua_samm")]
 		public EinheitParameter urinalbuminSammelmessungParameter
 		{
 			get { return this._urinalbuminSammelmessung; }
@@ -1005,7 +1005,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der urinalbumin-Sammelmessung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminSammelmessung)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminSammelmessung)]
 		public Einheit urinalbuminSammelmessung
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_samm", EinheitParameter.holeEinheit(urinalbuminSammelmessungParameter)); }
@@ -1026,7 +1026,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der urinalbumin-Albumin-Kreatinin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminAlbuminCreatininRatio, "ua_acr")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminACR, "ua_acr")]
 		public EinheitParameter urinalbuminAlbuminCreatininRatioParameter
 		{
 			get { return this._urinalbuminAlbuminCreatininRatio; }
@@ -1039,7 +1039,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der urinalbumin-Albumin-Kreatinin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminAlbuminCreatininRatio)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminACR)]
 		public Einheit urinalbuminAlbuminCreatininRatio
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_acr", EinheitParameter.holeEinheit(urinalbuminAlbuminCreatininRatioParameter)); }
@@ -1060,7 +1060,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der kreatinin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.kreatinin, "krea")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kreatinin, "krea")]
 		public EinheitParameter kreatininParameter
 		{
 			get { return this._kreatinin; }
@@ -1073,7 +1073,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der kreatinin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.kreatinin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kreatinin)]
 		public Einheit kreatinin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_krea", EinheitParameter.holeEinheit(kreatininParameter)); }
@@ -1094,7 +1094,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der gGFR-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.gGFR, "ecc")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GFRGemessen, "ecc")]
 		public EinheitParameter gGFRParameter
 		{
 			get { return this._gGFR; }
@@ -1107,7 +1107,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der gGFR-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.gGFR)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GFRGemessen)]
 		public Einheit gGFR
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ecc", EinheitParameter.holeEinheit(gGFRParameter)); }
@@ -1128,7 +1128,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der eGFR-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.eGFR, "gfr")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GFRErrechnet, "gfr")]
 		public EinheitParameter eGFRParameter
 		{
 			get { return this._eGFR; }
@@ -1141,7 +1141,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der eGFR-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.eGFR)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GFRErrechnet)]
 		public Einheit eGFR
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_gfr", EinheitParameter.holeEinheit(eGFRParameter)); }
@@ -1165,7 +1165,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die Parameter der niereFrei-Messung
 		/// Relevanter Refernz Bereich
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.niereFrei, "nierefrei")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.NiereFrei, "nierefrei")]
 		public EinheitParameter niereFreiParameter
 		{
 			get { return this._niereFrei; }
@@ -1178,7 +1178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der niereFrei-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.niereFrei)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.NiereFrei)]
 		public Einheit niereFrei
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_konz", EinheitParameter.holeEinheit(niereFreiParameter)); }
@@ -1202,7 +1202,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// Gibt bzw. setzt die Parameter der urinalbuminFrei-Messung
 		/// Relevanter Refernz Bereich
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminFrei, "ualfrei")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminFrei, "ualfrei")]
 		public EinheitParameter urinalbuminFreiParameter
 		{
 			get { return this._urinalbuminFrei; }
@@ -1215,7 +1215,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der urinalbuminFrei-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.urinalbuminFrei)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.UrinalbuminFrei)]
 		public Einheit urinalbuminFrei
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ua_konz", EinheitParameter.holeEinheit(urinalbuminFreiParameter)); }
@@ -1236,7 +1236,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der cystatinC-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.cystatinC, "cys_c")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.CystatinC, "cys_c")]
 		public EinheitParameter cystatinCParameter
 		{
 			get { return this._cystatinC; }
@@ -1249,7 +1249,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der cystatinC-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.cystatinC)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.CystatinC)]
 		public Einheit cystatinC
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_cysc", EinheitParameter.holeEinheit(cystatinCParameter)); }
@@ -1270,7 +1270,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der gpt-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.gpt, "gpt")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GPT, "gpt")]
 		public EinheitParameter gptParameter
 		{
 			get { return this._gpt; }
@@ -1283,7 +1283,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der gpt-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.gpt)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GPT)]
 		public Einheit gpt
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_gpt", EinheitParameter.holeEinheit(gptParameter)); }
@@ -1304,7 +1304,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der got-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.got, "got")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GOT, "got")]
 		public EinheitParameter gotParameter
 		{
 			get { return this._got; }
@@ -1317,7 +1317,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der got-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.got)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GOT)]
 		public Einheit got
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_got", EinheitParameter.holeEinheit(gotParameter)); }
@@ -1338,7 +1338,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der gGT-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.gGT, "ggt")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GGT, "ggt")]
 		public EinheitParameter gGTParameter
 		{
 			get { return this._gGT; }
@@ -1351,7 +1351,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der gGT-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.gGT)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GGT)]
 		public Einheit gGT
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ggt", EinheitParameter.holeEinheit(gGTParameter)); }
@@ -1372,7 +1372,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der haemoglobin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.haemoglobin, "hb")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Haemoglobin, "hb")]
 		public EinheitParameter haemoglobinParameter
 		{
 			get { return this._haemoglobin; }
@@ -1385,7 +1385,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der haemoglobin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.haemoglobin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Haemoglobin)]
 		public Einheit haemoglobin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_hb", EinheitParameter.holeEinheit(haemoglobinParameter)); }
@@ -1406,7 +1406,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der haematokrit-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.haematokrit, "hk")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Haematokrit, "hk")]
 		public EinheitParameter haematokritParameter
 		{
 			get { return this._haematokrit; }
@@ -1419,7 +1419,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der haematokrit-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.haematokrit)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Haematokrit)]
 		public Einheit haematokrit
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_hk", EinheitParameter.holeEinheit(haematokritParameter)); }
@@ -1440,7 +1440,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der erythrozyten-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.erythrozyten, "ery")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Erythrozyten, "ery")]
 		public EinheitParameter erythrozytenParameter
 		{
 			get { return this._erythrozyten; }
@@ -1453,7 +1453,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der erythrozyten-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.erythrozyten)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Erythrozyten)]
 		public Einheit erythrozyten
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ery", EinheitParameter.holeEinheit(erythrozytenParameter)); }
@@ -1474,7 +1474,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der leukozyten-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.leukozyten, "leuko")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Leukozyten, "leuko")]
 		public EinheitParameter leukozytenParameter
 		{
 			get { return this._leukozyten; }
@@ -1487,7 +1487,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der leukozyten-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.leukozyten)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Leukozyten)]
 		public Einheit leukozyten
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_leuko", EinheitParameter.holeEinheit(leukozytenParameter)); }
@@ -1508,7 +1508,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der thrombozyten-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.thrombozyten, "thrombo")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Thrombozyten, "thrombo")]
 		public EinheitParameter thrombozytenParameter
 		{
 			get { return this._thrombozyten; }
@@ -1521,7 +1521,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der thrombozyten-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.thrombozyten)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Thrombozyten)]
 		public Einheit thrombozyten
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_thrombo", EinheitParameter.holeEinheit(thrombozytenParameter)); }
@@ -1542,7 +1542,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der eisen-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.eisen, "eisen")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Eisen, "eisen")]
 		public EinheitParameter eisenParameter
 		{
 			get { return this._eisen; }
@@ -1555,7 +1555,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der eisen-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.eisen)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Eisen)]
 		public Einheit eisen
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_eisen", EinheitParameter.holeEinheit(eisenParameter)); }
@@ -1576,7 +1576,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der ferritin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ferritin, "ferritin")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Ferritin, "ferritin")]
 		public EinheitParameter ferritinParameter
 		{
 			get { return this._ferritin; }
@@ -1589,7 +1589,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der ferritin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ferritin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Ferritin)]
 		public Einheit ferritin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ferritin", EinheitParameter.holeEinheit(ferritinParameter)); }
@@ -1610,7 +1610,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der transferrin-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.transferrin, "transferrn")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Transferrin, "transferrn")]
 		public EinheitParameter transferrinParameter
 		{
 			get { return this._transferrin; }
@@ -1623,7 +1623,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der transferrin-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.transferrin)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Transferrin)]
 		public Einheit transferrin
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_transferrin", EinheitParameter.holeEinheit(transferrinParameter)); }
@@ -1644,7 +1644,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der crp-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.crp, "crp")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.CRP, "crp")]
 		public EinheitParameter crpParameter
 		{
 			get { return this._crp; }
@@ -1657,7 +1657,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der crp-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.crp)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.CRP)]
 		public Einheit crp
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_crp", EinheitParameter.holeEinheit(crpParameter)); }
@@ -1678,7 +1678,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der hcy-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.homocystein, "hcy")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Homocystein, "hcy")]
 		public EinheitParameter homocysteinParameter
 		{
 			get { return this._homocystein; }
@@ -1691,7 +1691,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der hcy-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.homocystein)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Homocystein)]
 		public Einheit homocystein
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_homocystein", EinheitParameter.holeEinheit(homocysteinParameter)); }
@@ -1712,7 +1712,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der harnsaeure-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.harnsaeure, "harnsaeur")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Harnsaeure, "harnsaeur")]
 		public EinheitParameter harnsaeureParameter
 		{
 			get { return this._harnsaeure; }
@@ -1725,7 +1725,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der harnsaeure-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.harnsaeure)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Harnsaeure)]
 		public Einheit harnsaeure
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_harnsaeure", EinheitParameter.holeEinheit(harnsaeureParameter)); }
@@ -1746,7 +1746,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der vitaminB12-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.vitaminB12, "vit_b12")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.VitaminB12, "vit_b12")]
 		public EinheitParameter vitaminB12Parameter
 		{
 			get { return this._vitaminB12; }
@@ -1759,7 +1759,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der vitaminB12-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.vitaminB12)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.VitaminB12)]
 		public Einheit vitaminB12
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_vitaminb12", EinheitParameter.holeEinheit(vitaminB12Parameter)); }
@@ -1780,7 +1780,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der vitaminD-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.vitaminD, "vit_d")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.VitaminD, "vit_d")]
 		public EinheitParameter vitaminDParameter
 		{
 			get { return this._vitaminD; }
@@ -1793,7 +1793,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der vitaminD-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.vitaminD)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.VitaminD)]
 		public Einheit vitaminD
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_vitamind", EinheitParameter.holeEinheit(vitaminDParameter)); }
@@ -1814,7 +1814,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der creatinKinase-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.creatinKinase, "ck")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.CreatinKinase, "ck")]
 		public EinheitParameter creatinKinaseParameter
 		{
 			get { return this._creatinKinase; }
@@ -1827,7 +1827,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der creatinKinase-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.creatinKinase)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.CreatinKinase)]
 		public Einheit creatinKinase
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ck", EinheitParameter.holeEinheit(creatinKinaseParameter)); }
@@ -1848,7 +1848,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der amylase-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.amylase, "amylase")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Amylase, "amylase")]
 		public EinheitParameter amylaseParameter
 		{
 			get { return this._amylase; }
@@ -1861,7 +1861,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der amylase-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.amylase)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Amylase)]
 		public Einheit amylase
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_amylase", EinheitParameter.holeEinheit(amylaseParameter)); }
@@ -1882,7 +1882,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der lipase-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.lipase, "lipase")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lipase, "lipase")]
 		public EinheitParameter lipaseParameter
 		{
 			get { return this._lipase; }
@@ -1895,7 +1895,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der lipase-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.lipase)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Lipase)]
 		public Einheit lipase
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_lipase", EinheitParameter.holeEinheit(lipaseParameter)); }
@@ -1917,7 +1917,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der icaAK-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieICA, "ak_ica")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ICA, "ak_ica")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieICAParameter
 		{
@@ -1931,7 +1931,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieICAAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieICA)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ICA)]
 		public Einheit immunologieICA
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_ica", EinheitParameter.holeEinheit(immunologieICAParameter)); }
@@ -1952,7 +1952,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieIAA-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIAA, "ak_insulin")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.IAA, "ak_insulin")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieIAAParameter
 		{
@@ -1966,7 +1966,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieIAAAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIAA)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.IAA)]
 		public Einheit immunologieIAA
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_insulin", EinheitParameter.holeEinheit(immunologieIAAParameter)); }
@@ -1987,7 +1987,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieGAD-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieGAD, "ak_gad")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.GAD, "ak_gad")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieGADParameter
 		{
@@ -1999,7 +1999,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			}
 		}
 
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieGAD)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.GAD)]
 		public Einheit immunologieGAD
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_gad", EinheitParameter.holeEinheit(immunologieGADParameter)); }
@@ -2020,7 +2020,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieIA2-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIA2, "ak_ia2")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.IA2, "ak_ia2")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieIA2Parameter
 		{
@@ -2034,7 +2034,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieIA2AK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIA2)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.IA2)]
 		public Einheit immunologieIA2
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_ia2", EinheitParameter.holeEinheit(immunologieIA2Parameter)); }
@@ -2055,7 +2055,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieNNR-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieNNR, "ak_nnr")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.NNR, "ak_nnr")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieNNRParameter
 		{
@@ -2069,7 +2069,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieNNRAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieNNR)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.NNR)]
 		public Einheit immunologieNNR
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_nnr", EinheitParameter.holeEinheit(immunologieNNRParameter)); }
@@ -2090,7 +2090,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieTPO-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTPOAK, "ak_sd_mak")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.MAK, "ak_sd_mak")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieTPOParameter
 		{
@@ -2104,7 +2104,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieTPOAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTPOAK)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.MAK)]
 		public Einheit immunologieTPO
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_sd_mak", EinheitParameter.holeEinheit(immunologieTPOParameter)); }
@@ -2125,7 +2125,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieTAK-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTAK, "ak_sd_tak")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.TAK, "ak_sd_tak")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieTAKParameter
 		{
@@ -2139,7 +2139,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieTAKAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTAK)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.TAK)]
 		public Einheit immunologieTAK
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_sd_tak", EinheitParameter.holeEinheit(immunologieTAKParameter)); }
@@ -2160,7 +2160,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieTRAK-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTRAK, "ak_sd_tra")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.TRAK, "ak_sd_tra")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieTRAKParameter
 		{
@@ -2175,7 +2175,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieTRAKAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTRAK)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.TRAK)]
 		public Einheit immunologieTRAK
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_sd_tra", EinheitParameter.holeEinheit(immunologieTRAKParameter)); }
@@ -2198,7 +2198,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieIgG-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgG, "ak_glia_g")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgG, "ak_glia_g")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieIgGParameter
 		{
@@ -2212,7 +2212,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieIgGAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgG)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgG)]
 		public Einheit immunologieIgG
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_glia_g", EinheitParameter.holeEinheit(immunologieIgGParameter)); }
@@ -2233,7 +2233,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieIgA-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgA, "ak_glia_a")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgA, "ak_glia_a")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieIgAParameter
 		{
@@ -2247,7 +2247,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der ImmunologieIgAAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgA)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgA)]
 		public Einheit immunologieIgA
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_glia_a", EinheitParameter.holeEinheit(immunologieIgAParameter)); }
@@ -2268,7 +2268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieTGAIgA-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTGAIgA, "ak_ttga")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.TGAIgA, "ak_ttga")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieTGAIgAParameter
 		{
@@ -2282,7 +2282,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieTGAIgAAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTGAIgA)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.TGAIgA)]
 		public Einheit immunologieTGAIgA
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_ttga", EinheitParameter.holeEinheit(immunologieTGAIgAParameter)); }
@@ -2303,7 +2303,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieTGAIgG-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTGAIgG, "ak_tgaigg")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.TGAIgG, "ak_tgaigg")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieTGAIgGParameter
 		{
@@ -2315,7 +2315,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			}
 		}
 
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieTGAIgG)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.TGAIgG)]
 		public Einheit immunologieTGAIgG
 		{
 			// The resource key here is "Einheiten.Einheit_ak_tga_igg", while the field name in the
@@ -2338,7 +2338,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieIgAGesamt-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgAGesamt, "ak_igages")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgAGesamt, "ak_igages")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieIgAGesamtParameter
 		{
@@ -2352,7 +2352,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieIgAGesamtAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieIgAGesamt)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.IgAGesamt)]
 		public Einheit immunologieIgAGesamt
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_igages", EinheitParameter.holeEinheit(immunologieIgAGesamtParameter)); }
@@ -2373,7 +2373,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieKuhmilch-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieKuhmilch, "ak_kuhmilc")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.KuhmilchAK, "ak_kuhmilc")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieKuhmilchParameter
 		{
@@ -2387,7 +2387,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieKuhmilchAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieKuhmilch)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.KuhmilchAK)]
 		public Einheit immunologieKuhmilch
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_kuhmilc", EinheitParameter.holeEinheit(immunologieKuhmilchParameter)); }
@@ -2408,7 +2408,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieBelegzellen-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieBelegzellen, "ak_beleg")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.BelegzellenAK, "ak_beleg")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieBelegzellenParameter
 		{
@@ -2422,7 +2422,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieBelegzellenAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieBelegzellen)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.BelegzellenAK)]
 		public Einheit immunologieBelegzellen
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_beleg", EinheitParameter.holeEinheit(immunologieBelegzellenParameter)); }
@@ -2443,7 +2443,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieZnT8-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieZnT8, "ak_znt8")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ZnT8, "ak_znt8")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieZnT8Parameter
 		{
@@ -2457,7 +2457,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieZnT8AK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieZnT8)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ZnT8)]
 		public Einheit immunologieZnT8
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_znt8", EinheitParameter.holeEinheit(immunologieZnT8Parameter)); }
@@ -2478,7 +2478,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieEndomysium-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieEndomysium, "ak_endom")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Endomysium, "ak_endom")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieEndomysiumParameter
 		{
@@ -2492,7 +2492,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieEndomysiumAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieEndomysium)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Endomysium)]
 		public Einheit immunologieEndomysium
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_ak_endom", EinheitParameter.holeEinheit(immunologieEndomysiumParameter)); }
@@ -2513,7 +2513,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der immunologieFreiDefinierbar-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieFreiDefinierbar, "ak_frei")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.ImmunologieFrei, "ak_frei")]
 		[IstAntikoerper]
 		public EinheitParameter immunologieFreiDefinierbarParameter
 		{
@@ -2527,7 +2527,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der immunologieFreiDefinierbarAK-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.immunologieFreiDefinierbar)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.ImmunologieFrei)]
 		public Einheit immunologieFreiDefinierbar
 		{
 			// This reads the unit with the same resource key as ZnT8
@@ -2549,7 +2549,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der kohlenhydrate-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.kohlenhydrate, "be")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kohlenhydrate, "be")]
 		public EinheitParameter kohlenhydrateParameter
 		{
 			get { return this._kohlenhydrate; }
@@ -2562,7 +2562,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der kohlenhydrate-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.kohlenhydrate)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Kohlenhydrate)]
 		public Einheit kohlenhydrate
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_be", EinheitParameter.holeEinheit(kohlenhydrateParameter)); }
@@ -2584,7 +2584,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die Parameter der sport-Messung
 		/// </summary>
-		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.sport, "sport_woch")]
+		[EinheitendefinitionParameter(AuflistungenEinheitendefinition.einheitendefinitionParameter.Sport, "sport_woch")]
 		public EinheitParameter sportParameter
 		{
 			get { return this._sport; }
@@ -2597,7 +2597,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 		/// <summary>
 		/// Gibt bzw. setzt die eingelesene Einheit der sport-Messung
 		/// </summary>
-		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.sport)]
+		[EinheitendefinitionEinheit(AuflistungenEinheitendefinition.einheitendefinitionParameter.Sport)]
 		public Einheit sport
 		{
 			get { return Einheit.ladeEinheit("Einheiten.Einheit_sport_woch", EinheitParameter.holeEinheit(sportParameter)); }
@@ -2903,7 +2903,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			string stringFuerRueckgabe = string.Empty;
 			// Unbekannt returns an empty string. Any other value with no matching property returns
 			// null from FirstOrDefault, so callers must handle both empty and null.
-			if (einheit == AuflistungenEinheitendefinition.einheitendefinitionParameter.Unbekannt)
+			if (einheit == AuflistungenEinheitendefinition.einheitendefinitionParameter.unbekannt)
 			{
 				return stringFuerRueckgabe;
 			}

@@ -7,7 +7,7 @@ using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.BasisDatenzugriff.Datenzugriff;
 using QuaroVio.Daten.BasisDatenzugriff;
 using QuaroVio.Daten.Datenzugriff;
-using Dpv.Datenzugriff;
+using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Proxy;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Datenzugriff;

@@ -3,7 +3,7 @@ using QuaroVio.Allgemein.EreignisArgumente;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.Schluessel;
+using QuaroVio.Konstanten.Schluessel;
 using QuaroVio.DatenKontrakt;
 using QuaroVio.Konstanten;
 using System;
@@ -57,18 +57,18 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
         public void fuegeAnmeldungHinzu(Anmeldung anmeldung)
         {
             _listeAnmeldungen.Add(anmeldung);
-            fuegeSignaturHinzu(anmeldung.benutzerRENLENIX.signatur);
+            fuegeSignaturHinzu(anmeldung.benutzerDPV.signatur);
             rufeEventAufListeGeaendert();
         }
 
-        public void entferneAnmeldung(RENLENIXBenutzer benutzerRENLENIX)
+        public void entferneAnmeldung(DPVBenutzer benutzerDPV)
         {
             // Matches by instance id only, so an unknown id changes nothing but still raises
             // ListeGeaendert.
-            Anmeldung anmeldung = _listeAnmeldungen.FirstOrDefault(x => x.benutzerRENLENIX.idRENLENIXInstanz == benutzerRENLENIX.idRENLENIXInstanz);
+            Anmeldung anmeldung = _listeAnmeldungen.FirstOrDefault(x => x.benutzerDPV.idDPVInstanz == benutzerDPV.idDPVInstanz);
             if (anmeldung != null)
             {
-                entferneSignatur(anmeldung.benutzerRENLENIX.signatur);
+                entferneSignatur(anmeldung.benutzerDPV.signatur);
                 _listeAnmeldungen.Remove(anmeldung);
             }
             rufeEventAufListeGeaendert();
@@ -78,7 +78,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
         {
             // ToList takes a snapshot, so the callbacks cannot disturb the enumeration of the
             // session list.
-            _listeAnmeldungen.Where(x => x.benutzerRENLENIX.signatur == e.signatur).ToList().ForEach(x =>
+            _listeAnmeldungen.Where(x => x.benutzerDPV.signatur == e.signatur).ToList().ForEach(x =>
             {
                 if ((x.clientRueckruf as ICommunicationObject).State == CommunicationState.Opened)
                 {
@@ -125,7 +125,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
                 _listeSignaturen[signatur] += 1;
                 if (aktiviereVerschluesselung)
                 {
-                    rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.verschluesselungAn);
+                    rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.verschluesseln);
                 }
                 else
                 {
@@ -139,7 +139,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
                 // First session for this signature: the count starts at 1 and encryption is
                 // switched on.
                 _listeSignaturen[signatur] = 1;
-                rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.verschluesselungAn);
+                rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.verschluesseln);
             }
         }
 
@@ -152,7 +152,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
                 _listeSignaturen[signatur] -= 1;
                 if (_listeSignaturen[signatur] == 0)
                 {
-                    rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.verschluesselungAus);
+                    rufeEventAufVerschluesselung(signatur, AuflistungenVerschluesselung.richtungVerschluesselung.entschluesseln);
                     _listeSignaturen.Remove(signatur);
                 }
             }
@@ -170,7 +170,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
             for (int i = _listeAnmeldungen.Count - 1; i >= 0; i--)
             {   
                 Anmeldung listeEintrag = _listeAnmeldungen[i];
-                Console.WriteLine($"Prüfe Anmeldung für {listeEintrag.benutzerRENLENIX.renlenixBenutzerName} - {listeEintrag.benutzerRENLENIX.idRENLENIXInstanz}");
+                Console.WriteLine($"Prüfe Anmeldung für {listeEintrag.benutzerDPV.dpvBenutzerName} - {listeEintrag.benutzerDPV.idDPVInstanz}");
                 ICommunicationObject cmObj = listeEintrag.clientRueckruf as ICommunicationObject;
                 try
                 {
@@ -181,11 +181,11 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
                 catch { }
                 if (cmObj.State != CommunicationState.Opened)
                 {   
-                    Console.WriteLine($"Entferne Anmeldung um {DateTime.Now} - {listeEintrag.benutzerRENLENIX.renlenixBenutzerName} - {listeEintrag.benutzerRENLENIX.idRENLENIXInstanz}");
+                    Console.WriteLine($"Entferne Anmeldung um {DateTime.Now} - {listeEintrag.benutzerDPV.dpvBenutzerName} - {listeEintrag.benutzerDPV.idDPVInstanz}");
                     // The entry is removed before the database call, so a failure there does not
                     // leave a dead session in the list.
-                    entferneAnmeldung(listeEintrag.benutzerRENLENIX);
-                    beendeDatenbankFuerAnwender(listeEintrag.benutzerRENLENIX);
+                    entferneAnmeldung(listeEintrag.benutzerDPV);
+                    beendeDatenbankFuerAnwender(listeEintrag.benutzerDPV);
                 }
             }
         }
@@ -194,7 +194,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
         /// Aufruf der Funktion im Datendienst um die DBA für den Anwender zu beenden
         /// Wird bei der automatischen Prüfung auf inaktive Nutzer aufgerufen
         /// </summary>
-        private void beendeDatenbankFuerAnwender(RENLENIXBenutzer renlenixBenutzer)
+        private void beendeDatenbankFuerAnwender(DPVBenutzer benutzerDPV)
         {
             // Calls the service on this machine over net.tcp with security switched off, using the
             // port passed to the constructor.
@@ -209,20 +209,20 @@ namespace QuaroVio.DatenDienst.DienstFunktionen.Benutzeranmeldung
             IServerDienste proxy = channel.CreateChannel();
 
             using (proxy as IDisposable) {
-                proxy.beendeDatenbankverbindung(renlenixBenutzer.idRENLENIXInstanz);
+                proxy.beendeDatenbankverbindung(benutzerDPV.idDPVInstanz);
             }
         }   
 
         #endregion
 
         /// <summary>
-        /// Erstellt eine Liste der derzeit angemeldeten Benutzer (Anmeldung -> RENLENIX-Benutzer)
+        /// Erstellt eine Liste der derzeit angemeldeten Benutzer (Anmeldung -> DPV-Benutzer)
         /// </summary>
-        public IEnumerable<RENLENIXBenutzer> erstelleListeAngemeldeteBenutzer()
+        public IEnumerable<DPVBenutzer> erstelleListeAngemeldeteBenutzer()
         {
             // Deferred query: it reads the list when it is enumerated, not when this method is
             // called.
-            return _listeAnmeldungen.Select(x => x.benutzerRENLENIX);
+            return _listeAnmeldungen.Select(x => x.benutzerDPV);
         }
 
         #region CallBackFromTest

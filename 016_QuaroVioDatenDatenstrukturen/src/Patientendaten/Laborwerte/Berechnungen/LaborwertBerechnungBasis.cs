@@ -21,7 +21,7 @@ public abstract class LaborwertBerechnungBasis : ILaborwertBerechnet
 
     protected LaborUntersuchung _laborUntersuchung;
 
-    private List<Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> _laborwerteBerechnung;
+    private List<QuaroVio.Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> _laborwerteBerechnung;
 
 
     #endregion Felder
@@ -39,7 +39,7 @@ public abstract class LaborwertBerechnungBasis : ILaborwertBerechnet
     /// <summary>
     /// benötigte Parameter des zu verarbeitenden Laborbefundes (DiagnosticReport)
     /// </summary>
-    public List<Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> LaborwerteBerechnung
+    public List<QuaroVio.Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> LaborwerteBerechnung
     {
         get { return _laborwerteBerechnung; }
         private set { _laborwerteBerechnung = value; }
@@ -49,7 +49,7 @@ public abstract class LaborwertBerechnungBasis : ILaborwertBerechnet
 
     #region Konstruktor
 
-    public LaborwertBerechnungBasis(LaborUntersuchung laborUntersuchung, List<Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> listeLaborwerteBerechnung)
+    public LaborwertBerechnungBasis(LaborUntersuchung laborUntersuchung, List<QuaroVio.Allgemein.Auflistungen.AuflistungenLabor.artLaborwert> listeLaborwerteBerechnung)
     {
         _laborUntersuchung = laborUntersuchung;
         LaborwerteBerechnung = listeLaborwerteBerechnung;

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenLabor;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenLabor;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;

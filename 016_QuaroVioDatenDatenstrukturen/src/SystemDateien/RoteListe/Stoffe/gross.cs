@@ -1,4 +1,5 @@
 using System.Xml.Serialization;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Signs;
 
 namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Stoffe
 {

@@ -40,8 +40,8 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 			vorlageGesperrt = false;
 			vorlageNichtVorhanden = false;
 
-			Guid guid = (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SESSIONGUID];
-			Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EINRICHTUNGSIGNATUR];
+			Guid guid = (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung];
+			Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
 			if (!_arztbriefClient.pruefeObVorlageVerfuegbar(guid, dateiname, signatur))
 			{
@@ -54,12 +54,12 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 
 		public MemoryStream ErstelleStromVorlage(string dateiname)
 		{
-			return _arztbriefClient.ladeVorlage(dateiname, (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EINRICHTUNGSIGNATUR]);
+			return _arztbriefClient.ladeVorlage(dateiname, (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
 		}
 
 		public MemoryStream ErstelleStromVorlagePfad(string pfad)
 		{
-			return _arztbriefClient.ladeVorlage(pfad, (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EINRICHTUNGSIGNATUR]);
+			return _arztbriefClient.ladeVorlage(pfad, (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
 		}
 
 		public string ladeWordVorlage(string dateiname, out bool vorlageNichtVorhanden)
@@ -83,7 +83,7 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 				try
 				{
 					//Pfad zum Arbeitsverzeichnis für Word-Vorlagen
-					string pfad = (string)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.PFADBRIEFKOPFVORLAGENARBEITSPFAD];
+					string pfad = (string)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.pfadTemporaer];
 
 					vorlageStrom.Seek(0, SeekOrigin.Begin);
 
@@ -117,7 +117,7 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 
 		public void vorlageFreigeben(string pfadVorlage)
 		{
-			_arztbriefClient.vorlageFreigeben((Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SESSIONGUID]);
+			_arztbriefClient.vorlageFreigeben((Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung]);
 		}
 
 		public MemoryStream ErstelleSpeicherStrom(string pfadVorlage)
@@ -159,7 +159,7 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 
 			if (speicherStrom != null)
 			{
-				ergebnis = SpeichereWordVorlageMitPfad(Path.Combine(holePfadWordVorlagen(), dateiname), speicherStrom) == AuflistungenFehler.FehlerDateiSpeichern.KEINERFEHLER;
+				ergebnis = SpeichereWordVorlageMitPfad(Path.Combine(holePfadWordVorlagen(), dateiname), speicherStrom) == AuflistungenFehler.FehlerDateiSpeichern.KeinFehler;
 			}
 
 			return ergebnis;
@@ -167,7 +167,7 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 
 		public string holePfadWordVorlagen()
 		{
-			Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EINRICHTUNGSIGNATUR];
+			Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 			return Path.Combine("Datenbank", "Daten", signatur.HoleOrdnerSignatur(), @"Serienbrief");
 		}
 

@@ -6,7 +6,7 @@ using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
 
 using QuaroVio.Allgemein.AttributKlassen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEinheitendefinition;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEinheitendefinition;
 
 namespace QuaroVio.Daten.AuswahlOptionen.BasisKlassen {
    /// <summary>

@@ -166,5 +166,15 @@ namespace QuaroVio.Daten.AuswahlOptionen.Datenzugriff
             // Returns null when no entry matches.
             return liste.Where(predictorElement).ToList().FirstOrDefault();
         }
+
+        public override bool istDatensatzVorhanden()
+        {
+            throw new NotSupportedException();
+        }
+
+        public override DateTime? HoleDatum()
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -156,6 +156,16 @@ namespace QuaroVio.Daten.AuswahlOptionen.Datenzugriff
             return liste.Where(predictorElement).ToList().FirstOrDefault();
         }
 
+        public override bool istDatensatzVorhanden()
+        {
+            throw new NotSupportedException();
+        }
+
+        public override DateTime? HoleDatum()
+        {
+            throw new NotSupportedException();
+        }
+
         public override T ladeListe(T wert)
         {
             T tmpListet = (T)Activator.CreateInstance(typeof(T));

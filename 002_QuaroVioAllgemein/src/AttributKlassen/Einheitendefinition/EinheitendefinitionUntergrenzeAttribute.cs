@@ -1,0 +1,12 @@
+using System;
+
+namespace QuaroVio.Allgemein.AttributKlassen.Einheitendefinition
+{
+	/// <summary>
+	/// Kennzeichnet in einem Einheitparameter das Feld mit der Untergrenze
+	/// </summary>
+	[AttributeUsage( AttributeTargets.Property, Inherited = false, AllowMultiple = false )]
+	public class EinheitendefinitionUntergrenzeAttribute : Attribute
+	{
+	}
+}

@@ -1,0 +1,29 @@
+namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Signs
+{
+    /// <summary>
+    /// Auszeichnung halbfett im Text eines Abschnitts.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class halbfett
+    {
+
+        private string[] textField;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text
+        {
+            get
+            {
+                return this.textField;
+            }
+            set
+            {
+                this.textField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,203 @@
+using System;
+using System.Globalization;
+
+using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Allgemein.Funktionen.Meldungen;
+using QuaroVio.Allgemein.Funktionen.Zeichenketten;
+
+namespace QuaroVio.Daten.Allgemein.BasisKlassen
+{
+    /// <summary>
+    /// Datum mit Angabe der Genauigkeit (tages-, monats- oder jahresgenau). Ohne Datum ist die
+    /// Genauigkeit "nicht angegeben". Die Datenklassen speichern Datum und Genauigkeit getrennt
+    /// und bauen daraus das FuzzyDatum.
+    /// </summary>
+    public class FuzzyDatum
+    {
+        /// <summary>
+        /// leeres Datum, Genauigkeit nicht angegeben
+        /// </summary>
+        public FuzzyDatum() : this(AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben, null)
+        {
+        }
+
+        /// <summary>
+        /// Datum mit Genauigkeit; ohne Datum gibt es keine Genauigkeit, ein Datum ohne Genauigkeit
+        /// gilt als tagesgenau
+        /// </summary>
+        public FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum artFuzzy, DateTime? datumWert)
+        {
+            if (!datumWert.HasValue)
+            {
+                artFuzzy = AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben;
+            }
+            else if (artFuzzy == AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben || !Enum.IsDefined(typeof(AuflistungenAllgemein.artFuzzyDatum), artFuzzy))
+            {
+                artFuzzy = AuflistungenAllgemein.artFuzzyDatum.tagesGenau;
+            }
+            fuzzyArt = artFuzzy;
+            datum = datumWert?.Date;
+        }
+
+        /// <summary>
+        /// Datum (bei monats- oder jahresgenauer Angabe steht Tag bzw. Monat wie eingegeben)
+        /// </summary>
+        public DateTime? datum { get; }
+
+        /// <summary>
+        /// Genauigkeit des Datums
+        /// </summary>
+        public AuflistungenAllgemein.artFuzzyDatum fuzzyArt { get; }
+
+        /// <summary>
+        /// Text im Eingabefeld: 05.03.2020, 03.2020 oder 2020
+        /// </summary>
+        public string textAnzeige => erstelleText(false);
+
+        /// <summary>
+        /// Text für Ausgaben (Arztbrief, Export), wie im Eingabefeld
+        /// </summary>
+        public string textAusgabe => erstelleText(false);
+
+        /// <summary>
+        /// Text für Ausgaben mit ausgeschriebenem Monat: 05.03.2020, März 2020 oder 2020
+        /// </summary>
+        public string textAusgabeAusfuehrlich => erstelleText(true);
+
+        /// <summary>
+        /// Datum und Genauigkeit, z. B. 20200305_tagesGenau; leer: null_nichtAngegeben
+        /// </summary>
+        public override string ToString()
+        {
+            return (datum.HasValue ? datum.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "null") + "_" + fuzzyArt;
+        }
+
+        private string erstelleText(bool monatAusgeschrieben)
+        {
+            if (!datum.HasValue)
+            {
+                return string.Empty;
+            }
+            switch (fuzzyArt)
+            {
+                case AuflistungenAllgemein.artFuzzyDatum.jahresGenau:
+                    return datum.Value.ToString("yyyy", CultureInfo.InvariantCulture);
+                case AuflistungenAllgemein.artFuzzyDatum.monatsGenau:
+                    return monatAusgeschrieben
+                        ? datum.Value.ToString("MMMM yyyy", CultureInfo.GetCultureInfo("de-DE"))
+                        : datum.Value.ToString("MM.yyyy", CultureInfo.InvariantCulture);
+                default:
+                    return datum.Value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>
+        /// Datum eines FuzzyDatum, null wenn keines vorhanden
+        /// </summary>
+        public static DateTime? ladeDatum(FuzzyDatum fuzzyDatum)
+        {
+            return fuzzyDatum?.datum;
+        }
+
+        /// <summary>
+        /// Genauigkeit eines FuzzyDatum, nicht angegeben wenn keines vorhanden
+        /// </summary>
+        public static AuflistungenAllgemein.artFuzzyDatum ladeArtFuzzy(FuzzyDatum fuzzyDatum)
+        {
+            return fuzzyDatum?.fuzzyArt ?? AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben;
+        }
+
+        /// <summary>
+        /// Genauigkeit aus dem gespeicherten Wert (D, M, Y); ein unbekannter Wert gilt als nicht angegeben
+        /// </summary>
+        public static AuflistungenAllgemein.artFuzzyDatum ladeArtFuzzy(string speicherWert)
+        {
+            if (string.IsNullOrEmpty(speicherWert))
+            {
+                return AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben;
+            }
+            var art = SprachDateien.ladeEnumMemberFeld<AuflistungenAllgemein.artFuzzyDatum>(speicherWert);
+            return Enum.IsDefined(typeof(AuflistungenAllgemein.artFuzzyDatum), art) ? art : AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben;
+        }
+
+        /// <summary>
+        /// ein FuzzyDatum ist vollständig, wenn Datum und Genauigkeit angegeben sind
+        /// </summary>
+        public static bool istFuzzyDatumVollstaendig(FuzzyDatum fuzzyDatum)
+        {
+            return fuzzyDatum != null && fuzzyDatum.datum.HasValue
+                && fuzzyDatum.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben;
+        }
+
+        /// <summary>
+        /// liest ein eingegebenes Datum: T.M.JJJJ ist tagesgenau, M.JJJJ monatsgenau, JJJJ jahresgenau;
+        /// null, wenn der Text keines davon ist
+        /// </summary>
+        public static FuzzyDatum parseDatum(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return null;
+            }
+            var eingabe = text.Trim();
+            DateTime ergebnis;
+            if (DateTime.TryParseExact(eingabe, new[] { "d.M.yyyy", "d.M.yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out ergebnis))
+            {
+                return new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.tagesGenau, ergebnis);
+            }
+            if (DateTime.TryParseExact(eingabe, new[] { "M.yyyy", "M/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out ergebnis))
+            {
+                return new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.monatsGenau, ergebnis);
+            }
+            if (DateTime.TryParseExact(eingabe, "yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out ergebnis))
+            {
+                return new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.jahresGenau, ergebnis);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// prüft, dass datumDavor nicht nach datumDanach liegt, verglichen in der gröberen der beiden
+        /// Genauigkeiten; sonst Warnung (wbMeldung mit den Bezeichnungen) und false. Fehlt eines der
+        /// Daten, ist der Vergleich erfüllt.
+        /// </summary>
+        public static bool vergleicheDatum(FuzzyDatum datumDavor, FuzzyDatum datumDanach, string wbMeldung,
+            string bezeichnungDavor, string bezeichnungDanach)
+        {
+            if (!(datumDavor?.datum).HasValue || !(datumDanach?.datum).HasValue)
+            {
+                return true;
+            }
+            var genauigkeit = grobereArt(datumDavor.fuzzyArt, datumDanach.fuzzyArt);
+            if (kuerze(datumDavor.datum.Value, genauigkeit) > kuerze(datumDanach.datum.Value, genauigkeit))
+            {
+                MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbMeldung, bezeichnungDanach, bezeichnungDavor));
+                return false;
+            }
+            return true;
+        }
+
+        private static AuflistungenAllgemein.artFuzzyDatum grobereArt(AuflistungenAllgemein.artFuzzyDatum art1, AuflistungenAllgemein.artFuzzyDatum art2)
+        {
+            if (art1 == AuflistungenAllgemein.artFuzzyDatum.jahresGenau || art2 == AuflistungenAllgemein.artFuzzyDatum.jahresGenau)
+                return AuflistungenAllgemein.artFuzzyDatum.jahresGenau;
+            if (art1 == AuflistungenAllgemein.artFuzzyDatum.monatsGenau || art2 == AuflistungenAllgemein.artFuzzyDatum.monatsGenau)
+                return AuflistungenAllgemein.artFuzzyDatum.monatsGenau;
+            return AuflistungenAllgemein.artFuzzyDatum.tagesGenau;
+        }
+
+        private static DateTime kuerze(DateTime wert, AuflistungenAllgemein.artFuzzyDatum genauigkeit)
+        {
+            switch (genauigkeit)
+            {
+                case AuflistungenAllgemein.artFuzzyDatum.jahresGenau:
+                    return new DateTime(wert.Year, 1, 1);
+                case AuflistungenAllgemein.artFuzzyDatum.monatsGenau:
+                    return new DateTime(wert.Year, wert.Month, 1);
+                default:
+                    return wert.Date;
+            }
+        }
+    }
+}

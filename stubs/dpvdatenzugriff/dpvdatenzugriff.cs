@@ -1,0 +1,665 @@
+// Steht für die FoxPro-Datenkomponente dpvdatenzugriff.dpvdatenzugriff (COM-Server
+// "DPVVfp Com+ Anwendung", CLSID 00265E33-9CFC-4CA6-BD98-63C4E37F661C), die nicht im Repo liegt
+// und nicht zu haben ist. Nachgebaut sind die Glieder, die der Server aufruft, mit der Arbeit,
+// die aus den Aufrufern hervorgeht: Datensätze je Tabelle im Datenordner der Signatur ablegen,
+// laden, löschen, sperren, IDs vergeben, den Datenordner sichern. Die VARIANT-Ergebnisse der
+// COM-Schnittstelle sind als dynamic nachgebildet, wo die Aufrufer ein Ergebnis als bool und als
+// string lesen.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Xml.Linq;
+
+namespace dpvdatenzugriff
+{
+    [Guid("00265E33-9CFC-4CA6-BD98-63C4E37F661C")]
+    public partial class dpvdatenzugriff
+    {
+        /// <summary>
+        /// Antwort einer Ladeaufgabe, die nichts findet
+        /// </summary>
+        private const string ANTWORTLEER = "<VFPData />";
+
+        /// <summary>
+        /// Zähler für HoleNeueID, als eigene Tabelle im Datenordner der Signatur
+        /// </summary>
+        private const string TABELLEIDZAEHLER = @"system\idzaehler";
+
+        /// <summary>
+        /// Ladeprozeduren, deren Regel in der Komponente selbst liegt (Zusammenfassungen, Auswertungen,
+        /// Briefe); sie antworten mit "nichts gefunden"
+        /// </summary>
+        private static readonly HashSet<string> _prozedurenEigeneRegel = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "zusfasualb", "zusfasrrlang", "zusfasmessgeraet", "zusfasauge", "startediabpass", "startearztbrief",
+            "watchdogpruefung", "watchdogpruefung_alle", "ladestatistikergebnis", "ladedatensatzumgebung",
+            "ladeverlauf_aktuellsteinsulintherapie", "ladewertecgmsaktuell", "ladeListePatientenMitGedrucktemBrief",
+            "ladeListeBriefeAnzeige"
+        };
+
+        /// <summary>
+        /// Sperren aller Sitzungen: Schlüssel (Ordner|Tabelle|Feld|ID) → Sitzung und Sperrdatensatz
+        /// </summary>
+        private static readonly Dictionary<string, KeyValuePair<Guid, XElement>> _sperren = new Dictionary<string, KeyValuePair<Guid, XElement>>();
+
+        private readonly Guid _sitzung = Guid.NewGuid();
+        private string _datenwurzel = string.Empty;
+        private string _datenordner = string.Empty;
+
+        #region Eigenschaften der COM-Schnittstelle
+
+        public string LCXMLAUFGABEN { get; set; } = string.Empty;
+
+        public string LCXMLERGEBNIS { get; set; } = string.Empty;
+
+        public bool LCERGEBNIS { get; set; }
+
+        public string LCSPERRTABELLE { get; set; } = string.Empty;
+
+        public string LCSPERRFELDBEZ { get; set; } = string.Empty;
+
+        public string LCSORTFELD { get; set; } = string.Empty;
+
+        public int LNSPERRID { get; set; }
+
+        public bool LCANONYM { get; set; }
+
+        public string LCSPRACHE { get; set; } = string.Empty;
+
+        public string LCSICHERUNGSDATEI { get; set; } = string.Empty;
+
+        public object LCSIGNATUR { get; set; }
+
+        #endregion
+
+        #region Sitzung
+
+        public void StarteComServer()
+        {
+        }
+
+        /// <summary>
+        /// beendet die Sitzung: ihre Sperren werden frei
+        /// </summary>
+        public void BeendeComServer()
+        {
+            lock (_sperren)
+            {
+                foreach (string schluessel in _sperren.Where(x => x.Value.Key == _sitzung).Select(x => x.Key).ToList())
+                {
+                    _sperren.Remove(schluessel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// wählt den Datenordner der Signatur (datenPfad\ordnerSignatur)
+        /// </summary>
+        public void setzesignaturpfad(string datenPfad, string ordnerSignatur)
+        {
+            _datenwurzel = Tabellenablage.pfad(datenPfad);
+            _datenordner = string.IsNullOrEmpty(ordnerSignatur) ? _datenwurzel : Path.Combine(_datenwurzel, Tabellenablage.pfad(ordnerSignatur));
+            Directory.CreateDirectory(_datenordner);
+        }
+
+        #endregion
+
+        #region Datenzugriff
+
+        /// <summary>
+        /// führt die Aufgabe aus LCXMLAUFGABEN aus; Ladeergebnisse stehen danach in LCXMLERGEBNIS
+        /// </summary>
+        public void zugriffvfp()
+        {
+            Aufgabe aufgabe = Aufgabe.lese(LCXMLAUFGABEN);
+            string funktion = aufgabe.vfpFunktion.ToLowerInvariant();
+
+            switch (funktion)
+            {
+                case "pruefedatensatzvorhanden":
+                    LCERGEBNIS = ladeDatensaetze(aufgabe, true).Any();
+                    LCXMLERGEBNIS = LCERGEBNIS ? bool.TrueString : bool.FalseString;
+                    return;
+                case "datensatzsperren":
+                    LCERGEBNIS = sperreDatensatz(aufgabe, true);
+                    return;
+                case "pruefesperrung":
+                    LCERGEBNIS = sperreDatensatz(aufgabe, false);
+                    return;
+                case "datensatzentsperren":
+                    LCERGEBNIS = entsperreDatensatz(aufgabe);
+                    return;
+                case "ladesperrung":
+                    LCXMLERGEBNIS = erstelleAntwort(ladeSperren(aufgabe), aufgabe.datenvertrag);
+                    return;
+                case "ladeaktuellstesdatum":
+                    DateTime? aktuellstes = ladeBisTermin(aufgabe).Select(x => Tabellenablage.leseDatum(Tabellenablage.feld(x, aufgabe.feldDatum))).Max();
+                    LCXMLERGEBNIS = aktuellstes?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) ?? string.Empty;
+                    return;
+                case "ladeverlauf_aktuellsterdatensatz":
+                    XElement letzter = ladeBisTermin(aufgabe).OrderBy(x => Tabellenablage.leseDatum(Tabellenablage.feld(x, aufgabe.feldDatum))).LastOrDefault();
+                    LCXMLERGEBNIS = erstelleAntwort(letzter == null ? new XElement[0] : new[] { letzter }, aufgabe.datenvertrag);
+                    return;
+                case "ladekliniken":
+                    LCXMLERGEBNIS = erstelleAntwort(ladeKliniken(aufgabe), aufgabe.datenvertrag);
+                    return;
+                case "aendereuntersuchungsdatum":
+                case "aendereuntersuchungsdatumdatenkorrektur":
+                    aendereDatum(aufgabe);
+                    return;
+                case "ladeeinzelwert":
+                    LCXMLERGEBNIS = erstelleAntwort(ladeDatensaetze(aufgabe, true).Select(x => new XElement("vfpeinzelwert",
+                                                                                                            new XElement("wert", Tabellenablage.feld(x, aufgabe.sonstige1) ?? string.Empty),
+                                                                                                            new XElement("wert2", Tabellenablage.feld(x, aufgabe.sonstige2) ?? string.Empty))),
+                                                    aufgabe.datenvertrag);
+                    return;
+                case "loeschepatient":
+                    loeschePatient(aufgabe);
+                    return;
+            }
+
+            if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
+            {
+                speichereDatensaetze(aufgabe);
+            }
+            else if (funktion.StartsWith("loesche") || funktion == "datensatzloeschen")
+            {
+                loescheDatensaetze(aufgabe);
+            }
+            else if (_prozedurenEigeneRegel.Contains(funktion) || aufgabe.tabelle.Length == 0)
+            {
+                LCXMLERGEBNIS = ANTWORTLEER;
+            }
+            else
+            {
+                LCXMLERGEBNIS = erstelleAntwort(ladeDatensaetze(aufgabe, true), aufgabe.datenvertrag);
+            }
+        }
+
+        /// <summary>
+        /// der Ordner der Tabellen einer Aufgabe: ein mitgegebenes Verzeichnis (z.B. Importdaten), sonst der Datenordner der Signatur
+        /// </summary>
+        private string ordnerAufgabe(Aufgabe aufgabe)
+        {
+            return aufgabe.verzeichnis.Length > 0 && Path.IsPathRooted(Tabellenablage.pfad(aufgabe.verzeichnis))
+                ? Tabellenablage.pfad(aufgabe.verzeichnis)
+                : _datenordner;
+        }
+
+        private string dateiAufgabe(Aufgabe aufgabe)
+        {
+            return Tabellenablage.dateiTabelle(ordnerAufgabe(aufgabe), aufgabe.tabelle);
+        }
+
+        /// <summary>
+        /// ob der Datensatz zum Schlüssel der Aufgabe gehört (Schlüsselfeld = patient, Datumsfeld = termin)
+        /// </summary>
+        private static bool passtSchluessel(XElement datensatz, Aufgabe aufgabe, bool mitTermin)
+        {
+            if (aufgabe.hatId)
+            {
+                string id = Tabellenablage.feld(datensatz, aufgabe.feldId);
+                if (id == null || !Tabellenablage.werteGleich(id, aufgabe.patient))
+                {
+                    return false;
+                }
+            }
+
+            if (mitTermin && aufgabe.termin.Length > 0)
+            {
+                string datum = Tabellenablage.feld(datensatz, aufgabe.feldDatum);
+                if (datum == null || !Tabellenablage.datumGleich(datum, aufgabe.termin))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// ob der Datensatz die Bedingungen kriterium, datenfilter und filterjahr erfüllt
+        /// </summary>
+        private static bool passtBedingungen(XElement datensatz, Aufgabe aufgabe)
+        {
+            Dictionary<string, string> felder = Tabellenablage.felder(datensatz);
+            foreach (string bedingung in new[] { aufgabe.kriterium, aufgabe.datenfilter })
+            {
+                Filterausdruck ausdruck = Filterausdruck.lese(bedingung);
+                if (ausdruck != null && !ausdruck.erfuellt(felder))
+                {
+                    return false;
+                }
+            }
+
+            if (aufgabe.filterjahr > 0)
+            {
+                DateTime? datum = Tabellenablage.leseDatum(Tabellenablage.feld(datensatz, aufgabe.feldDatum));
+                if (datum == null || datum.Value.Year != aufgabe.filterjahr)
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        private List<XElement> ladeDatensaetze(Aufgabe aufgabe, bool mitTermin)
+        {
+            IEnumerable<XElement> treffer = Tabellenablage.lade(dateiAufgabe(aufgabe))
+                                                          .Where(x => passtSchluessel(x, aufgabe, mitTermin) && passtBedingungen(x, aufgabe));
+            // Termine kommen nach ihrem Datum geordnet
+            string sortfeld = aufgabe.sortfeld.Length == 0 && aufgabe.vfpFunktion.Equals("ladeTermine", StringComparison.OrdinalIgnoreCase)
+                ? aufgabe.feldDatum
+                : aufgabe.sortfeld;
+            return sortiere(treffer, sortfeld).ToList();
+        }
+
+        /// <summary>
+        /// die Datensätze des Patienten bis zum Termin (für "aktuellstes Datum/Datensatz")
+        /// </summary>
+        private List<XElement> ladeBisTermin(Aufgabe aufgabe)
+        {
+            DateTime? grenze = Tabellenablage.leseDatum(aufgabe.termin);
+            return ladeDatensaetze(aufgabe, false)
+                   .Where(x =>
+                   {
+                       DateTime? datum = Tabellenablage.leseDatum(Tabellenablage.feld(x, aufgabe.feldDatum));
+                       return datum != null && (grenze == null || datum.Value <= grenze.Value);
+                   })
+                   .ToList();
+        }
+
+        private static IEnumerable<XElement> sortiere(IEnumerable<XElement> datensaetze, string sortfeld)
+        {
+            if (string.IsNullOrWhiteSpace(sortfeld))
+            {
+                return datensaetze;
+            }
+
+            string[] teile = sortfeld.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string feld = teile[0];
+            bool absteigend = teile.Skip(1).Any(x => x.StartsWith("desc", StringComparison.OrdinalIgnoreCase));
+            List<XElement> liste = datensaetze.ToList();
+            liste.Sort((a, b) => Tabellenablage.vergleicheWerte(Tabellenablage.feld(a, feld) ?? string.Empty, Tabellenablage.feld(b, feld) ?? string.Empty));
+            if (absteigend)
+            {
+                liste.Reverse();
+            }
+
+            return liste;
+        }
+
+        /// <summary>
+        /// schreibt die Datensätze als VFPData; jeder Datensatz heißt wie der Datenvertrag der Aufgabe
+        /// </summary>
+        private static string erstelleAntwort(IEnumerable<XElement> datensaetze, string datenvertrag)
+        {
+            XElement wurzel = new XElement("VFPData", new XAttribute(XNamespace.Xmlns + "i", Tabellenablage.NAMENSRAUMINSTANZ.NamespaceName));
+            foreach (XElement datensatz in datensaetze)
+            {
+                XElement kopie = new XElement(datensatz);
+                if (!string.IsNullOrEmpty(datenvertrag))
+                {
+                    kopie.Name = datenvertrag;
+                }
+
+                wurzel.Add(kopie);
+            }
+
+            return wurzel.ToString(SaveOptions.DisableFormatting);
+        }
+
+        private static List<XElement> leseDatensaetze(string xml)
+        {
+            if (string.IsNullOrWhiteSpace(xml))
+            {
+                return new List<XElement>();
+            }
+
+            return XDocument.Parse(xml).Root.Elements().ToList();
+        }
+
+        /// <summary>
+        /// legt die Datensätze aus LCXMLERGEBNIS unter ihrem Schlüssel ab und ersetzt dort frühere;
+        /// ohne Schlüssel (kein Patient/ID, kein Termin) ist die Tabelle danach das Gesendete
+        /// </summary>
+        private void speichereDatensaetze(Aufgabe aufgabe)
+        {
+            List<XElement> neue = leseDatensaetze(LCXMLERGEBNIS);
+            string datei = dateiAufgabe(aufgabe);
+            bool mitSchluessel = aufgabe.hatId || aufgabe.termin.Length > 0;
+            lock (Tabellenablage.Sperre)
+            {
+                List<XElement> bestand = Tabellenablage.lade(datei);
+                if (mitSchluessel)
+                {
+                    bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true));
+                }
+                else
+                {
+                    bestand.Clear();
+                }
+
+                bestand.AddRange(neue);
+                Tabellenablage.speichere(datei, bestand);
+            }
+        }
+
+        /// <summary>
+        /// entfernt die Datensätze mit dem Schlüssel der Aufgabe, die die Bedingungen erfüllen
+        /// </summary>
+        private void loescheDatensaetze(Aufgabe aufgabe)
+        {
+            if (!aufgabe.hatId && aufgabe.termin.Length == 0 && aufgabe.kriterium.Length == 0 && aufgabe.datenfilter.Length == 0)
+            {
+                return;
+            }
+
+            string datei = dateiAufgabe(aufgabe);
+            lock (Tabellenablage.Sperre)
+            {
+                List<XElement> bestand = Tabellenablage.lade(datei);
+                if (bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true) && passtBedingungen(x, aufgabe)) > 0)
+                {
+                    Tabellenablage.speichere(datei, bestand);
+                }
+            }
+        }
+
+        /// <summary>
+        /// setzt das Datum der Datensätze vom Termin (bisheriges Datum) auf sonstige1 (neues Datum)
+        /// </summary>
+        private void aendereDatum(Aufgabe aufgabe)
+        {
+            DateTime? datumNeu = Tabellenablage.leseDatum(aufgabe.sonstige1);
+            if (datumNeu == null || aufgabe.termin.Length == 0)
+            {
+                return;
+            }
+
+            string datei = dateiAufgabe(aufgabe);
+            lock (Tabellenablage.Sperre)
+            {
+                List<XElement> bestand = Tabellenablage.lade(datei);
+                List<XElement> treffer = bestand.Where(x => passtSchluessel(x, aufgabe, true)).ToList();
+                foreach (XElement datensatz in treffer)
+                {
+                    Tabellenablage.setzeFeld(datensatz, aufgabe.feldDatum, Tabellenablage.schreibeDatumWie(Tabellenablage.feld(datensatz, aufgabe.feldDatum), datumNeu.Value));
+                }
+
+                if (treffer.Count > 0)
+                {
+                    Tabellenablage.speichere(datei, bestand);
+                }
+            }
+        }
+
+        /// <summary>
+        /// entfernt alle Datensätze des Patienten aus den Tabellen des Datenordners
+        /// </summary>
+        private void loeschePatient(Aufgabe aufgabe)
+        {
+            if (!aufgabe.hatId)
+            {
+                return;
+            }
+
+            lock (Tabellenablage.Sperre)
+            {
+                foreach (string datei in Directory.GetFiles(ordnerAufgabe(aufgabe), "*" + Tabellenablage.DATEIENDUNG))
+                {
+                    List<XElement> bestand = Tabellenablage.lade(datei);
+                    if (bestand.RemoveAll(x => passtSchluessel(x, aufgabe, false)) > 0)
+                    {
+                        Tabellenablage.speichere(datei, bestand);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// die Einrichtungen: der Datensatz der Tabelle (system\diction) jeder Signatur unter dem Datenpfad
+        /// </summary>
+        private IEnumerable<XElement> ladeKliniken(Aufgabe aufgabe)
+        {
+            List<XElement> kliniken = new List<XElement>();
+            if (!Directory.Exists(_datenwurzel))
+            {
+                return kliniken;
+            }
+
+            foreach (string ordner in new[] { _datenwurzel }.Concat(Directory.GetDirectories(_datenwurzel)))
+            {
+                kliniken.AddRange(Tabellenablage.lade(Tabellenablage.dateiTabelle(ordner, aufgabe.tabelle)).Where(x => passtBedingungen(x, aufgabe)));
+            }
+
+            return kliniken;
+        }
+
+        #endregion
+
+        #region Sperren
+
+        private string schluesselSperre(Aufgabe aufgabe)
+        {
+            return string.Join("|", _datenordner, aufgabe.tabelle.ToLowerInvariant(), aufgabe.feldId.ToLowerInvariant(), aufgabe.patient);
+        }
+
+        /// <summary>
+        /// prüft (und setzt) die Sperre eines Datensatzes: eine Sperre, die eine andere Sitzung hält, verweigert
+        /// </summary>
+        private bool sperreDatensatz(Aufgabe aufgabe, bool setzen)
+        {
+            string schluessel = schluesselSperre(aufgabe);
+            lock (_sperren)
+            {
+                if (_sperren.TryGetValue(schluessel, out KeyValuePair<Guid, XElement> eintrag) && eintrag.Key != _sitzung)
+                {
+                    return false;
+                }
+
+                if (setzen)
+                {
+                    XElement sperrdatensatz = new XElement("crsdssperre",
+                                                           new XElement("anwender", aufgabe.anwender),
+                                                           new XElement("computer", aufgabe.computername),
+                                                           new XElement("datei", aufgabe.tabelle),
+                                                           new XElement("identnr", aufgabe.patient),
+                                                           new XElement("sperrdat", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)));
+                    _sperren[schluessel] = new KeyValuePair<Guid, XElement>(_sitzung, sperrdatensatz);
+                }
+
+                return true;
+            }
+        }
+
+        private bool entsperreDatensatz(Aufgabe aufgabe)
+        {
+            string schluessel = schluesselSperre(aufgabe);
+            lock (_sperren)
+            {
+                if (_sperren.TryGetValue(schluessel, out KeyValuePair<Guid, XElement> eintrag) && eintrag.Key == _sitzung)
+                {
+                    _sperren.Remove(schluessel);
+                }
+
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// die Sperren auf den Datensatz patient der Tabelle datenfilter
+        /// </summary>
+        private List<XElement> ladeSperren(Aufgabe aufgabe)
+        {
+            lock (_sperren)
+            {
+                return _sperren.Where(x => x.Key.StartsWith(_datenordner + "|"))
+                               .Select(x => x.Value.Value)
+                               .Where(x => Tabellenablage.werteGleich(Tabellenablage.feld(x, "identnr"), aufgabe.patient)
+                                           && (aufgabe.datenfilter.Length == 0 || string.Equals(Tabellenablage.feld(x, "datei"), aufgabe.datenfilter, StringComparison.OrdinalIgnoreCase)))
+                               .ToList();
+            }
+        }
+
+        #endregion
+
+        #region IDs
+
+        /// <summary>
+        /// vergibt die nächste ID für Tabelle LCSPERRTABELLE und Feld LCSPERRFELDBEZ: eins über dem Zähler
+        /// und über der größten vergebenen ID der Tabelle
+        /// </summary>
+        public int HoleNeueID()
+        {
+            lock (Tabellenablage.Sperre)
+            {
+                string dateiZaehler = Tabellenablage.dateiTabelle(_datenordner, TABELLEIDZAEHLER);
+                List<XElement> zaehler = Tabellenablage.lade(dateiZaehler);
+                XElement eintrag = sucheZaehler(zaehler);
+                int bisher = eintrag == null ? 0 : int.Parse(Tabellenablage.feld(eintrag, "wert"), CultureInfo.InvariantCulture);
+
+                foreach (XElement datensatz in Tabellenablage.lade(Tabellenablage.dateiTabelle(_datenordner, LCSPERRTABELLE)))
+                {
+                    if (int.TryParse(Tabellenablage.feld(datensatz, LCSPERRFELDBEZ), NumberStyles.Integer, CultureInfo.InvariantCulture, out int id) && id > bisher)
+                    {
+                        bisher = id;
+                    }
+                }
+
+                int neu = bisher + 1;
+                if (eintrag == null)
+                {
+                    eintrag = new XElement("zaehler", new XElement("tabelle", LCSPERRTABELLE), new XElement("feld", LCSPERRFELDBEZ), new XElement("wert"));
+                    zaehler.Add(eintrag);
+                }
+
+                Tabellenablage.setzeFeld(eintrag, "wert", neu.ToString(CultureInfo.InvariantCulture));
+                Tabellenablage.speichere(dateiZaehler, zaehler);
+                return neu;
+            }
+        }
+
+        /// <summary>
+        /// gibt die ID LNSPERRID zurück, wenn sie die zuletzt vergebene ist
+        /// </summary>
+        public void SetzeIDZurueck()
+        {
+            lock (Tabellenablage.Sperre)
+            {
+                string dateiZaehler = Tabellenablage.dateiTabelle(_datenordner, TABELLEIDZAEHLER);
+                List<XElement> zaehler = Tabellenablage.lade(dateiZaehler);
+                XElement eintrag = sucheZaehler(zaehler);
+                if (eintrag != null && Tabellenablage.werteGleich(Tabellenablage.feld(eintrag, "wert"), LNSPERRID.ToString(CultureInfo.InvariantCulture)))
+                {
+                    Tabellenablage.setzeFeld(eintrag, "wert", (LNSPERRID - 1).ToString(CultureInfo.InvariantCulture));
+                    Tabellenablage.speichere(dateiZaehler, zaehler);
+                }
+            }
+        }
+
+        private XElement sucheZaehler(List<XElement> zaehler)
+        {
+            return zaehler.FirstOrDefault(x => string.Equals(Tabellenablage.feld(x, "tabelle"), LCSPERRTABELLE, StringComparison.OrdinalIgnoreCase)
+                                               && string.Equals(Tabellenablage.feld(x, "feld"), LCSPERRFELDBEZ, StringComparison.OrdinalIgnoreCase));
+        }
+
+        #endregion
+
+        #region Datensicherung und Signaturen
+
+        /// <summary>
+        /// packt den Datenordner der Signatur in ein Zip in zielVerzeichnis und liefert dessen Pfad;
+        /// mit LCANONYM bleiben Name und Vorname der Datensätze leer
+        /// </summary>
+        public string Datesicherung(string zielVerzeichnis, bool berechnungCOACHKey)
+        {
+            string ordnerName = new DirectoryInfo(_datenordner).Name;
+            string pfadZip = Path.Combine(Tabellenablage.pfad(zielVerzeichnis), "fdpv_" + ordnerName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + ".zip");
+            lock (Tabellenablage.Sperre)
+            {
+                using (ZipArchive archiv = new ZipArchive(File.Create(pfadZip), ZipArchiveMode.Create))
+                {
+                    foreach (string datei in Directory.GetFiles(_datenordner, "*", SearchOption.AllDirectories))
+                    {
+                        string eintragName = datei.Substring(_datenordner.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '/');
+                        using (Stream ziel = archiv.CreateEntry(eintragName).Open())
+                        {
+                            if (LCANONYM && datei.EndsWith(Tabellenablage.DATEIENDUNG, StringComparison.OrdinalIgnoreCase))
+                            {
+                                schreibeAnonym(datei, ziel);
+                            }
+                            else
+                            {
+                                using (FileStream quelle = File.OpenRead(datei))
+                                {
+                                    quelle.CopyTo(ziel);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            return pfadZip;
+        }
+
+        private static void schreibeAnonym(string datei, Stream ziel)
+        {
+            List<XElement> datensaetze = Tabellenablage.lade(datei);
+            foreach (XElement datensatz in datensaetze)
+            {
+                Tabellenablage.setzeFeld(datensatz, "name", string.Empty);
+                Tabellenablage.setzeFeld(datensatz, "vorname", string.Empty);
+            }
+
+            XElement wurzel = new XElement("VFPData", new XAttribute(XNamespace.Xmlns + "i", Tabellenablage.NAMENSRAUMINSTANZ.NamespaceName), datensaetze);
+            byte[] inhalt = new System.Text.UTF8Encoding(false).GetBytes(wurzel.ToString());
+            ziel.Write(inhalt, 0, inhalt.Length);
+        }
+
+        /// <summary>
+        /// die Signatur aus der Einrichtungstabelle (diction) in LCSICHERUNGSDATEI; leer, wenn keine zu lesen ist
+        /// </summary>
+        public dynamic ermittleSignaturZurueckspielen()
+        {
+            try
+            {
+                XElement einrichtung = Tabellenablage.lade(Tabellenablage.pfad(LCSICHERUNGSDATEI)).FirstOrDefault();
+                return einrichtung == null ? string.Empty : (Tabellenablage.feld(einrichtung, "signatur") ?? string.Empty).Trim();
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// legt den Datenordner der Signatur aus LCSICHERUNGSDATEI an und legt die Einrichtungstabelle dort ab
+        /// </summary>
+        public dynamic signatureinspielen()
+        {
+            string signatur = ermittleSignaturZurueckspielen();
+            if (signatur.Length > 0)
+            {
+                string ziel = Tabellenablage.dateiTabelle(Path.Combine(_datenwurzel, signatur), @"system\diction");
+                Directory.CreateDirectory(Path.GetDirectoryName(ziel));
+                File.Copy(Tabellenablage.pfad(LCSICHERUNGSDATEI), ziel, true);
+            }
+
+            return signatur;
+        }
+
+        public void neueSignaturanlegen(string sprache)
+        {
+            signatureinspielen();
+        }
+
+        #endregion
+    }
+}
