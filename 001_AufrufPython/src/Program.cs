@@ -45,7 +45,7 @@ namespace AufrufPython
                 // contain spaces.
                 ProcessStartInfo startInfo = new ProcessStartInfo()
                 {
-                    FileName = pfadexecutable.fuegeAnfuehrungszeichenAn(),
+                    FileName = pfadexecutable,
                     Arguments = " -o " + pfadausgabe.fuegeAnfuehrungszeichenAn() + " -e " + spaltenzeiten.fuegeAnfuehrungszeichenAn() + " -p " + zusatzspaltenzeiten.fuegeAnfuehrungszeichenAn() + " -i " + zusatzspalteninhalte.fuegeAnfuehrungszeichenAn() + " -d " + eingabepfad.fuegeAnfuehrungszeichenAn() + " -k " + zeichensatz + " -r " + parameterR.fuegeAnfuehrungszeichenAn() + " -g " + parameterG.fuegeAnfuehrungszeichenAn() + " -s " + parameterS.fuegeAnfuehrungszeichenAn(),
                     UseShellExecute = false,
                     WorkingDirectory = pfadpython,

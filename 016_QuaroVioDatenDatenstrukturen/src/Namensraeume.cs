@@ -105,3 +105,15 @@ namespace QuaroVio.Allgemein.Funktionen.Eigenschaften
 namespace QuaroVio.Allgemein.Funktionen.Datenbank
 {
 }
+
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Shared
+{
+}
+
+namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Zusammenfassung.Unterdefinition
+{
+}
+
+namespace QuaroVio.Daten.AuswahlOptionen.Datenliste
+{
+}

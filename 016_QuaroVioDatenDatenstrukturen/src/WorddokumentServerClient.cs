@@ -6,7 +6,7 @@ using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Proxy.BriefkopfFunktionen;
-using QuaroVio.Proxy.ServerStatisch;
+using static QuaroVio.Proxy.ServerStatisch;
 using System;
 using System.Collections.Generic;
 using System.IO;

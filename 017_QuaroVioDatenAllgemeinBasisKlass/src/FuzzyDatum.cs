@@ -172,10 +172,15 @@ namespace QuaroVio.Daten.Allgemein.BasisKlassen
             var genauigkeit = grobereArt(datumDavor.fuzzyArt, datumDanach.fuzzyArt);
             if (kuerze(datumDavor.datum.Value, genauigkeit) > kuerze(datumDanach.datum.Value, genauigkeit))
             {
-                MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbMeldung, bezeichnungDanach, bezeichnungDavor));
+                meldeReihenfolgeFalsch(wbMeldung, bezeichnungDavor, bezeichnungDanach);
                 return false;
             }
             return true;
+        }
+
+        private static void meldeReihenfolgeFalsch(string wbMeldung, string bezeichnungDavor, string bezeichnungDanach)
+        {
+            MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbMeldung, bezeichnungDanach, bezeichnungDavor));
         }
 
         private static AuflistungenAllgemein.artFuzzyDatum grobereArt(AuflistungenAllgemein.artFuzzyDatum art1, AuflistungenAllgemein.artFuzzyDatum art2)

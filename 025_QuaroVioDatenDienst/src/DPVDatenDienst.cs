@@ -429,17 +429,25 @@ namespace QuaroVio.DatenDienst
         {
             // erstellen/holen Nachrichtenschlange
             _berechnungLaueft = true;
-            if (!MessageQueue.Exists(NAMEDPVNACHRICHTENSCHLANGE))
+            // ohne Nachrichtenschlange (Mono hat kein MSMQ) läuft die Prüfung ohne Zwischenstände
+            try
             {
-                _dpvNachrichtenSchlange = MessageQueue.Create(NAMEDPVNACHRICHTENSCHLANGE);
+                if (!MessageQueue.Exists(NAMEDPVNACHRICHTENSCHLANGE))
+                {
+                    _dpvNachrichtenSchlange = MessageQueue.Create(NAMEDPVNACHRICHTENSCHLANGE);
+                }
+                else
+                {
+                    _dpvNachrichtenSchlange = new MessageQueue(NAMEDPVNACHRICHTENSCHLANGE);
+                }
+                _dpvNachrichtenSchlange.SetPermissions(Benutzerrechte.ladeBenutzerJeder(), System.Messaging.MessageQueueAccessRights.FullControl);
+                // wichtig! falls noch Nachrichtenkörper in der Schlange stehen, dann entleere sie
+                _dpvNachrichtenSchlange.Purge();
             }
-            else
+            catch (Exception ex)
             {
-                _dpvNachrichtenSchlange = new MessageQueue(NAMEDPVNACHRICHTENSCHLANGE);
+                Trace.WriteLine(ex);
             }
-            _dpvNachrichtenSchlange.SetPermissions(Benutzerrechte.ladeBenutzerJeder(), System.Messaging.MessageQueueAccessRights.FullControl);
-            // wichtig! falls noch Nachrichtenkörper in der Schlange stehen, dann entleere sie
-            _dpvNachrichtenSchlange.Purge();
             this._watchdogArbeiter.RunWorkerAsync(new QuaroVio.Allgemein.Austausch.AustauschWatchdogAufgabe(bezugsDatum));
         }
 

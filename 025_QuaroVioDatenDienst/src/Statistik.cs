@@ -130,16 +130,24 @@ namespace QuaroVio.DatenDienst
         public void berechneStatistik(string filter)
         {
             berechnungLaeuft = true;
-            if (!MessageQueue.Exists(NAMEDPVNACHRICHTENSCHLANGE))
+            // ohne Nachrichtenschlange (Mono hat kein MSMQ) läuft die Berechnung ohne Zwischenstände
+            try
             {
-                _dpvNachrichtenSchlange = MessageQueue.Create(NAMEDPVNACHRICHTENSCHLANGE);
+                if (!MessageQueue.Exists(NAMEDPVNACHRICHTENSCHLANGE))
+                {
+                    _dpvNachrichtenSchlange = MessageQueue.Create(NAMEDPVNACHRICHTENSCHLANGE);
+                }
+                else
+                {
+                    _dpvNachrichtenSchlange = new MessageQueue(NAMEDPVNACHRICHTENSCHLANGE);
+                }
+                _dpvNachrichtenSchlange.SetPermissions(Benutzerrechte.ladeBenutzerJeder(), MessageQueueAccessRights.FullControl);
+                _dpvNachrichtenSchlange.Purge();
             }
-            else
+            catch (Exception ex)
             {
-                _dpvNachrichtenSchlange = new MessageQueue(NAMEDPVNACHRICHTENSCHLANGE);
+                System.Diagnostics.Trace.WriteLine(ex);
             }
-            _dpvNachrichtenSchlange.SetPermissions(Benutzerrechte.ladeBenutzerJeder(), MessageQueueAccessRights.FullControl);
-            _dpvNachrichtenSchlange.Purge();
             _statistikArbeiter.RunWorkerAsync(filter);
         }
 

@@ -76,7 +76,7 @@ namespace QuaroVio.Server.ImportDienst
     {
         private ServiceProcessInstaller prozess;
         private ServiceInstaller dienst;
-        private const string DIENSTNAME = "DPVImportServer";
+        private const string DIENSTNAME = "QuaroVioImportServer";
         private const string DIENSTBESCHREIBUNG = "Import Server fuer DPV";
         private const string DIENSTANZEIGENAME = "DPV Import Server";
 

@@ -12,7 +12,6 @@ using System.Security.Policy;
 using System.Windows.Input;
 using Prism;
 using Prism.Services.Dialogs;
-using QuaroVio.Allgemein.Converter;
 using System.Windows;
 using Unity.Injection;
 

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenProxy;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenProxy;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Allgemein.Funktionen.NetzwerkKommunikation;

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using static QuaroVio.Allgemein.Funktionen.SprachAbhaengigeFunktionen;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;

@@ -1,5 +1,5 @@
 using QuaroVio.Allgemein.AttributKlassen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.DialogFenster.BasisKlassen;
 using QuaroVio.Daten.Allgemein.BasisKlassen;

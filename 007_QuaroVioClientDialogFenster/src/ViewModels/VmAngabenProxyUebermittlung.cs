@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenProxy;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenProxy;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.DialogFenster.BasisKlassen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;

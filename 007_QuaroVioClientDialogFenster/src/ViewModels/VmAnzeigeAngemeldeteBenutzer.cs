@@ -127,7 +127,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         {
             DPVBenutzer benutzer =
                 listeBenutzer.Where(
-                        x => x.idDPVInstanz == (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.applicationInstanzGuid])
+                        x => x.idDPVInstanz == (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung])
                     .FirstOrDefault();
 
             benutzer.vorlageAnzeigeAktuellerBenutzer = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktOk");

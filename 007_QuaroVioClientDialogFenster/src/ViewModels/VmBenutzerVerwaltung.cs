@@ -1,6 +1,6 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenBenutzerverwaltung;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenBenutzerverwaltung;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Funktionen.Eigenschaften;
 using QuaroVio.Allgemein.Funktionen.Eigenschaften.Attribute;
 using QuaroVio.Allgemein.Funktionen.Meldungen;

@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;

@@ -165,7 +165,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 dateiName += "_";
                 // Requires the signature to be stored in the application properties; otherwise the
                 // cast or ToString throws.
-                dateiName = dateiName + ((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.ZUGRIFF_AENDERUNGSDATUM]).ToString() + "_";
+                dateiName = dateiName + ((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]).ToString() + "_";
                 dateiName = dateiName + QuaroVio.Allgemein.Funktionen.Datum.DatumsFunktionen.ZeitpunktSpeicherung(false);
                 dateiName += ".zip";
                 return dateiName;
@@ -271,7 +271,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             {
                 // A failed call leaves namePacket empty, which is handled below as a failure
                 // message after the exception message.
-                namePacket = service.erstelleSicherung((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.ZUGRIFF_AENDERUNGSDATUM], anonymExport);
+                namePacket = service.erstelleSicherung((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung], anonymExport);
             }
             catch (Exception ex)
             {
@@ -320,7 +320,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         {
             // schreibrechteDa keeps its last value if a later path no longer exists, so the
             // directory is checked here again.
-            if (schreibrechteDa == AuflistungenSystemInfo.schreibRechte.SCHREIBRECHTE_VORHANDEN && pfadExport != null && Directory.Exists(pfadExport))
+            if (schreibrechteDa == AuflistungenSystemInfo.schreibRechte.Ok && pfadExport != null && Directory.Exists(pfadExport))
                return true;
             return false;
         }
@@ -342,17 +342,17 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 gesamtGroesse = Umrechner.formatiereBytes(eigenschaftenLaufwerk.BytesInsgesamt.Value);
 
                 // Ratio of free to used space, not to total: 30 GB free and 100 GB used gives 0.3
-                // and SPEICHER_OK, 15 GB free gives 0.15 and SPEICHER_KNAPP.
+                // and Genuegend, 15 GB free gives 0.15 and Wenig.
                 var verhaeltnisSpeicher = (double)eigenschaftenLaufwerk.BytesFrei.Value / (double)(eigenschaftenLaufwerk.BytesInsgesamt.Value - eigenschaftenLaufwerk.BytesFrei.Value);
 
                 // At least 0.2 is OK, from 0.1 up to below 0.2 is tight, anything lower is too
                 // little.
                 if (verhaeltnisSpeicher >= 0.2)
-                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.SPEICHER_OK;
+                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.Genuegend;
                 else if (verhaeltnisSpeicher < 0.2 && verhaeltnisSpeicher >= 0.1)
-                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.SPEICHER_KNAPP;
+                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.Wenig;
                 else
-                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.ZU_WENIG_SPEICHER;
+                    platzVerfuegbar = AuflistungenSystemInfo.speicherPlatzVerfuegbar.Warnung;
 
                 textSpeicherplatz = SprachDateien.ladeWoerterbuchEintragAusEnum(platzVerfuegbar);
                 
@@ -361,9 +361,9 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 {
                     bool schreibRechteDa = Pfad.PruefeSchreibrechte(pfadExport);
                     if (schreibRechteDa)
-                        schreibrechteDa = AuflistungenSystemInfo.schreibRechte.SCHREIBRECHTE_VORHANDEN;
+                        schreibrechteDa = AuflistungenSystemInfo.schreibRechte.Ok;
                     else
-                        schreibrechteDa = AuflistungenSystemInfo.schreibRechte.SCHREIBRECHTE_NICHT_VORHANDEN;
+                        schreibrechteDa = AuflistungenSystemInfo.schreibRechte.Warnung;
 
                     textSchreibrechte = SprachDateien.ladeWoerterbuchEintragAusEnum(schreibrechteDa);
                 }

@@ -4,7 +4,7 @@ using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.DialogFenster.BasisKlassen;
 using QuaroVio.Client.DialogFenster.DatenModel;
 using QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels;
-using QuaroVio.Proxy.ServerStatisch;
+using static QuaroVio.Proxy.ServerStatisch;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -21,7 +21,7 @@ using QuaroVio.Daten.Datenstrukturen.Benutzereinstellungen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Allgemein.Funktionen.Uhrzeit;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
-using QuaroVio.Daten.Datenstrukturen.Patientendaten.BasisUntersuchungsdaten.InterfacesPatient;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.InterfacesPatient;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Daten.Datenstrukturen.Diabetologie;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Transplantation;
@@ -170,7 +170,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = BEZEICHNUNGFELDAUFDAT)]
         [Woerterbucheintrag("wbUntersuchungsdatum")]
-        public DateTime untersuchungsdatum
+        public virtual DateTime untersuchungsdatum
         {
             get { return _untersuchungsdatum; }
             set { _untersuchungsdatum = value; HinweisEigenschaftGeaendert("untersuchungsdatum"); alter = BasisUntersuchungsdaten.berechneAlter(value, strktStammdaten); }

@@ -217,18 +217,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private DateTime? _copingDatum;
 
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage1)]
         [DataMember(Name = "who5_1")]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage1)]
         public string wellbeingFiveFrage1Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(wellbeingFiveFrage1); } set { wellbeingFiveFrage1 = CopingWellbeingFive.holeOption(value); } }
         /// <summary>
         /// (who5_1) Einschätzung: Ich fühle mich froh und guter Laune.
         /// </summary>
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage1)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage1)]
         public CopingWellbeingFive wellbeingFiveFrage1
         {
             get
@@ -242,24 +242,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Every item setter recomputes the total of its questionnaire and the rating.
                 // Changing one answer therefore replaces any hand-entered total while validation
                 // is allowed.
-                setzeGesamtscore(Fragebogen.WHO5);
+                setzeGesamtscore(Fragebogen.WellbeingFive);
             }
         }
         private CopingWellbeingFive _wellbeingFiveFrage1;
 
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage2)]
         [DataMember(Name = "who5_2")]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage2)]
         public string wellbeingFiveFrage2Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(wellbeingFiveFrage2); } set { wellbeingFiveFrage2 = CopingWellbeingFive.holeOption(value); } }
 
         /// <summary>
         /// (who5_2) Einschätzung: Ich fühle mich ruhig und entspannt.
         /// </summary>
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage2)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage2)]
         public CopingWellbeingFive wellbeingFiveFrage2
         {
             get
@@ -270,24 +270,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _wellbeingFiveFrage2 = value;
                 HinweisEigenschaftGeaendert("wellbeingFiveFrage2");
-                setzeGesamtscore(Fragebogen.WHO5);
+                setzeGesamtscore(Fragebogen.WellbeingFive);
             }
         }
         private CopingWellbeingFive _wellbeingFiveFrage2;
 
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage3)]
         [DataMember(Name = "who5_3")]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage3)]
         public string wellbeingFiveFrage3Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(wellbeingFiveFrage3); } set { wellbeingFiveFrage3 = CopingWellbeingFive.holeOption(value); } }
 
         /// <summary>
         /// (who5_3) Einschätzung: Ich fühle mich energisch.
         /// </summary>
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage3)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage3)]
         public CopingWellbeingFive wellbeingFiveFrage3
         {
             get
@@ -298,24 +298,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _wellbeingFiveFrage3 = value;
                 HinweisEigenschaftGeaendert("wellbeingFiveFrage3");
-                setzeGesamtscore(Fragebogen.WHO5);
+                setzeGesamtscore(Fragebogen.WellbeingFive);
             }
         }
         private CopingWellbeingFive _wellbeingFiveFrage3;
 
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage4)]
         [DataMember(Name = "who5_4")]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage4)]
         public string wellbeingFiveFrage4Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(wellbeingFiveFrage4); } set { wellbeingFiveFrage4 = CopingWellbeingFive.holeOption(value); } }
 
         /// <summary>
         /// (who5_4) Einschätzung: Ich fühle mich ausgeruht und fit.
         /// </summary>
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage4)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage4)]
         public CopingWellbeingFive wellbeingFiveFrage4
         {
             get
@@ -326,24 +326,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _wellbeingFiveFrage4 = value;
                 HinweisEigenschaftGeaendert("wellbeingFiveFrage4");
-                setzeGesamtscore(Fragebogen.WHO5);
+                setzeGesamtscore(Fragebogen.WellbeingFive);
             }
         }
         private CopingWellbeingFive _wellbeingFiveFrage4;
 
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage5)]
         [DataMember(Name = "who5_5")]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage5)]
         public string wellbeingFiveFrage5Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(wellbeingFiveFrage5); } set { wellbeingFiveFrage5 = CopingWellbeingFive.holeOption(value); } }
 
         /// <summary>
         /// (who5_5) Einschätzung: Ich habe mich im letzten Monat schon mit interessanten Themen beschäftigt.
         /// </summary>
-        [ArtFragebogen(Fragebogen.WHO5, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.WellbeingFive, Fragen.Frage5)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.WHO5, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenWHO5.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.WellbeingFive, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenWHO5.WHO5Frage5)]
         public CopingWellbeingFive wellbeingFiveFrage5
         {
             get
@@ -354,16 +354,16 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _wellbeingFiveFrage5 = value;
                 HinweisEigenschaftGeaendert("wellbeingFiveFrage5");
-                setzeGesamtscore(Fragebogen.WHO5);
+                setzeGesamtscore(Fragebogen.WellbeingFive);
             }
         }
         private CopingWellbeingFive _wellbeingFiveFrage5;
 
-        [ArtFragebogen(Fragebogen.WHO5)]
+        [ArtFragebogen(Fragebogen.WellbeingFive)]
         [DataMember(Name = "who5_ges")]
         [VomBenutzerAenderbar]
         [WertBerechnet]
-        [Woerterbucheintrag("wbWellbeingFiveWHOKurz", "wbRohwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zweiteEigenschaftIndex)]
+        [Woerterbucheintrag("wbWellbeingFiveWHOKurz", "wbRohwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbWellbeingFiveWHO")]
         public string wellbeingFiveGesamt
         {
@@ -372,7 +372,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 // The value is only stored when the check passes. A rejected entry leaves the
                 // previous total and raises no notification.
-                if (pruefeSetzenGesamtscore(Fragebogen.WHO5, value))
+                if (pruefeSetzenGesamtscore(Fragebogen.WellbeingFive, value))
                 {
                     _wellbeingFiveGesamt = value;
                     HinweisEigenschaftGeaendert("wellbeingFiveGesamt");
@@ -381,19 +381,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private string _wellbeingFiveGesamt;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage1)]
         [DataMember(Name = "gad7_1")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage1)]
         public string gad7Frage1Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage1); } set { gad7Frage1 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_1) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Nervosität, Ängstlichkeit, Anspannung?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage1)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage1)]
         public CopingGAD7 gad7Frage1
         {
             get
@@ -404,24 +404,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage1 = value;
                 HinweisEigenschaftGeaendert("gad7Frage1");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage1;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage2)]
         [DataMember(Name = "gad7_2")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage2)]
         public string gad7Frage2Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage2); } set { gad7Frage2 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_2) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Nicht in der Lage zu sein, Sorgen zu stoppen oder zu kontrollieren?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage2)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage2)]
         public CopingGAD7 gad7Frage2
         {
             get
@@ -432,24 +432,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage2 = value;
                 HinweisEigenschaftGeaendert("gad7Frage2");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage2;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage3)]
         [DataMember(Name = "gad7_3")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage3)]
         public string gad7Frage3Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage3); } set { gad7Frage3 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_3) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Sich zu viele Sorgen machen über verschiedene Dinge?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage3)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage3)]
         public CopingGAD7 gad7Frage3
         {
             get
@@ -460,24 +460,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage3 = value;
                 HinweisEigenschaftGeaendert("gad7Frage3");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage3;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage4)]
         [DataMember(Name = "gad7_4")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage4)]
         public string gad7Frage4Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage4); } set { gad7Frage4 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_4) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Schwierigkeiten, sich zu entspannen?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage4)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage4)]
         public CopingGAD7 gad7Frage4
         {
             get
@@ -488,24 +488,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage4 = value;
                 HinweisEigenschaftGeaendert("gad7Frage4");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage4;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage5)]
         [DataMember(Name = "gad7_5")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage5)]
         public string gad7Frage5Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage5); } set { gad7Frage5 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_5) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: So ruhelos, dass Sie nicht still sitzen können?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage5)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage5)]
         public CopingGAD7 gad7Frage5
         {
             get
@@ -516,24 +516,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage5 = value;
                 HinweisEigenschaftGeaendert("gad7Frage5");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage5;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage6)]
         [DataMember(Name = "gad7_6")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage6)]
         public string gad7Frage6Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage6); } set { gad7Frage6 = CopingGAD7.holeOption(value); } }
 
         /// <summary>
         /// (gad7_6) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Schnell ärgerlich oder gereizt zu werden?
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage6)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage6)]
         public CopingGAD7 gad7Frage6
         {
             get
@@ -544,23 +544,23 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage6 = value;
                 HinweisEigenschaftGeaendert("gad7Frage6");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage6;
 
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage7)]
         [DataMember(Name = "gad7_7")]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage7)]
         public string gad7Frage7Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(gad7Frage7); } set { gad7Frage7 = CopingGAD7.holeOption(value); } }
         /// <summary>
         /// (gad7_7) Haben Sie sich wegen der folgenden Probleme im Verlauf der letzten zwei Wochen beeinträchtigt gefühlt: Befürchten, dass etwas Schreckliches geschehen könnte.
         /// </summary>
-        [ArtFragebogen(Fragebogen.GAD_7, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.GAD7, Fragen.Frage7)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.GAD_7, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenGAD7.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.GAD7, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenGAD7.GAD7Frage7)]
         public CopingGAD7 gad7Frage7
         {
             get
@@ -571,23 +571,23 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 _gad7Frage7 = value;
                 HinweisEigenschaftGeaendert("gad7Frage7");
-                setzeGesamtscore(Fragebogen.GAD_7);
+                setzeGesamtscore(Fragebogen.GAD7);
             }
         }
         private CopingGAD7 _gad7Frage7;
 
-        [ArtFragebogen(Fragebogen.GAD_7)]
+        [ArtFragebogen(Fragebogen.GAD7)]
         [DataMember(Name ="gad7_ges")]
         [VomBenutzerAenderbar]
         [WertBerechnet]
-        [Woerterbucheintrag("wbGAD7", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zweiteEigenschaftIndex)]
+        [Woerterbucheintrag("wbGAD7", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbGAD7Ausgeschrieben")]
         public string gad7Gesamt
         {
             get { return _gad7Gesamt; }
             set
             {
-                if (pruefeSetzenGesamtscore(Fragebogen.GAD_7, value))
+                if (pruefeSetzenGesamtscore(Fragebogen.GAD7, value))
                 {
                     _gad7Gesamt = value;
                     HinweisEigenschaftGeaendert("gad7Gesamt");
@@ -596,18 +596,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private string _gad7Gesamt;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage1)]
         [DataMember(Name = "phq9_1")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage1)]
         public string phq9Frage1Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage1); } set { phq9Frage1 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_1) Interessenverlust, Freudlosigkeit: 1. Wenig Interesse oder Freude an Ihren Tätigkeiten
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage1)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage1)]
         public CopingPHQ9 phq9Frage1
         {
             get
@@ -623,18 +623,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage1;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage2)]
         [DataMember(Name = "phq9_2")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage2)]
         public string phq9Frage2Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage2); } set { phq9Frage2 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_2) Interessenverlust, Freudlosigkeit: 2. Niedergeschlagenheit, Schwermut oder Hoffnungslosigkeit
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage2)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage2)]
         public CopingPHQ9 phq9Frage2
         {
             get
@@ -650,18 +650,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage2;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage3)]
         [DataMember(Name = "phq9_3")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage3)]
         public string phq9Frage3Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage3); } set { phq9Frage3 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_3) Schlafstörungen: 3. Einschlaf- und Durchschlafprobleme, zu viel schlafen
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage3)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage3)]
         public CopingPHQ9 phq9Frage3
         {
             get
@@ -677,18 +677,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage3;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage4)]
         [DataMember(Name = "phq9_4")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage4)]
         public string phq9Frage4Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage4); } set { phq9Frage4 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_4) Erschöpfung: 4. Müdigkeit, Gefühl der Energielosigkeit
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage4)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage4)]
         public CopingPHQ9 phq9Frage4
         {
             get
@@ -704,18 +704,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage4;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage5)]
         [DataMember(Name = "phq9_5")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage5)]
         public string phq9Frage5Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage5); } set { phq9Frage5 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_5) Appetitveränderung: 5. Verminderter oder gesteigerter Appetit
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage5)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage5)]
         public CopingPHQ9 phq9Frage5
         {
             get
@@ -731,18 +731,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage5;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage6)]
         [DataMember(Name = "phq9_6")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage6)]
         public string phq9Frage6Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage6); } set { phq9Frage6 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_6) Suizidalität 6. Schlechte Meinung von sich selbst: das Gefühl, dass Sie versagt haben und Ihr Leben oder Ihre Familie enttäuscht haben
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage6)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage6)]
         public CopingPHQ9 phq9Frage6
         {
             get
@@ -758,18 +758,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage6;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage7)]
         [DataMember(Name = "phq9_7")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage7)]
         public string phq9Frage7Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage7); } set { phq9Frage7 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_7) Kognitive Konzentrationsstörungen: 7. Konzentrationsstörung, z.B. beim Zeitunglesen oder  beim Fernsehen
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage7)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage7)]
         public CopingPHQ9 phq9Frage7
         {
             get
@@ -785,18 +785,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage7;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_8)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage8)]
         [DataMember(Name = "phq9_8")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_8)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_8)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage8)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage8)]
         public string phq9Frage8Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage8); } set { phq9Frage8 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_8) Psychomotorische Veränderungen: 8. Verlangsamung des Sprechens oder der Bewegungen, die auch von anderen bemerkt wird
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_8)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage8)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_8)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_8)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage8)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage8)]
         public CopingPHQ9 phq9Frage8
         {
             get
@@ -812,18 +812,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9 _phq9Frage8;
 
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_9)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage9)]
         [DataMember(Name = "phq9_9")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_9)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_9)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage9)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage9)]
         public string phq9Frage9Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Frage9); } set { phq9Frage9 = CopingPHQ9.holeOption(value); } }
         /// <summary>
         /// (phq9_9) Suizidhinweise: 9. Gedanken, dass Sie tot wären und sich etwas antun könnten
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_9)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage9)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_9)]
-        [AnmerkungenWoerterbucheintrag(FragenPHQ9.Frage_9)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage9)]
+        [AnmerkungenWoerterbucheintrag(FragenPHQ9.PHQ9Frage9)]
         public CopingPHQ9 phq9Frage9
         {
             get
@@ -843,7 +843,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "phq9_ges")]
         [VomBenutzerAenderbar]
         [WertBerechnet]
-        [Woerterbucheintrag("wbPHQ9", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zweiteEigenschaftIndex)]
+        [Woerterbucheintrag("wbPHQ9", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbPHQ9Ausgeschrieben")]
         public string phq9Gesamt
         {
@@ -863,19 +863,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// AusschlussBerechnung keeps this question out of the sum, the completeness checks and the
         /// clearing of items.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_10)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage10)]
         [AusschlussBerechnung]
         [DataMember(Name = "phq9_zus")]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_10)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage10)]
         [AnmerkungenWoerterbucheintrag("wbPHQ9Ausgeschrieben")]
         public string phq9ZusatzSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(phq9Zusatz); } set { phq9Zusatz = CopingPHQ9Zusatz.holeOption(value); } }
         /// <summary>
         /// (phq9_zus) Falls Sie irgendwelche dieser Probleme angekreuzt haben ... Wie schwierig wurde es für Sie gemacht, Ihre Arbeit zu erledigen, sich um Dinge zu kümmern, oder mit anderen Leuten zurechtzukommen?
         /// </summary>
-        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage_10)]
+        [ArtFragebogen(Fragebogen.PHQ9, Fragen.Frage10)]
         [AusschlussBerechnung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage_10)]
+        [Woerterbucheintrag(Fragebogen.PHQ9, Fragen.Frage10)]
         [AnmerkungenWoerterbucheintrag("wbPHQ9Ausgeschrieben")]
         public CopingPHQ9Zusatz phq9Zusatz
         {
@@ -891,19 +891,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPHQ9Zusatz _phq9Zusatz;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage1)]
         [DataMember(Name = "paid_1")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage1)]
         public string PAIDFrage1Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage1); } set { PAIDFrage1 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_1) Bereiche: Ernährung, Sport/Freizeit, Beziehung/Soziale Unterstützung, Medikamenten-Compliance
         /// 1. Ich weiß nicht, wie ich darauf reagieren soll, wenn andere Leute mir nicht helfen, wenn ich meine (Essens-,Fitness-,Beziehungs-,Medikamenten-)Routine ändern will.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_1)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage1)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_1)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_1)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage1)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage1)]
         public CopingPAID PAIDFrage1
         {
             get
@@ -919,18 +919,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage1;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage2)]
         [DataMember(Name = "paid_2")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage2)]
         public string PAIDFrage2Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage2); } set { PAIDFrage2 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_2) 2. Ich fühle mich überwältigt (deprimiert, frustriert, erschöpft), wenn ich versuche, alles zu tun, was in der nächsten Woche erwartet wird.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_2)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage2)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_2)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_2)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage2)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage2)]
         public CopingPAID PAIDFrage2
         {
             get
@@ -946,18 +946,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage2;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage3)]
         [DataMember(Name = "paid_3")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage3)]
         public string PAIDFrage3Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage3); } set { PAIDFrage3 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_3) 3. Es ist für mich überwältigend, darüber nachzudenken, wie meine Situation in der Zukunft aussehen wird.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_3)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage3)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_3)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_3)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage3)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage3)]
         public CopingPAID PAIDFrage3
         {
             get
@@ -973,18 +973,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage3;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage4)]
         [DataMember(Name = "paid_4")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage4)]
         public string PAIDFrage4Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage4); } set { PAIDFrage4 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_4) 4. Es ist überwältigend so viel lernen zu müssen, um mit einem Diabetes-bezogenen Thema effektiv umgehen zu können.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_4)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage4)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_4)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_4)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage4)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage4)]
         public CopingPAID PAIDFrage4
         {
             get
@@ -1000,18 +1000,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage4;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage5)]
         [DataMember(Name = "paid_5")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage5)]
         public string PAIDFrage5Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage5); } set { PAIDFrage5 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_5) 5. Ich komme mit Situationen (aufgrund meines Diabetes) nicht gut zurecht, bin mit meiner Einstellung nicht zufrieden oder frustriert, wenn ich das Gefühl habe, dass andere Leute diese nicht nachvollziehen können.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_5)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage5)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_5)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_5)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage5)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage5)]
         public CopingPAID PAIDFrage5
         {
             get
@@ -1027,18 +1027,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage5;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage6)]
         [DataMember(Name = "paid_6")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage6)]
         public string PAIDFrage6Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage6); } set { PAIDFrage6 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_6) 6. Ich habe Gefühle von Traurigkeit, Frustration, Wut oder Angst, wenn ich daran denke, dass ich in der Zukunft Probleme wegen meines Diabetes haben könnte.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_6)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage6)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_6)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_6)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage6)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage6)]
         public CopingPAID PAIDFrage6
         {
             get
@@ -1054,18 +1054,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage6;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage7)]
         [DataMember(Name = "paid_7")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage7)]
         public string PAIDFrage7Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage7); } set { PAIDFrage7 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_7) 7. Ein wichtiger Aspekt, meinen Diabetes zu bewältigen, bezieht sich auf die Unterstützung und Ermutigung zu verstehen, die ich mit anderen Menschen zu teilen habe.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_7)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage7)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_7)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_7)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage7)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage7)]
         public CopingPAID PAIDFrage7
         {
             get
@@ -1081,18 +1081,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage7;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_8)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage8)]
         [DataMember(Name = "paid_8")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_8)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_8)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage8)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage8)]
         public string PAIDFrage8Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage8); } set { PAIDFrage8 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_8) 8. Es scheint, dass nichts, was ich tue, meine Frustrationen bezüglich meines Diabetes wirklich wegnimmt.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_8)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage8)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_8)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_8)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage8)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage8)]
         public CopingPAID PAIDFrage8
         {
             get
@@ -1108,18 +1108,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage8;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_9)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage9)]
         [DataMember(Name = "paid_9")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_9)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_9)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage9)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage9)]
         public string PAIDFrage9Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage9); } set { PAIDFrage9 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_9) 9. Ich habe festgestellt, dass ich nicht in der Lage bin, mit der Ernährung richtig umzugehen und/oder die Behandlung rigoros einzuhalten, weil ich wütend auf meinen Diabetes bin.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_9)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage9)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_9)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_9)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage9)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage9)]
         public CopingPAID PAIDFrage9
         {
             get
@@ -1135,18 +1135,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage9;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_10)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage10)]
         [DataMember(Name = "paid_10")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_10)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_10)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage10)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage10)]
         public string PAIDFrage10Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage10); } set { PAIDFrage10 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_10) 10. Ich habe festgestellt, dass ich manchmal Essen oder Getränke in maßloser Art und Weise verzehre, weil ich Gefühle im Hinblick auf meinen Diabetes habe.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_10)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage10)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_10)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_10)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage10)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage10)]
         public CopingPAID PAIDFrage10
         {
             get
@@ -1162,18 +1162,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage10;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_11)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage11)]
         [DataMember(Name = "paid_11")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_11)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_11)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage11)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage11)]
         public string PAIDFrage11Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage11); } set { PAIDFrage11 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_11) 11. Es ist für mich schwer zu tolerieren, den Spaß aus dem Essen zu nehmen, weil ich meinen Diabetes habe.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_11)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage11)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_11)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_11)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage11)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage11)]
         public CopingPAID PAIDFrage11
         {
             get
@@ -1189,18 +1189,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage11;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_12)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage12)]
         [DataMember(Name = "paid_12")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_12)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_12)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage12)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage12)]
         public string PAIDFrage12Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage12); } set { PAIDFrage12 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_12) 12. Ich möchte meine Aktivitätslevel erhöhen, weiß aber nicht, wo ich anfangen soll.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_12)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage12)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_12)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_12)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage12)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage12)]
         public CopingPAID PAIDFrage12
         {
             get
@@ -1216,18 +1216,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage12;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_13)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage13)]
         [DataMember(Name = "paid_13")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_13)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_13)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage13)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage13)]
         public string PAIDFrage13Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage13); } set { PAIDFrage13 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_13) 13. Ich fühle mich überwältigt, wenn ich alle Herausforderungen der Bewältigung meines Diabetes bedenke.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_13)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage13)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_13)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_13)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage13)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage13)]
         public CopingPAID PAIDFrage13
         {
             get
@@ -1243,18 +1243,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage13;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_14)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage14)]
         [DataMember(Name = "paid_14")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_14)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_14)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage14)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage14)]
         public string PAIDFrage14Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage14); } set { PAIDFrage14 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_14) 14.	Ich fühle mich schuldig, wenn ich keine der empfohlenen Diabetes-Selbstpflegemaßnahmen (z. B. Essenspläne, Türlisten, Überwachung) einhalte, die ich mir selbst rate zu verfolgen.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_14)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage14)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_14)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_14)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage14)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage14)]
         public CopingPAID PAIDFrage14
         {
             get
@@ -1270,18 +1270,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage14;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_15)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage15)]
         [DataMember(Name = "paid_15")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_15)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_15)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage15)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage15)]
         public string PAIDFrage15Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage15); } set { PAIDFrage15 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_15) 15. Ich fühle mich neidisch und entmutigt, wenn ich die Leichtigkeit anderer Menschen meine Ernährung oder Übungserfahrungen zu unternehmen beobachte.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_15)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage15)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_15)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_15)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage15)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage15)]
         public CopingPAID PAIDFrage15
         {
             get
@@ -1297,18 +1297,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage15;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_16)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage16)]
         [DataMember(Name = "paid_16")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_16)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_16)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage16)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage16)]
         public string PAIDFrage16Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage16); } set { PAIDFrage16 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_16) 16. Ich fühle mich einsam und unverstanden in Bezug auf meinen Diabetes.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_16)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage16)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_16)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_16)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage16)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage16)]
         public CopingPAID PAIDFrage16
         {
             get
@@ -1324,18 +1324,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage16;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_17)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage17)]
         [DataMember(Name = "paid_17")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_17)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_17)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage17)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage17)]
         public string PAIDFrage17Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage17); } set { PAIDFrage17 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_17) 17. Es ist mir unangenehm, mit guten Freunden über meinen Diabetes zu reden.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_17)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage17)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_17)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_17)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage17)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage17)]
         public CopingPAID PAIDFrage17
         {
             get
@@ -1351,18 +1351,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage17;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_18)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage18)]
         [DataMember(Name = "paid_18")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_18)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_18)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage18)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage18)]
         public string PAIDFrage18Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage18); } set { PAIDFrage18 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_18) 18. Mein(e) Arzt/Ärztin betreut mich als würde ich Behandlung einhalten, die nicht realisierbar ist.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_18)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage18)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_18)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_18)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage18)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage18)]
         public CopingPAID PAIDFrage18
         {
             get
@@ -1378,18 +1378,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage18;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_19)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage19)]
         [DataMember(Name = "paid_19")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_19)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_19)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage19)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage19)]
         public string PAIDFrage19Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage19); } set { PAIDFrage19 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_19) 19. Ich mache mir Sorgen, dass kurzfristige Schwankungen im Blut glukose zu einer langfristigen Komplikation führen. 
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_19)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage19)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_19)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_19)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage19)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage19)]
         public CopingPAID PAIDFrage19
         {
             get
@@ -1405,18 +1405,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         private CopingPAID _paidFrage19;
 
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_20)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage20)]
         [DataMember(Name = "paid_20")]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_20)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_20)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage20)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage20)]
         public string PAIDFrage20Srl { get { return AuswahlOption.holeAuswahlSpeicherWert(PAIDFrage20); } set { PAIDFrage20 = CopingPAID.holeOption(value); } }
         /// <summary>
         /// (paid_20) 20. Ich fühle mich normal, keine spezielle Behandlung zu haben, oder nicht so kranken Menschen zu gesellen wie ich bin.
         /// </summary>
-        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage_20)]
+        [ArtFragebogen(Fragebogen.PAID, Fragen.Frage20)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage_20)]
-        [AnmerkungenWoerterbucheintrag(FragenPAID.Frage_20)]
+        [Woerterbucheintrag(Fragebogen.PAID, Fragen.Frage20)]
+        [AnmerkungenWoerterbucheintrag(FragenPAID.PAIDFrage20)]
         public CopingPAID PAIDFrage20
         {
             get
@@ -1433,7 +1433,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         private CopingPAID _paidFrage20;
 
         [DataMember(Name = "paid_ges")]
-        [Woerterbucheintrag("wbPAID", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zweiteEigenschaftIndex)]
+        [Woerterbucheintrag("wbPAID", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbPAIDAusgeschrieben")]
         public string PAIDGesamtSrl
         {
@@ -1446,7 +1446,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [ArtFragebogen(Fragebogen.PAID)]
         [VomBenutzerAenderbar]
         [WertBerechnet]
-        [Woerterbucheintrag("wbPAID", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zweiteEigenschaftIndex)]
+        [Woerterbucheintrag("wbPAID", "wbSummenwert", AuflistungenAllgemein.artWoerterbuchErsetzung.zusammenhaengen)]
         [AnmerkungenWoerterbucheintrag("wbPAIDAusgeschrieben")]
         public double? PAIDGesamt
         {
@@ -1761,7 +1761,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // Each Srl item of GAD-7 and PHQ-9 must be non-empty. If any is missing, the rating
             // stays unaufgeklaert and the display values stay empty.
-            if (pruefeEinzelwerteAlleEingetragen(AuflistungenCoping.Fragebogen.GAD_7) &&
+            if (pruefeEinzelwerteAlleEingetragen(AuflistungenCoping.Fragebogen.GAD7) &&
                 pruefeEinzelwerteAlleEingetragen(AuflistungenCoping.Fragebogen.PHQ9))
             {
                 // The three checks run in order and each may overwrite the result of the one

@@ -4,7 +4,7 @@ using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Empfaenger;
-using QuaroVio.Daten.Datenstrukturen.Allgemein.Inhalte;
+using QuaroVio.Daten.Allgemein.Inhalte;
 using QuaroVio.Daten.Datenstrukturen.FauleKlassen;
 using QuaroVio.Daten.Datenstrukturen.FauleKlassen.Allgemein;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;

@@ -17,7 +17,7 @@ using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Daten.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen;
-using QuaroVio.Daten.Datenstrukturen.Allgemein;
+using QuaroVio.Daten.Allgemein;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.Schluessel;
 using QuaroVio.Daten.Datenzugriff;

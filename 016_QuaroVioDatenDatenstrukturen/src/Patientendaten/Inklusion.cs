@@ -630,7 +630,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Parsing uses the current UI culture, so the same text can parse to different
                 // numbers on differently configured machines. Null values set by the
                 // field-clearing methods also pass through this check.
-                if(Allgemein.Funktionen.Umrechner.stringToDouble(wertDokumentiert,System.Globalization.CultureInfo.CurrentCulture)>24)
+                if(QuaroVio.Allgemein.Funktionen.Umrechner.stringToDouble(wertDokumentiert,System.Globalization.CultureInfo.CurrentCulture)>24)
                 {
                     // The warning is shown to the user here. The caller only learns of the
                     // rejection through the false result.

@@ -10,7 +10,7 @@ using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie;
 using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Daten.Datenstrukturen.Allgemein.AbstrakteKlassen;
+using QuaroVio.Daten.Allgemein.AbstrakteKlassen;
 using QuaroVio.Daten.Allgemein.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.hilfeDPV;
@@ -35,7 +35,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     [DataContract(Name = "vfpbasisuntersuchungsdaten", Namespace = "")]
     [KlassenListeAttribute(typeof(ListeCT))]
     [DatenVonPatientAttribute]
-    [WoerterbucheintragAttribute(eintragWoerterbuch: "wbStandard1Bis4Injektionen")]
+    [WoerterbucheintragAttribute(eintrag: "wbStandard1Bis4Injektionen")]
     public class CT : BasisInsulinTherapie
     {
         /// <summary>
@@ -201,10 +201,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// VomBenutzerAenderbar marks it as editable by the user.
         /// </summary>
         [DataMemberAttribute(Name = "k_a_s2")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenMorgensBisher
@@ -218,10 +218,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_s3")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenMittagsBisher
@@ -235,10 +235,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_s4")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenAbendsBisher
@@ -252,10 +252,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_s5")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenSpaetBisher
@@ -273,10 +273,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// always enter the injection count for their time of day.
         /// </summary>
         [DataMemberAttribute(Name = "k_a_l2")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenMorgensBisher
@@ -290,10 +290,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_l3")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenMittagsBisher
@@ -307,10 +307,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_l4")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenAbendsBisher
@@ -324,10 +324,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "k_a_l5")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenSpaetBisher
@@ -346,7 +346,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// typed setter, so loading also raises the change notice.
         /// </summary>
         [DataMemberAttribute(Name = "altk_morg")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string altinsulinArtMorgensBisherSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtMorgensBisher);
@@ -358,12 +358,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
        /// while still marking it as the type belonging to this time of day for
        /// pruefeVollstaendigkeit and ermittleFelderMedikation.
        /// </summary>
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtMorgensBisher
         {
@@ -385,19 +385,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "altk_mitt")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string altinsulinArtMittagsBisherSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtMittagsBisher);
             set => altinsulinArtMittagsBisher = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtMittagsBisher
         {
@@ -417,19 +417,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "altk_abend")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string altinsulinArtAbendsBisherSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtAbendsBisher);
             set => altinsulinArtAbendsBisher = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtAbendsBisher
         {
@@ -449,19 +449,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "altk_spat")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string altinsulinArtSpaetBisherSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtSpaetBisher);
             set => altinsulinArtSpaetBisher = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtSpaetBisher
         {
@@ -481,19 +481,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "typk_morg")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtMorgensBisherSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtMorgensBisher);
             set => verzoegerungsinsulinArtMorgensBisher = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtMorgensBisher
         {
@@ -513,19 +513,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "typk_mitt")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtMittagsBisherSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtMittagsBisher);
             set => verzoegerungsinsulinArtMittagsBisher = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtMittagsBisher
         {
@@ -545,19 +545,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "typk_abend")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtAbendsBisherSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtAbendsBisher);
             set => verzoegerungsinsulinArtAbendsBisher = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtAbendsBisher
         {
@@ -577,19 +577,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "typk_spat")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string verzoegerungsinsulinArtSpaetBisherSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtSpaetBisher);
             set => verzoegerungsinsulinArtSpaetBisher = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtSpaetBisher
         {
@@ -614,11 +614,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// through its daily equivalent.
         /// </summary>
         [DataMemberAttribute(Name = "wi_d_b")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinEinheiten", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinEinheiten", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [AnmerkungenWoerterbucheintragAttribute("wbWocheninsulinDosisInfo")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wochenInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wocheninsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieInsulinEinheitenAttribute]
         [InsulintherapieStandardAttribute]
         [VomBenutzerAenderbarAttribute]
@@ -641,7 +641,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// set.
         /// </summary>
         [DataMemberAttribute(Name = "wi_dt_b")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulinTagesdosis", umrechnungstabelleTageszeiten: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat, umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulinTagesdosis", tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin, bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [QuaroVio.Allgemein.AttributKlassen.Insulintherapie.InsulintherapieInsulineinheitenWochenTagesDosisAttribute]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public double DosisWocheninsulinTaeglichBisher
@@ -655,19 +655,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "wi_a_b")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public string InsulinTypWocheBisherSrl
         {
             get => InsulinTypWoche.holeSpeicherWert(InsulinTypWocheBisher);
             set => InsulinTypWocheBisher = InsulinTypWoche.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+       [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wochenInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wocheninsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypWoche InsulinTypWocheBisher
         {
@@ -692,7 +692,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMemberAttribute(Name = "b_be07")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungFruehBisher
@@ -711,7 +711,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "b_be09")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM1)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM1Bisher
@@ -727,7 +727,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "b_be10")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM2)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM2Bisher
@@ -743,7 +743,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "b_be12")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungMittagBisher
@@ -759,7 +759,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "b_be15")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM3)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM3Bisher
@@ -775,7 +775,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "b_be18")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungAbendBisher
@@ -806,7 +806,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "b_ges_kal")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbKalorienGesamt")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbKalorienGesamt")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbarAttribute]
         public int gesamtkalorienBisher
@@ -908,7 +908,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// dose. In the therapy rows it is repeated for every time of day.
         /// </summary>
         [DataMemberAttribute(Name = "k_a_kfa")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbKorrekturfaktor")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbKorrekturfaktor")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbarAttribute]
         public int korrekturfaktorAltinsulinBisher
@@ -922,7 +922,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "praep")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbInsulinpraeparate")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbInsulinpraeparate")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [ZeichenkettenKonvertierungAttribute]
         [VomBenutzerAenderbarAttribute]
@@ -941,7 +941,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// separately under its own key, and neither one updates the other.
         /// </summary>
         [DataMemberAttribute(Name = "bish_pen")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbPen")]
         public string penBisherSrl
         {
             // An unset penBisher stays null. No empty default is created here, unlike the insulin
@@ -963,7 +963,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "pen_b")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbPen")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbarAttribute]
         public bool PenBisher
@@ -977,7 +977,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "smrtpn_b")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieBisher", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbSmartPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieBisher", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbSmartPen")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbarAttribute]
         public bool SmartPenBisher
@@ -991,7 +991,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "ins_abw")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbInsulindosisAbweichend")]
+        [WoerterbucheintragAttribute(eintrag: "wbInsulindosisAbweichend")]
         [AnmerkungenWoerterbucheintragAttribute("wbInsulindosisAbweichendAnmerkung")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbarAttribute]
@@ -1013,7 +1013,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// form.
         /// </summary>
         [DataMemberAttribute(Name = "anz_injb")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbInjektionszeitpunkteAnzahlBisher")]
+        [WoerterbucheintragAttribute(eintrag: "wbInjektionszeitpunkteAnzahlBisher")]
         public string anzahlInjektionszeitpunkteBisher
         {
             get => _anzahlInjektionszeitpunkteBisher;
@@ -1029,7 +1029,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// them on both sides.
         /// </summary>
         [DataMemberAttribute(Name = "dosausl")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTagesdosisGesamtAusgelesen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTagesdosisGesamtAusgelesen")]
         public double gesamttagesdosisAusgelesen
         {
             get => _gesamttagesdosisAusgelesen;
@@ -1041,7 +1041,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "gkhausl")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbGesamtGrammKohlenhydratePumpeAusgelesen")]
+        [WoerterbucheintragAttribute(eintrag: "wbGesamtGrammKohlenhydratePumpeAusgelesen")]
         public double gesamtErnaehrungAusgelesen
         {
             get => _gesamtErnaehrungAusgelesen;
@@ -1057,10 +1057,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// only in the side. The reflection sums rely on this symmetry.
         /// </summary>
         [DataMemberAttribute(Name = "emth_s_mo")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenMorgensEmpfohlen
@@ -1074,10 +1074,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_s_mi")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenMittagsEmpfohlen
@@ -1091,10 +1091,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_s_ab")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenAbendsEmpfohlen
@@ -1108,10 +1108,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_s_sp")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemein", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemein", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double altinsulinEinheitenSpaetEmpfohlen
@@ -1125,10 +1125,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_l_mo")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenMorgensEmpfohlen
@@ -1142,10 +1142,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_l_mi")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenMittagsEmpfohlen
@@ -1159,10 +1159,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_l_ab")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenAbendsEmpfohlen
@@ -1176,10 +1176,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_l_sp")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbEinheitenVerzoegerungsinsulin", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbEinheitenVerzoegerungsinsulin", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieInsulinEinheitenAttribute]
         [VomBenutzerAenderbarAttribute]
         public double verzoegerungsinsulinEinheitenSpaetEmpfohlen
@@ -1193,19 +1193,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "alte_morg")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string altinsulinArtMorgensEmpfohlenSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtMorgensEmpfohlen);
             set => altinsulinArtMorgensEmpfohlen = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtMorgensEmpfohlen
         {
@@ -1225,19 +1225,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "alte_mitt")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string altinsulinArtMittagsEmpfohlenSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtMittagsEmpfohlen);
             set => altinsulinArtMittagsEmpfohlen = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtMittagsEmpfohlen
         {
@@ -1257,19 +1257,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "alte_abend")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string altinsulinArtAbendsEmpfohlenSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtAbendsEmpfohlen);
             set => altinsulinArtAbendsEmpfohlen = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtAbendsEmpfohlen
         {
@@ -1289,19 +1289,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "alte_spat")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string altinsulinArtSpaetEmpfohlenSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(altinsulinArtSpaetEmpfohlen);
             set => altinsulinArtSpaetEmpfohlen = InsulinTypKlar.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinSchnellAllgemeinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinSchnellAllgemeinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypKlar altinsulinArtSpaetEmpfohlen
         {
@@ -1321,19 +1321,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "type_morg")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string verzoegerungsinsulinArtMorgensEmpfohlenSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtMorgensEmpfohlen);
             set => verzoegerungsinsulinArtMorgensEmpfohlen = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMorgens", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMorgens", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtMorgensEmpfohlen
         {
@@ -1353,19 +1353,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "type_mitt")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string verzoegerungsinsulinArtMittagsEmpfohlenSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtMittagsEmpfohlen);
             set => verzoegerungsinsulinArtMittagsEmpfohlen = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbMittags", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbMittags", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtMittagsEmpfohlen
         {
@@ -1385,19 +1385,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "type_abend")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string verzoegerungsinsulinArtAbendsEmpfohlenSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtAbendsEmpfohlen);
             set => verzoegerungsinsulinArtAbendsEmpfohlen = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbAbends", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbAbends", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtAbendsEmpfohlen
         {
@@ -1417,19 +1417,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "type_spat")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string verzoegerungsinsulinArtSpaetEmpfohlenSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinArtSpaetEmpfohlen);
             set => verzoegerungsinsulinArtSpaetEmpfohlen = InsulinTypVerzoegert.ladeInsulinTyp(value);
         }
 
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbSpaetMinuskel", eintragWoerterbuchEinheit: "wbInsulinVerzoegArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbSpaetMinuskel", alternative: "wbInsulinVerzoegArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypVerzoegert verzoegerungsinsulinArtSpaetEmpfohlen
         {
@@ -1453,11 +1453,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// same way as on the previous side.
         /// </summary>
         [DataMemberAttribute(Name = "wi_d_e")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinEinheiten", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinEinheiten", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [AnmerkungenWoerterbucheintragAttribute("wbWocheninsulinDosisInfo")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wochenInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wocheninsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieInsulinEinheitenAttribute]
         [InsulintherapieStandardAttribute]
         [VomBenutzerAenderbarAttribute]
@@ -1473,7 +1473,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "wi_dt_e")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulinTagesdosis", umrechnungstabelleTageszeiten: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat, umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulinTagesdosis", tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin, bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [QuaroVio.Allgemein.AttributKlassen.Insulintherapie.InsulintherapieInsulineinheitenWochenTagesDosisAttribute]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public double DosisWocheninsulinTaeglichEmpfohlen
@@ -1487,19 +1487,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "wi_a_e")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public string InsulinTypWocheEmpfohlenSrl
         {
             get => InsulinTypWoche.holeSpeicherWert(InsulinTypWocheEmpfohlen);
             set => InsulinTypWocheEmpfohlen = InsulinTypWoche.ladeInsulinTyp(value);
         }
 
-       [WoerterbucheintragAttribute(eintragWoerterbuch: "wbWocheninsulin", eintragWoerterbuchEinheit: "wbWocheninsulinArt", umrechnungseinheitenTabelle: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+       [WoerterbucheintragAttribute(eintrag: "wbWocheninsulin", alternative: "wbWocheninsulinArt", bishEmpf: AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wochenInsulin)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.gesamtePraeparat)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.wocheninsulin)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieStandardAttribute]
-        [WertLeerAttribute(eintrag: "---")]
+        [WertLeerAttribute(leererWert: "---")]
         [VomBenutzerAenderbarAttribute]
         public InsulinTypWoche InsulinTypWocheEmpfohlen
         {
@@ -1523,7 +1523,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMemberAttribute(Name = "e_be07")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.morgens)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungFruehEmpfohlen
@@ -1539,7 +1539,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "e_be09")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM1)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM1Empfohlen
@@ -1555,7 +1555,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "e_be10")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM2)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM2Empfohlen
@@ -1571,7 +1571,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "e_be12")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungMittagEmpfohlen
@@ -1587,7 +1587,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "e_be15")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zM3)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungZM3Empfohlen
@@ -1603,7 +1603,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMemberAttribute(Name = "e_be18")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeitAttribute(tageszeit: AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbarAttribute]
         public double ernaehrungAbendEmpfohlen
@@ -1634,7 +1634,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "e_ges_kal")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbKalorienGesamt")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbKalorienGesamt")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public int gesamtkalorienEmpfohlen
@@ -1724,7 +1724,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "emth_fakto")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbKorrekturfaktor")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbKorrekturfaktor")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public int korrekturfaktorAltinsulinEmpfohlen
@@ -1742,7 +1742,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// the bool PenEmpfohlen is stored separately.
         /// </summary>
         [DataMemberAttribute(Name = "emth_pen")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbPen")]
         public string penEmpfohlenSrl
         {
             get => AuswahlOption.holeAuswahlSpeicherWert(penEmpfohlen);
@@ -1762,7 +1762,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "pen_e")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbPen")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public bool PenEmpfohlen
@@ -1776,7 +1776,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "smrtpn_e")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbSmartPen")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbSmartPen")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbarAttribute]
         public bool SmartPenEmpfohlen
@@ -1790,7 +1790,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "e_praep")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbTherapieEmpfohlen", artWoerterbucheintrag: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, eintragWoerterbuchErsetzung: "wbInsulinpraeparate")]
+        [WoerterbucheintragAttribute(eintrag: "wbTherapieEmpfohlen", woerterbuchErsetzung: AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung, alternative: "wbInsulinpraeparate")]
         [BisherEmpfohlenAttribute(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [ZeichenkettenKonvertierungAttribute]
         [VomBenutzerAenderbarAttribute]
@@ -1805,7 +1805,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMemberAttribute(Name = "anz_inje")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbInjektionszeitpunkteAnzahlEmpfohlen")]
+        [WoerterbucheintragAttribute(eintrag: "wbInjektionszeitpunkteAnzahlEmpfohlen")]
         public string anzahlInjektionszeitpunkteEmpfohlen
         {
             get => _anzahlInjektionszeitpunkteEmpfohlen;
@@ -1821,7 +1821,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// overwrites it with "n".
         /// </summary>
         [DataMemberAttribute(Name = "pumpe")]
-        [WoerterbucheintragAttribute(eintragWoerterbuch: "wbPumpeAID")]
+        [WoerterbucheintragAttribute(eintrag: "wbPumpeAID")]
         public string pumpe
         {
             get => _pumpe;
@@ -2002,9 +2002,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         public string berechneAnzahlInjektionen(AuflistungenInsulinTherapie.bisherEmpfohlen therapieBisherEmpfohlen)
         {
             int anzahlInjektionen = 0;
-            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.morgens);
-            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittags);
-            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abends);
+            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
+            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
+            anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abend);
             anzahlInjektionen += berechneAnzahlInjektionen(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.spaet);
             return anzahlInjektionen.ToString();
         }
@@ -2069,7 +2069,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 && Attribute.IsDefined(eig, typeof(InsulintherapieArtAttribute))
                 && Attribute.IsDefined(eig, typeof(InsulintherapieTageszeitAttribute))
                 && ((BisherEmpfohlenAttribute)Attribute.GetCustomAttribute(eig, typeof(BisherEmpfohlenAttribute))).bisherEmpfohlen.Equals(bisherEmpfohlen)
-                && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin));
+                && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.schnell));
             foreach (PropertyInfo elementInfo in query)
             {
                 // In the standard calculation the late short-acting dose is left out of the
@@ -2114,7 +2114,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     && Attribute.IsDefined(eig, typeof(InsulintherapieArtAttribute))
                     && Attribute.IsDefined(eig, typeof(InsulintherapieTageszeitAttribute))
                     && ((BisherEmpfohlenAttribute)Attribute.GetCustomAttribute(eig, typeof(BisherEmpfohlenAttribute))).bisherEmpfohlen.Equals(bisherEmpfohlen)
-                    && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin)
+                    && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.schnell)
                     && ((InsulintherapieTageszeitAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieTageszeitAttribute))).tageszeiten.Equals(AuflistungenInsulinTherapie.tageszeiten.spaet));
                 foreach (PropertyInfo elementInfo in query)
                 {
@@ -2131,7 +2131,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 && Attribute.IsDefined(eig, typeof(InsulintherapieArtAttribute))
                 && Attribute.IsDefined(eig, typeof(InsulintherapieTageszeitAttribute))
                 && ((BisherEmpfohlenAttribute)Attribute.GetCustomAttribute(eig, typeof(BisherEmpfohlenAttribute))).bisherEmpfohlen.Equals(bisherEmpfohlen)
-                && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin));
+                && ((InsulintherapieArtAttribute)Attribute.GetCustomAttribute(eig, typeof(InsulintherapieArtAttribute))).insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.verzoegert));
             foreach (PropertyInfo elementInfo in query1)
             {
                 anzahlEinheiten += (double)elementInfo.GetValue(this);
@@ -2190,12 +2190,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // Properties whose type is neither kurzInsulin nor verzoegerungsInsulin, such
                     // as the weekly dose, leave both results unchanged. A time with no matching
                     // property returns (0, 0).
-                    if (artAttribut.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.kurzInsulin))
+                    if (artAttribut.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.schnell))
                         ergebnisKurz = (double)eigenschaft.GetValue(this);
                 }
                 if (artAttribut is object)
                 {
-                    if (artAttribut.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsInsulin))
+                    if (artAttribut.insulintyp.Equals(AuflistungenInsulinTherapie.insulinTyp.verzoegert))
                         ergebnisVerzoeg = (double)eigenschaft.GetValue(this);
                 }
             }

@@ -14,6 +14,7 @@ namespace QuaroVio.Allgemein.AttributKlassen.RTF { }
 namespace QuaroVio.Allgemein.AttributKlassen.Revertierung { }
 namespace QuaroVio.Allgemein.AttributKlassen.Validierung { }
 namespace QuaroVio.Allgemein.AttributKlassen.Wertebereich { }
+namespace QuaroVio.Allgemein.Attribute { }
 namespace QuaroVio.Allgemein.AuflistungenLabor { }
 namespace QuaroVio.Allgemein.AuflistungenLaborwerte { }
 namespace QuaroVio.Allgemein.BasisKlassen.AnwendungBasisdaten { }
@@ -118,3 +119,11 @@ namespace QuaroVio.Proxy.Service_Reference { }
 namespace QuaroVio.Tools { }
 namespace QuaroVio.Validierung { }
 namespace QuaroVio.Wertebereichspruefung { }
+namespace QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung { }
+namespace QuaroVio.Allgemein.Funktionen.Berechnungen { }
+namespace QuaroVio.Daten.Allgemein.UntDatenVerlauf { }
+namespace QuaroVio.Daten.Allgemein.Woerterbuecher { }
+namespace QuaroVio.Daten.Allgemein.AbstrakteKlassen { }
+namespace QuaroVio.Daten.Allgemein.Inhalte { }
+namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.InterfacesPatient { }
+namespace QuaroVio.Daten.Datenstrukturen.AllgemeineBasisklassen { }

@@ -366,7 +366,7 @@ public class Stamm : BasisEingabeStammdaten
         }
 
         [Required(ErrorMessage = "wbMeldungEingabeFehlend")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Geburtsdatum, 1)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.geburtstag, 1)]
         [Woerterbucheintrag("wbGeburtsdatum")]
         [VomBenutzerAenderbar]
         [CsvUeberschrift("geb_dat", 4)]
@@ -552,7 +552,7 @@ public class Stamm : BasisEingabeStammdaten
         }
 
         [DatumVonGeburtsdatumAbhaengig("wbTodestag")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Todestag, 6)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.tod, 6)]
         [Woerterbucheintrag("wbTodesdatum")]
         [VomBenutzerAenderbar]
         public DateTime? todestag
@@ -562,7 +562,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 // The date is checked against the birth date through the attribute above. A
                 // rejected date is neither stored nor announced.
-                if (validiereDatum(_todestag, value, AuflistungenStammdaten.datumsfelder.Todestag))
+                if (validiereDatum(_todestag, value, AuflistungenStammdaten.datumsfelder.tod))
                 {
                     _todestag = value;
                     HinweisEigenschaftGeaendert();
@@ -596,7 +596,7 @@ public class Stamm : BasisEingabeStammdaten
 
         [DataMember(Name = "dia_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDiabetesdatum"    )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDiabetesdatum"    )]
         [Woerterbucheintrag("wbDiabetesdatum")]
         public string manifestationSrl
         {
@@ -624,7 +624,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbDiabetesSeit")]
         [Woerterbucheintrag("wbDiabetesdatum")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Manifestation, 2.3, "ErmittleBezeichnungDiabetesdatum")]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.manifestation, 2.3, "ErmittleBezeichnungDiabetesdatum")]
         [VomBenutzerAenderbar]
         public FuzzyDatum manifestationFuzzyDatum
         {
@@ -636,7 +636,7 @@ public class Stamm : BasisEingabeStammdaten
                 // dialogs or dependency checks.
                 if (validierungErlaubt)
                 {
-                    if (validiereDatum(_manifestationFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.Manifestation))
+                    if (validiereDatum(_manifestationFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.manifestation))
                     {
                         // These are the date properties marked as depending on the manifestation
                         // date: insulin, OAD, pump, current pump, sensor, DMP and GaDiaKi start.
@@ -689,7 +689,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "st1_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbBeginnDiabetesTyp1Stadium1")]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbBeginnDiabetesTyp1Stadium1")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium1")]
         public string DatumTyp1Stadium1Srl
         {
@@ -712,7 +712,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbStadium1Seit")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium1")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Diabetesdatum1, 2.1)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium1, 2.1)]
         [VomBenutzerAenderbar]
         public FuzzyDatum FuzzyDatumTyp1Stadium1
         {
@@ -723,7 +723,7 @@ public class Stamm : BasisEingabeStammdaten
                 // branch below decides whether the value is taken.
                 if (!LeereWerteDatumsfelderDiabetesTyp1Vorstufen(_fuzzyDatumTyp1Stadium1, value))
                     return;
-                if (validiereDatum(_fuzzyDatumTyp1Stadium1, value, AuflistungenStammdaten.datumsfelder.Diabetesdatum1))
+                if (validiereDatum(_fuzzyDatumTyp1Stadium1, value, AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium1))
                 {
                     _fuzzyDatumTyp1Stadium1 = value;
                     HinweisEigenschaftGeaendert(nameof(patientenInfoDiabetes));
@@ -753,7 +753,7 @@ public class Stamm : BasisEingabeStammdaten
 
         [DataMember(Name = "st2_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbBeginnDiabetesTyp1Stadium2")]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbBeginnDiabetesTyp1Stadium2")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium2")]
         public string DatumTyp1Stadium2Srl
         {
@@ -775,7 +775,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbStadium2Seit")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium2")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Diabetesdatum2, 2.2)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium2, 2.2)]
         [VomBenutzerAenderbar]
         public FuzzyDatum FuzzyDatumTyp1Stadium2
         {
@@ -784,7 +784,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 if (!LeereWerteDatumsfelderDiabetesTyp1Vorstufen(_fuzzyDatumTyp1Stadium1, value))
                     return;
-                if (validiereDatum(_fuzzyDatumTyp1Stadium2, value, AuflistungenStammdaten.datumsfelder.Diabetesdatum2))
+                if (validiereDatum(_fuzzyDatumTyp1Stadium2, value, AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium2))
                 {
                     _fuzzyDatumTyp1Stadium2 = value;
                     HinweisEigenschaftGeaendert(nameof(patientenInfoDiabetes));
@@ -820,7 +820,7 @@ public class Stamm : BasisEingabeStammdaten
 
         [DataMember(Name = "insul_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDatumInsulin" )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDatumInsulin" )]
         [Woerterbucheintrag("wbDatumInsulin","wbInsulinSeit" )]
         public string insuldat
         {
@@ -842,7 +842,7 @@ public class Stamm : BasisEingabeStammdaten
         [DatumVonGeburtsdatumAbhaengig("wbInsulinSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbInsulinSeit")]
         [Woerterbucheintrag("wbDatumInsulin","wbInsulinSeit" )]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Insulin, 3)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.insulin, 3)]
         [VomBenutzerAenderbar]
         public FuzzyDatum insulinTherapieFuzzyDatum
         {
@@ -851,7 +851,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 // This date is also constrained by birth and manifestation dates through the
                 // attributes above. A date outside those bounds is kept out of the field.
-                if (validiereDatum(_insulinTherapieFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.Insulin))
+                if (validiereDatum(_insulinTherapieFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.insulin))
                 {
                     _insulinTherapieFuzzyDatum = value;
                 }
@@ -879,7 +879,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "oral_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDatumOAD" )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDatumOAD" )]
         [Woerterbucheintrag("wbDatumOAD","wbAntidiabetikaOralBeginn" )]
         public string datumOADSrl
         {
@@ -899,7 +899,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbAntidiabetikaOralSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbAntidiabetikaOralSeit")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.OAD, 3, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.oad, 3, 5)]
         [Woerterbucheintrag("wbDatumOAD", "wbAntidiabetikaOralSeit")]
         [VomBenutzerAenderbar]
         public FuzzyDatum oadFuzzyDatum
@@ -907,7 +907,7 @@ public class Stamm : BasisEingabeStammdaten
             get => _oadFuzzyDatum;
             set
             {
-                if (validiereDatum(_oadFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.OAD))
+                if (validiereDatum(_oadFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.oad))
                 {
                     _oadFuzzyDatum = value;
                 }
@@ -933,7 +933,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "pumpe_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDatumPumpe" )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDatumPumpe" )]
         [Woerterbucheintrag("wbDatumPumpe","wbPumpeSeitInfo" )]
         public string pumpeDatumSrl
         {
@@ -953,7 +953,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbPumpeSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbPumpeSeit")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Pumpe, 4)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.pumpe, 4)]
         [Woerterbucheintrag("wbDatumPumpe","wbPumpeSeitInfo" )]
         [VomBenutzerAenderbar]
         public FuzzyDatum pumpeFuzzyDatum
@@ -961,7 +961,7 @@ public class Stamm : BasisEingabeStammdaten
             get => _pumpeFuzzyDatum;
             set
             {
-                if (validiereDatum(_pumpeFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.Pumpe))
+                if (validiereDatum(_pumpeFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.pumpe))
                 {
                     _pumpeFuzzyDatum = value;
                 }
@@ -975,7 +975,7 @@ public class Stamm : BasisEingabeStammdaten
             get => SprachDateien.ladeEnumMemberWert(pumpeDatumFuzzy);
             set => pumpeDatumFuzzy = FuzzyDatum.ladeArtFuzzy(value);
         }
-        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.Pumpe)]
+        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.pumpe)]
         [Woerterbucheintrag("wbGenauigkeitAngabePumpeSeit")]
         public AuflistungenAllgemein.artFuzzyDatum pumpeDatumFuzzy
         {
@@ -988,7 +988,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "sens_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDatumSensor"    )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDatumSensor"    )]
         [Woerterbucheintrag("wbDatumSensor","wbSensorSeitInfo" )]
         public string sensorDatumSrl
         {
@@ -1008,7 +1008,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbSensorSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbSensorSeit")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.Sensor, 3, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.sensor, 3, 5)]
         [Woerterbucheintrag("wbDatumSensor","wbSensorSeitInfo" )]
         [VomBenutzerAenderbar]
         public FuzzyDatum sensorFuzzyDatum
@@ -1016,7 +1016,7 @@ public class Stamm : BasisEingabeStammdaten
             get => _sensorFuzzyDatum;
             set
             {
-                if (validiereDatum(_sensorFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.Sensor))
+                if (validiereDatum(_sensorFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.sensor))
                 {
                     _sensorFuzzyDatum = value;
                 }
@@ -1030,7 +1030,7 @@ public class Stamm : BasisEingabeStammdaten
             get => SprachDateien.ladeEnumMemberWert(sensorDatumFuzzy);
             set => sensorDatumFuzzy = FuzzyDatum.ladeArtFuzzy(value);
         }
-        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.Sensor)]
+        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.sensor)]
         [Woerterbucheintrag("wbGenauigkeitAngabeSensorSeit")]
         public AuflistungenAllgemein.artFuzzyDatum sensorDatumFuzzy
         {
@@ -1043,7 +1043,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "aktp_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ErsetzeKlassenNamen, "wbDatumPumpeAktuell" )]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung, "wbDatumPumpeAktuell" )]
         [Woerterbucheintrag("wbDatumPumpeAktuell","wbPumpeAktuellSeit" )]
         public string pumpeAktuellDatumSrl
         {
@@ -1063,7 +1063,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DatumVonGeburtsdatumAbhaengig("wbPumpeAktuellSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbPumpeAktuellSeit")]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.PumpeAktuell, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.pumpeAktuell, 5)]
         [Woerterbucheintrag("wbDatumPumpeAktuell","wbPumpeAktuellSeit" )]
         [VomBenutzerAenderbar]
         public FuzzyDatum pumpeAktuellFuzzyDatum
@@ -1071,7 +1071,7 @@ public class Stamm : BasisEingabeStammdaten
             get => _pumpeAktuellFuzzyDatum;
             set
             {
-                if (validiereDatum(_pumpeAktuellFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.PumpeAktuell))
+                if (validiereDatum(_pumpeAktuellFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.pumpeAktuell))
                 {
                     _pumpeAktuellFuzzyDatum = value;
                 }
@@ -1085,7 +1085,7 @@ public class Stamm : BasisEingabeStammdaten
             get => SprachDateien.ladeEnumMemberWert(pumpeAktuellDatumFuzzy);
             set => pumpeAktuellDatumFuzzy = FuzzyDatum.ladeArtFuzzy(value);
         }
-        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.PumpeAktuell)]
+        [FuzzyDatumAttribute(AuflistungenStammdaten.datumsfelder.pumpeAktuell)]
         [Woerterbucheintrag("wbGenauigkeitAngabePumpeAktuellSeit")]
         public AuflistungenAllgemein.artFuzzyDatum pumpeAktuellDatumFuzzy
         {
@@ -1273,7 +1273,7 @@ public class Stamm : BasisEingabeStammdaten
         [DatumVonGeburtsdatumAbhaengig("wbDiseaseManagementProgrammSeit")]
         [DatumVonManifestationsdatumAbhaengig("wbDiseaseManagementProgrammSeit")]
         [VomBenutzerAenderbar]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.DMP, 3, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.dmp, 3, 5)]
         [Woerterbucheintrag("wbDiseaseManagementProgrammSeit")]
         public DateTime? dmpDatum
         {
@@ -1282,7 +1282,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 // The DMP date must fit the birth and manifestation dates. On rejection the old
                 // date is kept, but the change is still announced so the view refreshes.
-                if (validiereDatum(_dmpDatum, value, AuflistungenStammdaten.datumsfelder.DMP))
+                if (validiereDatum(_dmpDatum, value, AuflistungenStammdaten.datumsfelder.dmp))
                 {
                     _dmpDatum = value;
                 }
@@ -1465,7 +1465,7 @@ public class Stamm : BasisEingabeStammdaten
         }
         [DataMember(Name = "nw_gelten")]
         [AnmerkungenWoerterbucheintrag("wbNormalwerteGeltenInfo")]
-        [Woerterbucheintrag("wbNormalwerteGelten", "wbNormalwerteBezueglichGewichtGroesse", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeVariablenErsetzung)]
+        [Woerterbucheintrag("wbNormalwerteGelten", "wbNormalwerteBezueglichGewichtGroesse", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public string nwGelten
         {
             get => AuswahlOption.holeAuswahlSpeicherWert(normalwerteGelten);
@@ -1581,16 +1581,16 @@ public class Stamm : BasisEingabeStammdaten
             set => _diabetespassAusgegeben = value;
         }
         [DataMember(Name = "vater_d")]
-        [Woerterbucheintrag("wbGeborenGesetzlicherVaterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenGesetzlicherVaterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public string vaterGeborenInDSrl
         {
             get => AuswahlOption.holeAuswahlSpeicherWert(vaterGeborenInD);
             set => vaterGeborenInD = JaNeinLeer.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Vater)]
+        [Familie(AuflistungenStammdaten.familie.vater)]
         [StammInLandEinrichtungGeboren()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGeborenGesetzlicherVaterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenGesetzlicherVaterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public JaNeinLeer vaterGeborenInD
         {
             get => _vaterGeborenInD;
@@ -1601,16 +1601,16 @@ public class Stamm : BasisEingabeStammdaten
             }
         }
         [DataMember(Name = "mutter_d")]
-        [Woerterbucheintrag("wbGeborenGesetzlicheMutterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenGesetzlicheMutterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public string mutterGeborenInDSrl
         {
             get => AuswahlOption.holeAuswahlSpeicherWert(mutterGeborenInD);
             set => mutterGeborenInD = JaNeinLeer.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Mutter)]
+        [Familie(AuflistungenStammdaten.familie.mutter)]
         [StammInLandEinrichtungGeboren()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGeborenGesetzlicheMutterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenGesetzlicheMutterInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public JaNeinLeer mutterGeborenInD
         {
             get => _mutterGeborenInD;
@@ -1621,16 +1621,16 @@ public class Stamm : BasisEingabeStammdaten
             }
         }
         [DataMember(Name = "kind_d")]
-        [Woerterbucheintrag("wbGeborenPatientInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenPatientInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public string patientGeborenInDSrl
         {
             get => AuswahlOption.holeAuswahlSpeicherWert(patientGeborenInD);
             set => patientGeborenInD = JaNeinLeer.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Kind)]
+        [Familie(AuflistungenStammdaten.familie.patient)]
         [StammInLandEinrichtungGeboren()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGeborenPatientInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbGeborenPatientInDeutschland", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public JaNeinLeer patientGeborenInD
         {
             get => _patientGeborenInD;
@@ -1640,10 +1640,10 @@ public class Stamm : BasisEingabeStammdaten
                 HinweisEigenschaftGeaendert();
             }
         }
-        [Familie(AuflistungenStammdaten.familie.Vater)]
+        [Familie(AuflistungenStammdaten.familie.vater)]
         [StammSeitWannInLandEinrichtung()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbVater", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbVater", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("0" )]
         [DataMember(Name = "vaterseit")]
         public SeitWannDaFaul vaterInDSeitFaul
@@ -1655,10 +1655,10 @@ public class Stamm : BasisEingabeStammdaten
                 HinweisEigenschaftGeaendert();
             }
         }
-        [Familie(AuflistungenStammdaten.familie.Mutter)]
+        [Familie(AuflistungenStammdaten.familie.mutter)]
         [StammSeitWannInLandEinrichtung()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbMutter", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbMutter", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("0" )]
         [DataMember(Name = "mutterseit")]
         public SeitWannDaFaul mutterInDSeitFaul
@@ -1670,10 +1670,10 @@ public class Stamm : BasisEingabeStammdaten
                 HinweisEigenschaftGeaendert();
             }
         }
-        [Familie(AuflistungenStammdaten.familie.Kind)]
+        [Familie(AuflistungenStammdaten.familie.patient)]
         [StammSeitWannInLandEinrichtung()]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbPatient", AuflistungenAllgemein.artWoerterbuchErsetzung.ErsetzeSonstige2VariablenErsetzung)]
+        [Woerterbucheintrag("wbFallsNeinSeitWannInDeutschlandWer", "wbPatient", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("0" )]
         [DataMember(Name = "kindseit")]
         public SeitWannDaFaul patientInDSeitFaul
@@ -1692,7 +1692,7 @@ public class Stamm : BasisEingabeStammdaten
             get => AuswahlOption.holeAuswahlSpeicherWert(geburtslandVater);
             set => geburtslandVater = Land.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Vater)]
+        [Familie(AuflistungenStammdaten.familie.vater)]
         [StammGeburtsland()]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbGeburtslandVater")]
@@ -1712,7 +1712,7 @@ public class Stamm : BasisEingabeStammdaten
             get => AuswahlOption.holeAuswahlSpeicherWert(geburtslandMutter);
             set => geburtslandMutter = Land.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Mutter)]
+        [Familie(AuflistungenStammdaten.familie.mutter)]
         [StammGeburtsland()]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbGeburtslandMutter")]
@@ -1732,7 +1732,7 @@ public class Stamm : BasisEingabeStammdaten
             get => AuswahlOption.holeAuswahlSpeicherWert(geburtslandPatient);
             set => geburtslandPatient = Land.holeOption(value);
         }
-        [Familie(AuflistungenStammdaten.familie.Kind)]
+        [Familie(AuflistungenStammdaten.familie.patient)]
         [StammGeburtsland()]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbGeburtslandPatient")]
@@ -1873,7 +1873,7 @@ public class Stamm : BasisEingabeStammdaten
                 lungentransplantationFuzzyDatum = new FuzzyDatum(value, datumLungentransplantation);
             }
         }
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.LungenTrplDatum, 2, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.lungentransplantation, 2, 5)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbLungentransplantationDatum")]
         public FuzzyDatum lungentransplantationFuzzyDatum
@@ -1881,7 +1881,7 @@ public class Stamm : BasisEingabeStammdaten
             get => _lungentransplantationFuzzyDatum;
             set
             {
-                if (validiereDatum(_lungentransplantationFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.LungenTrplDatum))
+                if (validiereDatum(_lungentransplantationFuzzyDatum, value, AuflistungenStammdaten.datumsfelder.lungentransplantation))
                 {
                     _lungentransplantationFuzzyDatum = value;
                 }
@@ -1933,7 +1933,7 @@ public class Stamm : BasisEingabeStammdaten
             set => DatumTeilnahmeGaDiaKi = Umrechner.setzeDatum(value);
         }
         [VomBenutzerAenderbar]
-        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.GaDiKiStart, 3, 5)]
+        [ValidierungDatum(AuflistungenStammdaten.datumsfelder.teilnahmeStudieGadiaKi, 3, 5)]
         [Woerterbucheintrag("wbTeilnahmeStartGaDiaKi")]
         [DatumVonManifestationsdatumAbhaengig("wbTeilnahmeStartGaDiaKi")]
         public DateTime? DatumTeilnahmeGaDiaKi
@@ -1943,7 +1943,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 // Like the other dates, a start date that fails the date rules is not stored and
                 // not announced.
-                if (validiereDatum(_datumTeilnahmeGaDiaKi, value, AuflistungenStammdaten.datumsfelder.GaDiKiStart))
+                if (validiereDatum(_datumTeilnahmeGaDiaKi, value, AuflistungenStammdaten.datumsfelder.teilnahmeStudieGadiaKi))
                 {
                     _datumTeilnahmeGaDiaKi = value;
                     HinweisEigenschaftGeaendert();
@@ -2292,23 +2292,23 @@ public class Stamm : BasisEingabeStammdaten
             // the diagnosis date.
             if (!validiereGeburtsdatum(geburtsdatum, geschlechtFaul))
                 return false;
-            if (!validiereDatum(manifestationFuzzyDatum, AuflistungenStammdaten.datumsfelder.Manifestation))
+            if (!validiereDatum(manifestationFuzzyDatum, AuflistungenStammdaten.datumsfelder.manifestation))
                 return false;
-            if (!validiereDatum(FuzzyDatumTyp1Stadium1, AuflistungenStammdaten.datumsfelder.Diabetesdatum1))
+            if (!validiereDatum(FuzzyDatumTyp1Stadium1, AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium1))
                 return false;
-            if (!validiereDatum(FuzzyDatumTyp1Stadium2, AuflistungenStammdaten.datumsfelder.Diabetesdatum2))
+            if (!validiereDatum(FuzzyDatumTyp1Stadium2, AuflistungenStammdaten.datumsfelder.diabetesTyp1Stadium2))
                 return false;
-            if (!validiereDatum(insulinTherapieFuzzyDatum, AuflistungenStammdaten.datumsfelder.Insulin))
+            if (!validiereDatum(insulinTherapieFuzzyDatum, AuflistungenStammdaten.datumsfelder.insulin))
                 return false;
-            if (!validiereDatum(oadFuzzyDatum, AuflistungenStammdaten.datumsfelder.OAD))
+            if (!validiereDatum(oadFuzzyDatum, AuflistungenStammdaten.datumsfelder.oad))
                 return false;
-            if (!validiereDatum(pumpeFuzzyDatum, AuflistungenStammdaten.datumsfelder.Pumpe))
+            if (!validiereDatum(pumpeFuzzyDatum, AuflistungenStammdaten.datumsfelder.pumpe))
                 return false;
-            if (!validiereDatum(pumpeAktuellFuzzyDatum, AuflistungenStammdaten.datumsfelder.PumpeAktuell))
+            if (!validiereDatum(pumpeAktuellFuzzyDatum, AuflistungenStammdaten.datumsfelder.pumpeAktuell))
                 return false;
-            if (!validiereDatum(sensorFuzzyDatum, AuflistungenStammdaten.datumsfelder.Sensor))
+            if (!validiereDatum(sensorFuzzyDatum, AuflistungenStammdaten.datumsfelder.sensor))
                 return false;
-            if (!validiereDatum(todestag, AuflistungenStammdaten.datumsfelder.Todestag))
+            if (!validiereDatum(todestag, AuflistungenStammdaten.datumsfelder.tod))
                 return false;
             // Menarche age is meaningless for male or diverse biological sex. It is forced to 0
             // before saving, without a message.
@@ -2408,7 +2408,7 @@ public class Stamm : BasisEingabeStammdaten
                 if (DatumTeilnahmeGaDiaKi!=null)
                 {
                     if (!validiereDatum(DatumTeilnahmeGaDiaKi,
-                            AuflistungenStammdaten.datumsfelder.GaDiKiStart))
+                            AuflistungenStammdaten.datumsfelder.teilnahmeStudieGadiaKi))
                         return false;
                 }
                 else

@@ -1,7 +1,7 @@
 using System;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using System.Linq;
-using QuaroVio.Fehlermeldungen;
+using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Daten.BasisDatenzugriff;
 using QuaroVio.Allgemein;

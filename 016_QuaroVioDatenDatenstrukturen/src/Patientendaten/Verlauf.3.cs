@@ -10,7 +10,7 @@ using QuaroVio.Allgemein.AttributKlassen.Wertebereich;
 using QuaroVio.Allgemein.Auflistungen;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
-using static QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung;
+using QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 

@@ -20,7 +20,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using static QuaroVio.Allgemein.Funktionen.Berechnungen;
+using QuaroVio.Allgemein.Funktionen.Berechnungen;
 using Einheiten = QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
 using Klassen = QuaroVio.Daten.AuswahlOptionen.Klassen;
 

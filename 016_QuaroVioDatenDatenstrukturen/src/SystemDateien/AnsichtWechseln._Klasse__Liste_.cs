@@ -1,5 +1,5 @@
 #region Using-Anweisungen
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;

@@ -960,7 +960,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         private ProfileHintergrund _eingabeprofilQSDPVErw;
 
         [DataMember(Name = "mask_qs_e")]
-        [HintergrundProfil(AuflistungenHintergrund.Profile.QSDPVErw)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilRENLENIXErw)]
         public bool eingabeprofilQSDPVErwSrl
         {
             get
@@ -973,10 +973,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             {
                 // Each serialized bool builds a new profile object with that active state. It
                 // replaces the existing object rather than updating it.
-                eingabeprofilQSDPVErw = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.QSDPVErw, value);
+                eingabeprofilQSDPVErw = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilRENLENIXErw, value);
             }
         }
-        [HintergrundProfil(AuflistungenHintergrund.Profile.QSDPVErw)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilRENLENIXErw)]
         public ProfileHintergrund eingabeprofilQSDPVErw
         {
             get
@@ -996,7 +996,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         private ProfileHintergrund _eingabeprofilQSDPVPaed;
 
         [DataMember(Name = "mask_qs_p")]
-        [HintergrundProfil(AuflistungenHintergrund.Profile.QSDPVPaed)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilRENLENIXPaed)]
         public bool eingabeprofilQSDPVPaedSrl
         {
             get
@@ -1005,10 +1005,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             }
             set
             {
-                eingabeprofilQSDPVPaed = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.QSDPVPaed, value);
+                eingabeprofilQSDPVPaed = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilRENLENIXPaed, value);
             }
         }
-        [HintergrundProfil(AuflistungenHintergrund.Profile.QSDPVPaed)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilRENLENIXPaed)]
         public ProfileHintergrund eingabeprofilQSDPVPaed
         {
             get
@@ -1028,7 +1028,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         private ProfileHintergrund _eingabeprofilDMP;
 
         [DataMember(Name = "mask_dmp")]
-        [HintergrundProfil(AuflistungenHintergrund.Profile.DMP)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilDMP)]
         public bool eingabeprofilDMPSrl
         {
             get
@@ -1037,10 +1037,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             }
             set
             {
-                eingabeprofilDMP = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.DMP, value);
+                eingabeprofilDMP = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilDMP, value);
             }
         }
-        [HintergrundProfil(AuflistungenHintergrund.Profile.DMP)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilDMP)]
         public ProfileHintergrund eingabeprofilDMP
         {
             get
@@ -1060,7 +1060,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         private ProfileHintergrund _eingabeprofilSWEET;
 
         [DataMember(Name = "mask_sweet")]
-        [HintergrundProfil(AuflistungenHintergrund.Profile.SWEET)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilSWEET)]
         public bool eingabeprofilSWEETSrl
         {
             get
@@ -1069,10 +1069,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             }
             set
             {
-                eingabeprofilSWEET = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.SWEET, value);
+                eingabeprofilSWEET = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilSWEET, value);
             }
         }
-        [HintergrundProfil(AuflistungenHintergrund.Profile.SWEET)]
+        [HintergrundProfil(AuflistungenHintergrund.Profile.profilSWEET)]
         public ProfileHintergrund eingabeprofilSWEET
         {
             get

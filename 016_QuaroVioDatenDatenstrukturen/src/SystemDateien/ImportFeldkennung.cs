@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenImport;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenImport;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Meldungen;

@@ -83,7 +83,7 @@ namespace QuaroVio.Datenbank.Verwaltung.Datenbankfunktionen
                     var clsid = new Guid("00265E33-9CFC-4CA6-BD98-63C4E37F661C");
                     // A fresh COM server instance is started and stopped for each signature, with
                     // the signature folder set before the dump procedure runs.
-                    var dpvDatenZugriff = (dpvdatenzugriff.dpvdatenzugriff)Activator.CreateInstance(Marshal.GetTypeFromCLSID(clsid));
+                    var dpvDatenZugriff = (global::dpvdatenzugriff.dpvdatenzugriff)Activator.CreateInstance(Marshal.GetTypeFromCLSID(clsid));
                     dpvDatenZugriff.StarteComServer();
                     dpvDatenZugriff.setzesignaturpfad(pfadDatenbankOrdner, signatur.Item1.HoleOrdnerSignatur());
                     var sprache = Konfiguration.ladeEinstellung("EinstellungSprache");

@@ -19,7 +19,7 @@ namespace QuaroVio.Server.ImportDienst.Funktionen
         public void rufeImportAuf()
         {
             _importEinstellungen.zeitraumImportFilter.setzeDatumZeitraum();
-            if (_importEinstellungen.artImport.artImport == AuflistungenImport.artImport.Xml)
+            if (_importEinstellungen.artImport.artImport == AuflistungenImport.artImport.xml)
             {
                 starteAufbereitung();
                 return;

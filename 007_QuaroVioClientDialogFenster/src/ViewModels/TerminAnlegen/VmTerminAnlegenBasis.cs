@@ -1,8 +1,8 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenTermin;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenTermin;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Client.Allgemein.BasisKlassen;

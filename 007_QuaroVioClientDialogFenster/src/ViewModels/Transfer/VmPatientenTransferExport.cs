@@ -19,7 +19,7 @@ using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Funktionen.Kopierer;
 using QuaroVio.Proxy.Funktionen;
-using QuaroVio.Proxy.ServerStatisch;
+using static QuaroVio.Proxy.ServerStatisch;
 
 namespace QuaroVio.Client.DialogFenster.ViewModels.Transfer
 {

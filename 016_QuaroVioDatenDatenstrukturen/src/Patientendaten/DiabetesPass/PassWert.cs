@@ -157,24 +157,24 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.DiabetesPass
             {
                 // Texts starting with "wb" are dictionary keys and are replaced by the localized
                 // string.
-                if (x.wert.StartsWith("wb")) x.wert = Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wert);
+                if (x.wert.StartsWith("wb")) x.wert = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wert);
                 if (x.istWert2Da)
                 {
-                    if (x.wert2.StartsWith("wb")) x.wert2 = Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wert2);
+                    if (x.wert2.StartsWith("wb")) x.wert2 = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wert2);
                     // Example: wert "120" and wert2 "80" become "120/80".
                     x.wert = x.wert + "/" + x.wert2;
                 }
                 // A non-empty default replaces everything built so far, including a combined
                 // second value.
-                if (!string.IsNullOrEmpty(x.wertDefault)) x.wert = Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wertDefault);
+                if (!string.IsNullOrEmpty(x.wertDefault)) x.wert = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.wertDefault);
                 // The dictionary unit is appended before the culture conversion below, so with
                 // both unit kinds set that conversion also receives this unit text.
-                if (!string.IsNullOrEmpty(x.einheitWoerterbuch)) x.wert = x.wert + " " + Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.einheitWoerterbuch);
+                if (!string.IsNullOrEmpty(x.einheitWoerterbuch)) x.wert = x.wert + " " + QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(x.einheitWoerterbuch);
                 if (!string.IsNullOrEmpty(x.einheitDatenbank))
                 {
                     // Conversion runs before the database unit is appended, so that unit text is
                     // never converted.
-                    x.wert = Allgemein.Funktionen.Umrechner.umwandlungKultur(x.wert, false);
+                    x.wert = QuaroVio.Allgemein.Funktionen.Umrechner.umwandlungKultur(x.wert, false);
                     x.wert = x.wert + " " + x.einheitDatenbank;
                 }
                 if (x.anzeigeZeitraum)

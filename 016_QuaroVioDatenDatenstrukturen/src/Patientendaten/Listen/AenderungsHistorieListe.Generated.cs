@@ -13,7 +13,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// Change history of one field; the properties describe how old values are shown.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class AenderungsHistorieListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.AenderungsHistorie>
+    public class AenderungsHistorieListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.AenderungsHistorie>
     {
 
         #region Properties
@@ -89,7 +89,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             if (this.Count > 0)
             {
                 // ToLower on a null old value throws; matching ignores case, e.g. "Neu angelegt".
-                QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.AenderungsHistorie aenderung = this.Where(x => x.alterWert.ToLower() == "neu angelegt").FirstOrDefault();
+                QuaroVio.Daten.Datenstrukturen.Patientendaten.AenderungsHistorie aenderung = this.Where(x => x.alterWert.ToLower() == "neu angelegt").FirstOrDefault();
                 if (aenderung != null)
                 {
                     aenderung.vorlageGrafikNeuAnlegen = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<ControlTemplate>("vktHinzufuegen");
@@ -97,7 +97,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 }
                 else
                 {
-                    QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.AenderungsHistorie neu = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.AenderungsHistorie();
+                    QuaroVio.Daten.Datenstrukturen.Patientendaten.AenderungsHistorie neu = new QuaroVio.Daten.Datenstrukturen.Patientendaten.AenderungsHistorie();
                     // With no creation entry, an empty entry is appended so that the shift below
                     // has a last row to fill.
                     this.Add(neu);

@@ -8,7 +8,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// Eye findings list serialized under the data contract name VFPData with an empty namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class AugenbefundListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.Augenbefund>
+    public class AugenbefundListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Augenbefund>
     {
         /// <summary>
         /// Konstruktor für die Vererbung

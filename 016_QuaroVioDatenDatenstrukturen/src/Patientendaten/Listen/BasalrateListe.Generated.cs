@@ -8,7 +8,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// Basal rate list serialized under the data contract name VFPData with an empty namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class BasalrateListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.Basalrate>
+    public class BasalrateListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Basalrate>
     {
         /// <summary>
         /// Konstruktor für die Vererbung

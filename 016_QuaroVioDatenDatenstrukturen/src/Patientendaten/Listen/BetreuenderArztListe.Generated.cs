@@ -10,7 +10,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// Doctor list serialized under the data contract name VFPData with an empty namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class BetreuenderArztListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.BetreuenderArzt>
+    public class BetreuenderArztListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.BetreuenderArzt>
     {
         /// <summary>
         /// Konstruktor für die Vererbung
@@ -33,7 +33,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// </summary>
         /// <param name="betreuenderArzt">Arzt, der gesucht wird</param>
         /// <returns>Betreuender ARzt, wenn NULL dann nicht vorhanden in der Liste und muss hinzugefügt werden falls er angelegt wird</returns>
-        public QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.BetreuenderArzt betreuenderArztVorhanden(QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.BetreuenderArzt betreuenderArzt)
+        public QuaroVio.Daten.Datenstrukturen.Patientendaten.BetreuenderArzt betreuenderArztVorhanden(QuaroVio.Daten.Datenstrukturen.Patientendaten.BetreuenderArzt betreuenderArzt)
         {
             // Matched by name only, which is case-sensitive; null means it is not in the list.
             return this.Where(x => x.bezeichnungArzt == betreuenderArzt.bezeichnungArzt).FirstOrDefault();

@@ -15,7 +15,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class EmpfaengerArztListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.EmpfaengerArzt>
+    public class EmpfaengerArztListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.EmpfaengerArzt>
     {
 
         #region Konstanten

@@ -155,7 +155,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 bool speichern = foto.SpeichereLoescheFotodokumentation();
                 if (!speichern) speicheruebergreifendOk = false;
             }
-            if (!speicheruebergreifendOk) MeldungFehler.meldung(Allgemein.Funktionen.SprachDateien.ladeZeichenKetten("wbMeldungFehlerDatenSpeichernFotodokumentation"));
+            if (!speicheruebergreifendOk) MeldungFehler.meldung(QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten("wbMeldungFehlerDatenSpeichernFotodokumentation"));
         }
 
         public void AendereDatumFotodokumentation(DateTime datumNeu)

@@ -9,7 +9,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// an empty namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class MinimaldokumentationListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.Minimaldokumentation>
+    public class MinimaldokumentationListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Minimaldokumentation>
     {
         /// <summary>
         /// Konstruktor für die Vererbung

@@ -299,7 +299,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// patient's appointment letters, matched by idDruckliste; entries without a match keep
         /// their values.
         /// </summary>
-        public void UebernehmeWerte(Allgemein.KlassenAusgabe.ListeDruckTerminArztbrief lstDruckTermineArztbrief)
+        public void UebernehmeWerte(QuaroVio.Daten.Allgemein.KlassenAusgabe.ListeDruckTerminArztbrief lstDruckTermineArztbrief)
         {
             foreach (Patient pat in this)
             {
@@ -307,7 +307,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 {
                     foreach (TerminArztbrief termArztbrief in pat.listeTerminArztbrief)
                     {
-                        Allgemein.KlassenAusgabe.DruckTerminArztbrief terminArztbrief = lstDruckTermineArztbrief.HoleEintrag(termArztbrief.idDruckliste);
+                        QuaroVio.Daten.Allgemein.KlassenAusgabe.DruckTerminArztbrief terminArztbrief = lstDruckTermineArztbrief.HoleEintrag(termArztbrief.idDruckliste);
                         if (terminArztbrief != null)
                         {
                             termArztbrief.anzahlKopien = terminArztbrief.anzahlKopien;
@@ -322,9 +322,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// One print row per appointment in each patient's print list, with date range and patient
         /// identity; patients without print entries add no rows.
         /// </summary>
-        public static implicit operator Allgemein.Strukturen.ListeDruckTermin(PatientListe liste)
+        public static implicit operator QuaroVio.Daten.Allgemein.Strukturen.ListeDruckTermin(PatientListe liste)
         {
-            ListeDruckTermin lstDruck = new Allgemein.Strukturen.ListeDruckTermin();
+            ListeDruckTermin lstDruck = new QuaroVio.Daten.Allgemein.Strukturen.ListeDruckTermin();
 
             foreach (Patient pat in liste)
             {

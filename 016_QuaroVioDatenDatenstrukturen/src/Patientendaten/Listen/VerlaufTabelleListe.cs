@@ -71,7 +71,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             {
                 this.ForEach(x =>
                 {
-                    x.wert = Allgemein.Funktionen.Umrechner.umwandlungKultur(x.wert, false);
+                    x.wert = QuaroVio.Allgemein.Funktionen.Umrechner.umwandlungKultur(x.wert, false);
                 });
             }
         }
@@ -116,7 +116,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     wert = holeWert(_feldEigenschaft, x),
                     wert2 = holeWert(_feldEigenschaft2, x),
                     datum = x.untersuchungsdatum,
-                    artAenderung = Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktHinzufuegen")
+                    artAenderung = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktHinzufuegen")
                 };
                 if (!string.IsNullOrEmpty(_einheitFest)) vt.einheit = _einheitFest;
                 if (_einheitVariabel != AuflistungenEinheitendefinition.einheitendefinitionParameter.LEER)

@@ -15,7 +15,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// element names must stay as they are for existing data to load.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class VerwandtePatientListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient>
+    public class VerwandtePatientListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient>
     {
         /// <summary>
         /// Konstruktor für Vererbung
@@ -48,15 +48,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// </summary>
         /// <param name="vp"></param>
         /// <returns>gibt NULL oder den gefundenen Verwandten zurück</returns>
-        public QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient holeVerwandten(QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient vp)
+        public QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient holeVerwandten(QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient vp)
         {
             // Two entries count as the same relative only when both the relative number and the
             // internal-relationship flag match.
-            QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient rueckgabe = null;
+            QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient rueckgabe = null;
             int verwNr = vp.verwandtenNummer;
             bool beziehung = vp.beziehungIntern;
 
-            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient> vorhanden =
+            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient> vorhanden =
                     this.Where(verw => verw.verwandtenNummer.Equals(verwNr) && verw.beziehungIntern == beziehung);
             // Returns the first match, so if the list holds duplicates later ones are never
             // returned.
@@ -72,7 +72,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// Überprüfung ob der Verwandte schon in Liste vorhanden und aktualisiert diesen dann auf den Stand der neuen Verwandten
         /// </summary>
         /// <param name="verw">zu aktualisierender Verwandter</param>
-        public void aktualisiereVerwandten(QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient verw)
+        public void aktualisiereVerwandten(QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient verw)
         {
             for (int i = 0; i < this.Count; i++)
             {
@@ -91,7 +91,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// Fügt Patient ohne Verwandten Status ans Ende der Liste hinzu wenn nicht vorhanden ansonsten ersetzt er ihn
         /// </summary>
         /// <param name="vp">zu aktualisierender Verwandter</param>
-        public void fuegeDPVPatientHinzu(QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandtePatient vp)
+        public void fuegeDPVPatientHinzu(QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient vp)
         {
             for (int i = 0; i < this.Count; i++)
             {

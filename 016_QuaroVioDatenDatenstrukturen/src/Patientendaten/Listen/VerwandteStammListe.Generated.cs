@@ -9,7 +9,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// empty namespace.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class VerwandteStammListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteStamm>
+    public class VerwandteStammListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteStamm>
     {
         /// <summary>
         /// Konstruktor für die Vererbung

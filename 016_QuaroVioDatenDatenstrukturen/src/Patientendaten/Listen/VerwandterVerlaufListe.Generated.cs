@@ -12,7 +12,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
     /// Data contract name VFPData with an empty namespace must stay unchanged for serialized data.
     /// </summary>
     [CollectionDataContract(Name = "VFPData", Namespace = "")]
-    public class VerwandterVerlaufListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteVerlauf>
+    public class VerwandterVerlaufListe : List<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteVerlauf>
     {
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         {
             // Candidates are loaded entries already in the database whose examination date was
             // moved away from the original date.
-            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteVerlauf> vertraeglicheDatenSuche = this.Where(verl => verl.datenGeladen == true && verl.datenInDatenbank == true && !verl.untersuchungsdatum.Equals(verl.datumOriginal));
+            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteVerlauf> vertraeglicheDatenSuche = this.Where(verl => verl.datenGeladen == true && verl.datenInDatenbank == true && !verl.untersuchungsdatum.Equals(verl.datumOriginal));
             List<VerwandteVerlauf> bearbeitetiereListenElemente = new List<VerwandteVerlauf>();
             // Reordering only happens with at least two moved entries, and then only for those
             // whose original date is now used by another entry's examination date.
@@ -73,12 +73,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// </summary>
         /// <param name="untersuchungsdatum">Untersuchungsdatum nach dem gesucht wird</param>
         /// <returns>gibt NULL oder die gefundene Verlaufsdaten zurück</returns>
-        public QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteVerlauf holeVerlauf(DateTime untersuchungsdatum)
+        public QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteVerlauf holeVerlauf(DateTime untersuchungsdatum)
         {
-            QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteVerlauf rueckgabe = null;
+            QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteVerlauf rueckgabe = null;
 
 
-            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.VerwandteVerlauf> vorhanden =
+            IEnumerable<QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandteVerlauf> vorhanden =
                     this.Where(verl => verl.untersuchungsdatum.Equals(untersuchungsdatum));
             // First match wins when several entries share an examination date.
             if (vorhanden.Count() > 0)

@@ -5,7 +5,7 @@ using System.Xml;
 using System.Xml.Xsl;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Daten.Datenstrukturen.System;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Server.ImportDienst.Funktionen;
 

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.BasisDatenzugriff.Datenzugriff;

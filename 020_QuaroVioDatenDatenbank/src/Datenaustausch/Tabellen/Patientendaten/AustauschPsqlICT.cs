@@ -1,6 +1,5 @@
 using System;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
-using QuaroVio.Daten.Basisklassen;
 
 namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.Patientendaten
 {

@@ -1,6 +1,4 @@
 using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
-using QuaroVio.Basisklassen;
-using QuaroVio.Daten.Basisklassen;
 
 namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System
 {

@@ -1,4 +1,3 @@
-using QuaroVio.Daten.Basisklassen;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
 
 namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System

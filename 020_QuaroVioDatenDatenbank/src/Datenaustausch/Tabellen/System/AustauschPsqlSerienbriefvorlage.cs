@@ -1,5 +1,4 @@
 using QuaroVio.Daten.Datenbank.Basisklassen.Datenaustausch;
-using QuaroVio.Daten.Basisklassen;
 
 
 namespace QuaroVio.Daten.Datenbank.Datenaustausch.Tabellen.System

@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
-using QuaroVio.Daten.Basisklassen;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Basisklassen;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.DDG
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using QuaroVio.Basisklassen;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.DDG

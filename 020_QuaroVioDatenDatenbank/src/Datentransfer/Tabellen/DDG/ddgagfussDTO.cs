@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using QuaroVio.Basisklassen;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.DDG

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Datenbank.Attributsklassen;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Datenbank.Attributsklassen;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {

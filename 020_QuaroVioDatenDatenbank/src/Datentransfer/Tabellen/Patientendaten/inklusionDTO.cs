@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Allgemein.DataConverter;
-using QuaroVio.Daten.Datenbank.WCF.Base.TabellenDTO;
-using QuaroVio.Daten.Datenbank.TableLogics;
 
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten

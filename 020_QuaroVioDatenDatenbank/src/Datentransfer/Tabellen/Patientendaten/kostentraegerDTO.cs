@@ -1,8 +1,5 @@
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Allgemein.DataConverter;
-using QuaroVio.Daten.Datenbank.WCF.Base.TabellenDTO;
-using QuaroVio.Daten.Datenbank.TableLogics;
 
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten

@@ -2,6 +2,7 @@ using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
+    using System = global::System;
     /// <summary>
     /// Die Tabelle "mischins". 
     /// </summary>

@@ -1,6 +1,4 @@
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Datenbank.Datentransfer.Konstanten;
-using QuaroVio.Daten.Datenbank.Verschiedenes.Datenbankinformationen.Datentyp.Service;
 using System.Runtime.Serialization;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten

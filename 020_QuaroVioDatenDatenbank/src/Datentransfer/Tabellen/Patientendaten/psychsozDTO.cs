@@ -1,10 +1,9 @@
 using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-using QuaroVio.Daten.Datenbank.Datentransfer.Konstanten;
-using QuaroVio.Daten.Datenbank.Verschiedenes.Datenbankinformationen.Datentyp.Service;
 using System.Runtime.Serialization;
 
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
+    using System = global::System;
     /// <summary>
     /// Serializable record of family and social background for one patient and recording date.
     /// Property names are the wire names, so a rename breaks older clients.

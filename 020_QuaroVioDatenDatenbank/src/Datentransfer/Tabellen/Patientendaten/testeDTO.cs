@@ -1,8 +1,8 @@
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
     using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-    using System;
-    using System.Runtime.Serialization;
+    using global::System;
+    using global::System.Runtime.Serialization;
 
     /// <summary>
     /// Every property is a DataMember without an explicit Name, so the property names are the

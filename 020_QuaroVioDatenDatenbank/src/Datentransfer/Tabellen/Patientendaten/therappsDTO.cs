@@ -1,8 +1,8 @@
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
     using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-    using System;
-    using System.Runtime.Serialization;
+    using global::System;
+    using global::System.Runtime.Serialization;
 
     /// <summary>
     /// Each flag is bool? with three states: true, false, and null for not recorded. Collapsing

@@ -1,7 +1,7 @@
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
     using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-    using System.Runtime.Serialization;
+    using global::System.Runtime.Serialization;
 
     /// <summary>
     /// Unlike the other records here, this one has no pat_nr or auf_dat. It is keyed only by eid,

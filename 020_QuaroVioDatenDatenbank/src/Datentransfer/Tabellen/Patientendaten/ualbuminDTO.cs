@@ -1,8 +1,8 @@
 namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
     using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-    using System;
-    using System.Runtime.Serialization;
+    using global::System;
+    using global::System.Runtime.Serialization;
 
     /// <summary>
     /// The dates for dialysis and transplant are nullable, while auf_dat is not. A missing dial_dat

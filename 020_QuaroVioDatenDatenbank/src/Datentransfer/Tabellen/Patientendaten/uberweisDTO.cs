@@ -2,8 +2,8 @@ namespace QuaroVio.Daten.Datenbank.Datentransfer.Tabellen.Patientendaten
 {
     using QuaroVio.Daten.Datenbank.Basisklassen;
     using QuaroVio.Daten.Datenbank.Basisklassen.Datentransfer;
-    using System;
-    using System.Runtime.Serialization;
+    using global::System;
+    using global::System.Runtime.Serialization;
 
     /// <summary>
     /// DataContract serialization writes only members marked DataMember, so a new property without

@@ -1,7 +1,6 @@
 using QuaroVio.Server.Allgemein.Basisklassen.InitialisierungDatenbank;
 using QuaroVio.Server.Allgemein.Basisklassen.InitialisierungDatenbank.Werte;
 using QuaroVio.Server.Daten.Basisklassen;
-using QuaroVio.Server.Daten.Datenbank.DatenbankModell.System;
 using System.Collections.Generic;
 
 namespace QuaroVio.Server.Daten.Datenbank.InitialisierungDatenbank.System

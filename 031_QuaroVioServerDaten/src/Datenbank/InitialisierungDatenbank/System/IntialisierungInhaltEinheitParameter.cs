@@ -7,6 +7,6 @@ namespace QuaroVio.Server.Daten.Datenbank.InitialisierungDatenbank.System
 		/// <summary>
 		/// Base class seeds the table named here; include the schema prefix.
 		/// </summary>
-		protected override string NameTabelleDatenbank => "renlenix_system.einheitdef";
+		protected override string NameTabelleDatenbank => "dpv_system.einheitdef";
 	}
 }

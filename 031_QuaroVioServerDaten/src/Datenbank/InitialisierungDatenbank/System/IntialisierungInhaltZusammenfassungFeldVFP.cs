@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using QuaroVio.Server.Daten.Basisklassen;
 using QuaroVio.Server.Allgemein.Basisklassen.InitialisierungDatenbank;
 using QuaroVio.Server.Allgemein.Basisklassen.InitialisierungDatenbank.Werte;
-using QuaroVio.Server.Allgemein.Basisklassen.MehrereAnmeldungenDatenbank;
 
 namespace QuaroVio.Server.Daten.Datenbank.InitialisierungDatenbank.System
 {
@@ -17,12 +16,12 @@ namespace QuaroVio.Server.Daten.Datenbank.InitialisierungDatenbank.System
     {
          #region nicht-öffentliche Methoden
         /// <summary>
-        /// The target is named with a schema prefix, renlenix_system, followed by the table name,
+        /// The target is named with a schema prefix, dpv_system, followed by the table name,
         /// zus_felder. The two parts are joined by a dot. This is the only place this class names
         /// the table. If either the schema or the table is renamed, this string must change with
         /// it, and nothing at compile time catches a mismatch.
         /// </summary>
-        protected override string NameTabelleDatenbank { get => "renlenix_system.zus_felder"; }
+        protected override string NameTabelleDatenbank { get => "dpv_system.zus_felder"; }
         /// <summary>
         /// The method builds the complete set of default rows for the table. It assigns a new list
         /// rather than adding to the existing one, so each call replaces whatever

@@ -9,6 +9,7 @@ using QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
   /// <summary>
   /// Record keyed on the pair (auf_dat, pat_nr), so each patient has at most one row per admission
   /// date. Key column order is auf_dat first, then pat_nr, and must match the key of verlauf for

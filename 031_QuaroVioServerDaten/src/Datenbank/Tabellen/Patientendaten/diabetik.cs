@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
     /// <summary>
     /// Maps the patient master record; personal fields are held in encryption converter types,
     /// while coded and date fields stay plain columns.

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
     /// <summary>
     /// Untersuchung Neuropathieuntersuchung
     /// </summary>

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
     /// <summary>
     /// Beurteilung bei Arztbesuch (einmal)
     /// </summary>

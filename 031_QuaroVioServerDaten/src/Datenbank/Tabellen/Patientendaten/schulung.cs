@@ -1,11 +1,12 @@
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
     using QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer;
     using QuaroVio.Server.Daten.Basisklassen.Datenbank;
-    using System;
-    using System.ComponentModel.DataAnnotations;
-    using System.ComponentModel.DataAnnotations.Schema;
-    using System.Data.Entity.Spatial;
+    using global::System;
+    using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
+    using global::System.Data.Entity.Spatial;
     
     /// <summary>
     /// Maps one row per patient and visit date; the composite key is auf_dat (order 0) then pat_nr

@@ -1,10 +1,11 @@
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
+    using System = global::System;
     using QuaroVio.Server.Daten.Basisklassen.Datenbank;
-    using System;
-    using System.ComponentModel.DataAnnotations;
-    using System.ComponentModel.DataAnnotations.Schema;
-    using System.Data.Entity.Spatial;
+    using global::System;
+    using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
+    using global::System.Data.Entity.Spatial;
     
     /// <summary>
     /// One row per facility structure record, keyed only by str_id; unlike the patient tables,

@@ -2,8 +2,8 @@ using System;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten
 {
-    using System.ComponentModel.DataAnnotations;
-    using System.ComponentModel.DataAnnotations.Schema;
+    using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
     using QuaroVio.Server.Daten.Basisklassen.Datenbank;
 
     /// <summary>

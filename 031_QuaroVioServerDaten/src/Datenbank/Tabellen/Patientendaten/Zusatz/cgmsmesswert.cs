@@ -5,6 +5,7 @@ using QuaroVio.Server.Allgemein.Basisklassen;
 
 namespace QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten.Zusatz
 {
+    using System = global::System;
 	/// <summary>
 	/// Tabelle für Messwerte der cgms-Systeme
 	/// </summary>

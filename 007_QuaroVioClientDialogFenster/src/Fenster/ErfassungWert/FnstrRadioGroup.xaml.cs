@@ -1,0 +1,20 @@
+using QuaroVio.Client.Allgemein.BasisKlassen;
+using System;
+
+namespace QuaroVio.Client.DialogFenster.Fenster.ErfassungWert
+{
+    /// <summary>
+    /// Interaktionslogik für FnstrRadioGroup.xaml
+    /// </summary>
+    public partial class FnstrRadioGroup : DialogFensterBasis
+    {
+        public FnstrRadioGroup()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception error) { QuaroVio.Allgemein.Funktionen.FehlerBehandlung.BenachrichtigungFehler.meldung(error); QuaroVio.Allgemein.Funktionen.FehlerBehandlung.Fehlermeldungen.meldungNormal(error); }
+        }
+    }
+}
