@@ -258,10 +258,10 @@ namespace QuaroVio.Daten.Datenstrukturen
         /// <returns>Status, wahr bei fehlerfreie Kopie</returns>
         public bool SpeichereDateiServerAufServer(string dateipfadServerZiel, DateipfadBasis dateipfadServerQuelle)
         {
-            FehlerDateiKopieren fehlerdateikopieren = FehlerDateiKopieren.DateiNichtKopiert;
+            FehlerDateiKopieren fehlerdateikopieren = FehlerDateiKopieren.UnbekannterFehler;
 
 
-            // Without a source name the result stays DateiNichtKopiert, so the user sees the copy
+            // Without a source name the result stays UnbekannterFehler, so the user sees the copy
             // error for the target file.
             if (!string.IsNullOrEmpty(dateipfadServerQuelle.Dateiname))
             {
@@ -271,23 +271,23 @@ namespace QuaroVio.Daten.Datenstrukturen
 
             switch (fehlerdateikopieren)
             {
-                case FehlerDateiKopieren.DateiNichtKopiert:
+                case FehlerDateiKopieren.UnbekannterFehler:
                     // Messages name the file from the target path, not from the source.
                     MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerDateiKopieren", Path.GetFileName(dateipfadServerZiel)));
                     break;
-                case FehlerDateiKopieren.FehlerOrdner:
+                case FehlerDateiKopieren.PfadZuLang:
                     MeldungFehler.meldung(SprachDateien.ladeWoerterbuchEintragAusEnum(fehlerdateikopieren));
                     break;
-                case FehlerDateiKopieren.DateiNichtvorhanden:
+                case FehlerDateiKopieren.OriginalNichtVorhanden:
                     MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungDateiNichtvorhanden", Path.GetFileName(dateipfadServerZiel)));
                     break;
-                case FehlerDateiKopieren.KopieErfolgreich:
+                case FehlerDateiKopieren.KeinFehler:
                     break;
             }
 
-            // Only KopieErfolgreich yields true. FehlerOrdner and a missing file both return false
+            // Only KeinFehler yields true. PfadZuLang and a missing file both return false
             // after their message.
-            return fehlerdateikopieren == FehlerDateiKopieren.KopieErfolgreich;
+            return fehlerdateikopieren == FehlerDateiKopieren.KeinFehler;
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace QuaroVio.Daten.Datenstrukturen
                 case ServerClient.Client:
                     ausgabe = File.Exists(dateipfadBasis.PfadAbsolut);
                     break;
-                case ServerClient.unbekannt:
+                case ServerClient.Unbekannt:
                 default:
                     break;
             }
@@ -464,7 +464,7 @@ namespace QuaroVio.Daten.Datenstrukturen
                 case ServerClient.Client:
                     ausgabe = PruefeAllePfadeGesetzt();
                     break;
-                case ServerClient.unbekannt:
+                case ServerClient.Unbekannt:
                 default:
                     break;
             }
@@ -650,7 +650,7 @@ namespace QuaroVio.Daten.Datenstrukturen
         {
             // The application properties must hold a Signatur under this key, otherwise the call
             // throws.
-            Signatur signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signatur];
+            Signatur signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung];
             // The server path is relative. For example, signature folder "S1", Unterordner
             // "Bilder" and name "a.pdf" give "Datenbank\Daten\S1\Bilder\a.pdf".
             string ordner = System.IO.Path.Combine("Datenbank\\Daten", signatur.HoleOrdnerSignatur());
@@ -718,7 +718,7 @@ namespace QuaroVio.Daten.Datenstrukturen
                 case ServerClient.Client:
                     eingabeEndung = DateiClient.DateiEndung;
                     break;
-                case ServerClient.unbekannt:
+                case ServerClient.Unbekannt:
                 default:
                     break;
             }

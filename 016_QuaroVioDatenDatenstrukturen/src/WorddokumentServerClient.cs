@@ -390,7 +390,7 @@ namespace QuaroVio.Daten.Datenstrukturen
 					{
 						switch (modus)
 						{
-							case AuflistungenEingabemasken.modusBearbeitung.Neuanlage:
+							case AuflistungenEingabemasken.modusBearbeitung.neu:
 								// A new entry not created from a template stores nothing here, yet
 								// the result is still true.
 								if (neuanlegenUeberTemplate)
@@ -405,7 +405,7 @@ namespace QuaroVio.Daten.Datenstrukturen
 									}
 								}
 								break;
-							case AuflistungenEingabemasken.modusBearbeitung.Aendern:
+							case AuflistungenEingabemasken.modusBearbeitung.bearbeiten:
 								AendereDateinamenWordDokumentAufServer();
 								break;
 						}
@@ -699,9 +699,9 @@ namespace QuaroVio.Daten.Datenstrukturen
 		/// <returns>Ergebnis</returns>
 		protected override bool SpeichereDateiStreamAufServer(string dateiname, string dateiPfadServer, MemoryStream speicherstrom)
 		{
-			// Starts as Sonstige, so a null stream or an exception ends in the general save error
+			// Starts as UnbekannterFehler, so a null stream or an exception ends in the general save error
 			// message.
-			AuflistungenFehler.FehlerDateiSpeichern retVal = AuflistungenFehler.FehlerDateiSpeichern.Sonstige;
+			AuflistungenFehler.FehlerDateiSpeichern retVal = AuflistungenFehler.FehlerDateiSpeichern.UnbekannterFehler;
 
 			try
 			{
@@ -725,13 +725,13 @@ namespace QuaroVio.Daten.Datenstrukturen
 			bool retValue = false;
 			switch (retVal)
 			{
-				case AuflistungenFehler.FehlerDateiSpeichern.Erfolgreich:
+				case AuflistungenFehler.FehlerDateiSpeichern.KeinFehler:
 					retValue = true;
 					break;
-				case AuflistungenFehler.FehlerDateiSpeichern.Sonstige:
+				case AuflistungenFehler.FehlerDateiSpeichern.UnbekannterFehler:
 					MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerDateiSpeichern", dateiname));
 					break;
-				case AuflistungenFehler.FehlerDateiSpeichern.Anderes_Programm:
+				case AuflistungenFehler.FehlerDateiSpeichern.PfadZuLang:
 					MeldungFehler.meldung(ladeWoerterbuchEintragAusEnum(retVal));
 					break;
 				// Other result values show no message and return false.

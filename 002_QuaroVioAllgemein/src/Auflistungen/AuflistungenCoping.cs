@@ -58,6 +58,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             ElternbogenKind,
             [Woerterbucheintrag("wbKickCovidElternbogenJugendlich")]
             ElternbogenJugendliche,
+            /// <summary>
+            /// Form versions that KickCovid marks its questions with.
+            /// </summary>
+            v1_ab20231001,
+            v2_ab20241106,
         }
 
         /// <summary>

@@ -17,7 +17,11 @@ namespace QuaroVio.Allgemein.Auflistungen
 			/// Export aus der Statistik
 			/// </summary>
 			[Woerterbucheintrag("wbExportStatistikIntern")]
-			exportStatistik
+			exportStatistik,
+			/// <summary>
+			/// Direkter Export einer Datei (z.B. Übersicht der Arztbriefempfänger)
+			/// </summary>
+			EXPORTDIREKT
 		}
 
 		/// <summary>

@@ -32,6 +32,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// </summary>
             [Woerterbucheintrag("wbExportEigeneAuswertungenNichtPseudonymisiert")]
             exportNichtAnonym = 1,
+
+            /// <summary>
+            /// Exporttyp für die Übersicht der Arztbriefempfänger.
+            /// </summary>
+            ARZTBRIEFEMPFAENGERUEBERSICHT = 2,
         }
     }
 }

@@ -31,7 +31,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             transfer = 11,
             serienbriefe = 12,
             druckFuss = 13,
-            druckFotodokumentation = 14
+            druckFotodokumentation = 14,
+            Kuratoren = 15
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 
 namespace QuaroVio.Client.Allgemein.BasisKlassen
@@ -15,7 +15,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 	public class CGMSAnteilGlukose : CGMSAnteilGlukoseBasis
 	{
 		protected static readonly DependencyProperty _wertBerechnungEigenschaft = DependencyProperty.Register("WertBerechnung", typeof(AnteilGlukoseEingruppierungExtreme), typeof(CGMSAnteilGlukose),
-			new FrameworkPropertyMetadata(AnteilGlukoseEingruppierungExtreme.Nichts, new PropertyChangedCallback(beiWertBerechnungAendern)));
+			new FrameworkPropertyMetadata(AnteilGlukoseEingruppierungExtreme.Keiner, new PropertyChangedCallback(beiWertBerechnungAendern)));
 
 		/// <summary>
 		/// Registered under the name "IstGesamtwertEingabefeldSumme" although the field is named
@@ -79,7 +79,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 				{
 					switch ((AnteilGlukoseEingruppierungExtreme)wertBerechnungNeu)
 					{
-                        case AnteilGlukoseEingruppierungExtreme.Gesamt:
+                        case AnteilGlukoseEingruppierungExtreme.Gesamtwert:
                             gesamt = false;
 							break;
 
@@ -87,7 +87,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 							inRange = false;
 							break;
 
-						case AnteilGlukoseEingruppierungExtreme.Extrem:
+						case AnteilGlukoseEingruppierungExtreme.SehrExtrem:
 							extrem = false;
 							break;
 

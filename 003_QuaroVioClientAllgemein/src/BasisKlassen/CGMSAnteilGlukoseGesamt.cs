@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenCGMS;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 
 namespace QuaroVio.Client.Allgemein.BasisKlassen
@@ -20,7 +20,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 		/// beiWertBerechnungAendern, which is not shown here.
 		/// </summary>
 		protected static readonly DependencyProperty _wertBerechnungEigenschaft = DependencyProperty.Register("WertBerechnung", typeof(AnteilGlukoseEingruppierung), typeof(CGMSAnteilGlukoseGesamt),
-			new FrameworkPropertyMetadata(AnteilGlukoseEingruppierung.Nichts, new PropertyChangedCallback(beiWertBerechnungAendern)));
+			new FrameworkPropertyMetadata(AnteilGlukoseEingruppierung.Keiner, new PropertyChangedCallback(beiWertBerechnungAendern)));
 
 		public bool IstDateneingabeErlaubtHoch
 		{

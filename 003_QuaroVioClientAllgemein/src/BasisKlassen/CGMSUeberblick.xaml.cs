@@ -1,7 +1,6 @@
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Allgemein.Interfaces;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Grafiken;

@@ -57,15 +57,15 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                     AuflistungenAllgemein.datentypen typ = QuaroVio.Allgemein.Erweiterungen.ErweiterungZeichenkette.Datentyp(wert);
                     switch (typ)
                     {
-                        case AuflistungenAllgemein.datentypen.boolean:
+                        case AuflistungenAllgemein.datentypen.System_Boolean:
                             // Parse throws when the text differs from what Datentyp detected; the
                             // exception propagates to the caller.
                             zelle.SetCellValue(bool.Parse(wert));
                             break;
-                        case AuflistungenAllgemein.datentypen.integer:
+                        case AuflistungenAllgemein.datentypen.System_Int:
                             zelle.SetCellValue(int.Parse(wert));
                             break;
-                        case AuflistungenAllgemein.datentypen.z_double:
+                        case AuflistungenAllgemein.datentypen.System_Double:
                             double erg;
                             // AllowDecimalPoint alone rejects signs and thousands separators, so a
                             // value like "-1.5" or "1,000.5" goes to the fallback branch.
@@ -86,12 +86,12 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                                 zelle.SetCellType(CellType.Numeric);
                             }
                             break;
-                        case AuflistungenAllgemein.datentypen.z_datum:
+                        case AuflistungenAllgemein.datentypen.System_DateTime:
                             // Dates are written as text in the short date format of the current
                             // culture, not as a numeric date value.
                             zelle.SetCellValue(DateTime.Parse(wert).ToShortDateString());
                             break;
-                        case AuflistungenAllgemein.datentypen.string1:
+                        case AuflistungenAllgemein.datentypen.System_String:
                             zelle.SetCellValue(wert);
                             break;
                         // Any other detected type leaves the cell empty.

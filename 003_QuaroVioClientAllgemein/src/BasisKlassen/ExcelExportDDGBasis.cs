@@ -189,7 +189,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         private double rechneStringZuDouble(string wert)
         {
             // Parses with '.' as decimal separator under en-GB and AllowDecimalPoint only.
-            return Umrechner.stringToDouble(
+            return QuaroVio.Allgemein.Funktionen.Umrechner.stringToDouble(
                 wert,
                 System.Globalization.NumberStyles.AllowDecimalPoint,
                 System.Globalization.CultureInfo.CreateSpecificCulture("en-GB")

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Xaml.Behaviors;
+using TriggerBase = Microsoft.Xaml.Behaviors.TriggerBase;
+using TriggerCollection = Microsoft.Xaml.Behaviors.TriggerCollection;
 
 namespace QuaroVio.Client.Allgemein.BasisKlassen
 {

@@ -388,7 +388,7 @@ namespace QuaroVio.Client.Allgemein.Eigenschaften
         /// set to KeinWert.
         /// </summary>
         private static readonly DependencyProperty _therapieSchemata =
-            DependencyProperty.RegisterAttached(THERAPIESCHEMATA, typeof(AuflistungenInsulinTherapie.artInsulinTherapie), typeof(QuaroVio.Client.Allgemein.Eigenschaften.AuspraegungDataTrigger), new UIPropertyMetadata(AuflistungenInsulinTherapie.artInsulinTherapie.KeinWert));
+            DependencyProperty.RegisterAttached(THERAPIESCHEMATA, typeof(AuflistungenInsulinTherapie.artInsulinTherapie), typeof(QuaroVio.Client.Allgemein.Eigenschaften.AuspraegungDataTrigger), new UIPropertyMetadata(AuflistungenInsulinTherapie.artInsulinTherapie.leer));
 
         public static AuflistungenInsulinTherapie.artInsulinTherapie GetTherapieSchemata(DependencyObject obj)
         {
@@ -408,7 +408,7 @@ namespace QuaroVio.Client.Allgemein.Eigenschaften
         /// The default is kw, so untagged controls read as that category.
         /// </summary>
         private static readonly DependencyProperty _textbausteineKategorie =
-            DependencyProperty.RegisterAttached(TBSKATEGORIE, typeof(AuflistungenEingabemasken.TextbausteineKategorie), typeof(QuaroVio.Client.Allgemein.Eigenschaften.AuspraegungDataTrigger), new UIPropertyMetadata(AuflistungenEingabemasken.TextbausteineKategorie.kw));
+            DependencyProperty.RegisterAttached(TBSKATEGORIE, typeof(AuflistungenEingabemasken.TextbausteineKategorie), typeof(QuaroVio.Client.Allgemein.Eigenschaften.AuspraegungDataTrigger), new UIPropertyMetadata(AuflistungenEingabemasken.TextbausteineKategorie.Keine));
 
         public static AuflistungenEingabemasken.TextbausteineKategorie GetTextbausteineKategorie(DependencyObject obj)
         {

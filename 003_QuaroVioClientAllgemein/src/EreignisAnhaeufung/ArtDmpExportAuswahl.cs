@@ -1,5 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
-using QuaroVio.Allgemein.EreignisAnhaeufung;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
 
 namespace QuaroVio.Client.Allgemein.EreignisAnhaeufung {
     /// <summary>

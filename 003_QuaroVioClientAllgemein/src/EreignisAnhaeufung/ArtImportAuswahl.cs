@@ -1,5 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
-using QuaroVio.Allgemein.EreignisAnhaeufung;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 
 namespace QuaroVio.Client.Allgemein.EreignisAnhaeufung {
     /// <summary>

@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.EreignisAnhaeufung;
-using QuaroVio.Allgemein.EreignisNachricht.Nachrichtenstrukturen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Allgemein.Funktionen.EreignisUebergreifend;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Auswertungsmodul;

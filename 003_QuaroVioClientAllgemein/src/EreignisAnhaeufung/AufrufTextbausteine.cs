@@ -26,7 +26,7 @@ namespace QuaroVio.Client.Allgemein.EreignisAnhaeufung
         /// Without a category, all categories are shown.
         /// </summary>
         public AufrufTextbausteine(AuflistungenSuche.artAufrufUebersicht artAufrufTBS)
-            : this(artAufrufTBS, AuflistungenEingabemasken.TextbausteineKategorie.alle) { }
+            : this(artAufrufTBS, AuflistungenEingabemasken.TextbausteineKategorie.Alle) { }
 
         public AufrufTextbausteine(AuflistungenSuche.artAufrufUebersicht artAufrufTBS, AuflistungenEingabemasken.TextbausteineKategorie tbskat)
         {

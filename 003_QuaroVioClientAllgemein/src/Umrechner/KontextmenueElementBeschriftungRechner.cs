@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Client.Allgemein.Eigenschaften;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Kontextmenue;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;

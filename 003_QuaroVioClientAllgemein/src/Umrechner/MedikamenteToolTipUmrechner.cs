@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenMedikation;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 

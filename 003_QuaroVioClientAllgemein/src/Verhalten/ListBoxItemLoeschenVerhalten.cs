@@ -1,4 +1,3 @@
-using QuaroVio.Client.Allgemein.Funktionen.ArbeitMitControls;
 using QuaroVio.Client.Allgemein.Verhalten;
 using System;
 using System.Collections;

@@ -87,7 +87,7 @@ namespace QuaroVio.Client.DialogFenster.BasisKlassen
             // The wait cursor covers the blocking connection check; the UI thread is held until it
             // returns.
             Mouse.SetCursor(Cursors.Wait);
-            bool IstVerbindungMoeglich = KommunikationRENLENIXHomepage.PruefeVerbindungInternet(proxy);
+            bool IstVerbindungMoeglich = KommunikationDPVHomepage.PruefeVerbindungInternet(proxy);
             Mouse.SetCursor(Cursors.Arrow);
             if (IstVerbindungMoeglich)
                 MeldungInformation.meldung(ladeZeichenKetten("wbMeldungInternetzugriffMitProxyMoeglich"));

@@ -65,7 +65,7 @@ namespace QuaroVio.Client.DialogFenster.TemplateAuswahl
                     case AuflistungenProxy.AnzeigeProxyEinstellungen.Einstellungen:
                         return VorlageProxyEinstellungen;
 
-                    case AuflistungenProxy.AnzeigeProxyEinstellungen.Uebermittlung:
+                    case AuflistungenProxy.AnzeigeProxyEinstellungen.Datenuebermittlung:
                         return VorlageProxyUebermittlung;
                 }
             }

@@ -28,7 +28,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// <summary>
         /// Konstruktor für die Anzeige und Erfassung der benutzerdefinierten Proxyeinstellungen.
         /// </summary>
-        public VmAngabenProxyEinstellungen() : base(AnzeigeProxyEinstellungen.einstellungenErfassen)
+        public VmAngabenProxyEinstellungen() : base(AnzeigeProxyEinstellungen.Einstellungen)
         {
             // The settings loaded here replace whatever the base constructor set up for
             // einstellungenErfassen mode.

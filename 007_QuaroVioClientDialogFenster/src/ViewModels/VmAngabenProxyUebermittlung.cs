@@ -37,7 +37,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// Initialisiert eine neue Instanz der Klasse VmAngabenProxyUebermittlung
         /// </summary>
         /// <param name="proxyEinstellungen">Übergabe der Felder</param>
-        public VmAngabenProxyUebermittlung(ProxyEinstellungen proxyEinstellungen) : base(AnzeigeProxyEinstellungen.Uebermittlung)
+        public VmAngabenProxyUebermittlung(ProxyEinstellungen proxyEinstellungen) : base(AnzeigeProxyEinstellungen.Datenuebermittlung)
         {
             einstellungenProxy = proxyEinstellungen;
         }

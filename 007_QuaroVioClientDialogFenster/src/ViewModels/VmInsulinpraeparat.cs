@@ -47,7 +47,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             string binding = string.Empty;
 
             // Pump mode gets its own caption; every other mode gets the general one.
-            if (artDarstellung == AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.InsulinPumpe)
+            if (artDarstellung == AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.anzeigeNurPumpe)
             {
                 binding = "wbAuswahlInsulinPraeparatInsulinPumpeDirektAlle";
             }

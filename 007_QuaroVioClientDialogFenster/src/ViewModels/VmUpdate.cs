@@ -92,7 +92,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         {
             // Application.Current.Properties is expected to hold the system information under this
             // key; the cast is not guarded, so a missing entry fails here.
-            SystemInformationen sysInfo = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systemInformationen];
+            SystemInformationen sysInfo = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen];
             string webVersion = KommunikationDPVHomepage.HoleDPVVersionHomepage(istSWEETZentrum);
 
             // An unreachable homepage or an empty answer counts as "no newer version", so the

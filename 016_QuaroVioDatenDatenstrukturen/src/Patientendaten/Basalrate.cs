@@ -75,7 +75,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_0")]
 		[KontextmenueSchluessel(504)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0000
 		{
 			get
@@ -97,7 +97,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_1")]
 		[KontextmenueSchluessel(505)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0030
 		{
 			get
@@ -117,7 +117,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_2")]
 		[KontextmenueSchluessel(506)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0100
 		{
 			get
@@ -137,7 +137,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_3")]
 		[KontextmenueSchluessel(507)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0130
 		{
 			get
@@ -157,7 +157,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_4")]
 		[KontextmenueSchluessel(508)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0200
 		{
 			get
@@ -177,7 +177,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_5")]
 		[KontextmenueSchluessel(509)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0230
 		{
 			get
@@ -197,7 +197,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_6")]
 		[KontextmenueSchluessel(510)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0300
 		{
 			get
@@ -217,7 +217,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_7")]
 		[KontextmenueSchluessel(511)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0330
 		{
 			get
@@ -237,7 +237,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_8")]
 		[KontextmenueSchluessel(512)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0400", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0400", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0400
 		{
 			get
@@ -257,7 +257,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_9")]
 		[KontextmenueSchluessel(513)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0430", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0430", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0430
 		{
 			get
@@ -277,7 +277,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_10")]
 		[KontextmenueSchluessel(514)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0500", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0500", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0500
 		{
 			get
@@ -297,7 +297,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_11")]
 		[KontextmenueSchluessel(515)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0530", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0530", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0530
 		{
 			get
@@ -317,7 +317,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_12")]
 		[KontextmenueSchluessel(516)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0600", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0600", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0600
 		{
 			get
@@ -337,7 +337,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_13")]
 		[KontextmenueSchluessel(517)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0630", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0630", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0630
 		{
 			get
@@ -357,7 +357,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_14")]
 		[KontextmenueSchluessel(518)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0700", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0700", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0700
 		{
 			get
@@ -377,7 +377,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_15")]
 		[KontextmenueSchluessel(519)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0730", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0730", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0730
 		{
 			get
@@ -397,7 +397,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_16")]
 		[KontextmenueSchluessel(520)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0800", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0800", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0800
 		{
 			get
@@ -417,7 +417,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_17")]
 		[KontextmenueSchluessel(521)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0830", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0830", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0830
 		{
 			get
@@ -437,7 +437,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_18")]
 		[KontextmenueSchluessel(522)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0900", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0900", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0900
 		{
 			get
@@ -457,7 +457,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_19")]
 		[KontextmenueSchluessel(523)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0930", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit0930", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate0930
 		{
 			get
@@ -477,7 +477,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_20")]
 		[KontextmenueSchluessel(524)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1000
 		{
 			get
@@ -497,7 +497,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_21")]
 		[KontextmenueSchluessel(525)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1030
 		{
 			get
@@ -517,7 +517,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_22")]
 		[KontextmenueSchluessel(526)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1100
 		{
 			get
@@ -537,7 +537,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_23")]
 		[KontextmenueSchluessel(527)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1130
 		{
 			get
@@ -557,7 +557,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_24")]
 		[KontextmenueSchluessel(528)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1200
 		{
 			get
@@ -577,7 +577,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_25")]
 		[KontextmenueSchluessel(529)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1230
 		{
 			get
@@ -597,7 +597,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_26")]
 		[KontextmenueSchluessel(530)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1300
 		{
 			get
@@ -617,7 +617,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_27")]
 		[KontextmenueSchluessel(531)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1330
 		{
 			get
@@ -637,7 +637,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_28")]
 		[KontextmenueSchluessel(532)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1400", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1400", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1400
 		{
 			get
@@ -657,7 +657,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_29")]
 		[KontextmenueSchluessel(533)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1430", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1430", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1430
 		{
 			get
@@ -677,7 +677,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_30")]
 		[KontextmenueSchluessel(534)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1500", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1500", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1500
 		{
 			get
@@ -697,7 +697,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_31")]
 		[KontextmenueSchluessel(535)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1530", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1530", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1530
 		{
 			get
@@ -717,7 +717,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_32")]
 		[KontextmenueSchluessel(536)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1600", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1600", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1600
 		{
 			get
@@ -737,7 +737,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_33")]
 		[KontextmenueSchluessel(537)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1630", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1630", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1630
 		{
 			get
@@ -757,7 +757,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_34")]
 		[KontextmenueSchluessel(538)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1700", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1700", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1700
 		{
 			get
@@ -777,7 +777,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_35")]
 		[KontextmenueSchluessel(539)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1730", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1730", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1730
 		{
 			get
@@ -797,7 +797,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_36")]
 		[KontextmenueSchluessel(540)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1800", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1800", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1800
 		{
 			get
@@ -817,7 +817,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_37")]
 		[KontextmenueSchluessel(541)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1830", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1830", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1830
 		{
 			get
@@ -837,7 +837,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_38")]
 		[KontextmenueSchluessel(542)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1900", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1900", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1900
 		{
 			get
@@ -857,7 +857,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_39")]
 		[KontextmenueSchluessel(543)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1930", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit1930", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate1930
 		{
 			get
@@ -877,7 +877,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_40")]
 		[KontextmenueSchluessel(544)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2000", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2000
 		{
 			get
@@ -897,7 +897,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_41")]
 		[KontextmenueSchluessel(545)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2030", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2030
 		{
 			get
@@ -917,7 +917,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_42")]
 		[KontextmenueSchluessel(546)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2100", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2100
 		{
 			get
@@ -937,7 +937,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_43")]
 		[KontextmenueSchluessel(547)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2130", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2130
 		{
 			get
@@ -957,7 +957,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_44")]
 		[KontextmenueSchluessel(548)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2200", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2200
 		{
 			get
@@ -977,7 +977,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_45")]
 		[KontextmenueSchluessel(549)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2230", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2230
 		{
 			get
@@ -997,7 +997,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_46")]
 		[KontextmenueSchluessel(550)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2300", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2300
 		{
 			get
@@ -1017,7 +1017,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbar]
 		[DataMember(Name = "bas_47")]
 		[KontextmenueSchluessel(551)]
-		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungRechts)]
+		[Woerterbucheintrag("wbBasalrate", "wbUhrzeit2330", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public double basalrate2330
 		{
 			get

@@ -150,22 +150,22 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         protected double berechneMahlzeitinsulinEinheitenCT(Type klassenTyp,
             Auflistungen.bisherEmpfohlen bisherEmpfohlen, Auflistungen.tageszeiten tageszeit)
         {
-            // For breakfast, lunch and dinner the values of the other two meals are added. For the
-            // evening meal the afternoon-evening slot is added. For midnight the night slot is
-            // added only for the class whose full name matches the localized key, so other therapy
-            // classes get just the midnight value.
+            // The ICT slots are folded into the CT times of day: breakfast takes snacks 1 and 2,
+            // lunch takes snack 3. For the late meal a further slot is added only for the class
+            // whose full name matches the localized key, so other therapy classes get just the
+            // late value.
             var tageinsulin = holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen, tageszeit);
             switch (tageszeit)
             {
-                case Auflistungen.tageszeiten.fruehstueck:
-                    tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen, Auflistungen.tageszeiten.mittagessen);
-                    tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen, Auflistungen.tageszeiten.abendbrot);
+                case Auflistungen.tageszeiten.frueh:
+                    tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen, Auflistungen.tageszeiten.zm1);
+                    tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen, Auflistungen.tageszeiten.zm2);
                     break;
-                case Auflistungen.tageszeiten.abendessen:
+                case Auflistungen.tageszeiten.mittag:
                     tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen,
-                        Auflistungen.tageszeiten.abendnachmittag);
+                        Auflistungen.tageszeiten.zm3);
                     break;
-                case Auflistungen.tageszeiten.mitternacht:
+                case Auflistungen.tageszeiten.spaet:
                     // The class is identified by comparing its full type name with a string loaded
                     // from the language files, so a renamed class or changed resource entry
                     // silently drops the night slot.
@@ -173,7 +173,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                                                      SprachDateien.ladeZeichenKetten(
                                                          "dtstrktInsulintherapiePumpe")))
                         tageinsulin += holeMahlzeitinsulinEinheitCT(klassenTyp, bisherEmpfohlen,
-                            Auflistungen.tageszeiten.nachtmitternacht);
+                            Auflistungen.tageszeiten.wocheninsulin);
                     break;
             }
 
@@ -634,7 +634,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // Only short-acting insulin units are taken; units of any other insulin type
                     // at the same time of day leave the dose at 0.
                     if (erkanntInsulinart != null)
-                        if (erkanntInsulinart.insulintyp.Equals(Auflistungen.insulinTyp.kurzwirksam))
+                        if (erkanntInsulinart.insulintyp.Equals(Auflistungen.insulinTyp.schnell))
                             insulindosis = (double)eigenschaft.GetValue(this, null);
                 } // Ende if (Attribute.IsDefined(eigenschaft, typeof(InsulintherapieInsulinEinheitenAttribute)))
             } // Ende foreach
@@ -774,7 +774,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                                         switch (insulinTyp)
                                         {
                                             // Nachschau der Insulinbezeichnung und gegebenenfalls liegt diese anders vor (ändert sich aus Natural-Key zu Speicherwert)
-                                            case Auflistungen.insulinTyp.kurzwirksam:
+                                            case Auflistungen.insulinTyp.schnell:
                                                 // Only the stored value "Alt" is reset for
                                                 // short-acting insulin and "NPH" for delayed
                                                 // insulin; other selected types stay even when no
@@ -897,16 +897,16 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Therapietyp und Daten ermitteln
             switch (verl.artInsulintherapieEmpfohlen)
             {
-                case Auflistungen.artInsulinTherapie.CT:
+                case Auflistungen.artInsulinTherapie.ct:
                     lstTherapie.Add(CT.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
-                case Auflistungen.artInsulinTherapie.Mischinsulin:
+                case Auflistungen.artInsulinTherapie.mischinsulin:
                     lstTherapie.Add(Mischinsulin.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
-                case Auflistungen.artInsulinTherapie.ICT:
+                case Auflistungen.artInsulinTherapie.ict:
                     lstTherapie.Add(ICT.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
-                case Auflistungen.artInsulinTherapie.Pumpe:
+                case Auflistungen.artInsulinTherapie.pumpe:
                     lstTherapie.Add(Pumpe.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     if (basal)
                     {
@@ -918,14 +918,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     }
 
                     break;
-                case Auflistungen.artInsulinTherapie.freiesSchema:
+                case Auflistungen.artInsulinTherapie.frei:
                     lstTherapie.Add(FreiesSchema.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
-                case Auflistungen.artInsulinTherapie.keineInsulintherapie:
+                case Auflistungen.artInsulinTherapie.keine:
                     if (verl.keineInsulintherapieEmpfohlen)
                         lstTherapie.Add(Ernaehrung.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
-                case Auflistungen.artInsulinTherapie.Minimaldokumentation:
+                case Auflistungen.artInsulinTherapie.minimal:
                     lstTherapie.Add(Minimaldokumentation.ladeTherapieFuerAusgabe(patnr, datumUntersuchung));
                     break;
             } // Ende switch (verl.artInsulintherapieEmpfohlen)

@@ -583,7 +583,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // on the same patient and date is looked up, its sub-forms are reset for this
                     // patient and its entry is removed, in that order.
                     loescheDaten();
-                    Termin termin = Termin.holeZugehoerigeUntermasken(patnummer, untersuchungsdatum, AuflistungenVerlauf.artUntersuchung.Organuntersuchung);
+                    Termin termin = Termin.holeZugehoerigeUntermasken(patnummer, untersuchungsdatum, AuflistungenVerlauf.artUntersuchung.untermaske);
                     termin.setzeUntermaskenAktuellerTermin(patnummer);
                     termin.loescheWDatensatz(patnummer);
                 }

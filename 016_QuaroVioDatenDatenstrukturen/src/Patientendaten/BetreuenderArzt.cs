@@ -269,7 +269,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // Every save stamps the record with the signature of the current application session,
             // overwriting whatever signature it held.
-            betreuenderArzt.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur];
+            betreuenderArzt.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
             BetreuenderArztListe eingabeDatensaetze = new BetreuenderArztListe();
 

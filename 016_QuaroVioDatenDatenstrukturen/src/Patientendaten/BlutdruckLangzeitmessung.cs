@@ -76,7 +76,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene Systole [mmHg] am Tag. Normbereich 90-140 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tsmin")]
         public int minimumSystolischTag
         {
@@ -92,7 +92,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der Systole am Tag
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tsmean")]
         public int mittelwertSystolischTag
         {
@@ -107,7 +107,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// da dies die Werte sind, bei denen viele Patienten Symptome zeigen
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tsmax")]
         public int maximumSystolischTag
         {
@@ -124,7 +124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der gemessenen Systolen am Tag. Normbereich 0-5 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tsstd")]
         public double stdSystolischTag
         {
@@ -137,7 +137,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene Diastole am Tag in [mmHg]. Normbereich 60-90 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tdmin")]
         public int minimumDiastolischTag
         {
@@ -150,7 +150,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der Diastole am Tag
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tdmean")]
         public int mittelwertDiastolischTag
         {
@@ -165,7 +165,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// da dies die Werte sind, bei denen viele Patienten Symptome zeigen
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tdmax")]
         public int maximumDiastolischTag
         {
@@ -178,7 +178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der Diastolen am Tag in [mmHg]. Normbereich 0-5 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tdstd")]
         public double stdDiastolischTag
         {
@@ -191,7 +191,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene MAP am Tag in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMinimum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tmadmin")]
         public int minimumMADTag
         {
@@ -204,7 +204,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der MAP am Tag in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMittelwert", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tmmean")]
         public int mittelwertMADTag
         {
@@ -217,7 +217,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Maximale gemessene MAP am Tag in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMaximum", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tmmax")]
         public int maximumMADTag
         {
@@ -230,7 +230,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der MAP am Tag in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbStandardabweichung", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "tmstd")]
         public double stdMADTag
         {
@@ -247,7 +247,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Prozentanteil der Systole, die am Tag erhöht sind. Normbereich 0-10%
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbProzentualErhoeht", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbProzentualErhoeht", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "pro_syst")]
         public double systolischErhoehtTag
         {
@@ -272,7 +272,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Prozentanteil der Diastole, die am Tag erhöht sind. Normbereich 0-10%
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbProzentualErhoeht", "wbTagsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbProzentualErhoeht", "wbTagsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "pro_diat")]
         public double diastolischErhoehtTag
         {
@@ -296,7 +296,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene Systole in der Nacht in [mmHg]. Normbereich 90-140 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nsysmin")]
         public int minimumSystolischNacht
         {
@@ -309,7 +309,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der Systole in der Nacht
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nsmean")]
         public int mittelwertSystolischNacht
         {
@@ -324,7 +324,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// daher wird je nach Situation mit der Therapie reagiert
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nsmax")]
         public int maximumSystolischNacht
         {
@@ -337,7 +337,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der Systole in der Nacht. Normbereich 0-5 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nsstd")]
         public double stdSystolischNacht
         {
@@ -350,7 +350,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene Diastole der Nacht in [mmHg]. Normbereich 60-90 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "ndmin")]
         public int minimumDiastolischNacht
         {
@@ -363,7 +363,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der Diastole in der Nacht in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "ndmean")]
         public int mittelwertDiastolischNacht
         {
@@ -378,7 +378,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// daher wird je nach Situation mit der Therapie reagiert
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "ndmax")]
         public int maximumDiastolischNacht
         {
@@ -391,7 +391,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der Diastole in der Nacht in [mmHg]. Normbereich 0-5 mmHg
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "ndstd")]
         public double stdDiastolischNacht
         {
@@ -404,7 +404,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Minimal gemessene MAP in der Nacht in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMinimum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nmadmin")]
         public int minimumMADNacht
         {
@@ -417,7 +417,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Mittelwert der MAP in der Nacht in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMittelwert", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nmmean")]
         public int mittelwertMADNacht
         {
@@ -430,7 +430,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Maximal gemessene MAP in der Nacht in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbMaximum", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nmmax")]
         public int maximumMADNacht
         {
@@ -443,7 +443,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Standardabweichung der MAP in der Nacht in [mmHg]
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbMittlererArteriellerDruckKurz", "wbStandardabweichung", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "nmstd")]
         public double stdMADNacht
         {
@@ -456,7 +456,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Prozentanteil der Systole, die in der Nacht erhöht sind. Normbereich 0-10%
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSystolisch", "wbProzentualErhoeht", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbSystolisch", "wbProzentualErhoeht", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "pro_sysn")]
         public double systolischErhoehtNacht
         {
@@ -479,7 +479,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Prozentanteil der Diastole, die in der Nacht erhöht sind. Normbereich 0-10%
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbDiastolisch", "wbProzentualErhoeht", "wbNachtsMinuskel", artWoerterbuchErsetzung.komma)]
+        [Woerterbucheintrag("wbDiastolisch", "wbProzentualErhoeht", "wbNachtsMinuskel", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "pro_dian")]
         public double diastolischErhoehtNacht
         {

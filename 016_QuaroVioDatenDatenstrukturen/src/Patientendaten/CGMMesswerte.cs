@@ -219,7 +219,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             Einheit einheit_bz = QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten.Einheit.ladeEinheit("Einheiten.Einheit_bz", "mg/dl");
             // Needs the unit definitions in the application properties and one matching the
             // examination date; the date is taken from the last reading in the constructor.
-            Einheitendefinition ed = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinitionen]).passendeEinheitendefinition(this.untersuchungsdatum);
+            Einheitendefinition ed = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(this.untersuchungsdatum);
             // The mean is passed in mg/dl; the result is expressed in the HbA1c unit of that unit
             // definition.
             double ergebnis = CGMWerteBasis.berechneHbA1cFuerGmiMmol(this.sensorMittelwert, ed.hba1c, einheit_bz);

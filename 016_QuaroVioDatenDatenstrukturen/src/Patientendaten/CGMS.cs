@@ -86,7 +86,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "hoch_gl")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseHoch)]
+        [Woerterbucheintrag(ArtAnteilGlukose.Hoch)]
         public string sensorAnteilGlukoseHochSrl
         {
             get
@@ -101,7 +101,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "zhoch_gl")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseHochZwischenbereich)]
+        [Woerterbucheintrag(ArtAnteilGlukose.HochZwischenbereich)]
         [ZahlNullMoeglich]
         public string sensorAnteilGlukoseHochZwischenbereichSrl
         {
@@ -117,7 +117,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "shoch_gl")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseSehrHoch)]
+        [Woerterbucheintrag(ArtAnteilGlukose.SehrHoch)]
         [ZahlNullMoeglich]
         public string sensorAnteilGlukoseSehrHochSrl
         {
@@ -147,7 +147,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "tir")]
         [AnmerkungenWoerterbucheintrag("wbTimeInRangeInfo")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseTimeInRange)]
+        [Woerterbucheintrag(ArtAnteilGlukose.TimeInRange)]
         [ZahlNullMoeglich]
         public string sensorTimeInRangeSrl
         {
@@ -163,7 +163,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nied_gluk")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseNiedrig)]
+        [Woerterbucheintrag(ArtAnteilGlukose.Niedrig)]
         public string sensorAnteilGlukoseNiedrigSrl
         {
             get
@@ -178,7 +178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "znied_gl")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseNiedrigZwischenbereich)]
+        [Woerterbucheintrag(ArtAnteilGlukose.NiedrigZwischenbereich)]
         [ZahlNullMoeglich]
         public string sensorAnteilGlukoseNiedrigZwischenbereichSrl
         {
@@ -194,7 +194,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "snied_gluk")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseSehrNiedrig)]
+        [Woerterbucheintrag(ArtAnteilGlukose.SehrNiedrig)]
         [ZahlNullMoeglich]
         public string sensorAnteilGlukoseSehrNiedrigSrl
         {
@@ -268,7 +268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
 
-        [Arztbrief(nameof(arztbriefSensorAnteilGlukoseHoch), 9, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseHoch)]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseHoch), 9, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.Hoch)]
         public double? sensorAnteilGlukoseHoch
         {
             get
@@ -285,10 +285,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Arztbrief(nameof(arztbriefSensorAnteilGlukoseHochZwischenbereich), 8, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseHochZwischenbereich)]
-        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.anteilGlukoseHochZwischenbereich,
-            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.hoch, SchluesselWoerterbuchKurz = "wbGlukoseAnteilHochZwischenbereichKurz",
-            Grenzwert = AnteilGlukoseGrenzwerte.anteilGlukoseHochZwischenbereich, Grenzwert2 = AnteilGlukoseGrenzwerte.anteilGlukoseHoch)]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseHochZwischenbereich), 8, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.HochZwischenbereich)]
+        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.hoch,
+            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Zwischenbereich, SchluesselWoerterbuchKurz = "wbGlukoseAnteilHochZwischenbereichKurz",
+            Grenzwert = AnteilGlukoseGrenzwerte.hoch, Grenzwert2 = AnteilGlukoseGrenzwerte.sehrHoch)]
         public double? sensorAnteilGlukoseHochZwischenbereich
         {
             get
@@ -307,10 +307,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Arztbrief(nameof(arztbriefSensorAnteilGlukoseSehrHoch), 7, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseSehrHoch)]
-        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.anteilGlukoseHochZwischenbereich,
-            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.sehrHoch, SchluesselWoerterbuchKurz = "wbGlukoseAnteilGroesserKurz",
-            Grenzwert = AnteilGlukoseGrenzwerte.anteilGlukoseHoch)]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseSehrHoch), 7, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.SehrHoch)]
+        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.hoch,
+            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.SehrExtrem, SchluesselWoerterbuchKurz = "wbGlukoseAnteilGroesserKurz",
+            Grenzwert = AnteilGlukoseGrenzwerte.sehrHoch)]
         public double? sensorAnteilGlukoseSehrHoch
         {
             get
@@ -327,10 +327,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Arztbrief(nameof(arztbriefSensorTimeInRange), 10, "wbZeichenProzent"), VomBenutzerAenderbar]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorTimeInRange), 10, "wbZeichenProzent"), VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbTimeInRangeInfo")]
-        [Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseTimeInRange)]
-        [CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukoseEingruppierung = AnteilGlukoseEingruppierung.tir)]
+        [Woerterbucheintrag(ArtAnteilGlukose.TimeInRange)]
+        [CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukoseEingruppierung = AnteilGlukoseEingruppierung.TimeInRange)]
         public double? sensorTimeInRange
         {
             get
@@ -347,7 +347,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Arztbrief(nameof(arztbriefSensorAnteilGlukoseNiedrig), 11, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseNiedrig)]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseNiedrig), 11, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.Niedrig)]
         public double? sensorAnteilGlukoseNiedrig
         {
             get
@@ -367,10 +367,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [VomBenutzerAenderbar, Arztbrief(nameof(arztbriefSensorAnteilGlukoseNiedrigZwischenbereich), 12, "wbZeichenProzent"), Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseNiedrigZwischenbereich)]
-        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.anteilGlukoseNiedrigZwischenbereich,
-            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.hoch, SchluesselWoerterbuchKurz = "wbGlukoseAnteilNiedrigZwischenbereichKurz",
-            Grenzwert = AnteilGlukoseGrenzwerte.anteilGlukoseNiedrig, Grenzwert2 = AnteilGlukoseGrenzwerte.anteilGlukoseNiedrigZwischenbereich, GrenzwertNiedrigeWerte = 20)]
+        [VomBenutzerAenderbar, Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseNiedrigZwischenbereich), 12, "wbZeichenProzent"), Woerterbucheintrag(ArtAnteilGlukose.NiedrigZwischenbereich)]
+        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.niedrig,
+            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Zwischenbereich, SchluesselWoerterbuchKurz = "wbGlukoseAnteilNiedrigZwischenbereichKurz",
+            Grenzwert = AnteilGlukoseGrenzwerte.sehrNiedrig, Grenzwert2 = AnteilGlukoseGrenzwerte.niedrig, GrenzwertNiedrigeWerte = 20)]
         public double? sensorAnteilGlukoseNiedrigZwischenbereich
         {
             get
@@ -391,10 +391,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Arztbrief(nameof(arztbriefSensorAnteilGlukoseSehrNiedrig), 13, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.anteilGlukoseSehrNiedrig)]
-        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.anteilGlukoseNiedrigZwischenbereich,
-            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.sehrHoch, SchluesselWoerterbuchKurz = "wbGlukoseAnteilKleinerKurz",
-            Grenzwert = AnteilGlukoseGrenzwerte.anteilGlukoseNiedrig, GrenzwertNiedrigeWerte = 10)]
+        [Arztbrief(nameof(CGMMesswerte.arztbriefSensorAnteilGlukoseSehrNiedrig), 13, "wbZeichenProzent"), VomBenutzerAenderbar, Woerterbucheintrag(ArtAnteilGlukose.SehrNiedrig)]
+        [CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.niedrig,
+            ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.SehrExtrem, SchluesselWoerterbuchKurz = "wbGlukoseAnteilKleinerKurz",
+            Grenzwert = AnteilGlukoseGrenzwerte.sehrNiedrig, GrenzwertNiedrigeWerte = 10)]
         public double? sensorAnteilGlukoseSehrNiedrig
         {
             get
@@ -480,7 +480,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 tmpWert = true;
 
-                if (feldBerechnung.Equals(AnteilGlukoseEingruppierungExtreme.gesamt))
+                if (feldBerechnung.Equals(AnteilGlukoseEingruppierungExtreme.Gesamtwert))
                 {
                     tmpWert = PruefeSummeKleinerGleich100Prozent(sensorTimeInRange, anteilGesamt);
                 }
@@ -491,9 +491,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private bool pruefungAnteileGlukoseGesamtwert(double? wertGesamtNeu, AnteilGlukose artHochNiedrig)
         {
-            Tuple<double?, string> tmpWertGesamt = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.gesamt);
-            Tuple<double?, string> tmpWertZwischenbereich = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.hoch);
-            Tuple<double?, string> tmpWertExtrem = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.sehrHoch);
+            Tuple<double?, string> tmpWertGesamt = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.Gesamtwert);
+            Tuple<double?, string> tmpWertZwischenbereich = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.Zwischenbereich);
+            Tuple<double?, string> tmpWertExtrem = holeWertUndWbSchluessel(artHochNiedrig, AnteilGlukoseEingruppierungExtreme.SehrExtrem);
 
             return pruefeAnteileGlukose(wertGesamtNeu, tmpWertGesamt.Item2, tmpWertZwischenbereich) &&
                     pruefeAnteileGlukose(wertGesamtNeu, tmpWertGesamt.Item2, tmpWertExtrem);
@@ -540,8 +540,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             if (PruefeSummeKleinerGleich100Prozent(summeWerte))
             {
-                if (feldBerechnung.Equals(AnteilGlukoseEingruppierung.hoch) ||
-                        feldBerechnung.Equals(AnteilGlukoseEingruppierung.niedrig))
+                if (feldBerechnung.Equals(AnteilGlukoseEingruppierung.Hoch) ||
+                        feldBerechnung.Equals(AnteilGlukoseEingruppierung.Niedrig))
                 {
                     // A derived high or low total must still be at least as large as each of its
                     // two bands.
@@ -575,30 +575,30 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                 switch (cgmsAttribut.ArtAnteilGlukoseEingruppierung)
                 {
-                    case AnteilGlukoseEingruppierung.leer:
+                    case AnteilGlukoseEingruppierung.Keiner:
                         switch (cgmsAttribut.ArtAnteilGlukose)
                         {
-                            case AnteilGlukose.anteilGlukoseHochZwischenbereich:
+                            case AnteilGlukose.hoch:
                                 tmpWertHoch = wertNeu;
                                 break;
-                            case AnteilGlukose.anteilGlukoseNiedrigZwischenbereich:
+                            case AnteilGlukose.niedrig:
                                 tmpWertNieder = wertNeu;
                                 break;
                         }
                         break;
-                    case AnteilGlukoseEingruppierung.hoch:
+                    case AnteilGlukoseEingruppierung.Hoch:
                         tmpWertHoch = wertNeu;
                         break;
-                    case AnteilGlukoseEingruppierung.tir:
+                    case AnteilGlukoseEingruppierung.TimeInRange:
                         tmpWertTIR = wertNeu;
                         break;
-                    case AnteilGlukoseEingruppierung.niedrig:
+                    case AnteilGlukoseEingruppierung.Niedrig:
                         tmpWertNieder = wertNeu;
                         break;
                 }
 
-                double? tmpGesamtHoch = holeWertGesamtOhneBerechnung(cgmsAttribut, AnteilGlukose.anteilGlukoseHochZwischenbereich, tmpWertHoch, eigenschaftEingabe);
-                double? tmpGesamtNiedrig = holeWertGesamtOhneBerechnung(cgmsAttribut, AnteilGlukose.anteilGlukoseNiedrigZwischenbereich, tmpWertNieder, eigenschaftEingabe);
+                double? tmpGesamtHoch = holeWertGesamtOhneBerechnung(cgmsAttribut, AnteilGlukose.hoch, tmpWertHoch, eigenschaftEingabe);
+                double? tmpGesamtNiedrig = holeWertGesamtOhneBerechnung(cgmsAttribut, AnteilGlukose.niedrig, tmpWertNieder, eigenschaftEingabe);
 
                 tmp = PruefeSummeKleinerGleich100Prozent(tmpGesamtHoch, tmpWertTIR, tmpGesamtNiedrig);
             }
@@ -675,15 +675,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                     switch (tmpFeldAnteilGlukose)
                     {
-                        case AnteilGlukoseEingruppierungExtreme.gesamt:
+                        case AnteilGlukoseEingruppierungExtreme.Gesamtwert:
                             tmpWertGesamt = tmpWert;
 
                             break;
-                        case AnteilGlukoseEingruppierungExtreme.hoch:
+                        case AnteilGlukoseEingruppierungExtreme.Zwischenbereich:
                             tmpWertExtremeSumme = tmpWert;
 
                             break;
-                        case AnteilGlukoseEingruppierungExtreme.sehrHoch:
+                        case AnteilGlukoseEingruppierungExtreme.SehrExtrem:
                             tmpWertDifferenz = tmpWert;
 
                             break;
@@ -693,21 +693,21 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             switch (feldBerechnung)
             {
-                case AnteilGlukoseEingruppierungExtreme.gesamt:
+                case AnteilGlukoseEingruppierungExtreme.Gesamtwert:
                     // The three values of a group relate as total = intermediate + extreme; e.g.
                     // high total 25 with very high 5 gives an intermediate share of 20.
                     tmpWertGesamt = tmpWertExtremeSumme + tmpWertDifferenz;
                     tmpErgebnis = tmpWertGesamt;
 
                     break;
-                case AnteilGlukoseEingruppierungExtreme.hoch:
+                case AnteilGlukoseEingruppierungExtreme.Zwischenbereich:
                     // Result can be negative when the extreme band exceeds the total;
                     // pruefeErgebnisAnteileGlukose rejects results below zero.
                     tmpWertExtremeSumme = tmpWertGesamt - tmpWertDifferenz;
                     tmpErgebnis = tmpWertExtremeSumme;
 
                     break;
-                case AnteilGlukoseEingruppierungExtreme.sehrHoch:
+                case AnteilGlukoseEingruppierungExtreme.SehrExtrem:
                     tmpWertDifferenz = tmpWertGesamt - tmpWertExtremeSumme;
                     tmpErgebnis = tmpWertDifferenz;
 
@@ -740,7 +740,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             AnteilGlukose tmpArtAnteilGlukose = HoleAnteilGlukose(tmpEigenschaft);
 
-            if (ErmittleArtBerechnung(tmpArtAnteilGlukose).Equals(ArtBerechnung.laeuft))
+            if (ErmittleArtBerechnung(tmpArtAnteilGlukose).Equals(ArtBerechnung.Berechnung))
             {
                 return true;
             }
@@ -824,12 +824,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Re-entrancy guard per group (high or low): writing the derived band through
             // SetzeWert calls the setter again, which must not start another calculation of the
             // same group.
-            if (ErmittleArtBerechnung(artHochNiedrig).Equals(ArtBerechnung.laeuft))
+            if (ErmittleArtBerechnung(artHochNiedrig).Equals(ArtBerechnung.Berechnung))
             {
                 return true;
             }
 
-            SetzeArtBerechnung(artHochNiedrig, ArtBerechnung.laeuft);
+            SetzeArtBerechnung(artHochNiedrig, ArtBerechnung.Berechnung);
 
             bool tmpRueckgabe;
             double? tmpWert = HoleWert(eigenschaftEingabe);
@@ -846,7 +846,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 AnteilGlukoseEingruppierungExtreme tmpFeldZuSetzen = ErmittleZuBerechnendenAnteil(artHochNiedrig, eigenschaftEingabe, wertNeu);
 
-                if (!tmpFeldZuSetzen.Equals(AnteilGlukoseEingruppierungExtreme.leer))
+                if (!tmpFeldZuSetzen.Equals(AnteilGlukoseEingruppierungExtreme.Keiner))
                 {
                     Tuple<double?, double?> tmpErgebnisUndWertBerechnung =
                                     BerechneGlukoseAnteil(artHochNiedrig, eigenschaftEingabe, wertNeu, tmpFeldZuSetzen);
@@ -879,7 +879,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // The guard is reset on every path that reaches this line; an exception before it
             // would leave the group flagged as running and skip all later calculations for it.
-            SetzeArtBerechnung(artHochNiedrig, ArtBerechnung.leer);
+            SetzeArtBerechnung(artHochNiedrig, ArtBerechnung.Keine);
 
             return tmpRueckgabe;
         }
@@ -889,12 +889,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Re-entrancy guard: setting the computed share below runs the property setters again,
             // which call back here; while the flag is set those nested calls pass without
             // recomputing.
-            if (_berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft.Equals(ArtBerechnung.laeuft))
+            if (_berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft.Equals(ArtBerechnung.Berechnung))
             {
                 return true;
             }
 
-            _berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft = ArtBerechnung.laeuft;
+            _berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft = ArtBerechnung.Berechnung;
             bool tmpRueckgabe;
 
             // Clearing a component clears the derived 100-percent component too.
@@ -908,7 +908,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 AnteilGlukoseEingruppierung tmpFeldBerechnung = ermittleZuBerechnendenWert100Prozent(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm);
 
-                if (!tmpFeldBerechnung.Equals(AnteilGlukoseEingruppierung.leer))
+                if (!tmpFeldBerechnung.Equals(AnteilGlukoseEingruppierung.Keiner))
                 {
                     double? tmpErgebnisSumme = BerechneSummenAnteileGlukose(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm, tmpFeldBerechnung);
                     // The missing share is whatever is left of 100 after summing the other TIR
@@ -927,7 +927,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         {
                             AnteilGlukose tmpArtBerechnung = HoleAnteilGlukose(eigenschaftEingabeInnerhalbNorm);
 
-                            SetzeWerteExtreme(tmpArtBerechnung, 0, AnteilGlukoseEingruppierungExtreme.leer);
+                            SetzeWerteExtreme(tmpArtBerechnung, 0, AnteilGlukoseEingruppierungExtreme.Keiner);
                         }
                     }
                 }
@@ -939,7 +939,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // Reset of the guard; like the per-group one it is only reached when no exception is
             // thrown above.
-            _berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft = ArtBerechnung.leer;
+            _berechnungGesamtAnteilGlukoseInnerhalbNormLaeuft = ArtBerechnung.Keine;
 
             return tmpRueckgabe;
         }
@@ -989,10 +989,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             AnteilGlukoseEingruppierungExtreme tmpFeldZuSetzen = ErmittleBerechnetHochNiedrig(artHochNiedrig);
 
-            if (tmpFeldZuSetzen.Equals(AnteilGlukoseEingruppierungExtreme.leer))
+            if (tmpFeldZuSetzen.Equals(AnteilGlukoseEingruppierungExtreme.Keiner))
             {
                 int tmpAnzahlWerteVorhanden = 0;
-                AnteilGlukoseEingruppierungExtreme tmpFeldZuSetzenWertLeer = AnteilGlukoseEingruppierungExtreme.leer;
+                AnteilGlukoseEingruppierungExtreme tmpFeldZuSetzenWertLeer = AnteilGlukoseEingruppierungExtreme.Keiner;
 
                 foreach (PropertyInfo eigenschaft in (from eig in GetType().GetProperties()
                                                       where Attribute.IsDefined(eig, typeof(CGMSEingabeManuellAttribute)) &&
@@ -1047,10 +1047,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             AnteilGlukoseEingruppierung tmpFeldBerechnung = wertBerechnetAnteilGlukose;
 
-            if (tmpFeldBerechnung.Equals(AnteilGlukoseEingruppierung.leer))
+            if (tmpFeldBerechnung.Equals(AnteilGlukoseEingruppierung.Keiner))
             {
                 int tmpAnzahlWerteVorhanden = 0;
-                AnteilGlukoseEingruppierung tmpFeldZuSetzenWertLeer = AnteilGlukoseEingruppierung.leer;
+                AnteilGlukoseEingruppierung tmpFeldZuSetzenWertLeer = AnteilGlukoseEingruppierung.Keiner;
 
                 foreach (PropertyInfo eigenschaft in (from eig in GetType().GetProperties()
                                                       where Attribute.IsDefined(eig, typeof(CGMSEingabeManuellAttribute)) &&
@@ -1099,14 +1099,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private AnteilGlukoseEingruppierungExtreme ErmittleBerechnetHochNiedrig(AnteilGlukose artHochNiedrig)
         {
-            AnteilGlukoseEingruppierungExtreme tmpFeldBerechnung = AnteilGlukoseEingruppierungExtreme.leer;
+            AnteilGlukoseEingruppierungExtreme tmpFeldBerechnung = AnteilGlukoseEingruppierungExtreme.Keiner;
 
             switch (artHochNiedrig)
             {
-                case AnteilGlukose.anteilGlukoseNiedrigZwischenbereich:
+                case AnteilGlukose.niedrig:
                     tmpFeldBerechnung = wertBerechnetAnteilGlukoseNiedrig;
                     break;
-                case AnteilGlukose.anteilGlukoseHochZwischenbereich:
+                case AnteilGlukose.hoch:
                     tmpFeldBerechnung = wertBerechnetAnteilGlukoseHoch;
                     break;
             }
@@ -1116,14 +1116,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private ArtBerechnung ErmittleArtBerechnung(AnteilGlukose anteilGlukoseHochNiedrig)
         {
-            ArtBerechnung tmpRueckgabe = ArtBerechnung.leer;
+            ArtBerechnung tmpRueckgabe = ArtBerechnung.Keine;
 
             switch (anteilGlukoseHochNiedrig)
             {
-                case AnteilGlukose.anteilGlukoseNiedrigZwischenbereich:
+                case AnteilGlukose.niedrig:
                     tmpRueckgabe = _artBechnungAnteilGlukoseNiedrig;
                     break;
-                case AnteilGlukose.anteilGlukoseHochZwischenbereich:
+                case AnteilGlukose.hoch:
                     tmpRueckgabe = _artBechnungAnteilGlukoseHoch;
                     break;
             }
@@ -1133,7 +1133,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private void LeereZuBerechnendenWertAnteilGlukose(AnteilGlukose artAnteilGlukose, AnteilGlukoseEingruppierungExtreme zuBerechnendesFeld)
         {
-            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, zuBerechnendesFeld, null, AnteilGlukoseEingruppierungExtreme.leer);
+            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, zuBerechnendesFeld, null, AnteilGlukoseEingruppierungExtreme.Keiner);
         }
 
         private void SetzeZuBerechnendenWertAnteilGlukose(AnteilGlukose artAnteilGlukose,
@@ -1143,10 +1143,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             switch (artAnteilGlukose)
             {
-                case AnteilGlukose.anteilGlukoseNiedrigZwischenbereich:
+                case AnteilGlukose.niedrig:
                     wertBerechnetAnteilGlukoseNiedrig = wertBerechnung;
                     break;
-                case AnteilGlukose.anteilGlukoseHochZwischenbereich:
+                case AnteilGlukose.hoch:
                     wertBerechnetAnteilGlukoseHoch = wertBerechnung;
                     break;
             }
@@ -1156,10 +1156,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             switch (anteilGlukoseHochNiedrig)
             {
-                case AnteilGlukose.anteilGlukoseNiedrigZwischenbereich:
+                case AnteilGlukose.niedrig:
                     _artBechnungAnteilGlukoseNiedrig = wertSetzen;
                     break;
-                case AnteilGlukose.anteilGlukoseHochZwischenbereich:
+                case AnteilGlukose.hoch:
                     _artBechnungAnteilGlukoseHoch = wertSetzen;
                     break;
             }
@@ -1167,14 +1167,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private void SetzeWerteExtreme(AnteilGlukose artAnteilGlukose, double? wertNeu, AnteilGlukoseEingruppierungExtreme berechnung)
         {
-            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.hoch, wertNeu, berechnung);
-            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.sehrHoch, wertNeu, berechnung);
+            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.Zwischenbereich, wertNeu, berechnung);
+            SetzeZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.SehrExtrem, wertNeu, berechnung);
         }
 
         private void LeereWerteExtreme(AnteilGlukose artAnteilGlukose)
         {
-            LeereZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.hoch);
-            LeereZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.sehrHoch);
+            LeereZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.Zwischenbereich);
+            LeereZuBerechnendenWertAnteilGlukose(artAnteilGlukose, AnteilGlukoseEingruppierungExtreme.SehrExtrem);
         }
 
         private void SetzeWert(AnteilGlukose artAnteilGlukose, AnteilGlukoseEingruppierungExtreme eingruppierungExtreme, double? wert)
@@ -1193,7 +1193,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         private void LeereErgebnisSummeAnteilGlukose(AnteilGlukoseEingruppierung zuBerechnendesFeld)
         {
-            SetzeErgebnisSummeAnteilGlukose(zuBerechnendesFeld, null, AnteilGlukoseEingruppierung.leer);
+            SetzeErgebnisSummeAnteilGlukose(zuBerechnendesFeld, null, AnteilGlukoseEingruppierung.Keiner);
         }
 
         private void SetzeErgebnisSummeAnteilGlukose(AnteilGlukoseEingruppierung zuBerechnendesFeld, double? wert, AnteilGlukoseEingruppierung zuBerechnendesFeldNeu)
@@ -1269,7 +1269,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // A total derived from its bands needs no comparison with itself; otherwise the
             // entered band must not exceed the group total.
-            if (ErmittleZuBerechnendenAnteil(artAnteilGlukose, eigenschaftEingabe, wertNeuAusserhalbNorm) != AnteilGlukoseEingruppierungExtreme.gesamt)
+            if (ErmittleZuBerechnendenAnteil(artAnteilGlukose, eigenschaftEingabe, wertNeuAusserhalbNorm) != AnteilGlukoseEingruppierungExtreme.Gesamtwert)
             {
                 PropertyInfo tmpEigenschaftGesamt = HoleEigenschaftGesamt(artAnteilGlukose);
                 double? tmpWertGesamt = null;
@@ -1329,7 +1329,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                                                             ((CGMSEingabeManuellAttribute)Attribute.GetCustomAttribute
                                                     (eig, typeof(CGMSEingabeManuellAttribute))).ArtAnteilGlukose.Equals(artAnteilGlukose) &&
                                                             ((CGMSEingabeManuellAttribute)Attribute.GetCustomAttribute
-                                                    (eig, typeof(CGMSEingabeManuellAttribute))).ArtAnteilGlukoseEingruppierungExtreme.Equals(AnteilGlukoseEingruppierungExtreme.gesamt)
+                                                    (eig, typeof(CGMSEingabeManuellAttribute))).ArtAnteilGlukoseEingruppierungExtreme.Equals(AnteilGlukoseEingruppierungExtreme.Gesamtwert)
                                                   select eig))
             {
                 return eigenschaft;
@@ -1382,14 +1382,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             double? tmpGesamt;
 
-            if (cgmsAttribut.ArtAnteilGlukoseEingruppierungExtreme == AnteilGlukoseEingruppierungExtreme.gesamt &&
+            if (cgmsAttribut.ArtAnteilGlukoseEingruppierungExtreme == AnteilGlukoseEingruppierungExtreme.Gesamtwert &&
                     cgmsAttribut.ArtAnteilGlukose == artHochNiedrig)
             {
                 tmpGesamt = tmpWertBerechnung;
             }
             else
             {
-                tmpGesamt = BerechneGlukoseAnteil(artHochNiedrig, eigenschaftEingabe, tmpWertBerechnung, AnteilGlukoseEingruppierungExtreme.gesamt).Item2;
+                tmpGesamt = BerechneGlukoseAnteil(artHochNiedrig, eigenschaftEingabe, tmpWertBerechnung, AnteilGlukoseEingruppierungExtreme.Gesamtwert).Item2;
             }
 
             return tmpGesamt;
@@ -1431,18 +1431,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             switch (tmpWert)
             {
-                case AnteilGlukoseEingruppierung.leer:
+                case AnteilGlukoseEingruppierung.Keiner:
                     tmpRueckgabe = 0;
                     break;
-                case AnteilGlukoseEingruppierung.hoch:
-                    tmpRueckgabe = AnteilGlukose.anteilGlukoseHochZwischenbereich;
+                case AnteilGlukoseEingruppierung.Hoch:
+                    tmpRueckgabe = AnteilGlukose.hoch;
                     break;
                 // TIR belongs to no high or low group, so it maps to zero like leer.
-                case AnteilGlukoseEingruppierung.tir:
+                case AnteilGlukoseEingruppierung.TimeInRange:
                     tmpRueckgabe = 0;
                     break;
-                case AnteilGlukoseEingruppierung.niedrig:
-                    tmpRueckgabe = AnteilGlukose.anteilGlukoseNiedrigZwischenbereich;
+                case AnteilGlukoseEingruppierung.Niedrig:
+                    tmpRueckgabe = AnteilGlukose.niedrig;
                     break;
             }
 

@@ -78,7 +78,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 {
                     // unaufgeklaert still shows an interpretation text. The other texts and the
                     // formula stay empty.
-                    case AuflistungenAllgemein.Ampelfarben.unaufgeklaert:
+                    case AuflistungenAllgemein.Ampelfarben.keine:
                         definition = string.Empty;
                         hinweistext = SprachDateien.ladeZeichenKetten("wbCOACHAmpelAusInterpretation");
                         hinweistextLang = string.Empty;
@@ -1754,7 +1754,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             int.TryParse(phq9Gesamt, out int tmpint);
             int.TryParse(gad7Gesamt, out int tmpint2);
             int wertSui = CopingBasis.holeWertBerechnung(phq9Frage9);
-            ampelfarben = AuflistungenAllgemein.Ampelfarben.unaufgeklaert;
+            ampelfarben = AuflistungenAllgemein.Ampelfarben.keine;
             wertGAD7 = string.Empty;
             wertPHQ9 = string.Empty;
             wertSuizidalitaet = string.Empty;

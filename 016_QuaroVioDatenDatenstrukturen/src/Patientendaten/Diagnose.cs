@@ -297,14 +297,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 aktuelleBeschreibung.Append(", " + statusDiagnose.bezeichnungLang);
             // Default used when both dates have unknown precision; it contributes no text.
             erstelleBeschriftungZeitraumHandler handlerErstelleText = (x, y) => "";
-            if (beginnDiagnose.fuzzyArt != artFuzzyDatum.unbekannt
-                && endeDiagnose.fuzzyArt != artFuzzyDatum.unbekannt)
+            if (beginnDiagnose.fuzzyArt != artFuzzyDatum.nichtAngegeben
+                && endeDiagnose.fuzzyArt != artFuzzyDatum.nichtAngegeben)
                 handlerErstelleText = erstelleZeitraum;
-            if (beginnDiagnose.fuzzyArt != artFuzzyDatum.unbekannt
-                && endeDiagnose.fuzzyArt == artFuzzyDatum.unbekannt)
+            if (beginnDiagnose.fuzzyArt != artFuzzyDatum.nichtAngegeben
+                && endeDiagnose.fuzzyArt == artFuzzyDatum.nichtAngegeben)
                 handlerErstelleText = erstelleZeitraumVon;
-            if (beginnDiagnose.fuzzyArt == artFuzzyDatum.unbekannt
-                && endeDiagnose.fuzzyArt != artFuzzyDatum.unbekannt)
+            if (beginnDiagnose.fuzzyArt == artFuzzyDatum.nichtAngegeben
+                && endeDiagnose.fuzzyArt != artFuzzyDatum.nichtAngegeben)
                 handlerErstelleText = erstelleZeitraumBis;
 
             aktuelleBeschreibung.Append(handlerErstelleText(beginnDiagnose, endeDiagnose));

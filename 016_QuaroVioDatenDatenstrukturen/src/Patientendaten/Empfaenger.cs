@@ -224,7 +224,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 string anrede = string.Empty;
 
                 // Sprache DE ?
-                if ( SprachAbhaengigeFunktionen.istEingestellteSpracheDeutsch ( ( string )Application.Current.Properties[ AuflistungenAllgemein.eigenschaftenApplication.Sprache ] ) )
+                if ( SprachAbhaengigeFunktionen.istEingestellteSpracheDeutsch ( ( string )Application.Current.Properties[ AuflistungenAllgemein.eigenschaftenApplication.spracheinstellung ] ) )
                 {
                     // * Beschriftung Anlage erstellen
                     anrede += erstelleBeschriftungAnredeOhneFloskel ();

@@ -333,7 +333,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // The default country comes from Application.Current.Properties and must be stored
                 // there as a Land. It is rebuilt through its storage value, so LandFaul holds a
                 // looked-up option.
-                this.landFaul = new LandFaul(Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[eigenschaftenApplication.Standardland])));
+                this.landFaul = new LandFaul(Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[eigenschaftenApplication.landEinrichtung])));
             }
             else
             {
@@ -442,7 +442,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             if(empfaenger.anrede == null)
             {
                 // With no salutation set, the value nichtMetMsg is used.
-                neuerEmpfaenger.anrede = anredeEmpfaenger.nichtMetMsg;
+                neuerEmpfaenger.anrede = anredeEmpfaenger.unbekannt;
             }
             else
             {
@@ -459,7 +459,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             neuerEmpfaenger.vorname = empfaenger.vorname;
             neuerEmpfaenger.name = empfaenger.nachname;
             // Marks the result as a doctor-letter recipient.
-            neuerEmpfaenger.artEmpfaenger = artArztbriefempfaenger.empfaenger;
+            neuerEmpfaenger.artEmpfaenger = artArztbriefempfaenger.Arzt;
 
             return neuerEmpfaenger;
         }

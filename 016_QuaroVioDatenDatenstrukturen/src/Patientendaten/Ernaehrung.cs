@@ -71,7 +71,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         // Bisher
         [DataMember(Name = "b_be07")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fruehstueck)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungFruehBisher
@@ -82,7 +82,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be09")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM1Bisher
@@ -93,7 +93,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be10")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM2Bisher
@@ -104,7 +104,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be12")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittagessen)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungMittagBisher
@@ -115,7 +115,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be15")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM3Bisher
@@ -126,7 +126,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be18")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abendessen)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungAbendBisher
@@ -137,7 +137,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be20")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaetmahlzeit)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         public double ernaehrungSpaetBisher
@@ -153,7 +153,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "b_ges_kal")]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.verknuepfen)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int gesamtkalorienBisher
         {
             get { return _gesamtkalorienBisher; }
@@ -178,7 +178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         // Empfohlen
         [DataMember(Name = "e_be07")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.fruehstueck)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.frueh)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungFruehEmpfohlen
@@ -189,7 +189,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be09")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM1Empfohlen
@@ -200,7 +200,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be10")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM2Empfohlen
@@ -211,7 +211,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be12")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittagessen)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungMittagEmpfohlen
@@ -222,7 +222,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be15")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungZM3Empfohlen
@@ -233,7 +233,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be18")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abendessen)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungAbendEmpfohlen
@@ -244,7 +244,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be20")]
         [InsulintherapieVerteilungErnaehrung]
-        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaetmahlzeit)]
+        [InsulintherapieTageszeit(AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         public double ernaehrungSpaetEmpfohlen
@@ -260,7 +260,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "e_ges_kal")]
         [BisherEmpfohlen(AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.verknuepfen)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int gesamtkalorienEmpfohlen
         {
             get { return _gesamtkalorienEmpfohlen; }
@@ -459,7 +459,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             ergebnis.leereFelderFuerUebertrag(bisherEmpfohlen);
             ergebnis = uebertrageErnaehrungNachCT(ergebnis, bisherEmpfohlen);
-            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.ernaehrung);
+            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.keine);
             return ergebnis;
         }
 

@@ -68,7 +68,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 
         [DataMember(Name = "art")]
-        [Woerterbucheintrag("wbFotodokumentation", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungEnum)]
+        [Woerterbucheintrag("wbFotodokumentation", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public AuflistungenFotodokumentation.ArtFoto FotoArt
         {
             get { return _fotoArt; }
@@ -81,7 +81,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 
         [DataMember(Name = "foto_pfad")]
-        [Woerterbucheintrag("wbFotodokumentation", "wbPfad", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungEnum)]
+        [Woerterbucheintrag("wbFotodokumentation", "wbPfad", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string FotoPfad
         {
             get { return _fotoPfad; }
@@ -95,7 +95,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "foto_name")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbFotodokumentation", "wbBezeichnung", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungEnum)]
+        [Woerterbucheintrag("wbFotodokumentation", "wbBezeichnung", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string FotoName
         {
@@ -109,7 +109,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bemerkung")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbFotodokumentation", "wbBemerkung", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzungEnum)]
+        [Woerterbucheintrag("wbFotodokumentation", "wbBemerkung", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung()]
         public string FotoBemerkung
         {
@@ -510,7 +510,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // This requires the practice key to be set in the application properties; the photo
             // folder is kept apart for each practice signature.
-            Signatur praxisSchluessel = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.praxisSchluessel];
+            Signatur praxisSchluessel = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
             var pfadSignatur = Path.Combine("Datenbank\\Daten", praxisSchluessel.HoleOrdnerSignatur());
             if (mitUnterordner)

@@ -104,9 +104,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [DataMember(Name = "ebe")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbMahlzeiteninsulin", "wbEinheitenPro", AuflistungenAllgemein.artWoerterbuchErsetzung.einheitErnaehrung)]
+        [Woerterbucheintrag("wbMahlzeiteninsulin", "wbEinheitenPro", AuflistungenAllgemein.artWoerterbuchErsetzung.bisherempfohlenEinheit)]
         public double mahlzeiteninsulinEinheiten
         {
             get { return _mahlzeiteninsulinEinheiten; }
@@ -117,7 +117,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "dbe")]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbMahlzeiteninsulin", "wbDurchschnitt", AuflistungenAllgemein.artWoerterbuchErsetzung.einheitErnaehrung)]
+        [Woerterbucheintrag("wbMahlzeiteninsulin", "wbDurchschnitt", AuflistungenAllgemein.artWoerterbuchErsetzung.bisherempfohlenEinheit)]
         public double durchschnittlicheErnaehrung  
         {
             get { return _durchschnittlicheErnaehrung; }
@@ -128,9 +128,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "edos")]
         [InsulintherapieInsulinEinheiten]
         [InsulintherapieInsulinEinheitenAbsolutAttribute]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbMahlzeitendosisAbsolut")]
+        [Woerterbucheintrag(eintrag: "wbMahlzeitendosisAbsolut")]
         public double mahlzeitendosis
         {
             get
@@ -159,7 +159,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "kfa")]
         [InsulintherapieKorrekturfaktorAttribute]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbKorrekturfaktor")]
+        [Woerterbucheintrag(eintrag: "wbKorrekturfaktor")]
         public double korrekturfaktor         
         {
             get { return _korrekturfaktor; }
@@ -178,7 +178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _mahlzeiteninsulinart = InsulinTypKlar.ladeInsulinTyp(value);    }
         }
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.schnell)]
         [Woerterbucheintrag("wbInsulinSchnellAllgemeinArt")]
         [VomBenutzerAenderbar]
         [WertLeerAttribute("---")]
@@ -198,23 +198,23 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [DataMember(Name = "verz")]
         [InsulintherapieInsulinEinheitenAttribute]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsinsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbEinheitenVerzoegerungsinsulin")]
+        [Woerterbucheintrag(eintrag: "wbEinheitenVerzoegerungsinsulin")]
         public double verzoegerungsinsulindosis   
         {
             get { return _verzoegerungsinsulindosis; }
             set { _verzoegerungsinsulindosis = value;  HinweisEigenschaftGeaendert("verzoegerungsinsulindosis"); }
         }
         [DataMember(Name = "typk")]
-        [Woerterbucheintrag(Kopf: "wbInsulinVerzoegArt")]
+        [Woerterbucheintrag(eintrag: "wbInsulinVerzoegArt")]
         public string verzoegerungsinsulinartSrl 
         { 
             get { return InsulinTypVerzoegert.holeSpeicherWert(verzoegerungsinsulinart);      }
             set { verzoegerungsinsulinart = InsulinTypVerzoegert.ladeInsulinTyp(value);    }
         }
         [InsulintherapieStandardAttribute]
-        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegerungsinsulin)]
+        [InsulintherapieArtAttribute(AuflistungenInsulinTherapie.insulinTyp.verzoegert)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbInsulinVerzoegArt")]
         [WertLeerAttribute("---")]
@@ -233,7 +233,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "praep")]
         [VomBenutzerAenderbar]
         [ZeichenkettenKonvertierung]
-        [Woerterbucheintrag(Kopf: "wbInsulinpraeparate")]
+        [Woerterbucheintrag(eintrag: "wbInsulinpraeparate")]
         public string insulinpraeparat   
         {
             get { return _insulinpraeparat; }
@@ -242,7 +242,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [DataMember(Name = "ges_kal")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbKalorienGesamt")]
+        [Woerterbucheintrag(eintrag: "wbKalorienGesamt")]
         public int      gesamtkalorien   
         {
             get { return _gesamtkalorien; }
@@ -250,7 +250,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [DataMember(Name = "ges_be")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbErnaehrungEinheitenGesamt")]
+        [Woerterbucheintrag(eintrag: "wbErnaehrungEinheitenGesamt")]
         public double gesamteinheiten    
         {
             get { return _gesamteinheiten; }
@@ -267,7 +267,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [DataMember(Name = "smrtpn")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag(Kopf: "wbSmartPen")]
+        [Woerterbucheintrag(eintrag: "wbSmartPen")]
         public bool SmartPen
         {
             get { return _smartPen; }
@@ -555,7 +555,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                     if ((EinheitAbsoluteingegeben) && !pruefeVollstaendigkeitEinheitTyp(EinheitAbsoluteingegeben, EinheitoderTypLeereingetragen)) { return false; }
 
-                    if (InsulinTyp.Equals(AuflistungenInsulinTherapie.insulinTyp.mahlzeiteninsulin) &&  !pruefeVollstaendigkeitEinheitTypErnaehrungFreiesSchema(GetType(), EinheiteintragVorhanden))   { return false; }
+                    if (InsulinTyp.Equals(AuflistungenInsulinTherapie.insulinTyp.schnell) &&  !pruefeVollstaendigkeitEinheitTypErnaehrungFreiesSchema(GetType(), EinheiteintragVorhanden))   { return false; }
                 }
             }
             catch (Exception ex)
@@ -702,7 +702,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     break;
             }
 
-            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.freiesschema);
+            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.frei);
             
             return ergebnis;
         }
@@ -904,7 +904,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 if (Signatur.IsNullOrEmpty(eintragFreiesSchema.signatur))
                 {
 
-                    eintragFreiesSchema.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatureingabe];
+                    eintragFreiesSchema.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
                 }
                     eintragFreiesSchema.patnummer = datensatz.patnummer;
                     eintragFreiesSchema.bisherEmpfohlenFrei = bisherEmpfohlen;

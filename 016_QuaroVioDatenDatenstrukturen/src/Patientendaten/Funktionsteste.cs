@@ -232,7 +232,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// harmless, but changing this string orphans stored values.
         /// </summary>
         [DataMember(Name = "og_bz_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -242,7 +242,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttBlutzucker0 = value; }
         }
         [DataMember(Name = "og_bz_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -252,7 +252,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttBlutzucker30 = value; }
         }
         [DataMember(Name="og_bz_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -262,7 +262,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttBlutzucker60 = value; }
         }
         [DataMember(Name="og_bz_90")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten90")]
         [VomBenutzerAenderbar]
@@ -272,7 +272,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttBlutzucker90 = value; }
         }
         [DataMember(Name = "og_bz_120")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten120")]
         [VomBenutzerAenderbar]
@@ -282,7 +282,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttBlutzucker120 = value; }
         }
         [DataMember(Name = "og_ir_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -292,7 +292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttInsulin0 = value; }
         }
         [DataMember(Name = "og_ir_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -302,7 +302,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttInsulin30 = value; }
         }
         [DataMember(Name = "og_ir_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -312,7 +312,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttInsulin60 = value; }
         }
         [DataMember(Name = "og_ir_90")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten90")]
         [VomBenutzerAenderbar]
@@ -322,7 +322,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttInsulin90 = value; }
         }
         [DataMember(Name = "og_ir_120")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten120")]
         [VomBenutzerAenderbar]
@@ -332,7 +332,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttInsulin120 = value; }
         }
         [DataMember(Name = "og_cp_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -342,7 +342,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttCPeptid0 = value; }
         }
         [DataMember(Name = "og_cp_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -352,7 +352,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttCPeptid30 = value; }
         }
         [DataMember(Name = "og_cp_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -362,7 +362,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttCPeptid60 = value; }
         }
         [DataMember(Name = "og_cp_90")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten90")]
         [VomBenutzerAenderbar]
@@ -372,7 +372,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ogttCPeptid90 = value; }
         }
         [DataMember(Name = "og_cp_120")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.OGTT,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.oGTT,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten120")]
         [VomBenutzerAenderbar]
@@ -391,7 +391,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// is part of the stored name.
         /// </summary>
         [DataMember(Name = "ge_bz1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -401,7 +401,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker0 = value; }
         }
         [DataMember(Name = "ge_bz1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -411,7 +411,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker1 = value; }
         }
         [DataMember(Name = "ge_bz1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -421,7 +421,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker3 = value; }
         }
         [DataMember(Name = "ge_bz1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -431,7 +431,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker5 = value; }
         }
         [DataMember(Name = "ge_bz1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -441,7 +441,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker10 = value; }
         }
         [DataMember(Name = "ge_bz1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -451,7 +451,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker15 = value; }
         }
         [DataMember(Name = "ge_bz1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -461,7 +461,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker20 = value; }
         }
         [DataMember(Name = "ge_bz1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -471,7 +471,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker30 = value; }
         }
         [DataMember(Name = "ge_bz1_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -481,7 +481,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker45 = value; }
         }
         [DataMember(Name = "ge_bz1_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -491,7 +491,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseBlutzucker60 = value; }
         }
         [DataMember(Name = "ge_cp1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -501,7 +501,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid0 = value; }
         }
         [DataMember(Name = "ge_cp1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -511,7 +511,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid1 = value; }
         }
         [DataMember(Name = "ge_cp1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -521,7 +521,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid3 = value; }
         }
         [DataMember(Name = "ge_cp1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -531,7 +531,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid5 = value; }
         }
         [DataMember(Name = "ge_cp1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -541,7 +541,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid10 = value; }
         }
         [DataMember(Name = "ge_cp1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -551,7 +551,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid15 = value; }
         }
         [DataMember(Name = "ge_cp1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -561,7 +561,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid20 = value; }
         }
         [DataMember(Name = "ge_cp1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -571,7 +571,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid30 = value; }
         }
         [DataMember(Name = "ge_cp1_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -581,7 +581,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid45 = value; }
         }
         [DataMember(Name = "ge_cp1_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -591,7 +591,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseCPeptid60 = value; }
         }
         [DataMember(Name = "ge_ir1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -601,7 +601,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin0 = value; }
         }
         [DataMember(Name = "ge_ir1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -611,7 +611,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin1 = value; }
         }
         [DataMember(Name = "ge_ir1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -621,7 +621,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin3 = value; }
         }
         [DataMember(Name = "ge_ir1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -631,7 +631,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin5 = value; }
         }
         [DataMember(Name = "ge_ir1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -641,7 +641,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin10 = value; }
         }
         [DataMember(Name = "ge_ir1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -651,7 +651,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin15 = value; }
         }
         [DataMember(Name = "ge_ir1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -661,7 +661,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin20 = value; }
         }
         [DataMember(Name = "ge_ir1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -671,7 +671,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin30 = value; }
         }
         [DataMember(Name = "ge_ir1_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -681,7 +681,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukoseInsulin45 = value; }
         }
         [DataMember(Name = "ge_ir1_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukoseToleranztest,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -695,7 +695,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// depends on this exact string.
         /// </summary>
         [DataMember(Name = "gl_bz_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -705,7 +705,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker0 = value; }
         }
         [DataMember(Name = "gl_bz_2")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten2")]
         [VomBenutzerAenderbar]
@@ -715,7 +715,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker2 = value; }
         }
         [DataMember(Name = "gl_bz_4")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten4")]
         [VomBenutzerAenderbar]
@@ -725,7 +725,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker4 = value; }
         }
         [DataMember(Name = "gl_bz_6")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten6")]
         [VomBenutzerAenderbar]
@@ -735,7 +735,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker6 = value; }
         }
         [DataMember(Name = "gl_bz_8")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten8")]
         [VomBenutzerAenderbar]
@@ -745,7 +745,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker8 = value; }
         }
         [DataMember(Name = "gl_bz_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -755,7 +755,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker10 = value; }
         }
         [DataMember(Name = "gl_bz_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -765,7 +765,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker15 = value; }
         }
         [DataMember(Name = "gl_bz_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -775,7 +775,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonBlutzucker20 = value; }
         }
         [DataMember(Name = "gl_imi_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -785,7 +785,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin0 = value; }
         }
         [DataMember(Name = "gl_imi_2")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten2")]
         [VomBenutzerAenderbar]
@@ -795,7 +795,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin2 = value; }
         }
         [DataMember(Name = "gl_imi_4")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten4")]
         [VomBenutzerAenderbar]
@@ -805,7 +805,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin4 = value; }
         }
         [DataMember(Name = "gl_imi_6")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten6")]
         [VomBenutzerAenderbar]
@@ -815,7 +815,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin6 = value; }
         }
         [DataMember(Name = "gl_imi_8")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten8")]
         [VomBenutzerAenderbar]
@@ -825,7 +825,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin8 = value; }
         }
         [DataMember(Name = "gl_imi_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -835,7 +835,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin10 = value; }
         }
         [DataMember(Name = "gl_imi_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -845,7 +845,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin15 = value; }
         }
         [DataMember(Name = "gl_imi_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -855,7 +855,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonInsulin20 = value; }
         }
         [DataMember(Name = "gl_cp_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -865,7 +865,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid0 = value; }
         }
         [DataMember(Name = "gl_cp_2")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten2")]
         [VomBenutzerAenderbar]
@@ -875,7 +875,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid2 = value; }
         }
         [DataMember(Name = "gl_cp_4")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten4")]
         [VomBenutzerAenderbar]
@@ -885,7 +885,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid4 = value; }
         }
         [DataMember(Name = "gl_cp_6")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten6")]
         [VomBenutzerAenderbar]
@@ -895,7 +895,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid6 = value; }
         }
         [DataMember(Name = "gl_cp_8")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten8")]
         [VomBenutzerAenderbar]
@@ -905,7 +905,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid8 = value; }
         }
         [DataMember(Name = "gl_cp_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -915,7 +915,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid10 = value; }
         }
         [DataMember(Name = "gl_cp_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -925,7 +925,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid15 = value; }
         }
         [DataMember(Name = "gl_cp_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVGlukagon,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukagonIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -935,7 +935,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukagonCPeptid20 = value; }
         }
         [DataMember(Name = "ga_bz1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -945,7 +945,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker0 = value; }
         }
         [DataMember(Name = "ga_bz1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -955,7 +955,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker1 = value; }
         }
         [DataMember(Name = "ga_bz1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -965,7 +965,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker3 = value; }
         }
         [DataMember(Name = "ga_bz1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -975,7 +975,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker5 = value; }
         }
         [DataMember(Name = "ga_bz1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -985,7 +985,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker10 = value; }
         }
         [DataMember(Name = "ga_bz1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -995,7 +995,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker15 = value; }
         }
         [DataMember(Name = "ga_bz1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1005,7 +1005,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Blutzucker20 = value; }
         }
         [DataMember(Name = "ga_bz1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1020,7 +1020,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// apart from the other phase-1 points.
         /// </summary>
         [DataMember(Name = "ga_bz1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1034,7 +1034,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// separately from the phase-1 series of the same parameter.
         /// </summary>
         [DataMember(Name = "ga_bz2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1044,7 +1044,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Blutzucker15 = value; }
         }
         [DataMember(Name = "ga_bz2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1054,7 +1054,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Blutzucker30 = value; }
         }
         [DataMember(Name = "ga_bz2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1064,7 +1064,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Blutzucker45 = value; }
         }
         [DataMember(Name = "ga_bz2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -1074,7 +1074,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Blutzucker60 = value; }
         }
         [DataMember(Name = "ga_cp1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -1084,7 +1084,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid0 = value; }
         }
         [DataMember(Name = "ga_cp1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -1094,7 +1094,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid1 = value; }
         }
         [DataMember(Name = "ga_cp1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -1104,7 +1104,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid3 = value; }
         }
         [DataMember(Name = "ga_cp1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -1114,7 +1114,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid5 = value; }
         }
         [DataMember(Name = "ga_cp1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -1124,7 +1124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid10 = value; }
         }
         [DataMember(Name = "ga_cp1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1134,7 +1134,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid15 = value; }
         }
         [DataMember(Name = "ga_cp1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1144,7 +1144,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid20 = value; }
         }
         [DataMember(Name = "ga_cp1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1158,7 +1158,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// and label.
         /// </summary>
         [DataMember(Name = "ga_cp1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1168,7 +1168,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1CPeptid40 = value; }
         }
         [DataMember(Name = "ga_cp2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1178,7 +1178,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2CPeptid15 = value; }
         }
         [DataMember(Name = "ga_cp2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1188,7 +1188,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2CPeptid30 = value; }
         }
         [DataMember(Name = "ga_cp2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1198,7 +1198,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2CPeptid45 = value; }
         }
         [DataMember(Name = "ga_cp2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -1208,7 +1208,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2CPeptid60 = value; }
         }
         [DataMember(Name = "ga_ir1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -1218,7 +1218,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin0 = value; }
         }
         [DataMember(Name = "ga_ir1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -1228,7 +1228,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin1 = value; }
         }
         [DataMember(Name = "ga_ir1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -1238,7 +1238,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin3 = value; }
         }
         [DataMember(Name = "ga_ir1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -1248,7 +1248,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin5 = value; }
         }
         [DataMember(Name = "ga_ir1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -1258,7 +1258,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin10 = value; }
         }
         [DataMember(Name = "ga_ir1_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1268,7 +1268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin15 = value; }
         }
         [DataMember(Name = "ga_ir1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1278,7 +1278,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin20 = value; }
         }
         [DataMember(Name = "ga_ir1_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1292,7 +1292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// of this test.
         /// </summary>
         [DataMember(Name = "ga_ir1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIV,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1302,7 +1302,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose1Insulin40 = value; }
         }
         [DataMember(Name = "ga_ir2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1312,7 +1312,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Insulin15 = value; }
         }
         [DataMember(Name = "ga_ir2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1322,7 +1322,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Insulin30 = value; }
         }
         [DataMember(Name = "ga_ir2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1332,7 +1332,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Insulin45 = value; }
         }
         [DataMember(Name = "ga_ir2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -1342,7 +1342,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _ivGlukose2Insulin60 = value; }
         }
         [DataMember(Name = "ta_bz1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -1352,7 +1352,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Blutzucker0 = value; }
         }
         [DataMember(Name = "ta_bz1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -1362,7 +1362,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Blutzucker1 = value; }
         }
         [DataMember(Name = "ta_bz1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -1372,7 +1372,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Blutzucker3 = value; }
         }
         [DataMember(Name = "ta_bz1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -1382,7 +1382,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Blutzucker5 = value; }
         }
         [DataMember(Name = "ta_bz1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -1392,7 +1392,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Blutzucker10 = value; }
         }
         [DataMember(Name = "ta_bz1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1406,7 +1406,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// glucose variant.
         /// </summary>
         [DataMember(Name = "ta_bz1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1420,7 +1420,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// phase 2. Only their DataMember keys (ta_ vs ga_) keep the stored values apart.
         /// </summary>
         [DataMember(Name = "ta_bz2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1430,7 +1430,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Blutzucker15 = value; }
         }
         [DataMember(Name = "ta_bz2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1440,7 +1440,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Blutzucker30 = value; }
         }
         [DataMember(Name = "ta_bz2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1450,7 +1450,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Blutzucker45 = value; }
         }
         [DataMember(Name = "ta_bz2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Blutzucker,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -1460,7 +1460,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Blutzucker60 = value; }
         }
         [DataMember(Name = "ta_cp1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -1470,7 +1470,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid0 = value; }
         }
         [DataMember(Name = "ta_cp1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -1480,7 +1480,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid1 = value; }
         }
         [DataMember(Name = "ta_cp1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -1490,7 +1490,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid3 = value; }
         }
         [DataMember(Name = "ta_cp1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -1500,7 +1500,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid5 = value; }
         }
         [DataMember(Name = "ta_cp1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -1510,7 +1510,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid10 = value; }
         }
         [DataMember(Name = "ta_cp1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1520,7 +1520,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid20 = value; }
         }
         [DataMember(Name = "ta_cp1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1530,7 +1530,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1CPeptid40 = value; }
         }
         [DataMember(Name = "ta_cp2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1540,7 +1540,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2CPeptid15 = value; }
         }
         [DataMember(Name = "ta_cp2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1550,7 +1550,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2CPeptid30 = value; }
         }
         [DataMember(Name = "ta_cp2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1560,7 +1560,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2CPeptid45 = value; }
         }
         [DataMember(Name = "ta_cp2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.CPeptid,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]
@@ -1570,7 +1570,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2CPeptid60 = value; }
         }
         [DataMember(Name = "ta_ir1_0")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten0")]
         [VomBenutzerAenderbar]
@@ -1580,7 +1580,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin0 = value; }
         }
         [DataMember(Name = "ta_ir1_1")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten1")]
         [VomBenutzerAenderbar]
@@ -1590,7 +1590,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin1 = value; }
         }
         [DataMember(Name = "ta_ir1_3")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten3")]
         [VomBenutzerAenderbar]
@@ -1600,7 +1600,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin3 = value; }
         }
         [DataMember(Name = "ta_ir1_5")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten5")]
         [VomBenutzerAenderbar]
@@ -1610,7 +1610,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin5 = value; }
         }
         [DataMember(Name = "ta_ir1_10")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten10")]
         [VomBenutzerAenderbar]
@@ -1620,7 +1620,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin10 = value; }
         }
         [DataMember(Name = "ta_ir1_20")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten20")]
         [VomBenutzerAenderbar]
@@ -1630,7 +1630,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin20 = value; }
         }
         [DataMember(Name = "ta_ir1_40")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusTolbutamid40,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.TolbutamidArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wb40Gleich0Minuten")]
         [VomBenutzerAenderbar]
@@ -1640,7 +1640,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin1Insulin40 = value; }
         }
         [DataMember(Name = "ta_ir2_15")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten15")]
         [VomBenutzerAenderbar]
@@ -1650,7 +1650,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Insulin15 = value; }
         }
         [DataMember(Name = "ta_ir2_30")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten30")]
         [VomBenutzerAenderbar]
@@ -1660,7 +1660,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Insulin30 = value; }
         }
         [DataMember(Name = "ta_ir2_45")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten45")]
         [VomBenutzerAenderbar]
@@ -1670,7 +1670,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set { _tolbutamidArginin2Insulin45 = value; }
         }
         [DataMember(Name = "ta_ir2_60")]
-        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.IVArgininPlusGlukose2,
+        [Woerterbucheintrag(AuflistungenFunktionsteste.artTest.GlukoseArgininIVArginin,
                             AuflistungenFunktionsteste.artLaborparameter.Insulin,
                             "wbMinuten60")]
         [VomBenutzerAenderbar]

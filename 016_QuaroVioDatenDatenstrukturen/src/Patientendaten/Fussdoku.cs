@@ -373,7 +373,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "anti_text")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbAntibiotischeVorbehandlung", "wbZusatz", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbAntibiotischeVorbehandlung", "wbZusatz", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string antibiotischeVorbehandlungZusatz
         {
@@ -427,7 +427,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen schuhversorgungArt in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "schuhe")]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int schuhversorgungArtSrl
         {
             get
@@ -445,7 +445,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbArt", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public FussdokuSchuhversorgung schuhversorgungArt
         {
             get
@@ -463,7 +463,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen schuhversorgungNeu in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "schuh_neu")]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbAntrag", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbAntrag", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int schuhversorgungNeuSrl
         {
             get
@@ -481,7 +481,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbAntrag", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbAntrag", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public FussdokuSchuheNeu schuhversorgungNeu
         {
             get
@@ -499,7 +499,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen schuhversorgungSuffizienz in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "versorgung")]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbSuffizient", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbSuffizient", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int schuhversorgungSuffizienzSrl
         {
             get
@@ -517,7 +517,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbSuffizient", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbSuffizient", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public FussdokuVersorgung schuhversorgungSuffizienz
         {
             get
@@ -541,7 +541,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vers_text")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbInsuffizientWeil", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSchuhversorgungBisher", "wbInsuffizientWeil", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string schuhversorgungInsuffizienzZusatz
         {
@@ -758,7 +758,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaFemoralisRechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "femo_re")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaFemoralisRechtsSrl
         {
             get
@@ -776,7 +776,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaFemoralisRechts
         {
             get
@@ -793,7 +793,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaFemoralisLinks in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "femo_li")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaFemoralisLinksSrl
         {
             get
@@ -811,7 +811,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaFemoralis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaFemoralisLinks
         {
             get
@@ -828,7 +828,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaPopliteaRechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "popli_re")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaPopliteaRechtsSrl
         {
             get
@@ -846,7 +846,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaPopliteaRechts
         {
             get
@@ -863,7 +863,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaPopliteaLinks in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "popli_li")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaPopliteaLinksSrl
         {
             get
@@ -881,7 +881,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaPopliteaLinks
         {
             get
@@ -898,7 +898,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaDorsalisRechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "dorsa_re")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaDorsalisRechtsSrl
         {
             get
@@ -916,7 +916,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaDorsalisRechts
         {
             get
@@ -933,7 +933,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaDorsalisLinks in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "dorsa_li")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaDorsalisLinksSrl
         {
             get
@@ -950,7 +950,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaDorsalisLinks
         {
             get
@@ -967,7 +967,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen pulsstatusArteriaTibialisRechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "tibi_re")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaTibialisRechtsSrl
         {
             get
@@ -985,7 +985,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaTibialisRechts
         {
             get
@@ -1002,7 +1002,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Status der Variablen pulsstatusArteriaTibialisLinks in Zahl (0/1 / True/False) zum Speichern in der Datenbank
     /// </summary>
         [DataMember(Name = "tibi_li")]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pulsstatusArteriaTibialisLinksSrl
         {
             get
@@ -1020,7 +1020,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbPulsstatus", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe pulsstatusArteriaTibialisLinks
         {
             get
@@ -1180,7 +1180,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "puls_sonst")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbAngiologie", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbAngiologie", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string angiologiePulsstatusSonstiges
         {
@@ -1307,8 +1307,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vbrach_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaBrachialis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaBrachialis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaBrachialisRechts
         {
             get
@@ -1327,8 +1327,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vbrach_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaBrachialis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaBrachialis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaBrachialisLinks
         {
             get
@@ -1347,8 +1347,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vpopli_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaPopliteaRechts
         {
             get
@@ -1367,8 +1367,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vpopli_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaPopliteaLinks
         {
             get
@@ -1387,8 +1387,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vdorsa_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaDorsalisRechts
         {
             get
@@ -1407,8 +1407,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vdorsa_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaDorsalisLinks
         {
             get
@@ -1427,8 +1427,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vtibi_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaTibialisRechts
         {
             get
@@ -1447,8 +1447,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vtibi_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaTibialisLinks
         {
             get
@@ -1467,8 +1467,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vfibu_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaFibularis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaFibularis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaFibularisRechts
         {
             get
@@ -1487,8 +1487,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vfibu_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
-        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaFibularis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [AnmerkungenWoerterbucheintrag("wbMillimeterQuecksilbersaeuleKurz", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
+        [Woerterbucheintrag("wbVerschlussdruck", "wbArteriaFibularis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int verschlussdruckArteriaFibularisLinks
         {
             get
@@ -1507,7 +1507,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sbrach_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaBrachialis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaBrachialis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaBrachialisRechts
         {
@@ -1527,7 +1527,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sbrach_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaBrachialis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaBrachialis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaBrachialisLinks
         {
@@ -1547,7 +1547,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "spopli_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaPoplitea", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaPopliteaRechts
         {
@@ -1567,7 +1567,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "spopli_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaPoplitea", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaPopliteaLinks
         {
@@ -1587,7 +1587,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sdorsa_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaDorsalisPedis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaDorsalisRechts
         {
@@ -1607,7 +1607,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sdorsa_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaDorsalisPedis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaDorsalisLinks
         {
@@ -1627,7 +1627,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "stibi_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaTibialisPosterior", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaTibialisRechts
         {
@@ -1648,7 +1648,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "stibi_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaTibialisPosterior", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaTibialisLinks
         {
@@ -1668,7 +1668,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sfibu_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaFibularis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaFibularis", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaFibularisRechts
         {
@@ -1688,7 +1688,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sfibu_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaFibularis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbStroemungsprofile", "wbArteriaFibularis", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string stroemungsprofilArteriaFibularisLinks
         {
@@ -1778,7 +1778,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "dlcm_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDopplergeraeusch", "wbDeziliterProZentimeterKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbDopplergeraeusch", "wbDeziliterProZentimeterKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int dopplergeraeuschDlcmRechts
         {
             get
@@ -1797,7 +1797,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "dlcm_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDopplergeraeusch", "wbDeziliterProZentimeterKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteUndSeiteAnhaengen)]
+        [Woerterbucheintrag("wbDopplergeraeusch", "wbDeziliterProZentimeterKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int dopplergeraeuschDlcmLinks
         {
             get
@@ -1817,7 +1817,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "dopl_sonst")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDopplergeraeusch", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteErsetzen)]
+        [Woerterbucheintrag("wbDopplergeraeusch", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string dopplerSonstiges
         {
@@ -1835,7 +1835,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen cviArt in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "cvi_art")]
-        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragNachhangen, "wbGrad")]
+        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen, "wbGrad")]
         [Woerterbucheintrag("wbInsuffizienzChronischVenoesKurzGrad")]
         public int cviArtSrl
         {
@@ -1873,7 +1873,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen cviRechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "cvi_re")]
-        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragNachhangen, "wbGrad")]
+        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen, "wbGrad")]
         [Woerterbucheintrag("wbInsuffizienzChronischVenoesKurzGrad", AuflistungenAllgemein.rechtsLinks.rechts)]
         public int cviRechtsSrl
         {
@@ -1952,7 +1952,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen cviLinks in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "cvi_li")]
-        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragNachhangen, "wbGrad")]
+        [AnmerkungenWoerterbucheintrag("wbInsuffizienzChronischVenoes", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen, "wbGrad")]
         [Woerterbucheintrag("wbInsuffizienzChronischVenoesKurzGrad", AuflistungenAllgemein.rechtsLinks.links)]
         public int cviLinksSrl
         {
@@ -2145,7 +2145,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "laesialter")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMonate", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
+        [AnmerkungenWoerterbucheintrag("wbMonate", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
         [Woerterbucheintrag("wbLaesionsalter")]
         public int laesionsalter
         {
@@ -2184,7 +2184,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "rezi_zeit")]
         [VomBenutzerAenderbar]
-        [AnmerkungenWoerterbucheintrag("wbMonate", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.EintragVorhangen)]
+        [AnmerkungenWoerterbucheintrag("wbMonate", AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
         [Woerterbucheintrag("wbRezidivfreieZeit")]
         public int rezidivfreieZeit
         {
@@ -2536,7 +2536,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "p_re")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISPerfusion")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisPerfusionRechtsSrl
         {
             get
@@ -2554,7 +2554,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISPerfusion pedisPerfusionRechts
         {
             get
@@ -2572,7 +2572,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "p_li")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISPerfusion")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisPerfusionLinksSrl
         {
             get
@@ -2589,7 +2589,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISPerfusionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISPerfusion pedisPerfusionLinks
         {
             get
@@ -2609,7 +2609,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISExtent")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISExtentKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISExtentKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisExtentRechts
         {
             get
@@ -2629,7 +2629,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISExtent")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISExtentKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISExtentKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisExtentLinks
         {
             get
@@ -2647,7 +2647,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "d_re")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISDepth")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisDepthRechtsSrl
         {
             get
@@ -2665,7 +2665,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISDepth pedisDepthRechts
         {
             get
@@ -2683,7 +2683,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "d_li")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISDepth")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisDepthLinksSrl
         {
             get
@@ -2701,7 +2701,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISDepthKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISDepth pedisDepthLinks
         {
             get
@@ -2719,7 +2719,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "i_re")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISInfection")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisInfectionRechtsSrl
         {
             get
@@ -2737,7 +2737,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISInfection pedisInfectionRechts
         {
             get
@@ -2755,7 +2755,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "i_li")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISInfection")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisInfectionLinksSrl
         {
             get
@@ -2773,7 +2773,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISInfectionKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISInfection pedisInfectionLinks
         {
             get
@@ -2791,7 +2791,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "s_re")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISSensation")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisSensationRechtsSrl
         {
             get
@@ -2809,7 +2809,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISSensation pedisSensationRechts
         {
             get
@@ -2827,7 +2827,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "s_li")]
         [AnmerkungenWoerterbucheintrag("wbFussPEDISSensation")]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int pedisSensationLinksSrl
         {
             get
@@ -2846,7 +2846,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbFussPEDIS", "wbFussPEDISSensationKurz", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public PEDISSensation pedisSensationLinks
         {
             get
@@ -3349,7 +3349,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_d1_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationD1Rechts
         {
             get
@@ -3369,7 +3369,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_d1_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationD1Links
         {
             get
@@ -3388,7 +3388,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_ma_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationMall", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationMall", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationMallRechts
         {
             get
@@ -3407,7 +3407,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_ma_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationMall", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationMall", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationMallLinks
         {
             get
@@ -3426,7 +3426,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_tib_re")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationTib", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationTib", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationTibRechts
         {
             get
@@ -3445,7 +3445,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "vib_tib_li")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVibration", "wbVibrationTib", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbVibration", "wbVibrationTib", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string vibrationTibLinks
         {
             get
@@ -3607,7 +3607,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen mfk1Rechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "mfk1_re")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int mfk1RechtsSrl
         {
             get
@@ -3625,7 +3625,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe mfk1Rechts
         {
             get
@@ -3642,7 +3642,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen mfk1Links in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "mfk1_li")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int mfk1LinksSrl
         {
             get
@@ -3659,7 +3659,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe mfk1Links
         {
             get
@@ -3676,7 +3676,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen mfk5Rechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "mfk5_re")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int mfk5RechtsSrl
         {
             get
@@ -3694,7 +3694,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe mfk5Rechts
         {
             get
@@ -3712,7 +3712,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen mfk5Links in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "mfk5_li")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int mfk5LinksSrl
         {
             get
@@ -3730,7 +3730,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentMFK5", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe mfk5Links
         {
             get
@@ -3747,7 +3747,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen d1Rechts in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "d1_re")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int d1RechtsSrl
         {
             get
@@ -3765,7 +3765,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe d1Rechts
         {
             get
@@ -3782,7 +3782,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Status der Variablen d1Links in Zahl (0/1 / True/False) zum Speichern in der Datenbank
         /// </summary>
         [DataMember(Name = "d1_li")]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int d1LinksSrl
         {
             get
@@ -3799,7 +3799,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbSemmesWeinsteinMonofilament10g", "wbSemmesWeinsteinMonoFilamentD1", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public JaNeinKeineAngabe d1Links
         {
             get
@@ -3818,7 +3818,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "neur_sonst")]
         [PruefeFuesseUntersucht]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbNeurologie", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.BeilisteAnhaengen)]
+        [Woerterbucheintrag("wbNeurologie", "wbSonstiges", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [ZeichenkettenKonvertierung]
         public string neurologieSonstiges
         {

@@ -2,13 +2,14 @@ using System;
 using System.Runtime.Serialization;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen;
-using QuaroVio.Daten.Datenstrukturen.Medikation;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Medikation;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Allgemein.Klassen;
 using QuaroVio.Allgemein.Auflistungen;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
@@ -145,8 +146,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Zeitpunkt der TIA-Mitteilung als String - da blos diese String-Daten in SQL-Datenbank gespeichert werden können
     /// </summary>
     [DataMember(Name="zent_tiadt")]
-    [AnmerkungenWoerterbucheintrag("wbTransitorischeIschaemischeAttacke", artAnmerkungWoerterbuchErsetzung.inPräfixErsetzt, "wbZeitpunkt")]
-    [Woerterbucheintrag("wbTransitorischeIschaemischeAttackeKurz", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [AnmerkungenWoerterbucheintrag("wbTransitorischeIschaemischeAttacke", artAnmerkungWoerterbuchErsetzung.zusammenhaengen, "wbZeitpunkt")]
+    [Woerterbucheintrag("wbTransitorischeIschaemischeAttackeKurz", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public string tiaZeitpkt
     {
       // The database column holds the date as a string, so loading and saving go through Umrechner
@@ -157,7 +158,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// <summary>
     /// Zeitpunkt der TIA-Mitteilung als DateTime?
     /// </summary>
-    [Woerterbucheintrag("wbTransitorischeIschaemischeAttackeKurz", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbTransitorischeIschaemischeAttackeKurz", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public DateTime? tiaZeitpunkt
     {
       // The date is read back from tiaFuzzy, not from _tiaZeitpunkt. A value rejected by the
@@ -243,8 +244,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Zeitpunkt der prind-Mitteilung als String - da blos diese String-Daten in SQL-Datenbank gespeichert werden können
     /// </summary>
     [DataMember(Name="zent_pridt")]
-    [AnmerkungenWoerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizit", artAnmerkungWoerterbuchErsetzung.inPräfixErsetzt, "wbZeitpunkt")]
-    [Woerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizitKurz", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [AnmerkungenWoerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizit", artAnmerkungWoerterbuchErsetzung.zusammenhaengen, "wbZeitpunkt")]
+    [Woerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizitKurz", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public string prindZeitpkt
     {
       get {return Umrechner.holeDatum(this.prindZeitpunkt);}
@@ -253,7 +254,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// <summary>
     /// Zeitpunkt des prind als DateTime?
     /// </summary>
-    [Woerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizitKurz", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]    
+    [Woerterbucheintrag("wbProlongiertesReversiblesIschaemischesNeurologischesDefizitKurz", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]    
     public DateTime? prindZeitpunkt
     {
       // The date comes from prindFuzzy, so a value refused by the date check does not show up
@@ -354,7 +355,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Zeitpunkt des insult als String - da blos diese String-Daten in SQL-Datenbank gespeichert werden können
     /// </summary>
     [DataMember(Name="zent_insdt")]
-    [Woerterbucheintrag("wbInsult", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbInsult", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public string insultZeitpkt
     {
       get {return Umrechner.holeDatum(this.insultZeitpunkt);}
@@ -363,7 +364,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// <summary>
     /// Zeitpunkt des insult als DateTime?
     /// </summary>
-    [Woerterbucheintrag("wbInsult", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbInsult", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public DateTime? insultZeitpunkt
     {
       // The date is read from insultFuzzy, not from _insultZeitpunkt.
@@ -403,7 +404,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Aber: SRL wird von Windows-Programm nicht benötigt, er wird hier nur "behelfsweise" als von Me abhängige Hilfsgröße genutzt
     /// </summary>
     [DataMember(Name="sonograph")]
-    [Woerterbucheintrag("wbSonographieGefaesse", "wbDurchgefuehrt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbSonographieGefaesse", "wbDurchgefuehrt", artWoerterbuchErsetzung.medikation)]
     public string sonographieDurchgefuehrtSrl
     {
       get {return AuswahlOption.holeAuswahlSpeicherWert(this.sonographieDurchgefuehrt);}
@@ -414,7 +415,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Speichert, ob Sonographie stattgefunden hat
     /// </summary>
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbSonographieGefaesse", "wbDurchgefuehrt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbSonographieGefaesse", "wbDurchgefuehrt", artWoerterbuchErsetzung.medikation)]
     public JaNein sonographieDurchgefuehrt
     {
       get {return this._sonographieDurchgefuehrt;}
@@ -447,7 +448,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Zeitpunkt der Sonographie als String - da blos diese String-Daten in SQL-Datenbank gespeichert werden können
     /// </summary>
     [DataMember(Name="sono_zeitp")]
-    [Woerterbucheintrag("wbSonographieGefaesse", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbSonographieGefaesse", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public string sonographieZeitpkt
     {
       // The date is stored as a string column and converted through Umrechner.
@@ -459,7 +460,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// gibt den Zeitpunkt der Sonographie an
     /// </summary>
     [VomBenutzerAenderbar]
-    [Woerterbucheintrag("wbSonographieGefaesse", "wbZeitpunkt", artWoerterbuchErsetzung.inPräfixErsetzt)]
+    [Woerterbucheintrag("wbSonographieGefaesse", "wbZeitpunkt", artWoerterbuchErsetzung.medikation)]
     public DateTime? sonographieZeitpunkt
     {
       get {return this._sonographieZeitpunkt;}
@@ -479,7 +480,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Mittelwert der Intima-Media-Dicke / mm
     /// </summary>
     [DataMember(Name="sono_intim")]
-    [AnmerkungenWoerterbucheintrag("wbMillimeterKurz", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt)]
+    [AnmerkungenWoerterbucheintrag("wbMillimeterKurz", artAnmerkungWoerterbuchErsetzung.zusammenhaengen)]
     [VomBenutzerAenderbar]
     [Woerterbucheintrag("wbIntimaMediaDicke")]
     public double intimaMediaDicke
@@ -500,7 +501,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_accre")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisCommunis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisCommunis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.rechts, "wbArteriaCarotisCommunisKurz")]
     public int stenoseACCRechts
     {
@@ -519,7 +520,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_accli")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisCommunis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisCommunis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.links, "wbArteriaCarotisCommunisKurz")]
     public int stenoseACCLinks
     {
@@ -536,7 +537,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_avre")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaVertebralis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaVertebralis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.rechts, "wbArteriaVertebralisKurz")]
     public int stenoseAVRechts
     {
@@ -553,7 +554,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_avli")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaVertebralis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaVertebralis"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.links, "wbArteriaVertebralisKurz")]
     public int stenoseAVLinks
     {
@@ -570,7 +571,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_acere")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisExterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisExterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.rechts, "wbArteriaCarotisExternaKurz")]
     public int stenoseACERechts
     {
@@ -587,7 +588,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_aceli")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisExterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisExterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.links, "wbArteriaCarotisExternaKurz")]
     public int stenoseACELinks
     {
@@ -604,7 +605,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_acire")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisInterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisInterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.rechts, "wbArteriaCarotisInternaKurz")]
     public int stenoseACIRechts
     {
@@ -621,7 +622,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar]
     [DataMember(Name="sono_acili")]
-    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisInterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.inSuffixZugefuegt})]
+    [AnmerkungenWoerterbucheintrag(new Object[]{"wbArteriaCarotisInterna"}, new Object[]{"wbZeichenProzent", artAnmerkungWoerterbuchErsetzung.zusammenhaengen})]
     [Woerterbucheintrag("wbStenose", rechtsLinks.links, "wbArteriaCarotisInternaKurz")]
     public int stenoseACILinks
     {

@@ -49,43 +49,43 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// context menu key and dictionary entry tie the flag to the menu and letter wording.
         /// </summary>
         [DataMember(Name = "hellobet")]
-        [GesundheitsApp("wbAppHelloBetterDiabetes", "", ZulassungBfArM.Zugelassen, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppHelloBetterDiabetes", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1378)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppHelloBetterDiabetes", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppHelloBetterDiabetes", artWoerterbuchErsetzung.medikation)]
         public bool HelloBetter { get => _helloBetter; set { _helloBetter = value; HinweisEigenschaftGeaendert("HelloBetter"); } }
 
         [DataMember(Name = "vitadio")]
-        [GesundheitsApp("wbAppVitadio", "", ZulassungBfArM.Zugelassen, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppVitadio", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1379)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppVitadio", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppVitadio", artWoerterbuchErsetzung.medikation)]
         public bool Vitadio { get => _vitadio; set { _vitadio = value; HinweisEigenschaftGeaendert("Vitadio"); } }
 
         [DataMember(Name = "oviva")]
         [AnmerkungenWoerterbucheintrag("wbAppOvivaInfo")]
-        [GesundheitsApp("wbAppOviva", "wbAppOvivaInfo", ZulassungBfArM.Zugelassen, Krankheit.Adipositas)]
+        [GesundheitsApp("wbAppOviva", "wbAppOvivaInfo", ZulassungBfArM.zugelassen, Krankheit.Adipositas)]
         [KontextmenueSchluessel(1380)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppOviva", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppOviva", artWoerterbuchErsetzung.medikation)]
         public bool Oviva { get => _oviva; set { _oviva = value; HinweisEigenschaftGeaendert("Oviva"); } }
 
         [DataMember(Name = "zanadio")]
-        [GesundheitsApp("wbAppZanadio", "", ZulassungBfArM.Zugelassen, Krankheit.Adipositas)]
+        [GesundheitsApp("wbAppZanadio", "", ZulassungBfArM.zugelassen, Krankheit.Adipositas)]
         [KontextmenueSchluessel(1381)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppZanadio", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppZanadio", artWoerterbuchErsetzung.medikation)]
         public bool Zanadio { get => _zanadio; set { _zanadio = value; HinweisEigenschaftGeaendert("Zanadio"); } }
 
         /// <summary>
         /// This app carries a second annotation entry that adds an approval note to its info text.
         /// </summary>
         [DataMember(Name = "esysta")]
-        [GesundheitsApp("wbAppESYSTA", "wbAppESYSTAInfo", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppESYSTA", "wbAppESYSTAInfo", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1382)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppESYSTA", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
-        [AnmerkungenWoerterbucheintrag("wbAppESYSTAInfo", artAnmerkungWoerterbuchErsetzung.esystaAnmerkungZulassung, "wbAppESYSTAHinweisZulassung")]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppESYSTA", artWoerterbuchErsetzung.medikation)]
+        [AnmerkungenWoerterbucheintrag("wbAppESYSTAInfo", artAnmerkungWoerterbuchErsetzung.ersetzung, "wbAppESYSTAHinweisZulassung")]
         public bool Esysta
         {
             get => _esysta;
@@ -97,52 +97,52 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "adhere")]
-        [GesundheitsApp("wbAppAdhere", "", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Migraene)]
+        [GesundheitsApp("wbAppAdhere", "", ZulassungBfArM.zugelassen, Krankheit.Sonstige)]
         [KontextmenueSchluessel(1383)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppAdhere", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppAdhere", artWoerterbuchErsetzung.medikation)]
         public bool Adhere { get => _adhere; set { _adhere = value; HinweisEigenschaftGeaendert("Adhere"); } }
 
         [DataMember(Name = "glucura")]
-        [GesundheitsApp("wbAppGlucura", "", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppGlucura", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1384)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppGlucura", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppGlucura", artWoerterbuchErsetzung.medikation)]
         public bool Glucura { get => _glucura; set { _glucura = value; HinweisEigenschaftGeaendert("Glucura"); } }
 
         [DataMember(Name = "videaakt")]
-        [GesundheitsApp("wbAppVIDEAaktiv", "", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppVIDEAaktiv", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1385)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppVIDEAaktiv", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppVIDEAaktiv", artWoerterbuchErsetzung.medikation)]
         public bool VideaAktiv { get => _videaAktiv; set { _videaAktiv = value; HinweisEigenschaftGeaendert("VideaAktiv"); } }
 
         [DataMember(Name = "mebix")]
-        [GesundheitsApp("wbAppMebix", "", ZulassungBfArM.Zugelassen, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppMebix", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1386)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppMebix", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppMebix", artWoerterbuchErsetzung.medikation)]
         public bool Mebix { get => _mebix; set { _mebix = value; HinweisEigenschaftGeaendert("Mebix"); } }
 
         [DataMember(Name = "mydosec")]
-        [GesundheitsApp("wbAppMyDoseCoach", "", ZulassungBfArM.Zugelassen, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppMyDoseCoach", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1473)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppMyDoseCoach", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppMyDoseCoach", artWoerterbuchErsetzung.medikation)]
         public bool MyDoseCoach { get => _myDoseCoach; set { _myDoseCoach = value; HinweisEigenschaftGeaendert("MyDoseCoach"); } }
 
         [DataMember(Name = "liva")]
-        [GesundheitsApp("wbAppLiva", "", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Osteoporose)]
+        [GesundheitsApp("wbAppLiva", "", ZulassungBfArM.zugelassen, Krankheit.Sonstige)]
         [KontextmenueSchluessel(1387)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppLiva", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppLiva", artWoerterbuchErsetzung.medikation)]
         public bool Liva { get => _liva; set { _liva = value; HinweisEigenschaftGeaendert("Liva"); } }
 
         [DataMember(Name = "unahealth")]
-        [GesundheitsApp("wbAppUnaHealth", "", ZulassungBfArM.verordnungsfaehigerDIGA, Krankheit.Diabetes)]
+        [GesundheitsApp("wbAppUnaHealth", "", ZulassungBfArM.zugelassen, Krankheit.Diabetes)]
         [KontextmenueSchluessel(1388)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppUnaHealth", artWoerterbuchErsetzung.mehrfachAuswahlBool)]
+        [Woerterbucheintrag("wbGesundheitsAppDigital", "wbAppUnaHealth", artWoerterbuchErsetzung.medikation)]
         public bool UnaHealth { get => _unaHealth; set { _unaHealth = value; HinweisEigenschaftGeaendert("UnaHealth"); } }
 
 

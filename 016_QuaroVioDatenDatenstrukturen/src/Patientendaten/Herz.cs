@@ -17,7 +17,7 @@ using System.Runtime.Serialization;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Konstanten.SystemDateien;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using static QuaroVio.Allgemein.Auflistungen.Sprachschluessel.ClsSprachschluessel;
+using QuaroVio.Allgemein.Auflistungen.Sprachschluessel.ClsSprachschluessel;
 using DatenbankAbfrage = QuaroVio.Daten.Datenstrukturen.DatenbankAbfrageSchnittstelle.DatenbankAbfrage;
 using FehlerbehandlungAllgemein = QuaroVio.Allgemein.Fehlerbehandlung.Allgemein;
 
@@ -66,34 +66,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// also run while loading.
         /// </summary>
         [DataMember(Name="fam_diab")]
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbDiabetes", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbDiabetes", artWoerterbuchErsetzung.medikation)]
         public string familieDiabetesSrl { get { return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption) familieDiabetes); } set { familieDiabetes = JaNein.holeOption(value); }}
 
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbDiabetes", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbDiabetes", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNein familieDiabetes { get { return _familieDiabetes; } set { _familieDiabetes = value; HinweisEigenschaftGeaendert("familieDiabetes"); }}
 
         [DataMember(Name="fam_hyper")]
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbHypertonus", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbHypertonus", artWoerterbuchErsetzung.medikation)]
         public string familieHypertonieSrl { get { return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption) familieHypertonie); } set { familieHypertonie = JaNein.holeOption(value); }}
 
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbHypertonus", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbHypertonus", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNein familieHypertonie { get { return _familieHypertonie; } set { _familieHypertonie = value; HinweisEigenschaftGeaendert("familieHypertonie"); }}
 
         [DataMember(Name="fam_koron")]
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbKoronareHerzerkrankungMyokardinfarkt", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbKoronareHerzerkrankungMyokardinfarkt", artWoerterbuchErsetzung.medikation)]
         public string familieHerzSrl { get { return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption) familieHerz); } set { familieHerz = JaNein.holeOption(value); }}
 
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbKoronareHerzerkrankungMyokardinfarkt", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbKoronareHerzerkrankungMyokardinfarkt", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNein familieHerz { get { return _familieHerz; } set { _familieHerz = value; HinweisEigenschaftGeaendert("familieHerz"); }}
 
         [DataMember(Name="fam_schlag")]
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbSchlaganfall", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbSchlaganfall", artWoerterbuchErsetzung.medikation)]
         public string familieInsultSrl { get { return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption) familieInsult); } set { familieInsult = JaNein.holeOption(value); }}
 
-        [Woerterbucheintrag("wbFamilieAnamnese", "wbSchlaganfall", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbFamilieAnamnese", "wbSchlaganfall", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNein familieInsult { get { return _familieInsult; } set { _familieInsult = value; HinweisEigenschaftGeaendert("familieInsult"); }}
 
@@ -126,7 +126,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// fuzzy date.
         /// </summary>
         [DataMember(Name="herz_datum")]
-        [Woerterbucheintrag("wbHerzinfarkt", "wbAmZeit", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbHerzinfarkt", "wbAmZeit", artWoerterbuchErsetzung.medikation)]
         public string herzinfarktDat { get { return QuaroVio.Allgemein.Funktionen.Umrechner.holeDatum(herzinfarktDatum); } set { herzinfarktDatum = QuaroVio.Allgemein.Funktionen.Umrechner.setzeDatum(value); }}
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// refused by the fuzzy date's validation is not returned here, even though
         /// _herzinfarktDatum holds it.
         /// </summary>
-        [Woerterbucheintrag("wbHerzinfarkt", "wbAmZeit", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbHerzinfarkt", "wbAmZeit", artWoerterbuchErsetzung.medikation)]
         public DateTime? herzinfarktDatum { get { return QuaroVio.Daten.Allgemein.BasisKlassen.FuzzyDatum.ladeDatum(herzinfarktFuzzyDatum); } set { _herzinfarktDatum = value; HinweisEigenschaftGeaendert("herzinfarktDatum"); herzinfarktFuzzyDatum = new FuzzyDatum(herzinfarktDatumFuzzy, value); }}
 
         [Woerterbucheintrag("wbGenauigkeitDatumHerzinfarkt")]
@@ -198,40 +198,40 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// The note entry gives the unit shown to the user; the stored value is an int in that
         /// unit.
         /// </summary>
-        [Woerterbucheintrag("wbErgometrie", "wbBelastungMaximal", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbErgometrie", "wbBelastungMaximal", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name="ergo_maxbe")]
-        [AnmerkungenWoerterbucheintrag("wbWattProSekundeKurz", artAnmerkungWoerterbuchErsetzung.KuerzelVoll)]
+        [AnmerkungenWoerterbucheintrag("wbWattProSekundeKurz", artAnmerkungWoerterbuchErsetzung.klammer)]
         [VomBenutzerAenderbar]
         public int maximaleBelastung { get { return _maximaleBelastung; } set { _maximaleBelastung = value; }}
 
         /// <summary>
         /// Stored in seconds as an int, per the note entry.
         /// </summary>
-        [Woerterbucheintrag("wbErgometrie", "wbDauer", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbErgometrie", "wbDauer", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name="ergo_zeit")]
-        [AnmerkungenWoerterbucheintrag("wbSekundenKurz", artAnmerkungWoerterbuchErsetzung.KuerzelVoll)]
+        [AnmerkungenWoerterbucheintrag("wbSekundenKurz", artAnmerkungWoerterbuchErsetzung.klammer)]
         [VomBenutzerAenderbar]
         public int ergometrieDauer { get { return _ergometrieDauer; } set { _ergometrieDauer = value; }}
 
-        [Woerterbucheintrag("wbErgometrie", "wbIschaemienachweis", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbErgometrie", "wbIschaemienachweis", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name="ergo_ischa")]
         public string ischaeminachweisSrl { get { return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption) ischaeminachweis); } set { ischaeminachweis = JaNein.holeOption(value); }}
 
-        [Woerterbucheintrag("wbErgometrie", "wbIschaemienachweis", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbErgometrie", "wbIschaemienachweis", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNein ischaeminachweis { get { return _ischaeminachweis; } set { _ischaeminachweis = value; }}
         
         [DataMember(Name="ergo_rrsys")]
-        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbSystolisch", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbSystolisch", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public int ergometrieBlutdruckSystolisch { get { return _ergometrieBlutdruckSystolisch; } set { if(validiereBlutdruckSystolisch(value, ergometrieBlutdruckDiastolisch)) { _ergometrieBlutdruckSystolisch = value; } }}
         
-        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbDiastolisch", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbDiastolisch", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name="ergo_rrdia")]
         [VomBenutzerAenderbar]
         public int ergometrieBlutdruckDiastolisch { get { return _ergometrieBlutdruckDiastolisch; } set { if(validiereBlutdruckDiastolisch(ergometrieBlutdruckSystolisch, value)) { _ergometrieBlutdruckDiastolisch = value; } }}
         
-        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbPuls", artWoerterbuchErsetzung.KuerzelVoll)]
+        [Woerterbucheintrag("wbBlutdruckUnterMaximalerBelastung", "wbPuls", artWoerterbuchErsetzung.medikation)]
         [DataMember(Name="ergo_puls")]
         [VomBenutzerAenderbar]
         public int ergometriePuls { get { return _ergometriePuls; } set { _ergometriePuls = value; }}

@@ -250,7 +250,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             // The overview is recalculated last, after all fields of the side have been filled in,
             // and is marked as coming from ICT.
-            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.ICT);
+            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie.ict);
             return ergebnis;
         }
 

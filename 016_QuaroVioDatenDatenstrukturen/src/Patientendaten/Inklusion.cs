@@ -53,7 +53,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_h")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenHKurz","wbMerkzeichenH",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenHKurz","wbMerkzeichenH",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenH
         {
             get
@@ -73,7 +73,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_b")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenBKurz","wbMerkzeichenB",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenBKurz","wbMerkzeichenB",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenB
         {
             get
@@ -93,7 +93,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_g")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenGKurz","wbMerkzeichenG",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenGKurz","wbMerkzeichenG",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenG
         {
             get
@@ -113,7 +113,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_ag")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenaGKurz","wbMerkzeichenaG",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenaGKurz","wbMerkzeichenaG",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenaG
         {
             get
@@ -133,7 +133,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_bl")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenBlKurz","wbMerkzeichenBl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenBlKurz","wbMerkzeichenBl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenBl
         {
             get
@@ -153,7 +153,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_tbl")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenTBlKurz","wbMerkzeichenTBl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenTBlKurz","wbMerkzeichenTBl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenTBl
         {
             get
@@ -173,7 +173,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_rf")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenRFKurz","wbMerkzeichenRF",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenRFKurz","wbMerkzeichenRF",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenRF
         {
             get
@@ -193,7 +193,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="merk_gl")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMerkzeichenGlKurz","wbMerkzeichenGl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ErstellungSrl)]
+        [Woerterbucheintrag("wbMerkzeichenGlKurz","wbMerkzeichenGl",Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.merkzeichen)]
         public bool merkzeichenGl
         {
             get

@@ -2376,7 +2376,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             double gewicht = 0.0;
             // artVerlaufsuntersuchung is only set by setzeWerteVerlauf or its own setter. Until
             // then it holds the enum's default value, which decides which branch runs here.
-            if (artVerlaufsuntersuchung.Equals(AuflistungenVerlauf.artUntersuchung.verlaufUntersuchung) || artVerlaufsuntersuchung.Equals(AuflistungenVerlauf.artUntersuchung.aktuelleUntersuchung))
+            if (artVerlaufsuntersuchung.Equals(AuflistungenVerlauf.artUntersuchung.ambulant) || artVerlaufsuntersuchung.Equals(AuflistungenVerlauf.artUntersuchung.telemedizin))
             {
                 gewicht = gewichtVerlauf;
             }

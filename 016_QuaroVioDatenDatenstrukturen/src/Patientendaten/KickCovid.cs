@@ -87,7 +87,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         // Jugendlichenbogen
         [DataMember(Name = "j_datum")]
-        [Woerterbucheintrag("wbDatum", "wbKickCovidJugendbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.gemeinsamerText)]
+        [Woerterbucheintrag("wbDatum", "wbKickCovidJugendbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string erhebungsdatumJugendlicheSrl
         {
             get { return Umrechner.holeDatum(erhebungsdatumJugendliche); }
@@ -101,7 +101,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// serialization.
         /// </summary>
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDatum", "wbKickCovidJugendbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.gemeinsamerText)]
+        [Woerterbucheintrag("wbDatum", "wbKickCovidJugendbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? erhebungsdatumJugendliche
         {
             get { return _erhebungsdatumJugendliche; }
@@ -118,7 +118,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "e_datum")]
-        [Woerterbucheintrag("wbDatum", "wbKickCovidElternbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.gemeinsamerText)]
+        [Woerterbucheintrag("wbDatum", "wbKickCovidElternbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string erhebungsdatumElternSrl
         {
             get { return Umrechner.holeDatum(erhebungsdatumEltern); }
@@ -128,7 +128,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDatum", "wbKickCovidElternbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.gemeinsamerText)]
+        [Woerterbucheintrag("wbDatum", "wbKickCovidElternbogen", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? erhebungsdatumEltern
         {
             get { return _erhebungsdatumEltern; }
@@ -1268,7 +1268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Standard Version des Fragebogens, falls kein Datum verfügbar ist
         /// </summary>
-        private static Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion _standardWertFragebogenVersion = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.v2_ab20241106;
+        private static Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion _standardWertFragebogenVersion = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.FollowUp;
 
         /// <summary>
         /// Stichtag des FollowUps für die Anpassung der Fragebögen
@@ -1329,9 +1329,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // the comparison is strictly less-than. By this point datum always has a value, so the
             // nullable comparison never sees null.
             if (datum < _stichtagFollowUpVersion)
-                version = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.v1_ab20231001;
+                version = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.Initial;
             else
-                version = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.v2_ab20241106;
+                version = Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion.FollowUp;
 
             return version;
         }

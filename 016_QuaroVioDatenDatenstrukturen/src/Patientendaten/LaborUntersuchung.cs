@@ -71,7 +71,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "exthbmw")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbHbA1cExtern", "wbMittelwert", artWoerterbuchErsetzung.vorhandeneErsetzen)]
+        [WoerterbucheintragAttribute("wbHbA1cExtern", "wbMittelwert", artWoerterbuchErsetzung.rechtsLinks)]
         public double HbA1cExternMittelwert
         {
             get { return _hbA1cExternMittelwert; }
@@ -89,7 +89,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "exthbsd")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbHbA1cExtern", "wbStandardabweichung", artWoerterbuchErsetzung.vorhandeneErsetzen)]
+        [WoerterbucheintragAttribute("wbHbA1cExtern", "wbStandardabweichung", artWoerterbuchErsetzung.rechtsLinks)]
         public double HbA1cExternStandardabweichung
         {
             get { return _hbA1cExternStandardabweichung; }
@@ -359,37 +359,37 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                
         public FeldDefinition arztbriefMCV(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertMCV);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.mcv);
         }
 
         public FeldDefinition arztbriefMCH(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertMCH);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.mch);
         }
 
         public FeldDefinition arztbriefMCHC(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertMCHC);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.mchc);
         }
 
         public FeldDefinition arztbriefRemnantCholesterin(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertRemnantCholesterin);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.chol_rem);
         }
 
         public FeldDefinition arztbriefNonHDL(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertNonHDL);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.chol_nonhdl);
         }
 
         public FeldDefinition arztbriefHOMAIndex(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertHOMAIndex);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.homa);
         }
 
         public FeldDefinition hba1cAndereEinheitArztbrief(string parameter, DateTime datum)
         {
-            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertHbA1cEinheitAlternativ);
+            return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.hba1c_einheitalternativ);
         }
 
         public FeldDefinition arztbriefFIB4Score(string parameter, DateTime datum, Stamm s)
@@ -399,7 +399,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // The FIB-4 score is only given above age 16. Younger patients get an empty field.
             if (alter > PUBERTAETOG)
             {
-                return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.laborwertFIB4Score);
+                return FuehreBerechnungArztbriefDurch(parameter, artLaborwert.fib4score);
             }
             else //Kinder/Jugendliche haben keinen FIB-4
             {
@@ -425,7 +425,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // rate is computed from the properties filled here.
             VerarbeiteWeitereParameterGFRBerechnung(parameter.Split(new char[] { '§' })[1]);
 
-            return FuehreBerechnungArztbriefDurch(weitereParameter, artLaborwert.laborwertGFR);
+            return FuehreBerechnungArztbriefDurch(weitereParameter, artLaborwert.egfr);
         }
 
         private void VerarbeiteWeitereParameterGFRBerechnung(string weitereParameter)
@@ -502,8 +502,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         public string ErstelleTextHbA1cWert()
         {
-            return ErstelleTextHbA1c(HoleWertLaborwertMitEinheit(artLaborwert.laborwertHbA1cNGSP),
-                HoleWertLaborwertMitEinheit(artLaborwert.laborwertHbA1cEinheitAlternativ));
+            return ErstelleTextHbA1c(HoleWertLaborwertMitEinheit(artLaborwert.hba1c),
+                HoleWertLaborwertMitEinheit(artLaborwert.hba1c_einheitalternativ));
         }
 
         public string ErstelleTextHbA1cAngestrebterWert()
@@ -512,7 +512,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // KannTextHbA1cAngestrebterWertErstelltWerden first, since a limit of 0 means there is
             // no target.
             string wert = einheitendefinition.hba1cParameter.obergrenze.ToString() + " " + AuswahlOption.holeAuswahlOptionKurz(einheitendefinition.hba1c);
-            var lws = (LaborwertBerechnungHbA1cEinheitAlternativ)Laborwerte[artLaborwert.laborwertHbA1cEinheitAlternativ];
+            var lws = (LaborwertBerechnungHbA1cEinheitAlternativ)Laborwerte[artLaborwert.hba1c_einheitalternativ];
             return ErstelleTextHbA1c(wert,lws.ErstelleTextHbA1cAngestrebterWertEinheitAlternativ());
         }
 

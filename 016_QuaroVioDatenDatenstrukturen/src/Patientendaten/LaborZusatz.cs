@@ -466,7 +466,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "exthbmw")]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbHbA1cExtern", "wbMittelwert",
-            AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetzung)]
+            AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public double HbA1cExternMittelwert
         {
             get { return _hbA1cExternMittelwert; }
@@ -487,7 +487,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "exthbsd")]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbHbA1cExtern",
-            "wbStandardabweichung", AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetzung)]
+            "wbStandardabweichung", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public double HbA1cExternStandardabweichung
         {
             get { return _hbA1cExternStandardabweichung; }

@@ -81,8 +81,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "gros")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbZentimeterKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbKoerpergroesse", "wbLeberBerechnungMittelwerteInfo", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung5)]
+    [AnmerkungenWoerterbucheintragAttribute("wbZentimeterKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbKoerpergroesse", "wbLeberBerechnungMittelwerteInfo", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double groesse
     {
       get 
@@ -398,8 +398,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "atem_max")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbAtemmittellage", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbAtemmittellage", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double atemmittellageMaximum
     {
       get
@@ -423,8 +423,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "atem_min")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbAtemmittellage", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbAtemmittellage", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double atemmittellageMinimum
     {
       get
@@ -456,8 +456,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "insp_max")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbInspiration", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbInspiration", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double inspirationMaximum
     {
       get
@@ -479,8 +479,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "insp_min")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbInspiration", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbInspiration", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double inspirationMinimum
     {
       get
@@ -510,8 +510,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "exsp_max")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbExspiration", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbExspiration", "wbMaximum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double exspirationMaximum
     {
       get
@@ -531,8 +531,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
     [DataMember(Name = "exsp_min")]
     [VomBenutzerAenderbarAttribute]
-    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.WBErsetzung1)]
-    [WoerterbucheintragAttribute("wbExspiration", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.WBErsetzung1)]
+    [AnmerkungenWoerterbucheintragAttribute("wbMeterProSekundeKurz", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.ersetzung)]
+    [WoerterbucheintragAttribute("wbExspiration", "wbMinimum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
     public Double exspirationMinimum
     {
       get

@@ -730,7 +730,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Either source is enough: a foot photo stored for this patient and the original
             // examination date, or the in-memory flag. datumOriginal is used so that photos are
             // still found before a changed date has been saved.
-            bool fotoInDatenbankVorhanden = Fotodokumentation.IstFotodokumentationInDatenbankVorhanden(patnummer, datumOriginal, AuflistungenFotodokumentation.ArtFoto.Fussdokumentation);
+            bool fotoInDatenbankVorhanden = Fotodokumentation.IstFotodokumentationInDatenbankVorhanden(patnummer, datumOriginal, AuflistungenFotodokumentation.ArtFoto.Fuss);
             bool fotoBereitsVorhanden = FotodokumentationVorhanden;
 
             return fotoInDatenbankVorhanden || fotoBereitsVorhanden;

@@ -110,7 +110,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nw_infus"), VomBenutzerAenderbar,
-         Woerterbucheintrag("wbNebenwirkungen", "wbInfusionsreaktion", AuflistungenAllgemein.artWoerterbuchErsetzung.Verketten)]
+         Woerterbucheintrag("wbNebenwirkungen", "wbInfusionsreaktion", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool NebenwirkungenInfusionsreaktion
         {
             get { return _nebenwirkungenInfusionsreaktion; }
@@ -118,7 +118,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nw_serum"), VomBenutzerAenderbar,
-         Woerterbucheintrag("wbNebenwirkungen", "wbSerumerkrankung", AuflistungenAllgemein.artWoerterbuchErsetzung.Verketten)]
+         Woerterbucheintrag("wbNebenwirkungen", "wbSerumerkrankung", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool NebenwirkungenSerumerkrankung
         {
             get { return _nebenwirkungenSerumerkrankung; }
@@ -126,7 +126,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nw_ebv"), VomBenutzerAenderbar,
-         Woerterbucheintrag("wbNebenwirkungen", "wbEpsteinBarrVirusReaktivierung", AuflistungenAllgemein.artWoerterbuchErsetzung.Verketten)]
+         Woerterbucheintrag("wbNebenwirkungen", "wbEpsteinBarrVirusReaktivierung", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool NebenwirkungenEBVReaktivierung
         {
             get { return _nebenwirkungenEBVReaktivierung; }
@@ -134,7 +134,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "nw_sonst"), VomBenutzerAenderbar,
-         Woerterbucheintrag("wbNebenwirkungen", "wbSonstige", AuflistungenAllgemein.artWoerterbuchErsetzung.Verketten), ZeichenkettenKonvertierung]
+         Woerterbucheintrag("wbNebenwirkungen", "wbSonstige", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation), ZeichenkettenKonvertierung]
         public string NebenwirkungenSonstige
         {
             get { return _nebenwirkungenSonstige; }

@@ -217,7 +217,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_ges_kal")]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Int32 gesamtkalorienBisher
 
@@ -240,7 +240,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "b_ges_be")]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbGesamtBindestrich", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzeBindestrichKE)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbGesamtBindestrich", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double gesamtErnaehrungBisher
         {
@@ -274,9 +274,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_ges_alt")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieArt(insulinTyp.prandial)]
+        [InsulintherapieArt(insulinTyp.schnell)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinPrandial", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinPrandial", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double prandialinsulinAnzahlEinheitenBisher
         {
@@ -300,9 +300,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_ges_verz")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieArt(insulinTyp.basal)]
+        [InsulintherapieArt(insulinTyp.verzoegert)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinBasal", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinBasal", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double basalinsulinAnzahlEinheitenBisher
         {
@@ -326,7 +326,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="prandialinsulintypBisher"/>
         /// </summary>
         [DataMember(Name = "b_typ_alt")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public String prandialinsulintypBisherSrl
         {
             // The serialized form is the stored value of the type object. Loading turns the string
@@ -339,10 +339,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Getter/Setter für Feld prandialinsulintypBisher
         /// </summary>
-        [InsulintherapieArt(insulinTyp.prandial)]
+        [InsulintherapieArt(insulinTyp.schnell)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("---")]
         public InsulinTypKlar prandialinsulintypBisher
         {
@@ -371,7 +371,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="basalinsulintypBisher"/>
         /// </summary>
         [DataMember(Name = "b_typ_verz")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public String basalinsulintypBisherSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(basalinsulintypBisher);
@@ -381,10 +381,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Getter/Setter für Feld basalinsulintypBisher
         /// </summary>
-        [InsulintherapieArt(insulinTyp.basal)]
+        [InsulintherapieArt(insulinTyp.verzoegert)]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("---")]
         public InsulinTypVerzoegert basalinsulintypBisher
         {
@@ -411,7 +411,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_anz_inj")]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInjektionszeitpunkteAnzahl", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInjektionszeitpunkteAnzahl", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZahlNullMoeglich]
         public String anzahlInjektionszeitpunkteBisher
@@ -434,7 +434,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "sup_b")]
         [AnmerkungenWoerterbucheintrag("wbPumpeSensorUnterstuetzt")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 supBisherSrl
         {
             // The flag is stored as an integer through Umrechner. Deserialization passes through
@@ -448,8 +448,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnik(artTechnikPumpe.SUPpumpe)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnik(artTechnikPumpe.sup)]
         public Boolean supBisher
         {
             get
@@ -470,7 +470,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "lgs_b")]
         [AnmerkungenWoerterbucheintrag("wbLGSInfoUmbruch")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 lgsBisherSrl
         {
             get => Umrechner.boolToInt(lgsBisher);
@@ -482,8 +482,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnik(artTechnikPumpe.LGSpumpe)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnik(artTechnikPumpe.lgs)]
         public Boolean lgsBisher
         {
             get
@@ -504,7 +504,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "plgs_b")]
         [AnmerkungenWoerterbucheintrag("wbPLGSInfoUmbruch")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 plgsBisherSrl
         {
             get => Umrechner.boolToInt(plgsBisher);
@@ -516,8 +516,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnik(artTechnikPumpe.PLGSmitFaktor)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnik(artTechnikPumpe.plgs)]
         public Boolean plgsBisher
         {
             get
@@ -537,7 +537,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="bolusrechnerBisher"/>
         /// </summary>
         [DataMember(Name = "bolr_b")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 bolusrechnerBisherSrl
         {
             get => Umrechner.boolToInt(bolusrechnerBisher);
@@ -549,7 +549,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Boolean bolusrechnerBisher
         {
             get
@@ -569,7 +569,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="openAPSBisher"/>
         /// </summary>
         [DataMember(Name = "oaps_b")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [AnmerkungenWoerterbucheintrag("wbOpenAPSInfo")]
         public Int32 openAPSBisherSrl
         {
@@ -583,7 +583,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbOpenAPSInfo")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [InsulinPumpenTechnik(artTechnikPumpe.openAPS)]
         public Boolean openAPSBisher
         {
@@ -604,7 +604,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="hybridClosedLoopBisher"/>
         /// </summary>
         [DataMember(Name = "hybr_b")]
-        [Woerterbucheintrag("wbTherapieBisher", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 hybridClosedLoopBisherSrl
         {
             get => Umrechner.boolToInt(hybridClosedLoopBisher);
@@ -616,7 +616,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [InsulinPumpenTechnik(artTechnikPumpe.hybridClosedLoop)]
         public Boolean hybridClosedLoopBisher
         {
@@ -637,7 +637,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_pumpe")]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeAID", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbPumpeAID", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Boolean pumpeBisher
         {
@@ -683,7 +683,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "b_praep")]
         [BisherEmpfohlen(bisherEmpfohlen.bisher)]
-        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZeichenkettenKonvertierung]
         public String insulinpraeparatBisher
@@ -734,7 +734,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [Woerterbucheintrag("wbTagesdosisGesamtAusgelesen")]
         [VomBenutzerAenderbar]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieArt(insulinTyp.prandial)]
+        [InsulintherapieArt(insulinTyp.schnell)]
         [AnmerkungenWoerterbucheintrag("wbTagesdosisGesamtAusgelesenLang")]
         public Double gesamttagesdosisAusgelesen
         {
@@ -781,7 +781,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_ges_kal")]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Int32 gesamtkalorienEmpfohlen
         {
@@ -803,7 +803,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "e_ges_be")]
         [InsulintherapieVerteilungErnaehrungAttribute]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbGesamtBindestrich", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzeBindestrichKE)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbGesamtBindestrich", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double gesamtErnaehrungEmpfohlen
         {
@@ -837,9 +837,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_ges_alt")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieArt(insulinTyp.prandial)]
+        [InsulintherapieArt(insulinTyp.schnell)]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinPrandial", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinPrandial", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double prandialinsulinAnzahlEinheitenEmpfohlen
         {
@@ -862,9 +862,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_ges_verz")]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieArt(insulinTyp.basal)]
+        [InsulintherapieArt(insulinTyp.verzoegert)]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinBasal", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinBasal", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Double basalinsulinAnzahlEinheitenEmpfohlen
         {
@@ -888,7 +888,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="prandialinsulintypEmpfohlen"/>
         /// </summary>
         [DataMember(Name = "e_typ_alt")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public String prandialinsulintypEmpfohlenSrl
         {
             get => InsulinTypKlar.holeSpeicherWert(prandialinsulintypEmpfohlen);
@@ -898,10 +898,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Getter/Setter für Feld prandialinsulintypEmpfohlen
         /// </summary>
-        [InsulintherapieArt(insulinTyp.prandial)]
+        [InsulintherapieArt(insulinTyp.schnell)]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinSchnellAllgemeinArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("---")]
         public InsulinTypKlar prandialinsulintypEmpfohlen
         {
@@ -927,7 +927,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="basalinsulintypEmpfohlen"/>
         /// </summary>
         [DataMember(Name = "e_typ_verz")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public String basalinsulintypEmpfohlenSrl
         {
             get => InsulinTypVerzoegert.holeSpeicherWert(basalinsulintypEmpfohlen);
@@ -937,10 +937,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Getter/Setter für Feld basalinsulintypEmpfohlen
         /// </summary>
-        [InsulintherapieArt(insulinTyp.basal)]
+        [InsulintherapieArt(insulinTyp.verzoegert)]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinVerzoegArt", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [WertLeer("---")]
         public InsulinTypVerzoegert basalinsulintypEmpfohlen
         {
@@ -965,7 +965,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_anz_inj")]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInjektionszeitpunkteAnzahl", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInjektionszeitpunkteAnzahl", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZahlNullMoeglich]
         public String anzahlInjektionszeitpunkteEmpfohlen
@@ -988,7 +988,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "sup_e")]
         [AnmerkungenWoerterbucheintrag("wbPumpeSensorUnterstuetzt")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 supEmpfohlenSrl
         {
             get => Umrechner.boolToInt(supEmpfohlen);
@@ -1000,8 +1000,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnik(artTechnikPumpe.SUPpumpe)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeSensorUnterstuetztKurz", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnik(artTechnikPumpe.sup)]
         public Boolean supEmpfohlen
         {
             get
@@ -1022,7 +1022,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "lgs_e")]
         [AnmerkungenWoerterbucheintrag("wbLGSInfoUmbruch")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 lgsEmpfohlenSrl
         {
             get => Umrechner.boolToInt(lgsEmpfohlen);
@@ -1034,8 +1034,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnikAttribute(artTechnikPumpe.LGSpumpe)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnikAttribute(artTechnikPumpe.lgs)]
         public Boolean lgsEmpfohlen
         {
             get
@@ -1056,7 +1056,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "plgs_e")]
         [AnmerkungenWoerterbucheintrag("wbPLGSInfoUmbruch")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 plgsEmpfohlenSrl
         {
             get => Umrechner.boolToInt(plgsEmpfohlen);
@@ -1068,8 +1068,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
-        [InsulinPumpenTechnik(artTechnikPumpe.PLGSmitFaktor)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPLGS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
+        [InsulinPumpenTechnik(artTechnikPumpe.plgs)]
         public Boolean plgsEmpfohlen
         {
             get
@@ -1094,7 +1094,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="bolusrechnerEmpfohlen"/>
         /// </summary>
         [DataMember(Name = "bolr_e")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 bolusrechnerEmpfohlenSrl
         {
             // The stored value comes from the Boolean, so bolusrechnerempf has no effect on what
@@ -1115,7 +1115,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbBolusrechner", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Boolean bolusrechnerEmpfohlen
         {
             get
@@ -1135,7 +1135,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="openAPSEmpfohlen"/>
         /// </summary>
         [DataMember(Name = "oaps_e")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [AnmerkungenWoerterbucheintrag("wbOpenAPSInfo")]
         public Int32 openAPSEmpfohlenSrl
         {
@@ -1149,7 +1149,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbOpenAPSInfo")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbOpenAPS", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [InsulinPumpenTechnik(artTechnikPumpe.openAPS)]
         public Boolean openAPSEmpfohlen
         {
@@ -1170,7 +1170,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Holt im Deserialisierungsfall das Feld <see cref="hybridClosedLoopEmpfohlen"/>
         /// </summary>
         [DataMember(Name = "hybr_e")]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public Int32 hybridClosedLoopEmpfohlenSrl
         {
             get => Umrechner.boolToInt(hybridClosedLoopEmpfohlen);
@@ -1182,7 +1182,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbHybridClosedLoop", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [InsulinPumpenTechnik(artTechnikPumpe.hybridClosedLoop)]
         public Boolean hybridClosedLoopEmpfohlen
         {
@@ -1203,7 +1203,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_pumpe")]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeAID", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbPumpeAID", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         public Boolean pumpeEmpfohlen
         {
@@ -1245,7 +1245,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "e_praep")]
         [BisherEmpfohlen(bisherEmpfohlen.empfohlen)]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.resultat)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbInsulinpraeparate", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         [VomBenutzerAenderbar]
         [ZeichenkettenKonvertierung]
         public String insulinpraeparatEmpfohlen

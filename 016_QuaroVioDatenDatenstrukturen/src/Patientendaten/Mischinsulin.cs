@@ -32,7 +32,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "bkorrfakt")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int korrekturfaktorBisher
         {
             get { return _korrekturfaktorBisher; }
@@ -64,7 +64,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "bimittags")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbMittags", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public double anzahlEinheitenMittagsBisher
@@ -81,7 +81,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "biabends")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbAbends", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public double anzahlEinheitenAbendsBisher
@@ -98,7 +98,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "bispaet")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbSpaetMinuskel", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public double anzahlEinheitenSpaetBisher
@@ -180,7 +180,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbMittags", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
@@ -223,7 +223,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbAbends", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
@@ -266,7 +266,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbSpaetMinuskel", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
@@ -291,7 +291,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "wi_d_b")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieInsulinEinheiten]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbWocheninsulin", "wbWocheninsulinEinheiten", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
@@ -313,7 +313,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [DataMember(Name = "wi_dt_b")]
-        [Woerterbucheintrag("wbWocheninsulinTagesdosis", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
+        [Woerterbucheintrag("wbWocheninsulinTagesdosis", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         public double DosisWocheninsulinTaeglichBisher
         {
             get { return _dosisWocheninsulinTaeglichBisher; }
@@ -349,7 +349,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [VomBenutzerAenderbar]
         [WertLeer(SCHLUESSELWERTLEERMISCHUNG)]
         [Woerterbucheintrag("wbWocheninsulin", "wbWocheninsulinArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         public Insulin artWocheninsulinBisher
         {
             // Same lazy default as the mixtures; the weekly insulin kind shares the empty key of
@@ -391,7 +391,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be09")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM1Bisher
@@ -408,7 +408,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be10")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM2Bisher
@@ -425,7 +425,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be12")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungMittagBisher
@@ -442,7 +442,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be15")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM3Bisher
@@ -459,7 +459,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be18")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungAbendBisher
@@ -476,7 +476,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "b_be20")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungSpaetBisher
@@ -494,7 +494,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "b_ges_kal")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbKalorienGesamt", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int gesamtkalorienBisher
         {
             get { return _gesamtkalorienBisher; }
@@ -545,7 +545,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name ="smrtpn_b")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieBisher", "wbSmartPen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieBisher", "wbSmartPen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool SmartPenBisher
         {
             get { return _smartPenBisher; }
@@ -562,7 +562,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ekorrfakt")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKorrekturfaktor", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int korrekturfaktorEmpfohlen
         {
             get { return _korrekturfaktorEmpfohlen; }
@@ -594,7 +594,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "eimittags")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbMittags", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public double anzahlEinheitenMittagsEmpfohlen
@@ -611,7 +611,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "eiabends")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbAbends", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public double anzahlEinheitenAbendsEmpfohlen
@@ -628,7 +628,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "eispaet")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [InsulintherapieInsulinEinheiten]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbSpaetMinuskel", "wbEinheitenFesteMischung", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public double anzahlEinheitenSpaetEmpfohlen
@@ -705,7 +705,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbMittags", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
@@ -748,7 +748,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbAbends", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
@@ -791,7 +791,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [InsulintherapieStandard]
         [InsulintherapiePraeparat]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbSpaetMinuskel", "wbMischungFest", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
@@ -816,7 +816,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "wi_d_e")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         [InsulintherapieInsulinEinheiten]
         [VomBenutzerAenderbar]
         [Woerterbucheintrag("wbWocheninsulin", "wbWocheninsulinEinheiten", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
@@ -837,7 +837,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [DataMember(Name = "wi_dt_e")]
-        [Woerterbucheintrag("wbWocheninsulinTagesdosis", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
+        [Woerterbucheintrag("wbWocheninsulinTagesdosis", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         public double DosisWocheninsulinTaeglichEmpfohlen
         {
             get { return _dosisWocheninsulinTaeglichEmpfohlen; }
@@ -872,7 +872,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [VomBenutzerAenderbar]
         [WertLeer(SCHLUESSELWERTLEERMISCHUNG)]
         [Woerterbucheintrag("wbWocheninsulin", "wbWocheninsulinArt", QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.gesamt)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.wocheninsulin)]
         public Insulin artWocheninsulinEmpfohlen
         {
             get 
@@ -912,7 +912,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be09")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit1)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm1)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM1Empfohlen
@@ -929,7 +929,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be10")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit2)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm2)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM2Empfohlen
@@ -946,7 +946,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be12")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungMittagEmpfohlen
@@ -963,7 +963,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be15")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zwischenmahlzeit3)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.zm3)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungZM3Empfohlen
@@ -980,7 +980,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be18")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungAbendEmpfohlen
@@ -997,7 +997,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "e_be20")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
-        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal)]
+        [InsulintherapieTageszeit(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet)]
         [InsulintherapieVerteilungErnaehrung]
         [VomBenutzerAenderbar]
         public double verteilungErnaehrungSpaetEmpfohlen
@@ -1015,7 +1015,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "e_ges_kal")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbKalorienGesamt", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public int gesamtkalorienEmpfohlen
         {
             get { return _gesamtkalorienEmpfohlen; }
@@ -1051,7 +1051,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name ="smrtpn_e")]
         [BisherEmpfohlen(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbSmartPen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.suffix)]
+        [Woerterbucheintrag("wbTherapieEmpfohlen", "wbSmartPen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzung)]
         public bool SmartPenEmpfohlen
         {
             get { return _smartPenEmpfohlen; }
@@ -1168,9 +1168,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             int ergebnis = 0;
             ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.frueh);
-            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittags);
-            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abends);
-            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaetMarginal);
+            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.mittag);
+            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.abend);
+            ergebnis += berechneAnzahlInjektionen(therapieBisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.tageszeiten.spaet);
             return ergebnis.ToString();
         }
         /// <summary>
@@ -1506,7 +1506,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     break;
             }
             // The overview is calculated only after all fields for this plan have been filled in.
-            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artInsulinTherapie.Mischinsulin);
+            ergebnis.berechneUebersicht(ergebnis, bisherEmpfohlen, QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artInsulinTherapie.mischinsulin);
             return ergebnis;
         }
         public override void aktualisiereTherapie()

@@ -271,7 +271,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 				switch (this.strktStammdaten.geschlechtFaul.holeEnumWert())
 				{
 					case AuflistungenStammdaten.geschlecht.weiblich:
-					case AuflistungenStammdaten.geschlecht.undefiniert:
+					case AuflistungenStammdaten.geschlecht.unbekannt:
 
 						// Females and undefined sex switch formula at 18 years, males and
 						// "diagnostisch" at 20; the two groups deliberately have different age
@@ -289,7 +289,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 						break;
 
 					case AuflistungenStammdaten.geschlecht.maennlich:
-					case AuflistungenStammdaten.geschlecht.diagnostisch:
+					case AuflistungenStammdaten.geschlecht.D:
 
 						if (this.alter < 20)
 							faktorWerte = -0.7453 +
@@ -334,7 +334,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 				switch (this.strktStammdaten.geschlechtFaul.holeEnumWert())
 				{
 					case AuflistungenStammdaten.geschlecht.weiblich:
-					case AuflistungenStammdaten.geschlecht.undefiniert:
+					case AuflistungenStammdaten.geschlecht.unbekannt:
 						if (this.alter < 18)
 							faktorWerte = -1.2082 +
 								0.00014815 * (this.groesseVerlauf * this.groesseVerlauf) +
@@ -347,7 +347,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 						break;
 
 					case AuflistungenStammdaten.geschlecht.maennlich:
-					case AuflistungenStammdaten.geschlecht.diagnostisch:
+					case AuflistungenStammdaten.geschlecht.D:
 						if (this.alter < 20)
 							faktorWerte = (-0.2584) +
 								0.00018642 * (this.groesseVerlauf * this.groesseVerlauf) +

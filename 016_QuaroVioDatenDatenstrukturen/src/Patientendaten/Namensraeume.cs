@@ -127,3 +127,7 @@ namespace QuaroVio.Daten.Allgemein.AbstrakteKlassen { }
 namespace QuaroVio.Daten.Allgemein.Inhalte { }
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.InterfacesPatient { }
 namespace QuaroVio.Daten.Datenstrukturen.AllgemeineBasisklassen { }
+namespace QuaroVio.Allgemein.Auflistungen.AuflistungenDatenzugriff { }
+namespace QuaroVio.Allgemein.Auflistungen.Sprachschluessel.ClsSprachschluessel { }
+namespace QuaroVio.Allgemein.Fehlerbehandlung.Allgemein { }
+namespace QuaroVio.Daten.Datenstrukturen.DatenbankAbfrageSchnittstelle.DatenbankAbfrage { }

@@ -42,7 +42,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     private JaNeinUnbekannt _transplantation;
     private DateTime? _datumTransplantation;
     private AuflistungenNephropathie.urinalbuminRichtungBerechnung _richtungBerechnungUrinalbumin =
-      AuflistungenNephropathie.urinalbuminRichtungBerechnung.keineVorgabe;
+      AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine;
     public const double URINALBUMINLEERERWERT = 0.0;
     private const double URINALBUMINNICHTPATHOLOGISCH = 0.01;  // nicht pathologisch
     private const double URINALBUMINPATHOLOGISCH = 20;         // pathologisch
@@ -101,7 +101,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
       set
       {
         if (!_richtungBerechnungUrinalbumin.Equals(
-          AuflistungenNephropathie.urinalbuminRichtungBerechnung.berechnenUrinalbuminKonzentration))
+          AuflistungenNephropathie.urinalbuminRichtungBerechnung.quantitativNachScreening))
         {
           _urinalbuminKonzentrationsmessung = ValidierWertUrinalbumin(value);
         }
@@ -186,7 +186,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar()]
     [DataMember(Name = "sono_ni_re")]
-    [Woerterbucheintrag("wbNierenvolumen", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.vorDatenticker)]
+    [Woerterbucheintrag("wbNierenvolumen", "wbRechts", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
     public int nierenvolumenRechts
     {
       get { return _nierenvolumenRechts; }
@@ -197,7 +197,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// </summary>
     [VomBenutzerAenderbar()]
     [DataMember(Name = "sono_ni_li")]
-    [Woerterbucheintrag("wbNierenvolumen", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.vorDatenticker)]
+    [Woerterbucheintrag("wbNierenvolumen", "wbLinks", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
     public int nierenvolumenLinks
     {
       get { return _nierenvolumenLinks; }
@@ -241,7 +241,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Datum der Dialyse.
     /// </summary>
     [DataMember(Name = "dial_dat")]
-    [Woerterbucheintrag("wbDialyse", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vorDatenticker)]
+    [Woerterbucheintrag("wbDialyse", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
     public string dialyseDatumSrl
     {
       // The date is serialized as a string. Setting it goes through the validating date setter.
@@ -252,7 +252,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Datum der Dialyse.
     /// </summary>
     [VomBenutzerAenderbar()]
-    [Woerterbucheintrag("wbDialyse", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vorDatenticker)]
+    [Woerterbucheintrag("wbDialyse", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
     public DateTime? dialyseDatum
     {
       get { return _dialyseDatum; }
@@ -301,7 +301,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     /// Datum zur Durchführung einer Transplantation.
     /// </summary>
     [DataMember(Name = "trans_dat")]
-    [Woerterbucheintrag("wbTransplantationDurchgefuehrt", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vorDatenticker)]
+    [Woerterbucheintrag("wbTransplantationDurchgefuehrt", "wbAmZeit", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
     public string datumTransplantationSrl
     {
       get { return Umrechner.holeDatum(datumTransplantation); }
@@ -436,19 +436,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     private void setzeScreeningWert(double urinalbuminQuant)
     {
       // wenn Richtungsvorgabe noch nicht gesetzt => Vorgabe zur Ermittlung des Wertes = Konzentrationsmessung
-      if (_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.keineVorgabe))
+      if (_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine))
       {
         // With no direction set, the concentration is treated as the source. The screening setter
         // below then sees this flag, resets it to keineVorgabe and returns without writing back
         // the concentration.
-        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.berechnenUrinalbuminScreening;
+        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.screeningNachQuantitativ;
       }
 
       // Reached when the screening option started the update. Clear the flag so that the next
       // change from either side starts a new round.
-      if (!_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.berechnenUrinalbuminScreening))
+      if (!_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.screeningNachQuantitativ))
       {
-        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.keineVorgabe;
+        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine;
         return;
       }
 
@@ -479,14 +479,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     {
       // The screening choice is the source here. The concentration setter sees this flag, skips
       // zero validation and calls setzeScreeningWert, which clears the flag again.
-      if (_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.keineVorgabe))
+      if (_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine))
       {
-        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.berechnenUrinalbuminKonzentration;
+        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.quantitativNachScreening;
       }
 
-      if (!_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.berechnenUrinalbuminKonzentration))
+      if (!_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.quantitativNachScreening))
       {
-        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.keineVorgabe;
+        _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine;
         return;
       }
 

@@ -25,7 +25,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 	using QuaroVio.Daten.Datenzugriff;
 	using QuaroVio.Daten.Service;
     using QuaroVio.Daten.Service.Ausgabe;
-	using Klassen;
+	using Klassen = QuaroVio.Daten.AuswahlOptionen.Klassen;
 
 	using static QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.NeuropathieListe;
 
@@ -154,7 +154,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_vib_r")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.VibrationsempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public string pathologischesVibrationsempfindenRechtsSrl {
 			// The string property is what gets serialised. Its setter goes through the typed
@@ -165,7 +165,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.VibrationsempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public JaNeinUnbekannt pathologischesVibrationsempfindenRechts {
 			get => _pathologischesVibrationsempfindenRechts;
@@ -184,7 +184,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_vib_l")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.VibrationsempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public string pathologischesVibrationsempfindenLinksSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(pathologischesVibrationsempfindenLinks); }
@@ -192,7 +192,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.VibrationsempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public JaNeinUnbekannt pathologischesVibrationsempfindenLinks {
 			get => _pathologischesVibrationsempfindenLinks;
@@ -208,7 +208,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_schm_r")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SchmerzempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public string pathologischesSchmerzempfindenRechtsSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(pathologischesSchmerzempfindenRechts); }
@@ -216,7 +216,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SchmerzempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public JaNeinUnbekannt pathologischesSchmerzempfindenRechts {
 			get => _pathologischesSchmerzempfindenRechts;
@@ -232,7 +232,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_schm_l")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SchmerzempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public string pathologischesSchmerzempfindenLinksSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(pathologischesSchmerzempfindenLinks); }
@@ -240,7 +240,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SchmerzempfindenPathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public JaNeinUnbekannt pathologischesSchmerzempfindenLinks {
 			get => _pathologischesSchmerzempfindenLinks;
@@ -256,7 +256,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_sens_r")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Sensibilitaetsstoerung, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public string sensibilitaetsstoerungRechtsSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(sensibilitaetsstoerungRechts); }
@@ -264,7 +264,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Sensibilitaetsstoerung, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public JaNeinUnbekannt sensibilitaetsstoerungRechts {
 			get => _sensibilitaetsstoerungRechts;
@@ -282,7 +282,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_sens_l")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Sensibilitaetsstoerung, AuflistungenAllgemein.rechtsLinks.links)]
 		public string sensibilitaetsstoerungLinksSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(sensibilitaetsstoerungLinks); }
@@ -290,7 +290,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Sensibilitaetsstoerung, AuflistungenAllgemein.rechtsLinks.links)]
 		public JaNeinUnbekannt sensibilitaetsstoerungLinks {
 			get => _sensibilitaetsstoerungLinks;
@@ -308,7 +308,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		[DataMember(Name = "stiga_re")]
 		[VomBenutzerAenderbar]
 		[AuspraegungNichtPathologisch(STIMMGABELTESTNICHTPATHOLOGISCH)]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Stimmgabeltest)]
 		public string stimmgabeltestRechts {
 			get => _stimmgabeltestRechts;
@@ -323,7 +323,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		[DataMember(Name = "stiga_li")]
 		[VomBenutzerAenderbar]
 		[AuspraegungNichtPathologisch(STIMMGABELTESTNICHTPATHOLOGISCH)]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Stimmgabeltest)]
 		public string stimmgabeltestLinks {
 			get => _stimmgabeltestLinks;
@@ -336,7 +336,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_bein_r")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.BeinreflexePathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public string pathologischeBeinreflexeRechtsSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(pathologischeBeinreflexeRechts); }
@@ -344,7 +344,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.BeinreflexePathologisch, AuflistungenAllgemein.rechtsLinks.rechts)]
 		public JaNeinUnbekannt pathologischeBeinreflexeRechts {
 			get => _pathologischeBeinreflexeRechts;
@@ -360,7 +360,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "pth_bein_l")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.BeinreflexePathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public string pathologischeBeinreflexeLinksSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(pathologischeBeinreflexeLinks); }
@@ -368,7 +368,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.BeinreflexePathologisch, AuflistungenAllgemein.rechtsLinks.links)]
 		public JaNeinUnbekannt pathologischeBeinreflexeLinks {
 			get => _pathologischeBeinreflexeLinks;
@@ -384,7 +384,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "perineuro")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SymptomeNeurologischWeitere)]
 		public string weitereSymptomeSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(weitereSymptome); }
@@ -392,7 +392,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Peripher)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.peripher)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SymptomeNeurologischWeitere)]
 		public JaNeinUnbekannt weitereSymptome {
 			get => _weitereSymptome;
@@ -404,15 +404,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "orthostase")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.SymptomeOrthostase, WoerterbuecheintragAttribut.innerhalbDesLetztenJahres, AuflistungenAllgemein.artWoerterbuchErsetzung.Klammer)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.SymptomeOrthostase, WoerterbuecheintragAttribut.innerhalbDesLetztenJahres, AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
 		public string symptomeOrthostaseSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(symptomeOrthostase); }
 			set { symptomeOrthostase = JaNeinUnbekannt.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.SymptomeOrthostase)]
 		public JaNeinUnbekannt symptomeOrthostase {
 			get => _symptomeOrthostase;
@@ -424,7 +424,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "gastropa")]
 		[AuspraegungNichtPathologisch("n")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Gastroparese)]
 		public string gastropareseSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(gastroparese); }
@@ -432,7 +432,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Gastroparese)]
 		public JaNeinUnbekannt gastroparese {
 			get => _gastroparese;
@@ -444,7 +444,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[DataMember(Name = "herzfreqv")]
 		[AuspraegungNichtPathologisch("0")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Herzfrequenzvarianzanalyse)]
 		public string herzfrequenzvarianzanalyseSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(herzfrequenzvarianzanalyse); }
@@ -452,7 +452,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Herzfrequenzvarianzanalyse)]
 		public Herzfrequenzvarianzanalyse herzfrequenzvarianzanalyse {
 			get => _herzfrequenzvarianzanalyse;
@@ -465,7 +465,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		[DataMember(Name = "eri_impot")]
 		[AuspraegungNichtPathologisch("n")]
 		[IstGeschlechtAbhaengig(AuflistungenStammdaten.GeschlechtBiologisch.maennlich)]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.DysfunktionErektil)]
 		public string erektileDysfunktionSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(erektileDysfunktion); }
@@ -474,7 +474,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 		[VomBenutzerAenderbar]
 		[IstGeschlechtAbhaengig(AuflistungenStammdaten.GeschlechtBiologisch.maennlich)]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.DysfunktionErektil)]
 		public JaNeinUnbekannt erektileDysfunktion {
 			get => _erektileDysfunktion;
@@ -490,7 +490,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		
 		[DataMember(Name="neuropad")]
 		[AuspraegungNichtPathologisch("0")]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[AnmerkungenWoerterbucheintrag(WoerterbuecherNeuropathie.Neuropad)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Schweisstest)]
 		public string neuropadSrl {
@@ -499,7 +499,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[VomBenutzerAenderbar]
-		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.Autonom)]
+		[NeuropathieArt(AuflistungenNeuropathie.artNeuropathie.autonom)]
 		[Woerterbucheintrag(WoerterbuecherNeuropathie.Schweisstest)]
 		public Neuropad neuropad {
 			get => _neuropad;
@@ -510,15 +510,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_bren")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Brennen, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Brennen, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikBrennenSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikBrennen); }
 			set { NSSSymptomatikBrennen = NSSSymptomatik1.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert20)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik2)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Brennen, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Brennen, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik1 NSSSymptomatikBrennen {
 			get => _nssSymptomatikBrennen;
 			set {
@@ -527,51 +527,51 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 				// The argument must match the NeuropathieFragebogen block of this property. A
 				// different block would recompute the wrong points.
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert20);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik2);
 			}
 		}
 
 		[DataMember(Name = "nss_taub")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Taubheitsgefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Taubheitsgefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikTaubheitsgefuehlSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikTaubheitsgefuehl); }
 			set { NSSSymptomatikTaubheitsgefuehl = NSSSymptomatik1.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert20)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik2)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Taubheitsgefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Taubheitsgefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik1 NSSSymptomatikTaubheitsgefuehl {
 			get => _nssSymptomatikTaubheitsgefuehl;
 			set {
 				_nssSymptomatikTaubheitsgefuehl = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert20);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik2);
 			}
 		}
 
 		[DataMember(Name = "nss_para")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Paraesthesien, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Paraesthesien, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikParaesthesienSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikParaesthesien); }
 			set { NSSSymptomatikParaesthesien = NSSSymptomatik1.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert20)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik2)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Paraesthesien, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Paraesthesien, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik1 NSSSymptomatikParaesthesien {
 			get => _nssSymptomatikParaesthesien;
 			set {
 				_nssSymptomatikParaesthesien = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert20);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik2);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert20)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik2)]
 		[WertBerechnet]
 		public int NSSSymptomatikPunkte1 {
 			get => _nssSymptomatikPunkte1;
@@ -585,66 +585,66 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_schw")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schwaechegefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schwaechegefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikSchwaechegefuehlSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikSchwaechegefuehl); }
 			set { NSSSymptomatikSchwaechegefuehl = NSSSymptomatik2.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert10)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik1)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schwaechegefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schwaechegefuehl, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik2 NSSSymptomatikSchwaechegefuehl {
 			get => _nssSymptomatikSchwaechegefuehl;
 			set {
 				_nssSymptomatikSchwaechegefuehl = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert10);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik1);
 			}
 		}
 
 		[DataMember(Name = "nss_kram")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Kraempfe, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Kraempfe, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikKraempfeSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikKraempfe); }
 			set { NSSSymptomatikKraempfe = NSSSymptomatik2.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert10)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik1)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Kraempfe, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Kraempfe, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik2 NSSSymptomatikKraempfe {
 			get => _nssSymptomatikKraempfe;
 			set {
 				_nssSymptomatikKraempfe = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert10);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik1);
 			}
 		}
 
 		[DataMember(Name = "nss_schm")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schmerzen, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schmerzen, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSSymptomatikSchmerzenSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSSymptomatikSchmerzen); }
 			set { NSSSymptomatikSchmerzen = NSSSymptomatik2.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert10)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik1)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schmerzen, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Schmerzen, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSSymptomatik2 NSSSymptomatikSchmerzen {
 			get => _nssSymptomatikSchmerzen;
 			set {
 				_nssSymptomatikSchmerzen = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert10);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Symptomatik1);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert10)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Symptomatik1)]
 		[WertBerechnet]
 		public int NSSSymptomatikPunkte2 {
 			get => _nssSymptomatikPunkte2;
@@ -658,7 +658,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_loka")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Lokalisation, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.Lokalisation, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSLokalisationSrl {
 			// Stored as a plain string with no link to the three localisation checkboxes and no
 			// recalculation.
@@ -667,9 +667,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_fuss")]
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, NSSWERTUNGLOKALISATIONFUESSE)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, NSSWERTUNGLOKALISATIONFUESSE)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, WoerterbuecherNeuropathie.Fuesse)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, WoerterbuecherNeuropathie.Fuesse)]
 		public bool NSSLokalisationFuesse {
 			get => _nssLokalisationFuesse;
 			set {
@@ -678,39 +678,39 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 				// Every localisation box triggers a recomputation of the whole localisation block,
 				// not only its own points.
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert30);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Lokalisation);
 			}
 		}
 
 		[DataMember(Name = "nss_unts")]
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, NSSWERTUNGLOKALISATIONUNTERSCHENKEL)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, NSSWERTUNGLOKALISATIONUNTERSCHENKEL)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, WoerterbuecherNeuropathie.Unterschenkel)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, WoerterbuecherNeuropathie.Unterschenkel)]
 		public bool NSSLokalisationUnterschenkel {
 			get => _nssLokalisationUnterschenkel;
 			set {
 				_nssLokalisationUnterschenkel = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert30);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Lokalisation);
 			}
 		}
 
 		[DataMember(Name = "nss_and")]
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, NSSWERTUNGLOKALISATIONWOANDERS)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, NSSWERTUNGLOKALISATIONWOANDERS)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30, WoerterbuecherNeuropathie.LokalisationAndere)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation, WoerterbuecherNeuropathie.LokalisationAndere)]
 		public bool NSSLokalisationWoanders {
 			get => _nssLokalisationWoanders;
 			set {
 				_nssLokalisationWoanders = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert30);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Lokalisation);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert30)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Lokalisation)]
 		[WertBerechnet]
 		public int NSSLokalisationPunkte {
 			get => _nssLokalisationPunkte;
@@ -724,40 +724,40 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_exaz")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbation, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbation, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSExazerbationSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSExazerbation); }
 			set { NSSExazerbation = NSSExazerbation.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert40)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Exazerbation)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbation, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbation, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSExazerbation NSSExazerbation {
 			get => _nssExazerbation;
 			set {
 				_nssExazerbation = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert40);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Exazerbation);
 			}
 		}
 
 		[DataMember(Name = "nss_ex_g")]
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert40)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Exazerbation)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbationSchlaf, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.NeuropathieSymptomScoreExazerbationSchlaf, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public bool NSSExazerbationGeweckt {
 			get => _nssExazerbationGeweckt;
 			set {
 				_nssExazerbationGeweckt = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert40);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Exazerbation);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert40)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Exazerbation)]
 		[WertBerechnet]
 		public int NSSExazerbationPunkte {
 			get => _nssExazerbationPunkte;
@@ -771,26 +771,26 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "nss_bess")]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.BesserungSymptome, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.BesserungSymptome, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public string NSSBesserungSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(NSSBesserung); }
 			set { NSSBesserung = NSSBesserung.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert50)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Besserung)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.BesserungSymptome, AuflistungenAllgemein.artWoerterbuchErsetzung.Komma)]
+		[Woerterbucheintrag(WoerterbuecherNeuropathie.NeuropathieSymptomScoreKurz, WoerterbuecherNeuropathie.BesserungSymptome, AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
 		public NSSBesserung NSSBesserung {
 			get => _nssBesserung;
 			set {
 				_nssBesserung = value;
 				HinweisEigenschaftGeaendert();
 
-				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.NSSWert50);
+				setzePunkteNSS(AuflistungenNeuropathie.NSSPunkte.Besserung);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSWert50)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Besserung)]
 		[WertBerechnet]
 		public int NSSBesserungPunkte {
 			get => _nssBesserungPunkte;
@@ -803,7 +803,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.NSSGesamtscore)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.NSS, AuflistungenNeuropathie.NSSPunkte.Gesamt)]
 		[WertBerechnet]
 		public int NSSGesamtscore {
 			get => _nssGesamtscore;
@@ -1011,14 +1011,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_1a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public string SASFrage1aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage1a); }
 			set { SASFrage1a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public SASJaNein SASFrage1a {
 			get => _sasFrage1a;
 			set {
@@ -1027,20 +1027,20 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 				// The "b" answer is cleared before scoring, so a severity left over from a "yes"
 				// is not counted once "a" is no longer "yes".
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS1);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage1);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_1b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public string SASFrage1bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage1b); }
 			set { SASFrage1b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public SASFrageB SASFrage1b {
 			get => _sasFrage1b;
 			set {
@@ -1052,34 +1052,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_2a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public string SASFrage2aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage2a); }
 			set { SASFrage2a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public SASJaNein SASFrage2a {
 			get => _sasFrage2a;
 			set {
 				_sasFrage2a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS2);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage2);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_2b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public string SASFrage2bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage2b); }
 			set { SASFrage2b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public SASFrageB SASFrage2b {
 			get => _sasFrage2b;
 			set {
@@ -1091,34 +1091,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_3a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public string SASFrage3aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage3a); }
 			set { SASFrage3a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public SASJaNein SASFrage3a {
 			get => _sasFrage3a;
 			set {
 				_sasFrage3a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS3);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage3);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_3b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public string SASFrage3bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage3b); }
 			set { SASFrage3b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public SASFrageB SASFrage3b {
 			get => _sasFrage3b;
 			set {
@@ -1130,34 +1130,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_4a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public string SASFrage4aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage4a); }
 			set { SASFrage4a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public SASJaNein SASFrage4a {
 			get => _sasFrage4a;
 			set {
 				_sasFrage4a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS4);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage4);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_4b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public string SASFrage4bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage4b); }
 			set { SASFrage4b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public SASFrageB SASFrage4b {
 			get => _sasFrage4b;
 			set {
@@ -1169,34 +1169,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_5a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public string SASFrage5aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage5a); }
 			set { SASFrage5a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public SASJaNein SASFrage5a {
 			get => _sasFrage5a;
 			set {
 				_sasFrage5a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS5);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage5);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_5b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public string SASFrage5bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage5b); }
 			set { SASFrage5b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public SASFrageB SASFrage5b {
 			get => _sasFrage5b;
 			set {
@@ -1208,34 +1208,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_6a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS6)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public string SASFrage6aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage6a); }
 			set { SASFrage6a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS6)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public SASJaNein SASFrage6a {
 			get => _sasFrage6a;
 			set {
 				_sasFrage6a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS6);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage6);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_6b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS6)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public string SASFrage6bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage6b); }
 			set { SASFrage6b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS6)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public SASFrageB SASFrage6b {
 			get => _sasFrage6b;
 			set {
@@ -1247,34 +1247,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_7a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS7)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public string SASFrage7aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage7a); }
 			set { SASFrage7a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS7)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public SASJaNein SASFrage7a {
 			get => _sasFrage7a;
 			set {
 				_sasFrage7a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS7);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage7);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_7b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS7)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public string SASFrage7bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage7b); }
 			set { SASFrage7b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS7)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public SASFrageB SASFrage7b {
 			get => _sasFrage7b;
 			set {
@@ -1286,34 +1286,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_8a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS8)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public string SASFrage8aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage8a); }
 			set { SASFrage8a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS8)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public SASJaNein SASFrage8a {
 			get => _sasFrage8a;
 			set {
 				_sasFrage8a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS8);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage8);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_8b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS8)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public string SASFrage8bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage8b); }
 			set { SASFrage8b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS8)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public SASFrageB SASFrage8b {
 			get => _sasFrage8b;
 			set {
@@ -1325,34 +1325,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_9a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS9)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public string SASFrage9aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage9a); }
 			set { SASFrage9a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS9)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public SASJaNein SASFrage9a {
 			get => _sasFrage9a;
 			set {
 				_sasFrage9a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS9);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage9);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_9b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS9)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public string SASFrage9bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage9b); }
 			set { SASFrage9b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS9)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public SASFrageB SASFrage9b {
 			get => _sasFrage9b;
 			set {
@@ -1364,34 +1364,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_10a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS10)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public string SASFrage10aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage10a); }
 			set { SASFrage10a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS10)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public SASJaNein SASFrage10a {
 			get => _sasFrage10a;
 			set {
 				_sasFrage10a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS10);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage10);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_10b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS10)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public string SASFrage10bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage10b); }
 			set { SASFrage10b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS10)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public SASFrageB SASFrage10b {
 			get => _sasFrage10b;
 			set {
@@ -1403,34 +1403,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_11a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS11)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public string SASFrage11aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage11a); }
 			set { SASFrage11a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS11)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public SASJaNein SASFrage11a {
 			get => _sasFrage11a;
 			set {
 				_sasFrage11a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS11);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage11);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_11b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS11)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public string SASFrage11bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage11b); }
 			set { SASFrage11b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS11)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public SASFrageB SASFrage11b {
 			get => _sasFrage11b;
 			set {
@@ -1442,34 +1442,34 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "sas_12a")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS12)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public string SASFrage12aSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage12a); }
 			set { SASFrage12a = SASJaNein.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS12)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public SASJaNein SASFrage12a {
 			get => _sasFrage12a;
 			set {
 				_sasFrage12a = value;
 				HinweisEigenschaftGeaendert();
 
-				leereSASWertB(AuflistungenNeuropathie.SASFrage.SAS12);
+				leereSASWertB(AuflistungenNeuropathie.SASFrage.SASFrage12);
 				setzePunkteSAS();
 			}
 		}
 
 		[DataMember(Name = "sas_12b")]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS12)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public string SASFrage12bSrl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(SASFrage12b); }
 			set { SASFrage12b = SASFrageB.holeOption(value); }
 		}
 
 		[VomBenutzerAenderbar]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SAS12)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public SASFrageB SASFrage12b {
 			get => _sasFrage12b;
 			set {
@@ -1501,17 +1501,17 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		}
 
 		[DataMember(Name = "iief5_1")]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage1)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage1)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage1)]
 		public string IIEF5Frage1Srl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(IIEF5Frage1); }
 			set { IIEF5Frage1 = IIEF5Frage1.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage1)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage1)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage1)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage1)]
 		public IIEF5Frage1 IIEF5Frage1 {
 			get => _iief5Frage1;
 			set {
@@ -1520,99 +1520,99 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 
 				// Every item setter recomputes the total, and the total's setter derives the
 				// erectile-dysfunction finding.
-				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF);
+				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 
 		[DataMember(Name = "iief5_2")]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage2)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage2)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage2)]
 		public string IIEF5Frage2Srl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(IIEF5Frage2); }
 			set { IIEF5Frage2 = IIEF5.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage2)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage2)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage2)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage2)]
 		public IIEF5 IIEF5Frage2 {
 			get => _iief5Frage2;
 			set {
 				_iief5Frage2 = value;
 				HinweisEigenschaftGeaendert();
 
-				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF);
+				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 
 		[DataMember(Name = "iief5_3")]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage3)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage3)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage3)]
 		public string IIEF5Frage3Srl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(IIEF5Frage3); }
 			set { IIEF5Frage3 = IIEF5.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage3)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage3)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage3)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage3)]
 		public IIEF5 IIEF5Frage3 {
 			get => _iief5Frage3;
 			set {
 				_iief5Frage3 = value;
 				HinweisEigenschaftGeaendert();
 
-				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF);
+				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 
 		[DataMember(Name = "iief5_4")]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage4)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage4)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage4)]
 		public string IIEF5Frage4Srl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(IIEF5Frage4); }
 			set { IIEF5Frage4 = IIEF5Frage4.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage4)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage4)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage4)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage4)]
 		public IIEF5Frage4 IIEF5Frage4 {
 			get => _iief5Frage4;
 			set {
 				_iief5Frage4 = value;
 				HinweisEigenschaftGeaendert();
 
-				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF);
+				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 
 		[DataMember(Name = "iief5_5")]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage5)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage5)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage5)]
 		public string IIEF5Frage5Srl {
 			get { return AuswahlOption.holeAuswahlSpeicherWert(IIEF5Frage5); }
 			set { IIEF5Frage5 = IIEF5.holeOption(value); }
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[VomBenutzerAenderbar]
-		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF, AuflistungenNeuropathie.IIEF5Frage.Frage5)]
-		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.Frage5)]
+		[Woerterbucheintrag(AuflistungenNeuropathie.Fragebogen.IIEF5, AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage5)]
+		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.IIEF5Frage.IIEF5Frage5)]
 		public IIEF5 IIEF5Frage5 {
 			get => _iief5Frage5;
 			set {
 				_iief5Frage5 = value;
 				HinweisEigenschaftGeaendert();
 
-				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF);
+				setzeGesamtscore(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 
-		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF)]
+		[NeuropathieFragebogen(AuflistungenNeuropathie.Fragebogen.IIEF5)]
 		[WertBerechnet]
 		public int IIEF5Gesamtscore {
 			get => _iief5Gesamtscore;
@@ -1900,7 +1900,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		/// Same as setzeKeinPathologischerBefund, restricted to peripheral findings.
 		/// </summary>
 		public void setzeKeinPathologischerBefundPeripher() {
-            var eigenschaften = GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(NeuropathieArtAttribute)) && Attribute.IsDefined(eig, typeof(AuspraegungNichtPathologischAttribute)) && ((NeuropathieArtAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieArtAttribute))).art.Equals(AuflistungenNeuropathie.artNeuropathie.Peripher));
+            var eigenschaften = GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(NeuropathieArtAttribute)) && Attribute.IsDefined(eig, typeof(AuspraegungNichtPathologischAttribute)) && ((NeuropathieArtAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieArtAttribute))).art.Equals(AuflistungenNeuropathie.artNeuropathie.peripher));
 
 			foreach (var eigenschaft in eigenschaften) {
                 var auspraegung = ((AuspraegungNichtPathologischAttribute)Attribute.GetCustomAttribute(eigenschaft, typeof(AuspraegungNichtPathologischAttribute))).bezeichnungAuspraegung;;
@@ -1914,7 +1914,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		/// is set only when the patient's sex is known to be male; with unknown sex it is left out.
 		/// </summary>
 		public void setzeKeinPathologischerBefundAutonom() {
-            var eigenschaften = GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(NeuropathieArtAttribute)) && Attribute.IsDefined(eig, typeof(AuspraegungNichtPathologischAttribute)) && ((NeuropathieArtAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieArtAttribute))).art.Equals(AuflistungenNeuropathie.artNeuropathie.Autonom));
+            var eigenschaften = GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(NeuropathieArtAttribute)) && Attribute.IsDefined(eig, typeof(AuspraegungNichtPathologischAttribute)) && ((NeuropathieArtAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieArtAttribute))).art.Equals(AuflistungenNeuropathie.artNeuropathie.autonom));
 
 			foreach (var eigenschaft in eigenschaften) {
 				var istGeschlechtsspezifischenEigenschaftSetzen = true;
@@ -2002,7 +2002,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			foreach (var eigenschaft in GetType().GetProperties().Where(eig => {
 						if (Attribute.IsDefined(eig, typeof(NeuropathieFragebogenAttribute))) {
 							if (((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).Fragebogen.Equals(fragebogen)) {
-								if (((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).NSSPunkte.Equals(AuflistungenNeuropathie.NSSPunkte.NSSGesamtscore)) {
+								if (((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).NSSPunkte.Equals(AuflistungenNeuropathie.NSSPunkte.Gesamt)) {
 									return Attribute.IsDefined(eig, typeof(WertBerechnetAttribute));
 								}
 							}
@@ -2072,19 +2072,19 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			switch (nssPunkte) {
 				// maximaler Score
 
-				case AuflistungenNeuropathie.NSSPunkte.NSSWert20:
+				case AuflistungenNeuropathie.NSSPunkte.Symptomatik2:
 					if (nssPunkteFrageblock > NSSWERTUNGSYMPTOMATIKGRUPPE1) {
 						nssPunkteFrageblock = NSSWERTUNGSYMPTOMATIKGRUPPE1;
 					}
 
 					break;
-				case AuflistungenNeuropathie.NSSPunkte.NSSWert10:
+				case AuflistungenNeuropathie.NSSPunkte.Symptomatik1:
 					if (nssPunkteFrageblock > NSSWERTUNGSYMPTOMATIKGRUPPE2) {
 						nssPunkteFrageblock = NSSWERTUNGSYMPTOMATIKGRUPPE2;
 					}
 
 					break;
-				case AuflistungenNeuropathie.NSSPunkte.NSSWert30:
+				case AuflistungenNeuropathie.NSSPunkte.Lokalisation:
 					if (nssPunkteFrageblock > NSSWERTUNGLOKALISATION) {
 						nssPunkteFrageblock = NSSWERTUNGLOKALISATION;
 					}
@@ -2179,7 +2179,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			foreach (var eigenschaft in GetType().GetProperties().Where(eig => {
 						if (Attribute.IsDefined(eig, typeof(NeuropathieFragebogenAttribute))) {
 							if (((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).Fragebogen.Equals(fragebogen)) {
-								if (!((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).NSSPunkte.Equals(AuflistungenNeuropathie.NSSPunkte.NSSGesamtscore)) {
+								if (!((NeuropathieFragebogenAttribute) Attribute.GetCustomAttribute(eig, typeof(NeuropathieFragebogenAttribute))).NSSPunkte.Equals(AuflistungenNeuropathie.NSSPunkte.Gesamt)) {
 									return Attribute.IsDefined(eig, typeof(WertBerechnetAttribute));
 								}
 							}
@@ -2232,14 +2232,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		/// </summary>
 		private void leereSASWertB(AuflistungenNeuropathie.SASFrage frage) {
 			SASJaNein wertA = null;
-			var eigenschaftWert = holeEigenschaftSAS(frage, AuflistungenNeuropathie.SASFrageArt.Wert);
+			var eigenschaftWert = holeEigenschaftSAS(frage, AuflistungenNeuropathie.SASFrageArt.SASFrageA);
 
 			if (eigenschaftWert != null) {
 				wertA = (SASJaNein)eigenschaftWert.GetValue(this);
 			}
 
 			if (!SASJaNein.IstWertJa(wertA)) {
-				var eigenschaftWertKommentar = holeEigenschaftSAS(frage, AuflistungenNeuropathie.SASFrageArt.Kommentar);
+				var eigenschaftWertKommentar = holeEigenschaftSAS(frage, AuflistungenNeuropathie.SASFrageArt.SASFrageB);
 				// When no matching property is found, nothing is cleared.
 				eigenschaftWertKommentar?.SetValue(this, null);
 			}
@@ -2272,8 +2272,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		/// answers. Both are recomputed completely on every SAS change.
 		/// </summary>
 		private void setzePunkteSAS() {
-			SASAnzahlSymptome = berechneSASPunkte(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrageArt.Wert);
-			SASGesamtscore = berechneSASPunkte(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrageArt.Kommentar);
+			SASAnzahlSymptome = berechneSASPunkte(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrageArt.SASFrageA);
+			SASGesamtscore = berechneSASPunkte(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrageArt.SASFrageB);
 		}
 
 		/// <summary>
@@ -2462,8 +2462,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			if (pruefeErstellungMeldungInkonsistenz(wertEingabe, wertErmittelt)) {
 				// The message shows the score together with its rating text, for example "18 (≙
 				// …)", or only the number when no rating band matches.
-				var ergebnisScores =  gesamtscore + holeBewertung(AuflistungenNeuropathie.Fragebogen.IIEF, gesamtscore);
-				erstelleMeldungInkonsistenz(wertEingabe, SprachDateien.ladeZeichenKetten(WoerterbuecherNeuropathie.DysfunktionErektil), AuflistungenNeuropathie.Fragebogen.IIEF, WoerterbuecherAuswahloptionen.Gesamtscore, ergebnisScores);
+				var ergebnisScores =  gesamtscore + holeBewertung(AuflistungenNeuropathie.Fragebogen.IIEF5, gesamtscore);
+				erstelleMeldungInkonsistenz(wertEingabe, SprachDateien.ladeZeichenKetten(WoerterbuecherNeuropathie.DysfunktionErektil), AuflistungenNeuropathie.Fragebogen.IIEF5, WoerterbuecherAuswahloptionen.Gesamtscore, ergebnisScores);
 			}
 		}
 
@@ -2519,7 +2519,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		private JaNeinUnbekannt ermittleWertErektileDysfunktion(int gesamtscore) {
 			JaNeinUnbekannt ausgabe = null;
 
-			if (pruefeAlleItemsBefuellt(AuflistungenNeuropathie.Fragebogen.IIEF)) {
+			if (pruefeAlleItemsBefuellt(AuflistungenNeuropathie.Fragebogen.IIEF5)) {
 				if (gesamtscore <= IIEF5CUTOFFEREKTILEDYSFUNKTION) {
 					ausgabe = JaNeinUnbekannt.holeOption("j");
 				}
@@ -2577,7 +2577,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 				erektileDysfunktion = null;	
 				SASFrage12a = null;
 				SASFrage12b = null;
-				leereWerte(AuflistungenNeuropathie.Fragebogen.IIEF);
+				leereWerte(AuflistungenNeuropathie.Fragebogen.IIEF5);
 			}
 		}
 

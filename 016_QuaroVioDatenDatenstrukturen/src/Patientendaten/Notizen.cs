@@ -150,7 +150,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // With no visit given the note defaults to a phone note; only a visit of a kind other
             // than telephone contact clears the flag.
             istTelefongespraech = true;
-            if (verl != null && verl.art != AuflistungenVerlauf.artUntersuchung.telefonkontakt)
+            if (verl != null && verl.art != AuflistungenVerlauf.artUntersuchung.telemedizin)
             {
                 istTelefongespraech = false;
             }

@@ -78,7 +78,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "team_a")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool mitbetreuungTeamAndauernd
         {
             // Plain flag with change notification. The end setter may set it to false
@@ -96,7 +96,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt/legt den Zeitpunkt der Einführung des Diabetesteams
         /// </summary>
         [DataMember(Name = "team_s")]
-        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string mitbetreuungTeamSeitSrl
         {
             // String form of the date used for the data contract. Deserialising goes through the
@@ -108,7 +108,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Zeitpunkt der Einführung des Diabetesteams
         /// </summary>
-        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? mitbetreuungTeamSeit
         {
             // The date is always read from the FuzzyDatum, so the value passed to the setter only
@@ -201,7 +201,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt/legt das Ende der Mitbetreuung durch das Diabetesteam
         /// </summary>
         [DataMember(Name = "team_b")]
-        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string mitbetreuungTeamBeendetSrl
         {
             get { return Umrechner.holeDatum(mitbetreuungTeamBeendet); }
@@ -211,7 +211,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der Mitbetreuung durch das Diabetesteam
         /// </summary>
-        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbMitbetreuungDiabetesTeam", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? mitbetreuungTeamBeendet
         {
             get { return FuzzyDatum.ladeDatum(mitbetreuungTeamBeendetFuzzyDatum); }
@@ -269,7 +269,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // An end given with any precision other than datum marks the team co-care as
                     // no longer ongoing. A null end or one with precision datum leaves the ongoing
                     // flag as it is.
-                    if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.datum)
+                    if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.tagesGenau)
                     {
                         mitbetreuungTeamAndauernd = false;
                     }
@@ -285,7 +285,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "richt_a")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool richtlinienTherapieAndauernd
         {
             get { return _richtlinienTherapieAndauernd; }
@@ -302,7 +302,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "richt_e")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbTherapieEinzel", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbTherapieEinzel", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool richtlinienTherapieEinzeln
         {
             get { return _richtlinienTherapieEinzeln; }
@@ -319,7 +319,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "richt_g")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbTherapieGruppe", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbTherapieGruppe", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool richtlinienTherapieGruppe
         {
             get { return _richtlinienTherapieGruppe; }
@@ -335,7 +335,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt/legt den Beginn der Richtlinienpsychotherapie
         /// </summary>
         [DataMember(Name = "richt_s")]
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string richtlinienTherapieSeitSrl
         {
             get { return Umrechner.holeDatum(richtlinienTherapieSeit); }
@@ -345,7 +345,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der Richtlinienpsychotherapie
         /// </summary>
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? richtlinienTherapieSeit
         {
             get { return FuzzyDatum.ladeDatum(richtlinienTherapieSeitFuzzyDatum); }
@@ -416,7 +416,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der Richtlinienpsychotherapie
         /// </summary>
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "richt_b")]
         public string richtlinienTherapieBeendetSrl
         {
@@ -427,7 +427,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der Richtlinienpsychotherapie
         /// </summary>
-        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychotherapieRichtlinientherapie", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? richtlinienTherapieBeendet
         {
             get { return FuzzyDatum.ladeDatum(richtlinienTherapieBeendetFuzzyDatum); }
@@ -485,7 +485,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                 // An end with a precision other than datum marks the guideline therapy as no
                 // longer ongoing.
-                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.datum)
+                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.tagesGenau)
                 {
                     richtlinienTherapieAndauernd = false;
                 }
@@ -500,7 +500,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "psych_a")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool psychologischeBetreeungAndauernd
         {
             get { return _psychologischeBetreeungAndauernd; }
@@ -517,7 +517,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "wgpsych")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbAuswaertigeKlinikPsychiatrie", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbAuswaertigeKlinikPsychiatrie", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string anzahlTagePsychiatriePsychosomatik
         {
             // The number of days is kept as free text and is not checked for being numeric here.
@@ -533,7 +533,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der psychiatrischen/psychologischen Behandlung
         /// </summary>
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "psych_s")]
         public string psychologischeBetreeungSeitSrl
         {
@@ -544,7 +544,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der psychiatrischen/psychologischen Behandlung
         /// </summary>
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? psychologischeBetreeungSeit
         {
             get { return FuzzyDatum.ladeDatum(psychologischeBetreeungSeitFuzzyDatum); }
@@ -615,7 +615,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der psychiatrischen/psychologischen Behandlung
         /// </summary>
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "psych_b")]
         public string psychologischeBetreeungBeendetSrl
         {
@@ -626,7 +626,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der psychiatrischen/psychologischen Behandlung
         /// </summary>
-        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbBehandlungPsychiatrisch", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? psychologischeBetreeungBeendet
         {
             get { return FuzzyDatum.ladeDatum(psychologischeBetreeungBeendetFuzzyDatum); }
@@ -682,7 +682,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                 // An end with a precision other than datum marks the psychiatric/psychological
                 // treatment as no longer ongoing.
-                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.datum)
+                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.tagesGenau)
                 {
                     psychologischeBetreeungAndauernd = false;
                 }
@@ -697,7 +697,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "sonst_a")]
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbAndauernd", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public bool sonstigeAndauernd
         {
             get { return _sonstigeAndauernd; }
@@ -712,7 +712,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der sonstigen psychologischen Betreuung/Beratung
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "sonst_s")]
         public string sonstigeTherapieSeitSrl
         {
@@ -723,7 +723,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der sonstigen psychologischen Betreuung/Beratung
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbSeit", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? sonstigeTherapieSeit
         {
             get { return FuzzyDatum.ladeDatum(sonstigeTherapieSeitFuzzyDatum); }
@@ -794,7 +794,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der sonstigen psychologischen Betreuung/Beratung
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [DataMember(Name = "sonst_b")]
         public string sonstigeTherapieBeendetDat
         {
@@ -805,7 +805,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der sonstigen psychologischen Betreuung/Beratung
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischeBetreuungBeratungSonstige", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? sonstigeTherapieBeendet
         {
             get { return FuzzyDatum.ladeDatum(sonstigeTherapieBeendetFuzzyDatum); }
@@ -863,7 +863,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                 // An end with a precision other than datum marks the other counselling as no
                 // longer ongoing.
-                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.datum)
+                if (value != null && value.fuzzyArt != AuflistungenAllgemein.artFuzzyDatum.tagesGenau)
                 {
                     sonstigeAndauernd = false;
                 }
@@ -877,7 +877,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt/legt den Beginn der psychologischen/psychiatrischen Intervention
         /// </summary>
         [DataMember(Name = "start")]
-        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbStartdatum", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbStartdatum", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string startDat
         {
             get { return Umrechner.holeDatum(start); }
@@ -887,7 +887,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt den Beginn der psychologischen/psychiatrischen Intervention
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbStartdatum", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbStartdatum", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? start
         {
             get { return FuzzyDatum.ladeDatum(startFuzzyDatum); }
@@ -957,7 +957,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt/legt das Ende der psychologischen/psychiatrischen Intervention
         /// </summary>
         [DataMember(Name = "ende")]
-        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string endDat
         {
             get { return Umrechner.holeDatum(ende); }
@@ -967,7 +967,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt/legt das Ende der psychologischen/psychiatrischen Intervention
         /// </summary>
-        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.vor)]
+        [Woerterbucheintrag("wbPsychologischePsychiatrischeIntervention", "wbEnde", AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public DateTime? ende
         {
             get { return FuzzyDatum.ladeDatum(endeFuzzyDatum); }
@@ -1292,7 +1292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         return;
                     }
 
-                case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.richtlinie:
+                case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.richtlinientherapie:
                     {
                         // Besides the start and the ongoing flag, the guideline therapy also
                         // copies the individual/group settings.
@@ -1303,7 +1303,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         return;
                     }
 
-                case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.psychologisch:
+                case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.psychiatrischeBehandlung:
                     {
                         psychologischeBetreeungSeitFuzzyDatum = mitbetreeung.psychologischeBetreeungSeitFuzzyDatum;
                         psychologischeBetreeungAndauernd = mitbetreeung.psychologischeBetreeungAndauernd;

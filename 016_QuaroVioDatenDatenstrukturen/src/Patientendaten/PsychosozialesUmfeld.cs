@@ -82,7 +82,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, welche Schulbildung (aus Auswahllist "Ausbildungsstand") der Vater des Bezugskindes hat.
         /// </summary>
         [DataMember(Name="aus_vater")]
-        [Woerterbucheintrag("wbAusbildungsstand", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbAusbildungsstand", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int ausbildungsstandVaterSrl
         {
             get 
@@ -105,7 +105,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, welche Schulbildung (aus Auswahllist "Ausbildungsstand") der Vater des Bezugskindes hat.
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbAusbildungsstand", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbAusbildungsstand", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [WertLeer("0")]
         public Ausbildungsstand ausbildungsstandVater
         {
@@ -124,7 +124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, welche Schulbildung (aus Auswahllist "Ausbildungsstand") die Mutter des Bezugskindes hat.
         /// </summary>
         [DataMember(Name="aus_mutter")]  
-        [Woerterbucheintrag("wbAusbildungsstand", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]     
+        [Woerterbucheintrag("wbAusbildungsstand", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]     
         public int ausbildungsstandMutterSrl
         {
             get 
@@ -143,7 +143,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, welche Schulbildung (aus Auswahllist "Ausbildungsstand") die Mutter des Bezugskindes hat.
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbAusbildungsstand", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]     
+        [Woerterbucheintrag("wbAusbildungsstand", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]     
         [WertLeer("0")]
         public Ausbildungsstand ausbildungsstandMutter
         {
@@ -162,7 +162,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, in welchem Beruf (aus Auswahllist "Berufstaetigkeit") der Vater des Bezugskindes arbeitet bzw. gearbeitet hat.
         /// </summary>
         [DataMember(Name="ber_vater")]   
-        [Woerterbucheintrag("wbBerufstaetigkeit", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]    
+        [Woerterbucheintrag("wbBerufstaetigkeit", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]    
         public int berufstaetigkeitVaterSrl
         {
             get 
@@ -181,7 +181,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, in welchem Beruf (aus Auswahllist "Berufstaetigkeit") der Vater des Bezugskindes arbeitet bzw. gearbeitet hat.
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbBerufstaetigkeit", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbBerufstaetigkeit", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [WertLeer("0")]
         public Berufstaetigkeit berufstaetigkeitVater
         {
@@ -200,7 +200,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, in welchem Beruf (aus Auswahllist "Berufstaetigkeit") der Mutter des Bezugskindes arbeitet bzw. gearbeitet hat.
         /// </summary>
         [DataMember(Name="ber_mutter")]    
-        [Woerterbucheintrag("wbBerufstaetigkeit", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]   
+        [Woerterbucheintrag("wbBerufstaetigkeit", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]   
         public int berufstaetigkeitMutterSrl
         {
             get 
@@ -217,7 +217,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Diese Eigenschaft gibt an, in welchem Beruf (aus Auswahllist "Berufstaetigkeit") der Mutter des Bezugskindes arbeitet bzw. gearbeitet hat.
         /// </summary>
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbBerufstaetigkeit", "wbMutter",QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbBerufstaetigkeit", "wbMutter",QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [WertLeer("0")]
         public Berufstaetigkeit berufstaetigkeitMutter
         {
@@ -237,7 +237,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="muttjahre")]   
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSchulbesuch", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbSchulbesuch", "wbMutter", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int schulbesuchMutter
         {
             get 
@@ -258,7 +258,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name="vatjahre")]   
         [VomBenutzerAenderbar()]
-        [Woerterbucheintrag("wbSchulbesuch", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Ersetze)]
+        [Woerterbucheintrag("wbSchulbesuch", "wbVater", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int schulbesuchVater
         {
             get 

@@ -206,7 +206,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "sch_art")]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtAmbulantStationaer", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtAmbulantStationaer", artWoerterbuchErsetzung.medikation)]
 		public string artAmbulantStationaerSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(artAmbulantStationaer); }
@@ -214,7 +214,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[VomBenutzerAenderbarAttribute()]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtAmbulantStationaer", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtAmbulantStationaer", artWoerterbuchErsetzung.medikation)]
 		public SchulungArt artAmbulantStationaer
 		{
 			get { return _artAmbulantStationaer; }
@@ -222,7 +222,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "initial")]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtInitialFolge", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtInitialFolge", artWoerterbuchErsetzung.medikation)]
 		public string artInitialFolgeSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(artInitialFolge); }
@@ -230,7 +230,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[VomBenutzerAenderbarAttribute()]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtInitialFolge", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtInitialFolge", artWoerterbuchErsetzung.medikation)]
 		public SchulungInitial artInitialFolge
 		{
 			get { return _artInitialFolge; }
@@ -238,7 +238,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "schulart")]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtEinzelGruppe", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtEinzelGruppe", artWoerterbuchErsetzung.medikation)]
 		public string artEinzelGruppeSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(artEinzelGruppe); }
@@ -250,7 +250,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		/// default set in setzeStandardwerte.
 		/// </summary>
 		[VomBenutzerAenderbarAttribute()]
-		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtEinzelGruppe", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungArt", "wbSchulungArtEinzelGruppe", artWoerterbuchErsetzung.medikation)]
 		[WertLeerAttribute("unbekannt")]
 		public SchulungGruppe artEinzelGruppe
 		{
@@ -301,7 +301,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "kindjan")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderHannoverJan", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderHannoverJan", artWoerterbuchErsetzung.medikation)]
 		public string programmKinderHannoverSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmKinderHannover); }
@@ -311,8 +311,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(642)]
 		[Schulungsprogramm("wbSchulungsprogrammKinderHannoverJan", "wbSchulungsprogrammKinderHannoverJanLang", 1,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderHannoverJan", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderHannoverJan", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmKinderHannover
 		{
 			get { return _programmKinderHannover; }
@@ -320,7 +320,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "kindbetsch")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderBetschart", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderBetschart", artWoerterbuchErsetzung.medikation)]
 		public string programmKinderBetschartSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmKinderBetschart); }
@@ -330,8 +330,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(643)]
 		[Schulungsprogramm("wbSchulungsprogrammKinderBetschart", "wbSchulungsprogrammKinderBetschartLang", 2,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderBetschart", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammKinderBetschart", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmKinderBetschart
 		{
 			get { return _programmKinderBetschart; }
@@ -339,7 +339,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "jughann")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheHannover", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheHannover", artWoerterbuchErsetzung.medikation)]
 		public string programmJugendlicheHannoverSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmJugendlicheHannover); }
@@ -349,8 +349,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(644)]
 		[Schulungsprogramm("wbSchulungsprogrammJugendlicheHannover", "wbSchulungsprogrammJugendlicheHannoverLang", 3,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheHannover", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheHannover", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmJugendlicheHannover
 		{
 			get { return _programmJugendlicheHannover; }
@@ -358,7 +358,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "jugfrei")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheFreiburgSpatz", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheFreiburgSpatz", artWoerterbuchErsetzung.medikation)]
 		public string programmJugendlicheFreiburgSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmJugendlicheFreiburg); }
@@ -368,8 +368,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(645)]
 		[Schulungsprogramm("wbSchulungsprogrammJugendlicheFreiburgSpatz", "wbSchulungsprogrammJugendlicheFreiburgSpatzLang", 4,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheFreiburgSpatz", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammJugendlicheFreiburgSpatz", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmJugendlicheFreiburg
 		{
 			get { return _programmJugendlicheFreiburg; }
@@ -377,7 +377,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "eltlang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternLange", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternLange", artWoerterbuchErsetzung.medikation)]
 		public string programmElternLangeSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmElternLange); }
@@ -387,8 +387,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(646)]
 		[Schulungsprogramm("wbSchulungsprogrammElternLange", "wbSchulungsprogrammElternLangeLang", 5,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternLange", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternLange", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmElternLange
 		{
 			get { return _programmElternLange; }
@@ -396,7 +396,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "eltheck")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternHecker", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternHecker", artWoerterbuchErsetzung.medikation)]
 		public string programmElternHeckerSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmElternHecker); }
@@ -406,8 +406,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(647)]
 		[Schulungsprogramm("wbSchulungsprogrammElternHecker", "wbSchulungsprogrammElternHeckerLang", 6,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternHecker", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammElternHecker", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmElternHecker
 		{
 			get { return _programmElternHecker; }
@@ -416,7 +416,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "delfin")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammDELFINLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDELFIN", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDELFIN", artWoerterbuchErsetzung.medikation)]
 		public string programmDELFINSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmDELFIN); }
@@ -425,8 +425,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(648)]
-		[Schulungsprogramm("wbSchulungsprogrammDELFIN", "wbSchulungsprogrammDELFINLang", 7, AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDELFIN", artWoerterbuchErsetzung.Wert)]
+		[Schulungsprogramm("wbSchulungsprogrammDELFIN", "wbSchulungsprogrammDELFINLang", 7, AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDELFIN", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmDELFIN
 		{
 			get { return _programmDELFIN; }
@@ -435,7 +435,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "spectrum")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammSPECTRUMLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSPECTRUM", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSPECTRUM", artWoerterbuchErsetzung.medikation)]
 		public string programmSPECTRUMSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmSPECTRUM); }
@@ -445,8 +445,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(1183)]
 		[Schulungsprogramm("wbSchulungsprogrammSPECTRUM", "wbSchulungsprogrammSPECTRUMLang", 8,
-			AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSPECTRUM", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.pädiatrisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSPECTRUM", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmSPECTRUM
 		{
 			get { return _programmSPECTRUM; }
@@ -455,7 +455,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "zi1")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammZITyp1Lang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp1", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp1", artWoerterbuchErsetzung.medikation)]
 		public string programmZITyp1Srl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmZITyp1); }
@@ -465,8 +465,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(649)]
 		[Schulungsprogramm("wbSchulungsprogrammZITyp1", "wbSchulungsprogrammZITyp1Lang", 1,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp1", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp1", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmZITyp1
 		{
 			get { return _programmZITyp1; }
@@ -475,7 +475,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "zi2oins")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammZITyp2OhneInsulinLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2OhneInsulin", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2OhneInsulin", artWoerterbuchErsetzung.medikation)]
 		public string programmZITyp2OhneInsulinSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmZITyp2OhneInsulin); }
@@ -485,8 +485,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(650)]
 		[Schulungsprogramm("wbSchulungsprogrammZITyp2OhneInsulin", "wbSchulungsprogrammZITyp2OhneInsulinLang", 2,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2OhneInsulin", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2OhneInsulin", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmZITyp2OhneInsulin
 		{
 			get { return _programmZITyp2OhneInsulin; }
@@ -495,7 +495,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "zi2mins")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammZITyp2MitInsulinLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2MitInsulin", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2MitInsulin", artWoerterbuchErsetzung.medikation)]
 		public string programmZITyp2MitInsulinSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmZITyp2MitInsulin); }
@@ -505,8 +505,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(651)]
 		[Schulungsprogramm("wbSchulungsprogrammZITyp2MitInsulin", "wbSchulungsprogrammZITyp2MitInsulinLang", 3,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2MitInsulin", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammZITyp2MitInsulin", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmZITyp2MitInsulin
 		{
 			get { return _programmZITyp2MitInsulin; }
@@ -515,7 +515,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "medias")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammMEDIASLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammMEDIAS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammMEDIAS", artWoerterbuchErsetzung.medikation)]
 		public string programmMEDIASSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmMEDIAS); }
@@ -525,8 +525,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(652)]
 		[Schulungsprogramm("wbSchulungsprogrammMEDIAS", "wbSchulungsprogrammMEDIASLang", 4,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammMEDIAS", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammMEDIAS", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmMEDIAS
 		{
 			get { return _programmMEDIAS; }
@@ -535,7 +535,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "linda")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammLINDALang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammLINDA", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammLINDA", artWoerterbuchErsetzung.medikation)]
 		public string programmLINDASrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmLINDA); }
@@ -544,9 +544,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(653)]
-		[Schulungsprogramm("wbSchulungsprogrammLINDA", "wbSchulungsprogrammLINDALang", 5, AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient
+		[Schulungsprogramm("wbSchulungsprogrammLINDA", "wbSchulungsprogrammLINDALang", 5, AuflistungenSchulung.Schulungsprogramm.internistisch
 			)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammLINDA", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammLINDA", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmLINDA
 		{
 			get { return _programmLINDA; }
@@ -555,7 +555,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "diamand")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammDIAMANDLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDIAMAND", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDIAMAND", artWoerterbuchErsetzung.medikation)]
 		public string programmDIAMANDSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmDIAMAND); }
@@ -565,8 +565,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(658)]
 		[Schulungsprogramm("wbSchulungsprogrammDIAMAND", "wbSchulungsprogrammDIAMANDLang", 6,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDIAMAND", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDIAMAND", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmDIAMAND
 		{
 			get { return _programmDIAMAND; }
@@ -575,7 +575,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "subito")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammSubitoLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSubito", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSubito", artWoerterbuchErsetzung.medikation)]
 		public string programmSubitoSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmSubito); }
@@ -584,9 +584,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(654)]
-		[Schulungsprogramm("wbSchulungsprogrammSubito", "wbSchulungsprogrammSubitoLang", 7, AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient
+		[Schulungsprogramm("wbSchulungsprogrammSubito", "wbSchulungsprogrammSubitoLang", 7, AuflistungenSchulung.Schulungsprogramm.internistisch
 			)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSubito", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSubito", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmSubito
 		{
 			get { return _programmSubito; }
@@ -595,7 +595,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "primas")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammPRIMASLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammPRIMAS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammPRIMAS", artWoerterbuchErsetzung.medikation)]
 		public string programmPRIMASSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmPRIMAS); }
@@ -605,8 +605,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(655)]
 		[Schulungsprogramm("wbSchulungsprogrammPRIMAS", "wbSchulungsprogrammPRIMASLang", 8,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammPRIMAS", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammPRIMAS", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmPRIMAS
 		{
 			get { return _programmPRIMAS; }
@@ -615,7 +615,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "disko")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammDiSKoLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDiSKo", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDiSKo", artWoerterbuchErsetzung.medikation)]
 		public string programmDiSKoSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmDiSKo); }
@@ -624,9 +624,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(656)]
-		[Schulungsprogramm("wbSchulungsprogrammDiSKo", "wbSchulungsprogrammDiSKoLang", 9, AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient
+		[Schulungsprogramm("wbSchulungsprogrammDiSKo", "wbSchulungsprogrammDiSKoLang", 9, AuflistungenSchulung.Schulungsprogramm.internistisch
 			)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDiSKo", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammDiSKo", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmDiSKo
 		{
 			get { return _programmDiSKo; }
@@ -635,7 +635,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "sgs")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammSGSLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSGS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSGS", artWoerterbuchErsetzung.medikation)]
 		public string programmSGSSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmSGS); }
@@ -645,8 +645,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(657)]
 		[Schulungsprogramm("wbSchulungsprogrammSGS", "wbSchulungsprogrammSGSLang", 10,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSGS", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammSGS", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmSGS
 		{
 			get { return _programmSGS; }
@@ -655,7 +655,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "botleben")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammbotlebenLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammbotleben", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammbotleben", artWoerterbuchErsetzung.medikation)]
 		public string programmbotlebenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmbotleben); }
@@ -665,8 +665,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(1184)]
 		[Schulungsprogramm("wbSchulungsprogrammbotleben", "wbSchulungsprogrammbotlebenLang", 11,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammPatient)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammbotleben", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.internistisch)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammbotleben", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmbotleben
 		{
 			get { return _programmbotleben; }
@@ -674,7 +674,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "hyp_schul")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypertonieSchulung", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypertonieSchulung", artWoerterbuchErsetzung.medikation)]
 		public string programmHypertonieSchulungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmHypertonieSchulung); }
@@ -684,8 +684,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(659)]
 		[Schulungsprogramm("wbSchulungsprogrammHypertonieSchulung", "wbSchulungsprogrammHypertonieSchulungLang", 1,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypertonieSchulung", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.gestation)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypertonieSchulung", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmHypertonieSchulung
 		{
 			get { return _programmHypertonieSchulung; }
@@ -694,7 +694,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "barfuss")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammBARFUSSLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBARFUSS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBARFUSS", artWoerterbuchErsetzung.medikation)]
 		public string programmBARFUSSSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmBARFUSS); }
@@ -704,8 +704,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(660)]
 		[Schulungsprogramm("wbSchulungsprogrammBARFUSS", "wbSchulungsprogrammBARFUSSLang", 5,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBARFUSS", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.gestation)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBARFUSS", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmBARFUSS
 		{
 			get { return _programmBARFUSS; }
@@ -713,7 +713,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "hypowahrne")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypoWahrnehmung", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypoWahrnehmung", artWoerterbuchErsetzung.medikation)]
 		public string programmHypoWahrnehmungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmHypoWahrnehmung); }
@@ -723,8 +723,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(661)]
 		[Schulungsprogramm("wbSchulungsprogrammHypoWahrnehmung", "wbSchulungsprogrammHypoWahrnehmungLang", 2,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypoWahrnehmung", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.gestation)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHypoWahrnehmung", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmHypoWahrnehmung
 		{
 			get { return _programmHypoWahrnehmung; }
@@ -733,7 +733,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "bgat")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammBGATLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBGAT", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBGAT", artWoerterbuchErsetzung.medikation)]
 		public string programmBGATSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmBGAT); }
@@ -743,8 +743,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(662)]
 		[Schulungsprogramm("wbSchulungsprogrammBGAT", "wbSchulungsprogrammBGATLang", 4,
-			AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBGAT", artWoerterbuchErsetzung.Wert)]
+			AuflistungenSchulung.Schulungsprogramm.gestation)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammBGAT", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmBGAT
 		{
 			get { return _programmBGAT; }
@@ -753,7 +753,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "hypos")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammHyPOSLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHyPOS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHyPOS", artWoerterbuchErsetzung.medikation)]
 		public string programmHyPOSSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmHyPOS); }
@@ -762,9 +762,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(663)]
-		[Schulungsprogramm("wbSchulungsprogrammHyPOS", "wbSchulungsprogrammHyPOSLang", 3, AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell
+		[Schulungsprogramm("wbSchulungsprogrammHyPOS", "wbSchulungsprogrammHyPOSLang", 3, AuflistungenSchulung.Schulungsprogramm.gestation
 			)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHyPOS", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammHyPOS", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmHyPOS
 		{
 			get { return _programmHyPOS; }
@@ -773,7 +773,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[DataMember(Name = "gedimuk")]
 		[AnmerkungenWoerterbucheintragAttribute("wbSchulungsprogrammGeDiMuKLang")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammGeDiMuK", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammGeDiMuK", artWoerterbuchErsetzung.medikation)]
 		public string programmGeDiMuKSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmGeDiMuK); }
@@ -782,9 +782,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(664)]
-		[Schulungsprogramm("wbSchulungsprogrammGeDiMuK", "wbSchulungsprogrammGeDiMuKLang", 6, AuflistungenSchulung.Schulungsprogramm.SchulungsprogrammSpeziell
+		[Schulungsprogramm("wbSchulungsprogrammGeDiMuK", "wbSchulungsprogrammGeDiMuKLang", 6, AuflistungenSchulung.Schulungsprogramm.gestation
 			)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammGeDiMuK", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammGeDiMuK", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmGeDiMuK
 		{
 			get { return _programmGeDiMuK; }
@@ -792,7 +792,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "flash")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammFlash", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammFlash", artWoerterbuchErsetzung.medikation)]
 		public string programmFlashSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmFlash); }
@@ -801,8 +801,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(1293)]
-		[Schulungsprogramm("wbSchulungsprogrammFlash", "", 1, AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm2)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammFlash", artWoerterbuchErsetzung.Wert)]
+		[Schulungsprogramm("wbSchulungsprogrammFlash", "", 1, AuflistungenSchulung.Schulungsprogramm.sonstige)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammFlash", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmFlash
 		{
 			get { return _programmFlash; }
@@ -814,7 +814,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "eigenes")]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammEigenesSchulungsprogramm", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammEigenesSchulungsprogramm", artWoerterbuchErsetzung.medikation)]
 		public string programmEigenesSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(programmEigenes); }
@@ -823,8 +823,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(665)]
-		[Schulungsprogramm("wbSchulungsprogrammEigenesSchulungsprogramm", "", 1, AuflistungenSchulung.Schulungsprogramm.Schulungsprogramm2)]
-		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammEigenesSchulungsprogramm", artWoerterbuchErsetzung.Wert)]
+		[Schulungsprogramm("wbSchulungsprogrammEigenesSchulungsprogramm", "", 1, AuflistungenSchulung.Schulungsprogramm.sonstige)]
+		[WoerterbucheintragAttribute("wbSchulungsprogramm", "wbSchulungsprogrammEigenesSchulungsprogramm", artWoerterbuchErsetzung.medikation)]
 		public JaNein programmEigenes
 		{
 			get { return _programmEigenes; }
@@ -832,7 +832,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "diab_empf")]
-		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungDiabetes", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungDiabetes", artWoerterbuchErsetzung.medikation)]
 		public string empfehlungDiabetesSchulungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(empfehlungDiabetesSchulung); }
@@ -840,7 +840,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[VomBenutzerAenderbarAttribute()]
-		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungDiabetes", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungDiabetes", artWoerterbuchErsetzung.medikation)]
 		public JaNein empfehlungDiabetesSchulung
 		{
 			get { return _empfehlungDiabetesSchulung; }
@@ -852,7 +852,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "hyp_empf")]
-		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungHypertonie", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungHypertonie", artWoerterbuchErsetzung.medikation)]
 		public string empfehlungHypertonieSchulungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(empfehlungHypertonieSchulung); }
@@ -860,7 +860,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[VomBenutzerAenderbarAttribute()]
-		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungHypertonie", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsempfehlung", "wbSchulungHypertonie", artWoerterbuchErsetzung.medikation)]
 		public JaNein empfehlungHypertonieSchulung
 		{
 			get { return _empfehlungHypertonieSchulung; }
@@ -872,7 +872,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "ges_essen")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErnaehrungGesund", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErnaehrungGesund", artWoerterbuchErsetzung.medikation)]
 		public string inhaltGesundeErnaehrungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltGesundeErnaehrung); }
@@ -882,7 +882,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(668)]
 		[Schulungsinhalt("wbErnaehrungGesund", "wbErnaehrungGesundMinuskel", 4)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErnaehrungGesund", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErnaehrungGesund", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltGesundeErnaehrung
 		{
 			get { return _inhaltGesundeErnaehrung; }
@@ -894,7 +894,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "fusspflege")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFusspflege", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFusspflege", artWoerterbuchErsetzung.medikation)]
 		public string inhaltFusspflegeSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltFusspflege); }
@@ -904,7 +904,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(669)]
 		[Schulungsinhalt("wbFusspflege", "wbFusspflege", 3)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFusspflege", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFusspflege", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltFusspflege
 		{
 			get { return _inhaltFusspflege; }
@@ -916,7 +916,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "komplikat")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbKomplikationenHypertonieKontrollen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbKomplikationenHypertonieKontrollen", artWoerterbuchErsetzung.medikation)]
 		public string inhaltKomplikationenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltKomplikationen); }
@@ -927,7 +927,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[KontextmenueSchluesselAttribute(670)]
 		[Schulungsinhalt("wbKomplikationenHypertonieKontrollen", "wbKomplikationen", 8,
 			"wbKomplikationenHypertonieKontrollenKurz")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbKomplikationenHypertonieKontrollen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbKomplikationenHypertonieKontrollen", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltKomplikationen
 		{
 			get { return _inhaltKomplikationen; }
@@ -939,7 +939,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "selbstkont")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbSelbstkontrollenDoku", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbSelbstkontrollenDoku", artWoerterbuchErsetzung.medikation)]
 		public string inhaltSelbstkontrollenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltSelbstkontrollen); }
@@ -949,7 +949,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(671)]
 		[Schulungsinhalt("wbSelbstkontrollenDoku", "wbSelbstkontrollen", 7, "wbSelbstkontrollenDokuKurz")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbSelbstkontrollenDoku", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbSelbstkontrollenDoku", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltSelbstkontrollen
 		{
 			get { return _inhaltSelbstkontrollen; }
@@ -961,7 +961,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "hypoglyk")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbHypoglykaemienDKA", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbHypoglykaemienDKA", artWoerterbuchErsetzung.medikation)]
 		public string inhaltHypoglykaemienSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltHypoglykaemien); }
@@ -971,7 +971,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(672)]
 		[Schulungsinhalt("wbHypoglykaemienDKA", "wbHypoglykaemienDKA", 2)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbHypoglykaemienDKA", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbHypoglykaemienDKA", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltHypoglykaemien
 		{
 			get { return _inhaltHypoglykaemien; }
@@ -983,7 +983,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "anpass_th")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbTherapieanpassungAlltag", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbTherapieanpassungAlltag", artWoerterbuchErsetzung.medikation)]
 		public string inhaltTherapieanpassungAlltagSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltTherapieanpassungAlltag); }
@@ -993,7 +993,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(673)]
 		[Schulungsinhalt("wbTherapieanpassungAlltag", "wbTherapieanpassung", 11)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbTherapieanpassungAlltag", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbTherapieanpassungAlltag", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltTherapieanpassungAlltag
 		{
 			get { return _inhaltTherapieanpassungAlltag; }
@@ -1005,7 +1005,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "rauchen")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbRauchen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbRauchen", artWoerterbuchErsetzung.medikation)]
 		public string inhaltRauchenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltRauchen); }
@@ -1015,7 +1015,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(674)]
 		[Schulungsinhalt("wbRauchen", "wbRauchen", 6)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbRauchen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbRauchen", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltRauchen
 		{
 			get { return _inhaltRauchen; }
@@ -1027,7 +1027,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "gewichtred")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbGewichtsreduktion", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbGewichtsreduktion", artWoerterbuchErsetzung.medikation)]
 		public string inhaltGewichtsreduktionSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltGewichtsreduktion); }
@@ -1037,7 +1037,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(675)]
 		[Schulungsinhalt("wbGewichtsreduktion", "wbGewichtsreduktion", 9)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbGewichtsreduktion", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbGewichtsreduktion", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltGewichtsreduktion
 		{
 			get { return _inhaltGewichtsreduktion; }
@@ -1049,7 +1049,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "pump_schul")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPumpenschulung", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPumpenschulung", artWoerterbuchErsetzung.medikation)]
 		public string inhaltPumpenschulungSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltPumpenschulung); }
@@ -1059,7 +1059,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(676)]
 		[Schulungsinhalt("wbPumpenschulung", "wbPumpenschulung", 14)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPumpenschulung", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPumpenschulung", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltPumpenschulung
 		{
 			get { return _inhaltPumpenschulung; }
@@ -1071,7 +1071,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "prakt_ueb")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbUebungenPraktisch", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbUebungenPraktisch", artWoerterbuchErsetzung.medikation)]
 		public string inhaltPraktischeUebungenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltPraktischeUebungen); }
@@ -1081,7 +1081,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(677)]
 		[Schulungsinhalt("wbUebungenPraktisch", "wbUebungenPraktisch", 10)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbUebungenPraktisch", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbUebungenPraktisch", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltPraktischeUebungen
 		{
 			get { return _inhaltPraktischeUebungen; }
@@ -1093,7 +1093,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "bewegung")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbBewegungSport", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbBewegungSport", artWoerterbuchErsetzung.medikation)]
 		public string inhaltBewegungSportSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltBewegungSport); }
@@ -1103,7 +1103,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(678)]
 		[Schulungsinhalt("wbBewegungSport", "wbBewegungSport", 12)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbBewegungSport", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbBewegungSport", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltBewegungSport
 		{
 			get { return _inhaltBewegungSport; }
@@ -1115,7 +1115,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "psych_them")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPsychosozialeThemen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPsychosozialeThemen", artWoerterbuchErsetzung.medikation)]
 		public string inhaltPsychosozialeThemenSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltPsychosozialeThemen); }
@@ -1125,7 +1125,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(679)]
 		[Schulungsinhalt("wbPsychosozialeThemen", "wbPsychosozialeThemen", 13)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPsychosozialeThemen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbPsychosozialeThemen", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltPsychosozialeThemen
 		{
 			get { return _inhaltPsychosozialeThemen; }
@@ -1137,7 +1137,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "erlebnis")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErlebnispaedagogik", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErlebnispaedagogik", artWoerterbuchErsetzung.medikation)]
 		public string inhaltErlebnispaedagogikSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltErlebnispaedagogik); }
@@ -1147,7 +1147,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(680)]
 		[Schulungsinhalt("wbErlebnispaedagogik", "wbErlebnispaedagogik", 15)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErlebnispaedagogik", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbErlebnispaedagogik", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltErlebnispaedagogik
 		{
 			get { return _inhaltErlebnispaedagogik; }
@@ -1159,7 +1159,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "grundlagen")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbDiabetesGrundlagen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbDiabetesGrundlagen", artWoerterbuchErsetzung.medikation)]
 		public string inhaltGrundlagenDiabetesSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltGrundlagenDiabetes); }
@@ -1169,7 +1169,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(681)]
 		[Schulungsinhalt("wbDiabetesGrundlagen", "wbDiabetesGrundlagen", 1)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbDiabetesGrundlagen", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbDiabetesGrundlagen", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltGrundlagenDiabetes
 		{
 			get { return _inhaltGrundlagenDiabetes; }
@@ -1181,7 +1181,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "zoliakie")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbZoeliakie", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbZoeliakie", artWoerterbuchErsetzung.medikation)]
 		public string inhaltZoeliakieSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltZoeliakie); }
@@ -1191,7 +1191,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(1307)]
 		[Schulungsinhalt("wbZoeliakie", "wbZoeliakie", 5)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbZoeliakie", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbZoeliakie", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltZoeliakie
 		{
 			get { return _inhaltZoeliakie; }
@@ -1203,7 +1203,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		}
 
 		[DataMember(Name = "fuehrers")]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFuehrerschein", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFuehrerschein", artWoerterbuchErsetzung.medikation)]
 		public string inhaltFuehrerscheinSrl
 		{
 			get { return AuswahlOption.holeAuswahlSpeicherWert(inhaltFuehrerschein); }
@@ -1213,7 +1213,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[VomBenutzerAenderbarAttribute()]
 		[KontextmenueSchluesselAttribute(1308)]
 		[Schulungsinhalt("wbFuehrerschein", "wbFuehrerschein", 16)]
-		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFuehrerschein", artWoerterbuchErsetzung.Wert)]
+		[WoerterbucheintragAttribute("wbSchulungsinhalt", "wbFuehrerschein", artWoerterbuchErsetzung.medikation)]
 		public JaNein inhaltFuehrerschein
 		{
 			get { return _inhaltFuehrerschein; }

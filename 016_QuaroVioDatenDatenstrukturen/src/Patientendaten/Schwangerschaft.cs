@@ -159,7 +159,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt oder setzt den Ultraschall Trimenon 1.
         /// </summary>
         [DataMember(Name = "ultrasch_1")]
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbErstesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbErstesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ultraschallTrimenon1Srl
         {
             // The yes, no or unknown option is stored as a string under "ultrasch_1" and read back
@@ -172,7 +172,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt oder setzt den Ultraschall Trimenon 1.
         /// </summary>
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbErstesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbErstesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNeinUnbekannt ultraschallTrimenon1
         {
@@ -184,7 +184,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt oder setzt den Ultraschall Trimenon 2.
         /// </summary>
         [DataMember(Name = "ultrasch_2")]
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbZweitesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbZweitesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ultraschallTrimenon2Srl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption)ultraschallTrimenon2); }
@@ -194,7 +194,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt oder setzt den Ultraschall Trimenon 2.
         /// </summary>
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbZweitesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbZweitesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNeinUnbekannt ultraschallTrimenon2
         {
@@ -206,7 +206,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt oder setzt den Ultraschall Trimenon 3.
         /// </summary>
         [DataMember(Name = "ultrasch_3")]
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbDrittesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbDrittesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ultraschallTrimenon3Srl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert((AuswahlOption)ultraschallTrimenon3); }
@@ -216,7 +216,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt oder setzt den Ultraschall Trimenon 3.
         /// </summary>
-        [Woerterbucheintrag("wbUltraschallTrimenon", "wbDrittesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.DativErsetzen)]
+        [Woerterbucheintrag("wbUltraschallTrimenon", "wbDrittesDativ", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public JaNeinUnbekannt ultraschallTrimenon3
         {
@@ -252,7 +252,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt oder setzt die Schwangerschaftswoche bei Geburt.
         /// </summary>
         [DataMember(Name = "g_woche")]
-        [Woerterbucheintrag("wbSchwangerschaftsende", "wbSchwangerschaftswocheIn", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbSchwangerschaftsende", "wbSchwangerschaftswocheIn", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public int schwangerschaftswocheGeburt
         {
@@ -353,7 +353,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Gibt oder setzt Abweichung des Entbindungstermin in Tagen.
         /// </summary>
         [DataMember(Name = "zeit_tage")]
-        [Woerterbucheintrag("wbEntbindungstermin", "wbTage", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbEntbindungstermin", "wbTage", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar]
         public int entbindungsterminAbweichungAnzahlTage
         {
@@ -446,7 +446,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Praenatal, 1)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.praenatal, 1)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPraenatal1
         {
@@ -470,7 +470,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Praenatal, 2)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.praenatal, 2)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPraenatal2
         {
@@ -494,7 +494,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Praenatal, 3)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.praenatal, 3)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPraenatal3
         {
@@ -505,7 +505,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt oder setzt eine Liste der Fehlbildungen Pränatal.
         /// </summary>
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Praenatal)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.praenatal)]
         public SchwangerschaftFehlbildungListe lstFehlbildungenPraenatal
         {
             get { return _lstFehlbildungenPraenatal; }
@@ -521,7 +521,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // single slots unchanged.
                 if (value != null)
                     _lstFehlbildungenPraenatal.aktualisiereListe();
-                setzeFehlbildungen(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Praenatal);
+                setzeFehlbildungen(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.praenatal);
             }
         }
 
@@ -541,7 +541,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Postnatal, 1)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.postnatal, 1)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPostnatal1
         {
@@ -565,7 +565,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Postnatal, 2)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.postnatal, 2)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPostnatal2
         {
@@ -589,7 +589,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [Woerterbucheintrag("wbFehlbildungenKind")]
         [WertLeer("0")]
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Postnatal, 3)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.postnatal, 3)]
         [VomBenutzerAenderbar]
         public SchwangerschaftFehlbildung fehlbildungPostnatal3
         {
@@ -600,7 +600,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Gibt oder setzt eine Liste der Fehlbildungen Postnatal.
         /// </summary>
-        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Postnatal)]
+        [SchwangerschaftFehlbildung(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.postnatal)]
         public SchwangerschaftFehlbildungListe lstFehlbildungenPostnatal
         {
             get { return _lstFehlbildungenPostnatal; }
@@ -612,7 +612,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("lstFehlbildungenPostnatal");
                 if (value != null)
                     _lstFehlbildungenPostnatal.aktualisiereListe();
-                setzeFehlbildungen(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.Postnatal);
+                setzeFehlbildungen(QuaroVio.Allgemein.Auflistungen.AuflistungenSchwangerschaft.artFehlbildung.postnatal);
             }
         }
 
@@ -787,7 +787,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "normal")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbNormalMinuskel", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbNormalMinuskel", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int anzahlFruehereSchwangerschaftenNormal
         {
             get { return _anzahlFruehereSchwangerschaftenNormal; }
@@ -799,7 +799,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "aborte")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbAborte", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbAborte", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int anzahlFruehereAborte
         {
             get { return _anzahlFruehereAborte; }
@@ -811,7 +811,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "misbild")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbMissbildungen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbMissbildungen", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int anzahlFruehereSchwangerschaftenMissbildungen
         {
             get { return _anzahlFruehereSchwangerschaftenMissbildungen; }
@@ -823,7 +823,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "peri_tod")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbTodesfaellePerinatal", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.Erlaeutern)]
+        [Woerterbucheintrag("wbSchwangerschaftenFrueherAnzahl", "wbTodesfaellePerinatal", QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int anzahlFrueherePerinataleTodesfaelle
         {
             get { return _anzahlFrueherePerinataleTodesfaelle; }

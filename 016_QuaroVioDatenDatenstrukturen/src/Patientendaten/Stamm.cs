@@ -2191,7 +2191,7 @@ public class Stamm : BasisEingabeStammdaten
         /// <summary>
         /// Marks this master-data class as patient data for the base class.
         /// </summary>
-        protected override AuflistungenStammdaten.artStammdaten _artStammdaten => AuflistungenStammdaten.artStammdaten.Patient;
+        protected override AuflistungenStammdaten.artStammdaten _artStammdaten => AuflistungenStammdaten.artStammdaten.patient;
  #endregion
         // Name der Datenvertragstabelle
         private const string BEZEICHNUNGXMLALIAS = "stamm";
@@ -2247,7 +2247,7 @@ public class Stamm : BasisEingabeStammdaten
             dmpTeilnahmeFaul = new DMPTeilnahmeFaul(DMPTeilnahme.holeStandardwert());
             // The application properties must contain the default country before any Stamm is
             // created. A missing entry yields a null cast and an empty country.
-            landFaul = new LandFaul(Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.DefaultLand])));
+            landFaul = new LandFaul(Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung])));
             int auswertungPlz;
             if (plzManifestation == 0 && int.TryParse(plz, out auswertungPlz) && auswertungPlz > 0)
             {
@@ -2434,7 +2434,7 @@ public class Stamm : BasisEingabeStammdaten
             if (JaNeinLeer.istWertNein(inLandGeboren) && Land.IstLandEinrichtung(geburtsland))
             {
                 Land landEinrichtung = (Land)Application.Current.Properties[AuflistungenAllgemein
-                    .eigenschaftenApplication.DefaultLand];
+                    .eigenschaftenApplication.landEinrichtung];
                 string meldungsueberschrift =
                     SprachDateien.ladeZeichenKetten("wbAnamnese") + " - " +
                     SprachDateien.ladeZeichenKetten("wbMigrationshintergrund");
@@ -2753,7 +2753,7 @@ public class Stamm : BasisEingabeStammdaten
             hashKeyCOACH = HashFunktionen.berechneHashKeyCOACH(geschlechtFaul.holeSpeicherwert(), geburtsdatum, vorname, nachname);
             // The Austrian checksum uses the application's default country, not the patient's own
             // landFaul.
-            var herkunftsland = ((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.DefaultLand]).speicherWert;
+            var herkunftsland = ((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung]).speicherWert;
             checksummeOesterreich = HashFunktionen.berechneChecksummeOesterreich(vorname, versichertennummer, herkunftsland);
         }
 
@@ -2945,7 +2945,7 @@ public class Stamm : BasisEingabeStammdaten
         /// </summary>
         public override struktStammdaten erstelleStrukturStammdaten()
         {
-            return new struktStammdaten(geschlechtFaul, geburtsdatum, todestag, AuflistungenStammdaten.artStammdaten.Patient);
+            return new struktStammdaten(geschlechtFaul, geburtsdatum, todestag, AuflistungenStammdaten.artStammdaten.patient);
         }
 
         public override string ErmittleBezeichnungDiabetesdatum()
@@ -3145,7 +3145,7 @@ public class Stamm : BasisEingabeStammdaten
             {
                 // A record without a signature gets the application's default signature.
                 stamm.signatur = (Signatur)Application.Current.Properties[
-                    AuflistungenAllgemein.eigenschaftenApplication.defaultSignatur];
+                    AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             }
 
             DatenbehaelterDBF<StammListe, Stamm> behaelter = new DatenbehaelterDBF<StammListe, Stamm>();
@@ -3187,7 +3187,7 @@ public class Stamm : BasisEingabeStammdaten
             if (Signatur.IsNullOrEmpty(stamm.signatur))
             {
                 stamm.signatur = (Signatur)Application.Current.Properties[
-                    AuflistungenAllgemein.eigenschaftenApplication.defaultSignatur];
+                    AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             }
 
             DatenbehaelterDBF<StammListe, Stamm> behaelter = new DatenbehaelterDBF<StammListe, Stamm>();
@@ -3305,11 +3305,11 @@ public class Stamm : BasisEingabeStammdaten
             // The KIS number check only runs when stamm1 has one. Two records that both lack it
             // never match through this branch.
             if (!string.IsNullOrWhiteSpace(stamm1.kisPatientennummer) && stamm1.kisPatientennummer == stamm2.kisPatientennummer)
-                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Absolut;
+                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.gleich;
             // Two records without a birth date both read as DateTime.MinValue here, so they pass
             // this check and go on to the name comparison.
             if (stamm1.geburtsdatum != stamm2.geburtsdatum)
-                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Keine;
+                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.keine;
 
             // The static handler is reassigned before each group of comparisons: phonetic for the
             // names, postcode rules for plz, plain text for the street.
@@ -3325,18 +3325,18 @@ public class Stamm : BasisEingabeStammdaten
             // the numeric values of the similarity enum decide these bands.
             if (scoreDifferenz == 8)
             {
-                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Absolut;
+                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.gleich;
             }
             if (scoreDifferenz > 4)
             {
-                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Mittel;
+                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.wahrscheinlichGleich;
             }
             if (scoreDifferenz == 4)
             {
-                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Gering;
+                return AuflistungenStammdaten.scoreVergleichAehnlichkeit.vielleichtGleich;
             }
 
-            return AuflistungenStammdaten.scoreVergleichAehnlichkeit.Keine;
+            return AuflistungenStammdaten.scoreVergleichAehnlichkeit.keine;
         }
 
         /// <summary>

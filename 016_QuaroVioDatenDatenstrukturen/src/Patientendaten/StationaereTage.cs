@@ -97,7 +97,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         [DataMember(Name = "bz_3")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbDreiUhrMorgens", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbDreiUhrMorgens", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzucker3Uhr
         {
             get { return _blutzucker3Uhr; }
@@ -110,7 +110,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_6")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbNuechtern", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbNuechtern", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerNuechtern
         {
             get { return _blutzuckerNuechtern; }
@@ -123,7 +123,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_9")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbFruehstueckNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbFruehstueckNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerNachFruehstueck
         {
             get { return _blutzuckerNachFruehstueck; }
@@ -136,7 +136,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_12")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbMittagessenVor", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbMittagessenVor", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerVorMittagessen
         {
             get { return _blutzuckerVorMittagessen; }
@@ -149,7 +149,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_15")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbMittagessenNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbMittagessenNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerNachMittagessen
         {
             get { return _blutzuckerNachMittagessen; }
@@ -162,7 +162,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_18")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbAbendessenVor", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbAbendessenVor", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerVorAbendessen
         {
             get { return _blutzuckerVorAbendessen; }
@@ -175,7 +175,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_20")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wbAbendessenNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wbAbendessenNachZweiStunden", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzuckerNachAbendessen
         {
             get { return _blutzuckerNachAbendessen; }
@@ -188,7 +188,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "bz_24")]
         [VomBenutzerAenderbar]
-        [WoerterbucheintragAttribute("wbBlutzucker", "wb24Uhr", AuflistungenAllgemein.artWoerterbuchErsetzung.ersetzte3vor0)]
+        [WoerterbucheintragAttribute("wbBlutzucker", "wb24Uhr", AuflistungenAllgemein.artWoerterbuchErsetzung.rechtsLinks)]
         public double blutzucker24Uhr
         {
             get { return _blutzucker24Uhr; }
@@ -527,7 +527,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         public static void speichereStationaereDaten(Verlauf verl)
         {
-            if (!verl.art.Equals(AuflistungenVerlauf.artUntersuchung.Stationaer) || verl.lstStationaereTage == null)
+            if (!verl.art.Equals(AuflistungenVerlauf.artUntersuchung.stationaer) || verl.lstStationaereTage == null)
             {
                 return;
             }

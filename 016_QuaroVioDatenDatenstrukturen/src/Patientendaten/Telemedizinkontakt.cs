@@ -34,7 +34,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Property für das Attribut "kontart": Art des Kontaktes (persönlich, Telefon, Notiz, von Telemedizin-Server)
         /// </summary>
         [DataMember(Name = "kontart")]
-        [Woerterbucheintrag("wbTelemedizinKontakt", "wbTelemedizinKontaktArt", artWoerterbuchErsetzung.Ja)]
+        [Woerterbucheintrag("wbTelemedizinKontakt", "wbTelemedizinKontaktArt", artWoerterbuchErsetzung.medikation)]
         public string artKontaktTelemedizinSrl
         {
             // The serialized form of "kontart" is the option's stored value. Reading and writing
@@ -49,7 +49,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Property für das Attribut "kontart": Art des Kontaktes (persönlich, Telefon, Notiz, von Telemedizin-Server)
         /// </summary>
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTelemedizinKontakt", "wbTelemedizinKontaktArt", artWoerterbuchErsetzung.Ja)]
+        [Woerterbucheintrag("wbTelemedizinKontakt", "wbTelemedizinKontaktArt", artWoerterbuchErsetzung.medikation)]
         public ArtKontakt artKontaktTelemedizin
         {
             // Only the typed property raises change notification, and the notification name must
@@ -63,7 +63,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Property für das Attribut "uhrzeit": Anlegenzeit des Telemedizinkontaktes
         /// </summary>
         [DataMember(Name = "uhrzeit")]
-        [Woerterbucheintrag("wbTelemedizinKontakt", "wbUhrzeit", artWoerterbuchErsetzung.Ja)]
+        [Woerterbucheintrag("wbTelemedizinKontakt", "wbUhrzeit", artWoerterbuchErsetzung.medikation)]
         public string uhrzeitKontaktTelemedizinSrl
         {
             // Serialized counterpart of "uhrzeit". It goes through the property spelled
@@ -78,7 +78,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// Property für das Attribut "uhrzeit": Anlegenzeit des Telemedizinkontaktes
         /// </summary>
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbTelemedizinKontakt", "wbUhrzeit", artWoerterbuchErsetzung.Ja)]
+        [Woerterbucheintrag("wbTelemedizinKontakt", "wbUhrzeit", artWoerterbuchErsetzung.medikation)]
         public UhrzeitKontakt uhrzeitKontanktTelemedizin
         {
             get => _uhrzeitKontaktTelemedizin;

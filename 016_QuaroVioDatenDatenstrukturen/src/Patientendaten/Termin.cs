@@ -793,7 +793,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 }
                 // The word for a partial inpatient stay is only added for inpatient visits, even
                 // when teilstationaer is Yes for another type.
-                if (art == artUntersuchung.Stationaer && JaNeinLeer.istWertJa(teilstationaer))
+                if (art == artUntersuchung.stationaer && JaNeinLeer.istWertJa(teilstationaer))
                 {
                     text = text + " " + SprachDateien.ladeZeichenKetten("wbTeilstationaer").ToLower();
                 }
@@ -808,7 +808,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             get
             {
-                if (art == artUntersuchung.Telemedizin)
+                if (art == artUntersuchung.telemedizin)
                 {
                     return SprachDateien.ladeZeichenKetten("wbArztbriefBetreffTelemedizin");
                 }
@@ -843,7 +843,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             get
             {
                 string tmpText = textAuswahlListeArztbrief;
-                if (artExtern.Equals(terminExtern.Extern))
+                if (artExtern.Equals(terminExtern.istextern))
                 {
                     tmpText += " " + SprachDateien.ladeZeichenKetten("wbExternKurz");
                 }
@@ -861,7 +861,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             get
             {
                 string tmpText = Umrechner.dateTimeToString(untersuchungsDatumAnzeige);
-                if (artExtern.Equals(terminExtern.Extern))
+                if (artExtern.Equals(terminExtern.istextern))
                 {
                     tmpText += "\r\n (" + SprachDateien.ladeZeichenKetten("wbExtern") + ")";
                 }
@@ -898,7 +898,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             get
             {
-                if (art == artUntersuchung.Stationaer)
+                if (art == artUntersuchung.stationaer)
                 {
                     // A stay of 0 or 1 day takes the singular, for example a 3 day stay reads "(3
                     // Tage)".
@@ -915,7 +915,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             get
             {
                 string tmpText = TextArtUntersuchungDauer;
-                if (artExtern.Equals(terminExtern.Extern))
+                if (artExtern.Equals(terminExtern.istextern))
                 {
                     tmpText += " - " + SprachDateien.ladeZeichenKetten("wbExtern");
                 }
@@ -931,7 +931,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             get
             {
-                if (art == artUntersuchung.Stationaer)
+                if (art == artUntersuchung.stationaer)
                 {
                     // The length of stay counts the admission day: admission on the 10th with 3
                     // days gives discharge on the 12th. A length of 0 gives the day before
@@ -1010,8 +1010,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // this to clean up the visit record.
             untersuchungsDatum = basisUntersuchungsdatenPatient.untersuchungsdatum;
             datumOriginal = basisUntersuchungsdatenPatient.datumOriginal;
-            art = artUntersuchung.Unklar;
-            artOriginal = artUntersuchung.Unklar;
+            art = artUntersuchung.untermaske;
+            artOriginal = artUntersuchung.untermaske;
             datenTerminInDatenbank = basisUntersuchungsdatenPatient.datenInDatenbank;
             signatur = basisUntersuchungsdatenPatient.signatur;
         }
@@ -1095,7 +1095,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // For a new therapy it is enough that the sub-form object exists; otherwise
                     // the type's static enthaeltDaten(object, bisherEmpfohlen) decides through
                     // reflection.
-                    if (bishEmpf.Equals(bisherEmpfohlen.neueTherapie)) //Hier reicht es der Untermaske zu pr.fen
+                    if (bishEmpf.Equals(bisherEmpfohlen.sonstiges)) //Hier reicht es der Untermaske zu pr.fen
                     {
                         return tmpBasisUntersuchungsdatenInsulintherapie != null;
                     }
@@ -1318,7 +1318,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <returns></returns>
         public static implicit operator Termin(BasisUntersuchungsdatenPatient bd)
         {
-            Termin t = new Termin(bd, artUntersuchung.Unklar);
+            Termin t = new Termin(bd, artUntersuchung.untermaske);
             // Needs _handlerTerminUntermaske to be set beforehand, or a NullReferenceException
             // follows; the handler puts bd into the matching property.
             t = Termin._handlerTerminUntermaske(t, bd);
@@ -1716,7 +1716,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         public void loescheWDatensatz(int patNr)
         {
             // W-Datensatz muss auch gel?scht werden
-            if (art.Equals(artUntersuchung.Unklar))
+            if (art.Equals(artUntersuchung.untermaske))
             {
                 if (lstUntersuchungenUnabhaengig == null
                     || lstUntersuchungenUnabhaengig.Count < 2)
@@ -2140,7 +2140,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         public void wandleVerlaufInLaborUm()
         {
-            if (art == artUntersuchung.Verlauf)
+            if (art == artUntersuchung.ambulant)
             {
                 // prüfen, ob alle Werte aus dem Labor stammen.
                 if (verlauf == null || !verlauf.datenGeladen)
@@ -2154,8 +2154,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // Art auf Laborwert umstellen, da Spezial-Funktion "bgz über Labor sonst" im Verlauf nicht möglich
                 if (!verlauf.pruefeWerteAusserLaborwerteEingetragen())
                 {
-                    art = artUntersuchung.Labor;
-                    verlauf.art = artUntersuchung.Labor;
+                    art = artUntersuchung.labor;
+                    verlauf.art = artUntersuchung.labor;
                 }
             }
         }

@@ -119,10 +119,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 switch (this.termin.art)
                 {
-                    case AuflistungenVerlauf.artUntersuchung.ambulante_Untersuchung:
+                    case AuflistungenVerlauf.artUntersuchung.ambulant:
                         anzahlKopien = anzKopienAmb;
                         break;
-                    case AuflistungenVerlauf.artUntersuchung.stationaere_Untersuchung:
+                    case AuflistungenVerlauf.artUntersuchung.stationaer:
                         anzahlKopien = anzKopienStat;
                         break;
                 }

@@ -34,7 +34,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberpaed")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungPaediatQual", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungPaediatQual", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnPaediatQualArztEinrichtungSrl
         {
             // The string form is always derived from the typed option and is never stored
@@ -47,7 +47,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungPaediatQual", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungPaediatQual", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnPaediatQualArztEinrichtung
         {
             get => _ueberweisungAnPaediatQualArztEinrichtung;
@@ -61,7 +61,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberspp")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungDiabQual", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungDiabQual", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnDiabQualArztEinrichtungSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungAnDiabQualArztEinrichtung);
@@ -69,7 +69,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungDiabQual", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbArztEinrichtungDiabQual", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnDiabQualArztEinrichtung
         {
             get => _ueberweisungAnDiabQualArztEinrichtung;
@@ -83,7 +83,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "uebersonst")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbSonstige", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbSonstige", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnSonstigeSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungAnSonstige);
@@ -91,7 +91,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbSonstige", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbSonstige", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnSonstige
         {
             get => _ueberweisungAnSonstige;
@@ -105,7 +105,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberakut")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbAkutStationaer", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbAkutStationaer", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnAkutStationaerSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungAnAkutStationaer);
@@ -113,7 +113,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbAkutStationaer", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbAkutStationaer", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnAkutStationaer
         {
             get => _ueberweisungAnAkutStationaer;
@@ -127,7 +127,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberfuss")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbFussambulanzDiabetisch", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbFussambulanzDiabetisch", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnDiabetischeFussambulanzSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungAnDiabetischeFussambulanz);
@@ -135,7 +135,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbFussambulanzDiabetisch", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbFussambulanzDiabetisch", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnDiabetischeFussambulanz
         {
             get => _ueberweisungAnDiabetischeFussambulanz;
@@ -149,7 +149,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberreha")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbRehabilitation", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbRehabilitation", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungAnRehabilitationSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungAnRehabilitation);
@@ -157,7 +157,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbRehabilitation", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbRehabilitation", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungAnRehabilitation
         {
             get => _ueberweisungAnRehabilitation;
@@ -171,7 +171,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "ueberschwa")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinrichtungBetreuungSchwangererDiabetikerinnen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinrichtungBetreuungSchwangererDiabetikerinnen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungEinrichtungBetreuungSchwangererDiabetikerinnenSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungEinrichtungBetreuungSchwangererDiabetikerinnen);
@@ -179,7 +179,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinrichtungBetreuungSchwangererDiabetikerinnen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinrichtungBetreuungSchwangererDiabetikerinnen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungEinrichtungBetreuungSchwangererDiabetikerinnen
         {
             get => _ueberweisungEinrichtungBetreuungSchwangererDiabetikerinnen;
@@ -193,7 +193,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "diabstat")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaer", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaer", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string diabetesbezogeneStationaereEinweisungSrl
         {
             get => holeAuswahlSpeicherWert(diabetesbezogeneStationaereEinweisung);
@@ -201,7 +201,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaer", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaer", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein diabetesbezogeneStationaereEinweisung
         {
             get => _diabetesbezogeneStationaereEinweisung;
@@ -215,7 +215,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "diabstatv")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaerVeranlasst", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaerVeranlasst", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string diabetesbezogeneStationaereEinweisungVeranlasstSrl
         {
             get => holeAuswahlSpeicherWert(diabetesbezogeneStationaereEinweisungVeranlasst);
@@ -226,7 +226,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaerVeranlasst", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungAn", "wbEinweisungDiabetesbezogenStationaerVeranlasst", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungVeranlasst diabetesbezogeneStationaereEinweisungVeranlasst
         {
             get => _diabetesbezogeneStationaereEinweisungVeranlasst;
@@ -240,7 +240,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "albueber")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbAlbuminausscheidung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbAlbuminausscheidung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungWegenAlbuminausscheidungSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungWegenAlbuminausscheidung);
@@ -248,7 +248,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbAlbuminausscheidung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbAlbuminausscheidung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungWegenAlbuminausscheidung
         {
             get => _ueberweisungWegenAlbuminausscheidung;
@@ -262,7 +262,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "fussein")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbFussueberweisung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbFussueberweisung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungWegenFussueberweisugSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungWegenFussueberweisug);
@@ -270,7 +270,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbFussueberweisung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbFussueberweisung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungWegenFussueberweisug
         {
             get => _ueberweisungWegenFussueberweisug;
@@ -284,7 +284,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "fussueber")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbFusseinweisung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbFusseinweisung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungWegenFusseinweisungSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungWegenFusseinweisung);
@@ -292,7 +292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbFusseinweisung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbFusseinweisung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungWegenFusseinweisung
         {
             get => _ueberweisungWegenFusseinweisung;
@@ -306,7 +306,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "sensueber")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbSensibilitaetsstoerung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbSensibilitaetsstoerung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungWegenSensibilitaetsstoerungSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungWegenSensibilitaetsstoerung);
@@ -314,7 +314,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbSensibilitaetsstoerung", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbSensibilitaetsstoerung", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungWegenSensibilitaetsstoerung
         {
             get => _ueberweisungWegenSensibilitaetsstoerung;
@@ -328,7 +328,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "pulsueber")]
         [AuspraegungNichtPathologisch("2")]
         [IstUeberweisung]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbPulsstatus", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbPulsstatus", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ueberweisungWegenPulsstatusSrl
         {
             get => holeAuswahlSpeicherWert(ueberweisungWegenPulsstatus);
@@ -336,7 +336,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
         [IstUeberweisung]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbUeberweisungWegen", "wbPulsstatus", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbUeberweisungWegen", "wbPulsstatus", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ueberweisungWegenPulsstatus
         {
             get => _ueberweisungWegenPulsstatus;
@@ -554,14 +554,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "awechsel")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbArztwechsel", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbArztwechsel", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string arztwechselSrl
         {
             get => holeAuswahlSpeicherWert(arztwechsel);
             set => arztwechsel = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbArztwechsel", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbArztwechsel", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein arztwechsel
         {
             get => _arztwechsel;
@@ -573,14 +573,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "sonst_begl")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbBegleiterkrankungenSonstige", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbBegleiterkrankungenSonstige", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string sonstigeBegleiterkrankungenSrl
         {
             get => holeAuswahlSpeicherWert(sonstigeBegleiterkrankungen);
             set => sonstigeBegleiterkrankungen = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbBegleiterkrankungenSonstige", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbBegleiterkrankungenSonstige", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein sonstigeBegleiterkrankungen
         {
             get => _sonstigeBegleiterkrankungen;
@@ -592,14 +592,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "schw_gepl")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSchwangerschaftBestehendGeplant", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSchwangerschaftBestehendGeplant", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string bestehendeGeplanteSchwangerschaftSrl
         {
             get => holeAuswahlSpeicherWert(bestehendeGeplanteSchwangerschaft);
             set => bestehendeGeplanteSchwangerschaft = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSchwangerschaftBestehendGeplant", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSchwangerschaftBestehendGeplant", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein bestehendeGeplanteSchwangerschaft
         {
             get => _bestehendeGeplanteSchwangerschaft;
@@ -611,14 +611,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "diab_symp")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSymptomeDiabetestypisch", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSymptomeDiabetestypisch", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string diabetestypischeSymptomeSrl
         {
             get => holeAuswahlSpeicherWert(diabetestypischeSymptome);
             set => diabetestypischeSymptome = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSymptomeDiabetestypisch", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbSymptomeDiabetestypisch", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein diabetestypischeSymptome
         {
             get => _diabetestypischeSymptome;
@@ -630,14 +630,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "vertreter")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbVertretungIn", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbVertretungIn", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string inVertretungSrl
         {
             get => holeAuswahlSpeicherWert(inVertretung);
             set => inVertretung = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbVertretungIn", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp1Typ2", "wbVertretungIn", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein inVertretung
         {
             get => _inVertretung;
@@ -649,14 +649,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "tabak")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTabakverzichtEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTabakverzichtEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string tabakverzichtSrl
         {
             get => holeAuswahlSpeicherWert(tabakverzicht);
             set => tabakverzicht = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTabakverzichtEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTabakverzichtEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein tabakverzicht
         {
             get => _tabakverzicht;
@@ -668,14 +668,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "ernber")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbErnaehrungsberatungEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbErnaehrungsberatungEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string ernaehrungsberatungSrl
         {
             get => holeAuswahlSpeicherWert(ernaehrungsberatung);
             set => ernaehrungsberatung = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbErnaehrungsberatungEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbErnaehrungsberatungEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein ernaehrungsberatung
         {
             get => _ernaehrungsberatung;
@@ -687,14 +687,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "oggt")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbGlukosetoleranztestOralKurz", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbGlukosetoleranztestOralKurz", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string oGTTSrl
         {
             get => holeAuswahlSpeicherWert(oGTT);
             set => oGTT = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbGlukosetoleranztestOralKurz", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbGlukosetoleranztestOralKurz", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein oGTT
         {
             get => _oGTT;
@@ -706,14 +706,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "bz_wert")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerWert", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerWert", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string bzWertSrl
         {
             get => holeAuswahlSpeicherWert(bzWert);
             set => bzWert = UeberweisungBZWert.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerWert", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerWert", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungBZWert bzWert
         {
             get => _bzWert;
@@ -725,14 +725,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "bz_mess")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerMessungen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerMessungen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string bzMessungenSrl
         {
             get => holeAuswahlSpeicherWert(bzMessungen);
             set => bzMessungen = UeberweisungBZMessungen.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerMessungen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbBlutzuckerMessungen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungBZMessungen bzMessungen
         {
             get => _bzMessungen;
@@ -744,14 +744,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "training")]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTrainingKoerperlichEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTrainingKoerperlichEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string koerperlichesTrainingSrl
         {
             get => holeAuswahlSpeicherWert(koerperlichesTraining);
             set => koerperlichesTraining = UeberweisungJaNein.holeOption(value);
         }
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTrainingKoerperlichEmpfohlen", wbErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.textbaustein)]
+        [Woerterbucheintrag("wbDiseaseManagementProgrammTyp2", "wbTrainingKoerperlichEmpfohlen", artErsetzung = QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public UeberweisungJaNein koerperlichesTraining
         {
             get => _koerperlichesTraining;

@@ -328,7 +328,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             double wertDouble = Convert.ToDouble(wert, new CultureInfo("en-GB"));
 
             //Einheitendefinition besorgen
-            Einheitendefinition einheitendefinition = ((EinheitendefinitionListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Einheitendefinitionen]).passendeEinheitendefinition(datum);
+            Einheitendefinition einheitendefinition = ((EinheitendefinitionListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(datum);
 
             //die Einheit des Ergebnisses wird festgelegt
             Einheit ergebnisEinheit = Einheit.ladeEinheit("Einheiten.Einheit_hba1c", Einheitendefinition.holeEinheitUmrechnungHbA1c(einheitendefinition.hba1c));
@@ -819,7 +819,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // Picks the normal range that applies on the examination date. The list is read from
             // the application properties, so it must be registered there before this runs.
-            HbA1cNormalbereich referenzwert = ((HbA1cNormalbereichListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.HbA1cNormalbereich]).holePassendenEintrag(this.untersuchungsdatum);
+            HbA1cNormalbereich referenzwert = ((HbA1cNormalbereichListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c]).holePassendenEintrag(this.untersuchungsdatum);
             Einheit einheitHbA1cAlt = this.einheitendefinition.hba1c;
             double mittelwert = referenzwert.mittelwert;
 
@@ -904,7 +904,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 return;
             }
 
-            HbA1cNormalbereichListe hba1c = (HbA1cNormalbereichListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.HbA1cNormalbereich];
+            HbA1cNormalbereichListe hba1c = (HbA1cNormalbereichListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c];
             if (hba1c.Count().Equals(0))
             {
                 return;

@@ -348,7 +348,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         public bool ermittleSichtbarkeitPfeilErnaehrung(AuflistungenInsulinTherapie.artInsulinTherapie art, BasisInsulinTherapie insulintherapie, AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
         {
 
-            if (art != AuflistungenInsulinTherapie.artInsulinTherapie.ernaehrung)
+            if (art != AuflistungenInsulinTherapie.artInsulinTherapie.keine)
             {
                 return false;
             }
@@ -378,8 +378,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         public void uebertrageInsulintherapie()
         {
-            uebertrageInsulintherapie(insulintherapieBisher, AuflistungenInsulinTherapie.bisherEmpfohlen.BisherDokumentiert);
-            uebertrageInsulintherapie(insulintherapieEmpfohlen, AuflistungenInsulinTherapie.bisherEmpfohlen.QualitaetsgesichertEmpfohlen);
+            uebertrageInsulintherapie(insulintherapieBisher, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher);
+            uebertrageInsulintherapie(insulintherapieEmpfohlen, AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen);
         }
 
         public void speichereInsulintherapie()
@@ -428,9 +428,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // The therapy dates are only moved along when at least one of the two therapy types is
             // an actual insulin scheme, meaning neither nutrition nor none.
-            if ((!artInsulintherapieBisher.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.ernaehrung)
+            if ((!artInsulintherapieBisher.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.keine)
                 && !artInsulintherapieBisher.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.keine))
-                || (!artInsulintherapieEmpfohlen.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.ernaehrung)
+                || (!artInsulintherapieEmpfohlen.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.keine)
                 && !artInsulintherapieEmpfohlen.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.keine)))
             {
                 if (insulintherapieBisher != null)
@@ -747,13 +747,13 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // skipped.
             switch (insulintherapieArt)
             {
-                case AuflistungenInsulinTherapie.artInsulinTherapie.freiesSchema:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.frei:
                     typInsulintherapie = typeof(FreiesSchema);
                     break;
                 case AuflistungenInsulinTherapie.artInsulinTherapie.ict:
                     typInsulintherapie = typeof(ICT);
                     break;
-                case AuflistungenInsulinTherapie.artInsulinTherapie.minimaldokumentation:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.minimal:
                     typInsulintherapie = typeof(Minimaldokumentation);
                     break;
                 case AuflistungenInsulinTherapie.artInsulinTherapie.mischinsulin:
@@ -864,7 +864,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         public static Verlauf ladeDatensatz(Stamm stamm, DateTime datum, Signatur signatur)
         {
-            return ladeDatensatz(stamm, datum, AuflistungenVerlauf.artUntersuchung.Termin, signatur);
+            return ladeDatensatz(stamm, datum, AuflistungenVerlauf.artUntersuchung.ambulant, signatur);
         }
 
         /// <summary>

@@ -126,7 +126,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             Verlauf tmpVerlauf = ladeDatensatzFuerBearbeitung<Verlauf>(null, stamm, datum, signatur);
             // artOriginal is set to the same kind, so the new record is stored under the kind it
             // was created with.
-            tmpVerlauf.art = artUntersuchung.Laborwert;
+            tmpVerlauf.art = artUntersuchung.labor;
             tmpVerlauf.artOriginal = tmpVerlauf.art;
             tmpVerlauf.untersuchungsdatum = datum;
             return tmpVerlauf;
@@ -143,7 +143,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // ahead of the visit and does not take the visit's key. It is always marked as
             // external, whatever signature the caller has.
             Verlauf tmpVerlauf = ladeDatensatzFuerBearbeitung<Verlauf>(null, stamm, datum.AddDays(-1), Signatur.Extern);
-            tmpVerlauf.art = artUntersuchung.MedikationBisher;
+            tmpVerlauf.art = artUntersuchung.medikamente;
             tmpVerlauf.artOriginal = tmpVerlauf.art;
             tmpVerlauf.signatur = Signatur.Extern;
             return tmpVerlauf;
@@ -157,7 +157,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         public static Verlauf erstelleNeuesVerlaufsobjektManifestation(Stamm stamm, DateTime datum, Signatur signatur)
         {
             Verlauf tmpVerlauf = ladeDatensatzFuerBearbeitung<Verlauf>(null, stamm, datum, signatur);
-            tmpVerlauf.art = artUntersuchung.Manifestation;
+            tmpVerlauf.art = artUntersuchung.manifestation;
             tmpVerlauf.artOriginal = tmpVerlauf.art;
             tmpVerlauf.untersuchungsdatum = datum;
             tmpVerlauf.istManifestation = true;
@@ -196,7 +196,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <param name="untersuchungsdatum"></param>
         public static Verlauf erstelleNeuesVerlaufsobjektWeitereUntersuchungen(Stamm stamm, DateTime untersuchungsdatum, DateTime datumOrig, Signatur signatur)
         {
-            return erstelleNeuesVerlaufsobjektWeitereUntersuchungen(stamm, untersuchungsdatum, datumOrig, artUntersuchung.Weitere, signatur);
+            return erstelleNeuesVerlaufsobjektWeitereUntersuchungen(stamm, untersuchungsdatum, datumOrig, artUntersuchung.untermaske, signatur);
         }
         /// <summary>
         /// erstellt ein neues DatenobjektVerlauf mit Daten zur Speicherung
@@ -292,7 +292,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // Only lab values, previous medication and onset may be saved through this path. Any
             // other kind is rejected with an exception, and that check runs before the loaded-data
             // check.
-            if (!datensatz.art.Equals(artUntersuchung.Laborwert) && !datensatz.art.Equals(artUntersuchung.MedikationBisher) && !datensatz.art.Equals(artUntersuchung.Manifestation))
+            if (!datensatz.art.Equals(artUntersuchung.labor) && !datensatz.art.Equals(artUntersuchung.medikamente) && !datensatz.art.Equals(artUntersuchung.manifestation))
             {
                 throw new ArgumentException(SprachDateien.ladeZeichenKetten("wbMeldungSpeichernVerlaufLabor"));
             }
@@ -484,11 +484,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // its units.
                 switch (_modusBearbeitung)
                 {
-                    case AuflistungenKontextMenue.modusBearbeitung.Normal:
+                    case AuflistungenKontextMenue.modusBearbeitung.keine:
                         return haengeEinheitAn(wert);
                     case AuflistungenKontextMenue.modusBearbeitung.Anzeige:
                         return haengeEinheitAn(wert);
-                    case AuflistungenKontextMenue.modusBearbeitung.Bearbeitung:
+                    case AuflistungenKontextMenue.modusBearbeitung.bearbeitet:
                         return wert;
                     default:
                         return wert;
@@ -617,7 +617,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 // Switching to Bearbeitung stops WertEinheit from appending the unit again,
                 // because wert already holds it after setzeWerteZusammen.
-                _modusBearbeitung = AuflistungenKontextMenue.modusBearbeitung.Bearbeitung;
+                _modusBearbeitung = AuflistungenKontextMenue.modusBearbeitung.bearbeitet;
                 artAenderung = SprachDateien.ladeRessource<ControlTemplate>("vktBearbeiten");
             }
         }
@@ -670,7 +670,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             DatenbehaelterDBF<VerlaufTabelleListe, VerlaufTabelle> behaelter = new DatenbehaelterDBF<VerlaufTabelleListe, VerlaufTabelle>();
 
             //genutzte Einheitendefinition
-            QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.Einheitendefinition tmpEinheitDef = ((QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Einheitendefinition]).passendeEinheitendefinition(DateTime.Today);
+            QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.Einheitendefinition tmpEinheitDef = ((QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(DateTime.Today);
 
             behaelter.vfpFunktion = funktionLadeDaten;
             behaelter.xmlDatenVertrag = BEZEICHNUNGXMLALIAS;

@@ -21,8 +21,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using System.Windows;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenzugriff;
-using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehlerbehandlung;
+using QuaroVio.Allgemein.Auflistungen.AuflistungenDatenzugriff;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
 using static QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte.VerwandteBeziehung;
 
@@ -96,7 +96,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "ver_name")]
         [Required(ErrorMessage = "wbMeldungEingabeFehlend")]
-        [Woerterbucheintrag("wbVerwandter", "wbNachname", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbNachname", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar()]
         [ZeichenkettenKonvertierung]
         public string nachname
@@ -112,7 +112,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "ver_vornam")]
         [Required(ErrorMessage = "wbMeldungEingabeFehlend")]
-        [Woerterbucheintrag("wbVerwandter", "wbVorname", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbVorname", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar()]
         [ZeichenkettenKonvertierung]
         public string vorname
@@ -127,7 +127,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "geschl")]
-        [Woerterbucheintrag("wbVerwandter", "wbGeschlecht", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbGeschlecht", artWoerterbuchErsetzung.medikation)]
         public string geschlechtSrl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert(geschlecht); }
@@ -135,7 +135,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [Required(ErrorMessage = "wbMeldungEingabeFehlend")]
-        [Woerterbucheintrag("wbVerwandter", "wbGeschlecht", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbGeschlecht", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar()]
         public Geschlecht geschlecht
         {
@@ -162,7 +162,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "geb_dat")]
         [IstDatum()]
-        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.medikation)]
         public string geburtsdatumSrl { get { return Umrechner.holeDatum(geburtsdatumNullable); } set { geburtsdatumNullable = Umrechner.setzeDatum(value); } }
 
         public DateTime geburtsdatum
@@ -191,7 +191,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.medikation)]
         public DateTime? geburtsdatumNullable
         {
             // Reads through the fuzzy date, not _geburtsdatum, so the value seen here is what the
@@ -233,8 +233,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
         }
 
-        [ValidierungDatum(datumsfelder.Geburtsdatum, 1)]
-        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [ValidierungDatum(datumsfelder.geburtstag, 1)]
+        [Woerterbucheintrag("wbVerwandter", "wbGeburtsdatum", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar()]
         public FuzzyDatum geburtsdatumFuzzyDatum
         {
@@ -281,10 +281,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "tod_dat")]
         [IstDatum]
-        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.medikation)]
         public string todestagSrl { get { return Umrechner.holeDatum(todestagNullable); } set { todestagNullable = Umrechner.setzeDatum(value); } }
 
-        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.medikation)]
         public DateTime? todestagNullable
         {
             get
@@ -300,8 +300,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DatumVonGeburtsdatumAbhaengig("wbTodestag")]
-        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
-        [ValidierungDatum(datumsfelder.Todestag, 5)]
+        [Woerterbucheintrag("wbVerwandter", "wbTodesdatum", artWoerterbuchErsetzung.medikation)]
+        [ValidierungDatum(datumsfelder.tod, 5)]
         [VomBenutzerAenderbar()]
         public FuzzyDatum todestagFuzzyDatum
         {
@@ -313,7 +313,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 // A rejected value keeps the old date, but the change notice is raised anyway so
                 // bound fields fall back to the stored value.
-                if (validiereDatum(_todestagFuzzyDatum, value, datumsfelder.Todestag))
+                if (validiereDatum(_todestagFuzzyDatum, value, datumsfelder.tod))
                 {
                     _todestagFuzzyDatum = value;
                 }
@@ -322,7 +322,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "diab_typ")]
-        [Woerterbucheintrag("wbVerwandter", "wbDiabetestyp", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbDiabetestyp", artWoerterbuchErsetzung.medikation)]
         public string diabetesTypSrl
         {
             get { return AuswahlOption.holeAuswahlSpeicherWert(diabetestyp); }
@@ -352,10 +352,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "dia_dat")]
         [IstDatum]
-        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.medikation)]
         public string manifestationsdatumSrl { get { return Umrechner.holeDatum(manifestationNullable); } set { manifestationNullable = Umrechner.setzeDatum(value); } }
 
-        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.medikation)]
         public DateTime? manifestationNullable
         {
             get
@@ -366,7 +366,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 // Validated against _manifestationsdatum, while the fuzzy setter below validates
                 // against the fuzzy value, so a date can pass here and still be rejected there.
-                if (validiereDatum(_manifestationsdatum, value, datumsfelder.DiabetischesDatum))
+                if (validiereDatum(_manifestationsdatum, value, datumsfelder.manifestation))
                 {
                     _manifestationsdatum = value;
                     HinweisEigenschaftGeaendert(nameof(manifestationNullable));
@@ -378,8 +378,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DatumVonGeburtsdatumAbhaengig("wbDiabetesSeit")]
-        [ValidierungDatum(datumsfelder.Diabetesmanifestation, 2.3)]
-        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [ValidierungDatum(datumsfelder.manifestation, 2.3)]
+        [Woerterbucheintrag("wbVerwandter", "wbDiabetesdatum", artWoerterbuchErsetzung.medikation)]
         [VomBenutzerAenderbar()]
         public FuzzyDatum manifestationFuzzyDatum
         {
@@ -389,7 +389,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             set
             {
-                if (validiereDatum(_manifestationFuzzyDatum, value, datumsfelder.DiabetischesDatum))
+                if (validiereDatum(_manifestationFuzzyDatum, value, datumsfelder.manifestation))
                 {
                     _manifestationFuzzyDatum = value;
                 }
@@ -420,11 +420,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "st1_dat")]
         [IstDatum]
         [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo",
-               artAnmerkungWoerterbuchErsetzung.bezeichnungAnmerkung, "wbBeginnDiabetesTyp1Stadium1")]
+               artAnmerkungWoerterbuchErsetzung.klammer, "wbBeginnDiabetesTyp1Stadium1")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium1")]
         public string DatumTyp1Stadium1Srl { get { return Umrechner.holeDatum(DatumTyp1Stadium1Nullable); } set { DatumTyp1Stadium1Nullable = Umrechner.setzeDatum(value); } }
 
-        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium1", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium1", artWoerterbuchErsetzung.medikation)]
         public DateTime? DatumTyp1Stadium1Nullable
         {
             get { return FuzzyDatum.ladeDatum(FuzzyDatumTyp1Stadium1); }
@@ -438,8 +438,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DatumVonGeburtsdatumAbhaengig("wbStadium1Seit")]
-        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium1", artWoerterbuchErsetzung.bezeichnungBezug)]
-        [ValidierungDatum(datumsfelder.Typ1Stadium1, 2.1)]
+        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium1", artWoerterbuchErsetzung.medikation)]
+        [ValidierungDatum(datumsfelder.diabetesTyp1Stadium1, 2.1)]
         [VomBenutzerAenderbar()]
         public FuzzyDatum FuzzyDatumTyp1Stadium1
         {
@@ -449,7 +449,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             set
             {
-                if (validiereDatum(_fuzzyDatumTyp1Stadium1, value, datumsfelder.Typ1Stadium1))
+                if (validiereDatum(_fuzzyDatumTyp1Stadium1, value, datumsfelder.diabetesTyp1Stadium1))
                 {
                     _fuzzyDatumTyp1Stadium1 = value;
                 }
@@ -479,11 +479,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "st2_dat")]
         [IstDatum]
-        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", artAnmerkungWoerterbuchErsetzung.bezeichnungAnmerkung, "wbBeginnDiabetesTyp1Stadium2")]
-        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium2", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [AnmerkungenWoerterbucheintrag("wbDatumFuzzyNachGeburtInfo", artAnmerkungWoerterbuchErsetzung.klammer, "wbBeginnDiabetesTyp1Stadium2")]
+        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium2", artWoerterbuchErsetzung.medikation)]
         public string DatumTyp1Stadium2Srl { get { return Umrechner.holeDatum(DatumTyp1Stadium2Nullable); } set { DatumTyp1Stadium2Nullable = Umrechner.setzeDatum(value); } }
 
-        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium2", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbBeginnDiabetesTyp1Stadium2", artWoerterbuchErsetzung.medikation)]
         public DateTime? DatumTyp1Stadium2Nullable
         {
             get { return FuzzyDatum.ladeDatum(FuzzyDatumTyp1Stadium2); }
@@ -498,7 +498,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DatumVonGeburtsdatumAbhaengig("wbStadium2Seit")]
         [Woerterbucheintrag("wbBeginnDiabetesTyp1Stadium2")]
-        [ValidierungDatum(datumsfelder.Typ1Stadium2, 2.2)]
+        [ValidierungDatum(datumsfelder.diabetesTyp1Stadium2, 2.2)]
         [VomBenutzerAenderbar()]
         public FuzzyDatum FuzzyDatumTyp1Stadium2
         {
@@ -508,7 +508,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             set
             {
-                if (validiereDatum(_fuzzyDatumTyp1Stadium2, value, datumsfelder.Typ1Stadium2))
+                if (validiereDatum(_fuzzyDatumTyp1Stadium2, value, datumsfelder.diabetesTyp1Stadium2))
                 {
                     _fuzzyDatumTyp1Stadium2 = value;
                 }
@@ -548,15 +548,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "hypertonie")]
-        [Woerterbucheintrag("wbVerwandter", "wbHypertonie", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbHypertonie", artWoerterbuchErsetzung.medikation)]
         public bool hypertonie { get { return _hypertonie; } set { _hypertonie = value; } }
 
         [DataMember(Name = "hyperlipid")]
-        [Woerterbucheintrag("wbVerwandter", "wbHyperlipidaemie", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbHyperlipidaemie", artWoerterbuchErsetzung.medikation)]
         public bool hyperlipidaemie { get { return _hyperlipidaemie; } set { _hyperlipidaemie = value; } }
 
         [DataMember(Name = "men_alter")]
-        [Woerterbucheintrag("wbVerwandter", "wbMenarchealter", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbMenarchealter", artWoerterbuchErsetzung.medikation)]
         public double menarchealter
         {
             get { return _menarchealter; }
@@ -569,7 +569,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "chronkrank")]
         [ZeichenkettenKonvertierung]
-        [Woerterbucheintrag("wbVerwandter", "wbDiagnosenWeiter", artWoerterbuchErsetzung.bezeichnungBezug)]
+        [Woerterbucheintrag("wbVerwandter", "wbDiagnosenWeiter", artWoerterbuchErsetzung.medikation)]
         public string weitereDiagnosen
         {
             get { return _weitereDiagnosen; }
@@ -595,7 +595,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         public string bezeichnungVerwandterName { get { return nachname + ", " + vorname; } }
 
-        protected override artStammdaten _artStammdaten => artStammdaten.VerwandteStammdaten;
+        protected override artStammdaten _artStammdaten => artStammdaten.verwandte;
 
         #endregion Eigenschaftsdefinition
 
@@ -753,12 +753,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // geburtsdatum is used instead of the nullable form, so a missing birth date is passed
             // as DateTime.MinValue.
-            return new struktStammdaten(new GeschlechtFaul() { Wert = geschlecht }, geburtsdatum, todestagNullable, artStammdaten.VerwandteStammdaten);
+            return new struktStammdaten(new GeschlechtFaul() { Wert = geschlecht }, geburtsdatum, todestagNullable, artStammdaten.verwandte);
         }
 
         public override string ErmittleBezeichnungDiabetesdatum()
         {
-            return SprachDateien.ladeWoerterbuchEintragAusEnum(datumsfelder.DiabetischesDatum);
+            return SprachDateien.ladeWoerterbuchEintragAusEnum(datumsfelder.manifestation);
         }
 
         #endregion Prozeduren
@@ -796,7 +796,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 eintrag = new VerwandteStamm()
                 {
                     verwandtenNummer = verwandtenID,
-                    signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.aktuelleBenutzerID],
+                    signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung],
                 };
             }
 
@@ -842,7 +842,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             eintrag = new VerwandteStamm()
             {
                 verwandtenNummer = holeNeueID(_bezeichnungTabelle, "maxverw", "verw_nr"),
-                signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.aktuelleBenutzerID],
+                signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung],
             };
 
             // -1 from holeNeueID means no number could be given out; the record is still returned,

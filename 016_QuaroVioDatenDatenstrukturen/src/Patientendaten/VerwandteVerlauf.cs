@@ -60,7 +60,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         public Signatur signatur { get => _signatur; set => _signatur = value; }
 
         [DataMember(Name = "auf_dat")]
-        [Woerterbucheintrag("wbVerwandter", "wbUntersuchungsdatum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbUntersuchungsdatum", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string untersuchungsdatumSrl
         {
             // Serialized as a string through the nullable date, so an empty date is written from
@@ -103,7 +103,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "gros")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVerwandter", "wbGroesse", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbGroesse", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public double groesse
         {
             get => _groesse;
@@ -124,7 +124,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "gew")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVerwandter", "wbGewicht", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbGewicht", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public double gewicht
         {
             get => _gewicht;
@@ -144,7 +144,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "artgg")]
-        [Woerterbucheintrag("wbVerwandter", "wbErhebungArt", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbErhebungArt", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string artMessungSrl
         {
             // The selected option is serialized as its stored value, and the setter turns that
@@ -176,7 +176,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "rrsys")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVerwandter", "wbBlutdruckSystolisch", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbBlutdruckSystolisch", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int blutdruckSystolisch
         {
             get => _blutdruckSystolisch;
@@ -194,7 +194,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "rrdia")]
         [VomBenutzerAenderbar]
-        [Woerterbucheintrag("wbVerwandter", "wbBlutdruckDiastolisch", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbBlutdruckDiastolisch", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int blutdruckDiastolisch
         {
             get => _blutdruckDiastolisch;
@@ -212,7 +212,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         [DataMember(Name = "mad")]
         [VomBenutzerAenderbar]
         [AnmerkungenWoerterbucheintrag("wbMittlererArteriellerDruck")]
-        [Woerterbucheintrag("wbVerwandter", "wbMittlererArteriellerDruckKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbMittlererArteriellerDruckKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public int mad
         {
             get => _mad;
@@ -229,7 +229,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "ak_ica")]
         [AnmerkungenWoerterbucheintrag("wbInselzellAntikoerper")]
-        [Woerterbucheintrag("wbVerwandter", "wbInselzellAntikoerperKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbInselzellAntikoerperKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string immunologieICA
         {
             get => _immunologieICA;
@@ -237,8 +237,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "ak_gad")]
-        [AnmerkungenWoerterbucheintrag("wbGlutamatDecarboxylaseAntikoerper", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.KurzBezeichnung, "wbGlutamatDecarboxylaseAntikoerperKurz")]
-        [Woerterbucheintrag("wbVerwandter", "wbGlutamatDecarboxylaseAntikoerperKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [AnmerkungenWoerterbucheintrag("wbGlutamatDecarboxylaseAntikoerper", Auflistungen.AuflistungenAllgemein.artAnmerkungWoerterbuchErsetzung.klammer, "wbGlutamatDecarboxylaseAntikoerperKurz")]
+        [Woerterbucheintrag("wbVerwandter", "wbGlutamatDecarboxylaseAntikoerperKurz", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string immunologieGAD
         {
             get => _immunologieGAD;
@@ -246,7 +246,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "ak_ia2")]
-        [Woerterbucheintrag("wbVerwandter", "wbTyrosinPhosphataseAntikoerper", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbTyrosinPhosphataseAntikoerper", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string immunologieIA2
         {
             get => _immunologieIA2;
@@ -255,7 +255,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "ak_insulin")]
         [AnmerkungenWoerterbucheintrag("wbInsulinAntikoerper")]
-        [Woerterbucheintrag("wbVerwandter", "wbIAA", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbIAA", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string immunologieIAA
         {
             get => _immunologieIAA;
@@ -263,7 +263,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         [DataMember(Name = "ak_zn8t")]
-        [Woerterbucheintrag("wbVerwandter", "wbZinktransporter8Antikoerper", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbZinktransporter8Antikoerper", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string immunologieZnT8
         {
             get => _immunologieZnT8;
@@ -272,7 +272,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [DataMember(Name = "medikament")]
         [ZeichenkettenKonvertierung]
-        [Woerterbucheintrag("wbVerwandter", "wbMedikamente", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.KurzBezeichnung)]
+        [Woerterbucheintrag("wbVerwandter", "wbMedikamente", Auflistungen.AuflistungenAllgemein.artWoerterbuchErsetzung.medikation)]
         public string medikamente
         {
             get => _medikamente;
@@ -294,7 +294,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Always reports this record as a follow-up examination.
         /// </summary>
-        public Auflistungen.AuflistungenVerlauf.artUntersuchung art => Auflistungen.AuflistungenVerlauf.artUntersuchung.Verlauf;
+        public Auflistungen.AuflistungenVerlauf.artUntersuchung art => Auflistungen.AuflistungenVerlauf.artUntersuchung.ambulant;
 
         #region Methoden
 
@@ -372,7 +372,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 tabelle = _bezeichnungTabelle,
                 patient = verwNr,
                 termin = datum,
-                datenFilter = TerminArt.holeSpeicherwert(Auflistungen.AuflistungenVerlauf.artUntersuchung.Verwandte),
+                datenFilter = TerminArt.holeSpeicherwert(Auflistungen.AuflistungenVerlauf.artUntersuchung.verwandte),
                 bezeichnungID = "verw_nr"
             }.ladeDatensatz();
             // No stored record for this relative and date. A new, unsaved record is created with

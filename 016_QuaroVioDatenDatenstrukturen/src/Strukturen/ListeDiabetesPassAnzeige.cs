@@ -30,18 +30,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Strukturen
         /// <summary>
         /// True if at least one entry belongs to the period, even when its text is empty.
         /// </summary>
-        public bool werteJedesJahrVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.jedesJahr); }
-        public bool werteAlle2JahreVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.alle2Jahre); }
-        public bool werteAlle1Bis2JahreVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.alle1Bis2Jahre); }
+        public bool werteJedesJahrVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.jahr); }
+        public bool werteAlle2JahreVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.alle2jahre); }
+        public bool werteAlle1Bis2JahreVorhanden { get => pruefeListeWerteZeitraumVorhanden(artZeitraum.alle1bis2Jahre); }
 
         /// <summary>
         /// Each call filters and sorts again and returns a new list, so changes to it do not reach
         /// this list.
         /// </summary>
-        public List<struktDiabetesPassAnzeige> listeQuartal { get => filterPassliste(artZeitraum.alleQuartal); }
-        public List<struktDiabetesPassAnzeige> listeJahr { get => filterPassliste(artZeitraum.jedesJahr); }
-        public List<struktDiabetesPassAnzeige> listeAlle1Bis2Jahre { get => filterPassliste(artZeitraum.alle1Bis2Jahre); }
-        public List<struktDiabetesPassAnzeige> liste2Jahre { get => filterPassliste(artZeitraum.alle2Jahre); }
+        public List<struktDiabetesPassAnzeige> listeQuartal { get => filterPassliste(artZeitraum.quartal); }
+        public List<struktDiabetesPassAnzeige> listeJahr { get => filterPassliste(artZeitraum.jahr); }
+        public List<struktDiabetesPassAnzeige> listeAlle1Bis2Jahre { get => filterPassliste(artZeitraum.alle1bis2Jahre); }
+        public List<struktDiabetesPassAnzeige> liste2Jahre { get => filterPassliste(artZeitraum.alle2jahre); }
 
 
         /// <summary>

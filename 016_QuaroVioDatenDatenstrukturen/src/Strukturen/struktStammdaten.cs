@@ -26,7 +26,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Strukturen
 
         public string holeZeichenketteGeschlechtsabhaengig(bool genitiv)
         {
-            // Any artStammdaten value other than patient or verwandter gives an empty string.
+            // Any artStammdaten value other than patient or verwandte gives an empty string.
             string ausgabeSexualitaet = string.Empty;
             switch (artStamm)
             {
@@ -35,7 +35,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Strukturen
                     // as its argument.
                     ausgabeSexualitaet = genitiv ? geschlechtFaul.holeZeichenketteGeschlechtSozialAbhaengigPatientGenitiv() : geschlechtFaul.holeZeichenketteGeschlechtSozialAbhaengigPatientMinuskel(false);
                     break;
-                case AuflistungenStammdaten.artStammdaten.verwandter:
+                case AuflistungenStammdaten.artStammdaten.verwandte:
                     ausgabeSexualitaet = genitiv ? geschlechtFaul.holeZeichenketteGeschlechtSozialAbhaengigVerwandtGenitiv() : geschlechtFaul.holeZeichenketteGeschlechtSozialAbhaengigVerwandt();
                     break;
             }

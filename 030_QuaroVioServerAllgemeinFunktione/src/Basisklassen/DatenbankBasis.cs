@@ -1,3 +1,5 @@
+using System;
+
 namespace QuaroVio.Server.Allgemein.Basisklassen
 {
     /// <summary>
@@ -6,8 +8,9 @@ namespace QuaroVio.Server.Allgemein.Basisklassen
     public abstract class DatenbankBasis
     {
         /// <summary>
-        /// Schlüssel des Datensatzes, von jeder Entität aus ihrem Schlüsselfeld geliefert.
+        /// Ganzzahliger Schlüssel des Datensatzes; Entitäten mit int-Schlüssel liefern ihn, Entitäten
+        /// mit Text- oder Int64-Schlüssel haben keinen.
         /// </summary>
-        public abstract int primaerschluessel { get; }
+        public virtual int primaerschluessel => throw new NotImplementedException();
     }
 }

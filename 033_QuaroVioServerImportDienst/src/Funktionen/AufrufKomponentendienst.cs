@@ -49,7 +49,8 @@ namespace QuaroVio.Server.ImportDienst.Funktionen
         public void Dispose()
         {
            serverDienstClient.beendeServer();
-           serverDienstClient.Close();
+           // Die Sitzung ist mit beendeServer beendet; Close eines Duplex-Kanals wartet unter Mono eine Minute und wirft dann TimeoutException
+           serverDienstClient.Abort();
         }
     }
 }

@@ -16,6 +16,11 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
         private bool _istAusgeklappt;
         private bool _istSelektiert;
 
+        /// <summary>
+        /// Das zuletzt selektierte Element aller TreeViews (z. B. der gewählte Ordner der Pfadauswahl)
+        /// </summary>
+        public static VmTreeViewItemBasis _selektiertesElement;
+
         protected VmTreeViewItemBasis(VmTreeViewItemBasis elternTeil, bool kinderNachLaden)
         {
             _elternTeil = elternTeil;
@@ -84,6 +89,8 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
                 if (value != _istSelektiert)
                 {
                     _istSelektiert = value;
+                    if (value)
+                        _selektiertesElement = this;
                     HinweisEigenschaftGeaendert(nameof(istSelektiert));
                 }
             }

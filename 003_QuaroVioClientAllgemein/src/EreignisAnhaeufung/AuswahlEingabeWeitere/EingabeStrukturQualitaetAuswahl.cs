@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
 

@@ -20,5 +20,21 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Excel {
             // HSSF reads the stream at construction time, so the stream may be closed afterwards.
             _workbook = new HSSFWorkbook(dateiStrom, true);
         }
+
+        /// <summary>
+        /// Wie bei XLSX: eine fehlende Zelle bekommt den Zelltyp der Kopfzelle in Zeile 0 und den
+        /// Spaltenstil des Blattes.
+        /// </summary>
+        protected override ICell holeUndErstelleZelle(IRow dataRow, int spalte) {
+            HSSFCell zelle = (HSSFCell) holeZelle(dataRow, spalte, MissingCellPolicy.RETURN_NULL_AND_BLANK);
+            if (zelle == null) {
+                var titelZelle = _datenblatt.GetRow(0).GetCell(spalte, MissingCellPolicy.CREATE_NULL_AS_BLANK);
+
+                zelle = (HSSFCell) dataRow.CreateCell(spalte, titelZelle.CellType);
+                zelle.CellStyle = _datenblatt.GetColumnStyle(spalte);
+            }
+
+            return zelle;
+        }
     }
 }

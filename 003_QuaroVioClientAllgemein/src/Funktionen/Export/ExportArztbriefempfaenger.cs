@@ -11,7 +11,6 @@ using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Allgemein.Funktionen.FuzzyDateTime;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 
 using QuaroVio.Client.Allgemein.Funktionen.Excel;
@@ -45,7 +44,7 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Export {
             ExportDatenbankBasis exportDatenbank = new ExportDatenbankPatientendaten();
             // The server file name is made of the configured base path, the signature folder of
             // the current application and the translated table name.
-            exportDatenbank.nameDatei = Konfiguration.ladeEinstellung("DirectoryPath") + @"dpvcserver\datenbank\daten\" + ((Signatur) Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SIGNATUR]).HoleOrdnerSignatur() + @"\" + SprachDateien.ladeZeichenKetten("tblArztbriefempfaenger") + ".dbf";
+            exportDatenbank.nameDatei = Konfiguration.ladeEinstellung("DirectoryPath") + @"dpvcserver\datenbank\daten\" + ((Signatur) Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]).HoleOrdnerSignatur() + @"\" + SprachDateien.ladeZeichenKetten("tblArztbriefempfaenger") + ".dbf";
             var datei = new ExportDatei(exportDatenbank);
 
             var memFile = ServerStatisch.funktionenClient.ladeDatenbankdatei("xls", AuflistungenExport.artExport.EXPORTDIREKT.ToString(), datei.exportDatenbank, AuflistungenExportEigeneAuswertungen.exportEigeneAuswertungenArt.ARZTBRIEFEMPFAENGERUEBERSICHT.ToString()); //die Excel Datei, verpackt in einer Zip Datei im Stream laden

@@ -51,7 +51,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.DatenExport
         /// </summary>
         /// <param name="formatExport">Gibt das Format des Datenexports an</param>
         /// <param name="artEigeneAuswertung">Gibt die Art der eigenen Auswertung an</param>
-        public VmDatenExportEigeneAuswertungen(exportDateiFormat formatExport, exportEigeneAuswertungenArt artEigeneAuswertung) : base(formatExport, artExport.eigeneAuswertung)
+        public VmDatenExportEigeneAuswertungen(exportDateiFormat formatExport, exportEigeneAuswertungenArt artEigeneAuswertung) : base(formatExport, artExport.exportEigeneAuswertungen)
         {
             // The kind must be stored before anpassungenFuerExportArt runs, since that method
             // reads it for the displayed export text.

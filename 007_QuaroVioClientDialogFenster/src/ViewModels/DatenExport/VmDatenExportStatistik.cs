@@ -23,7 +23,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.DatenExport
         /// Konstruktor
         /// </summary>
         /// <param name="formatExport">Gibt das Format des Datenexports an</param>
-        public VmDatenExportStatistik(exportDateiFormat formatExport) : base(formatExport, artExport.statistik)
+        public VmDatenExportStatistik(exportDateiFormat formatExport) : base(formatExport, artExport.exportStatistik)
         {
         }
 
@@ -46,7 +46,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.DatenExport
         /// </summary>
         protected override void anpassungenFuerExportArt()
         {
-            textArtExport = SprachDateien.ladeWoerterbuchEintragAusEnum(artExport.statistik);
+            textArtExport = SprachDateien.ladeWoerterbuchEintragAusEnum(artExport.exportStatistik);
             // Separate settings key so the statistics export remembers its own target path.
             _einstellungPfad = "expintstat";
             // Sensor data are never offered in the statistics export.

@@ -62,7 +62,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Allgemein
             {
                 // The standard country is turned into its storage value and loaded again, so Wert
                 // comes from the same lookup as stored values.
-                this.Wert = Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.standardLand]));
+                this.Wert = Land.holeOption(AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung]));
             }
 
         }

@@ -43,7 +43,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 		{
 			// Unlike the other checks this reads Wert without calling setzeWert first, so it
 			// depends on the value having been loaded earlier.
-			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.divers;
+			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.nichtBinaer;
 		}
 
 		/// <summary>
@@ -58,13 +58,13 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 		public bool istSozialesGeschlechtWeiblich()
 		{
 			setzeWert();
-			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.weiblich || Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.trans_weiblich;
+			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.weiblich || Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.transgenderWeiblich;
 		}
 
 		public bool istSozialesGeschlechtMaennlich()
 		{
 			setzeWert();
-			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.maennlich || Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.trans_maennlich;
+			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.maennlich || Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.transgenderMaennlich;
 		}
 
 		public bool istBiologischesGeschlechtMaennlich()
@@ -262,7 +262,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 
 			// For divers the blood pressure check uses the female code, otherwise the short name
 			// of the biological sex.
-			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.divers ? SPEICHERWERTWEIBLICH : Wert.geschlechtBiologisch.bezeichnungKurz;
+			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.nichtBinaer ? SPEICHERWERTWEIBLICH : Wert.geschlechtBiologisch.bezeichnungKurz;
 		}
 
 		public string holeBezeichnungLangGeschlechtBiologisch()

@@ -111,7 +111,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukose = AnteilGlukose.Hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichNiedrig)]
+		[CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukose = AnteilGlukose.hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Gesamtwert)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseHoch", 9, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.Hoch)]
 		[VomBenutzerAenderbar]
@@ -130,7 +130,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.Hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichMittel)]
+		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Zwischenbereich)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseHochZwischenbereich", 8, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.HochZwischenbereich)]
 		[VomBenutzerAenderbar]
@@ -149,7 +149,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.Hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichHoch)]
+		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.hoch, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.SehrExtrem)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseSehrHoch", 7, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.SehrHoch)]
 		[VomBenutzerAenderbar]
@@ -188,7 +188,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukose = AnteilGlukose.Niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichNiedrig)]
+		[CGMSEingabeManuell(istBestandteilBerechnungAnteile = true, ArtAnteilGlukose = AnteilGlukose.niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Gesamtwert)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseNiedrig", 11, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.Niedrig)]
 		[VomBenutzerAenderbar]
@@ -207,7 +207,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.Niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichMittel)]
+		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.Zwischenbereich)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseNiedrigZwischenbereich", 12, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.NiedrigZwischenbereich)]
 		[VomBenutzerAenderbar]
@@ -226,7 +226,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		///   Erstellt:        07.11.2018<br/>
 		///   Letzte Änderung: 07.11.2018
 		/// </remarks>
-		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.Niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.BereichHoch)]
+		[CGMSEingabeManuell(ArtAnteilGlukose = AnteilGlukose.niedrig, ArtAnteilGlukoseEingruppierungExtreme = AnteilGlukoseEingruppierungExtreme.SehrExtrem)]
 		[Arztbrief("arztbriefSensorAnteilGlukoseSehrNiedrig", 13, "wbZeichenProzent")]
 		[Woerterbucheintrag(ArtAnteilGlukose.SehrNiedrig)]
 		[VomBenutzerAenderbar]
@@ -346,7 +346,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		{
 			// The unit definition valid on the examination date is looked up in the application
 			// properties, so the same mean can give different results for different dates.
-			Einheitendefinition einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.EinheitenDefinition]).passendeEinheitendefinition(datumUntersuchung);
+			Einheitendefinition einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(datumUntersuchung);
 			return berechneHbA1cFuerGmiMmol(mittlereGlukose, einheitendefinition);
 		}
 
@@ -395,7 +395,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 		{
 			// The definition is reloaded on every call from the examination date, so the labels
 			// follow the unit valid on that date even if aktuelleEinheit was set earlier.
-			aktuelleEinheit = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.EinheitenDefinition]).passendeEinheitendefinition(untersuchungsdatum);
+			aktuelleEinheit = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(untersuchungsdatum);
 
 			string blutzuckerEinheit = AuswahlOption.holeAuswahlOptionKurz(aktuelleEinheit.blutzucker);
 
@@ -435,7 +435,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 			// setzeBeschriftungen has run.
 			if (aktuelleEinheit == null)
 			{
-				aktuelleEinheit = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.EinheitenDefinition]).passendeEinheitendefinition(untersuchungsdatum);
+				aktuelleEinheit = ((EinheitendefinitionListe)Application.Current.Properties[eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(untersuchungsdatum);
 			}
 			double wertMmol = 0;
 			int wertMg = 0;
@@ -444,21 +444,21 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 			{
 				// KeinWert returns an empty string without a unit. An enum value not listed keeps
 				// both values at 0 and is labelled as zero.
-				case AnteilGlukoseGrenzwerte.KeinWert:
+				case AnteilGlukoseGrenzwerte.keiner:
 					return string.Empty;
-				case AnteilGlukoseGrenzwerte.SehrHoch:
+				case AnteilGlukoseGrenzwerte.sehrHoch:
 					wertMmol = GLUKOSEANTEILSEHRHOCHMMOLL;
 					wertMg = GLUKOSEANTEILSEHRHOCHMGDL;
 					break;
-				case AnteilGlukoseGrenzwerte.Hoch:
+				case AnteilGlukoseGrenzwerte.hoch:
 					wertMmol = GLUKOSEANTEILHOCHMMOLL;
 					wertMg = GLUKOSEANTEILHOCHMGDL;
 					break;
-				case AnteilGlukoseGrenzwerte.Niedrig:
+				case AnteilGlukoseGrenzwerte.niedrig:
 					wertMmol = GLUKOSEANTEILNIEDRIGMMOLL;
 					wertMg = GLUKOSEANTEILNIEDRIGMGDL;
 					break;
-				case AnteilGlukoseGrenzwerte.SehrNiedrig:
+				case AnteilGlukoseGrenzwerte.sehrNiedrig:
 					wertMmol = GLUKOSEANTEILSEHRNIEDRIGMMOLL;
 					wertMg = GLUKOSEANTEILSEHRNIEDRIGMGDL;
 					break;

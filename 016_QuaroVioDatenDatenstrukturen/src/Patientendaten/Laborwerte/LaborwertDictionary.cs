@@ -141,7 +141,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte
             {
                 return SprachDateien.ladeZeichenKetten( artLaborwertAttribute.EinheitWoerterbuch );
             }
-            else if(artLaborwertAttribute.EinheitEnum != AuflistungenEinheitendefinition.einheitendefinitionParameter.keine
+            else if(artLaborwertAttribute.EinheitEnum != AuflistungenEinheitendefinition.einheitendefinitionParameter.unbekannt
                  && laborUntersuchung?.einheitendefinition is not null)
             {
                 Einheit einheit = laborUntersuchung.einheitendefinition.holeEinheit( artLaborwertAttribute.EinheitEnum );

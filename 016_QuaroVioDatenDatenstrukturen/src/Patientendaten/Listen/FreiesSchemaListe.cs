@@ -146,7 +146,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             // Copy the data to Insulin Therapy data structure
             switch (bisherEmpfohlen)
             {
-                case AuflistungenInsulinTherapie.bisherEmpfohlen.auslesung:
+                case AuflistungenInsulinTherapie.bisherEmpfohlen.bisher:
                     ergebnis.ernaehrungFruehBisher = _lstDurchschnittlicheErnaehrung[0];
                     ergebnis.ernaehrungZM1Bisher = _lstDurchschnittlicheErnaehrung[1];
                     ergebnis.ernaehrungZM2Bisher = _lstDurchschnittlicheErnaehrung[2];
@@ -184,7 +184,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     ergebnis.gesamttagesdosisAusgelesen = 0;
                     ergebnis.gesamtErnaehrungAusgelesen = 0;
                     break;
-                case AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlung:
+                case AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen:
                     ergebnis.ernaehrungFruehEmpfohlen = _lstDurchschnittlicheErnaehrung[0];
                     ergebnis.ernaehrungZM1Empfohlen = _lstDurchschnittlicheErnaehrung[1];
                     ergebnis.ernaehrungZM2Empfohlen = _lstDurchschnittlicheErnaehrung[2];

@@ -398,12 +398,12 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Referenzwerte
 
             switch (artPruefung)
             {
-                case AuflistungenReferenzwerte.pruefungDemans.pruefungGroesse:
+                case AuflistungenReferenzwerte.pruefungDemans.groesse:
                     Func<Referenzwert, bool> predictor = x => (x.grosVon <= wertPruefung) && (x.grosBis > wertPruefung);
                     referenz = ermittleReferenzwertGroesse(liste,predictor, wertPruefung);
                     break;
 
-                case AuflistungenReferenzwerte.pruefungDemans.pruefungAlter:
+                case AuflistungenReferenzwerte.pruefungDemans.alter:
                     Func<Referenzwert, bool> predictor2 = x => (x.alterVon <= wertPruefung) && (x.alterBis > wertPruefung);
                     referenz = ermittleReferenzwertAlter(liste, predictor2, wertPruefung);
                     break;

@@ -76,6 +76,14 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.ICDKatalog
 
         #region Funktionen
 
+        /// <summary>
+        /// Enthält der Block weitere Unterklassen (Codes mit Bindestrich), also Elemente der eigenen Art
+        /// </summary>
+        public bool enthaeltSichSelbst()
+        {
+            return _block.SubClass != null && _block.SubClass.Any(x => x.code.Contains("-"));
+        }
+
         #region Zusätzlich Implementiert IVmLadeKinder
         protected override void ladeKinder()
         {

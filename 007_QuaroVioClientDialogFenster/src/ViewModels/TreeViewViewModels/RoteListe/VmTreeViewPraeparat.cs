@@ -151,7 +151,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.RoteListe
             {
                 // The PZN lookup wins; ATC codes of the forms are only tried when it finds
                 // nothing, and each matching ATC adds a drug.
-                RoteListeMedikament medikament = RoteListeMedikament.ladeRoteListeMedikament(_praep.num, AuflistungenRoteListe.artPruefungRoteListe.PZN);
+                RoteListeMedikament medikament = RoteListeMedikament.ladeRoteListeMedikament(_praep.num, AuflistungenRoteListe.artPruefungRoteListe.num);
 
                 if (medikament != null)
                     _listeMedikamente.Add(medikament);
@@ -161,7 +161,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.RoteListe
                     {
                         if (darr.atc != null)
                         {
-                            RoteListeMedikament atcmedikament = RoteListeMedikament.ladeRoteListeMedikament(darr.atc, AuflistungenRoteListe.artPruefungRoteListe.ATC);
+                            RoteListeMedikament atcmedikament = RoteListeMedikament.ladeRoteListeMedikament(darr.atc, AuflistungenRoteListe.artPruefungRoteListe.atc);
                             if (atcmedikament != null)
                                 _listeMedikamente.Add(atcmedikament);
                         }

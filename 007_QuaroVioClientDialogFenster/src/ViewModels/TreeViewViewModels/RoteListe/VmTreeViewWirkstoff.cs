@@ -57,7 +57,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.RoteListe
             this._stoff = Stoff;
 
             // Medikament für Wirkstoff holen
-            RoteListeMedikament med = RoteListeMedikament.ladeRoteListeMedikament(_stoff.scod, QuaroVio.Allgemein.Auflistungen.AuflistungenRoteListe.artPruefungRoteListe.abgerechnet);
+            RoteListeMedikament med = RoteListeMedikament.ladeRoteListeMedikament(_stoff.scod, QuaroVio.Allgemein.Auflistungen.AuflistungenRoteListe.artPruefungRoteListe.scod);
             if (med != null)
             {
                 // Prüfung nach einmaliger Zuordnung

@@ -26,7 +26,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
         protected override double? BerechneWert()
         {
             Laborwert laborwertHbA1c
-                = (Laborwert)_laborUntersuchung.Laborwerte[ AuflistungenLabor.artLaborwert.bezHba1C ];
+                = (Laborwert)_laborUntersuchung.Laborwerte[ AuflistungenLabor.artLaborwert.hba1c ];
 
             // Relies on a comparison operator of Laborwert against a number. With no HbA1c value
             // the result is null.

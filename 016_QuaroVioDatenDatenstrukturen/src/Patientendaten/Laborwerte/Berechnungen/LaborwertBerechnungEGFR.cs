@@ -163,7 +163,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 
 		protected override double? BerechneWert()
 		{
-			Laborwert kreatinin = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.kreatinin];
+			Laborwert kreatinin = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.krea];
 			bool istWeiblich = _laborUntersuchung.strktStammdaten.geschlechtFaul.istBiologischesGeschlechtWeiblich();
 			Func<double, bool, double?> funktionGFR = null;
 			Func<Laborwert, double?> funktionUmrechnung = null;

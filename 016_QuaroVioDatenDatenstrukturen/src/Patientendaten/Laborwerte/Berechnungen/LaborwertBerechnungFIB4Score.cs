@@ -19,9 +19,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert got = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.AST];
-			Laborwert gpt = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.ALT];
-			Laborwert thrombozyten = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Thrombozyten];
+			Laborwert got = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.got];
+			Laborwert gpt = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.gpt];
+			Laborwert thrombozyten = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.thrombo];
 			// The raw values are checked before conversion, and the converted values again after
 			// it, so a failed conversion cannot reach the division.
 			if ( got > 0 && gpt > 0 && thrombozyten > 0 )

@@ -22,8 +22,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert nuechternGluk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Nuechternglukose];
-			Laborwert nuechternInsulin = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.NuechternInsulin];
+			Laborwert nuechternGluk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.bz_nuecht];
+			Laborwert nuechternInsulin = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.ins_nuec];
 			double? nglk = RechneEinheitUm( nuechternGluk, _laborUntersuchung.einheitendefinition.blutzucker, "mmol/l", "Einheiten.Einheit_bz", _laborUntersuchung.validierungErlaubt );
 			double? nInsulin = RechneEinheitUm( nuechternInsulin, _laborUntersuchung.einheitendefinition.Insulin, "µU/ml", "Einheiten.Einheit_insulin", _laborUntersuchung.validierungErlaubt );
 			if ( ( nglk ?? 0 ) > 0 && ( nInsulin ?? 0 ) > 0 )

@@ -72,7 +72,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.HbA1C];
+			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hba1c];
 			Einheit einheitAlternativ = HoleEinheitHbA1cAlternativ();
 			double? wert = RechneEinheitUm( hba1c, _laborUntersuchung.einheitendefinition.hba1c, einheitAlternativ.speicherWert, "Einheiten.Einheit_hba1c", _laborUntersuchung.validierungErlaubt );
 			if ( ( wert ?? 0 ) > 0 )
@@ -92,7 +92,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		protected override bool PruefeLaborwerteNachweisgrenze() { return false; }
 		protected override string ErstelleWertEingabe( double? berechneterWert )
 		{
-			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.HbA1C];
+			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hba1c];
 			string ret = base.ErstelleWertEingabe( berechneterWert );
 			// The original value's prefix in Zusatz is carried over, so a qualifier such as "<"
 			// stays with the converted value.

@@ -23,12 +23,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.HbA1C];
+			Laborwert hba1c = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hba1c];
 			if ( hba1c > 0 )
 			{
 				// Assumes the application properties hold the normal-range list and that it has an
 				// entry for the date.
-				HbA1cNormalbereich hbA1cNormalbereich = ((HbA1cNormalbereichListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.hbA1cNormalbereichListe]).holePassendenEintrag( _laborUntersuchung.untersuchungsdatum );
+				HbA1cNormalbereich hbA1cNormalbereich = ((HbA1cNormalbereichListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c]).holePassendenEintrag( _laborUntersuchung.untersuchungsdatum );
 				double? wert = RechneEinheitUm( hba1c, _laborUntersuchung.einheitendefinition.hba1c, "%", "Einheiten.Einheit_hba1c", _laborUntersuchung.validierungErlaubt );
 				// The mean is stored in the configured HbA1c unit, so it is converted to % like
 				// the measured value. Both must be in the same unit for the ratio.

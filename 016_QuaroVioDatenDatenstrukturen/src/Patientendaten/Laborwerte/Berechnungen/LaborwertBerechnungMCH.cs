@@ -22,8 +22,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert ere = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Erys];
-			Laborwert hb = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Hb];
+			Laborwert ere = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.ery];
+			Laborwert hb = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hb];
 			double? hbWert = RechneEinheitUm( hb, _laborUntersuchung.einheitendefinition.haemoglobin, "g/dl", "Einheiten.Einheit_hb", _laborUntersuchung.validierungErlaubt );
 			// Example: Hb 15 g/dl and 5.0 erythrocytes give 15/5*10 = 30.
 			if ( ere > 0 && ( hbWert ?? 0 ) > 0 ) return ( (double)hbWert / ere ) * 10;

@@ -19,8 +19,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert hk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Haematokrit];
-			Laborwert hb = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Hb];
+			Laborwert hk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hk];
+			Laborwert hb = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hb];
 			double? hbWert = RechneEinheitUm( hb, _laborUntersuchung.einheitendefinition.haemoglobin, "g/dl", "Einheiten.Einheit_hb", _laborUntersuchung.validierungErlaubt );
 			double? hkWert = RechneEinheitUm( hk, _laborUntersuchung.einheitendefinition.haematokrit, "%", "Einheiten.Einheit_hk", _laborUntersuchung.validierungErlaubt );
 			// Hk must be positive, because it is the divisor.

@@ -22,8 +22,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert ere = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Erys];
-			Laborwert hk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.Haematokrit];
+			Laborwert ere = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.ery];
+			Laborwert hk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hk];
 			// Only erythrocytes are checked. A missing Hk yields zero, not null. Example: Hk 45
 			// and erythrocytes 5 give 90.
 			if ( ere > 0 ) return ( hk / ere ) * 10;

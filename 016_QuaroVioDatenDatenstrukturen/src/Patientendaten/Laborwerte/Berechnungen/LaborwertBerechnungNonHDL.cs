@@ -20,8 +20,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		#region Berechne-Methoden
 		protected override double? BerechneWert()
 		{
-			Laborwert chol = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.CholGesamt];
-			Laborwert hdl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.HDLCholesterin];
+			Laborwert chol = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.chol];
+			Laborwert hdl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.chol_hdl];
 			if ( chol > 0 && hdl > 0 )
 			{
 				// Clamped at 0 so that HDL above total cholesterol never yields a negative value.

@@ -21,9 +21,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 
 		protected override double? BerechneWert()
 		{
-			Laborwert chol = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.CholGesamt];
-			Laborwert hdl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.HDLCholesterin];
-			Laborwert ldl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.LDLCholesterin];
+			Laborwert chol = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.chol];
+			Laborwert hdl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.chol_hdl];
+			Laborwert ldl = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.chol_ldl];
 			if ( chol > 0 && hdl > 0 && ldl > 0 )
 			{
 				// Clamped at 0. Example: total 200, HDL 50, LDL 130 gives 20. If HDL and LDL

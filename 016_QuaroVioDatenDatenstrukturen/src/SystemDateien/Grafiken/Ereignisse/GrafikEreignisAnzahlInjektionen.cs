@@ -9,7 +9,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken.Ereignisse
     {
         public GrafikEreignisAnzahlInjektionen()
         {
-            typ = GrafikEreignisTyp.ANZAHLINJEKTION;
+            typ = GrafikEreignisTyp.AnzahlInjektionen;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken.Ereignisse
     {
         public GrafikEreignisArtInsulin()
         {
-            this.typ = GrafikEreignisTyp.ARTINSULIN;
+            this.typ = GrafikEreignisTyp.ArtInsulin;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken.Ereignisse
     {
         public GrafikEreignisSchulung()
         {
-            typ = GrafikEreignisTyp.SCHULUNG;
+            typ = GrafikEreignisTyp.Schulung;
         }
 
         /// <summary>
