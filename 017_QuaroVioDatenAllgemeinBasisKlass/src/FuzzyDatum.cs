@@ -192,6 +192,53 @@ namespace QuaroVio.Daten.Allgemein.BasisKlassen
             return AuflistungenAllgemein.artFuzzyDatum.tagesGenau;
         }
 
+        /// <summary>
+        /// Datum ohne Genauigkeit als tagesgenaues FuzzyDatum, ohne Wert "nicht angegeben".
+        /// </summary>
+        public static explicit operator FuzzyDatum(DateTime? datumWert)
+        {
+            return new FuzzyDatum(datumWert.HasValue ? AuflistungenAllgemein.artFuzzyDatum.tagesGenau : AuflistungenAllgemein.artFuzzyDatum.nichtAngegeben, datumWert);
+        }
+
+        /// <summary>
+        /// prüft, dass das Datum (in seiner Genauigkeit) nicht in der Zukunft liegt; sonst Warnung
+        /// wbMeldungDatumZukunft mit der Bezeichnung des Feldes und false. Ohne Datum erfüllt.
+        /// </summary>
+        public bool validiereDatumZukunft(string bezeichnung)
+        {
+            if (!datum.HasValue || kuerze(datum.Value, fuzzyArt) <= DateTime.Now)
+            {
+                return true;
+            }
+            MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungDatumZukunft", bezeichnung));
+            return false;
+        }
+
+        /// <summary>
+        /// prüft das Datum gegen das Geburtsdatum: nicht davor (in der Genauigkeit des Datums) und
+        /// ein Alter von höchstens 130 Jahren; sonst Warnung und false. Fehlt eines der Daten, ist
+        /// die Prüfung erfüllt.
+        /// </summary>
+        public bool validiereDatumAlter(DateTime? geburtsdatum, string textGeschlechtsabhaengig)
+        {
+            if (!datum.HasValue || !geburtsdatum.HasValue)
+            {
+                return true;
+            }
+            if (kuerze(datum.Value, fuzzyArt) < kuerze(geburtsdatum.Value, fuzzyArt))
+            {
+                MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigungErsetzeUeberfluessigeLeerzeichen("wbMeldungDatumKleinerGeburtsdatum", textGeschlechtsabhaengig));
+                return false;
+            }
+            double alter = (datum.Value - geburtsdatum.Value).TotalDays / 365.25;
+            if (alter > 130)
+            {
+                MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungAlterZuHoch"), ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungAlterZuHochKurz", Math.Round(alter, 0).ToString()));
+                return false;
+            }
+            return true;
+        }
+
         private static DateTime kuerze(DateTime wert, AuflistungenAllgemein.artFuzzyDatum genauigkeit)
         {
             switch (genauigkeit)

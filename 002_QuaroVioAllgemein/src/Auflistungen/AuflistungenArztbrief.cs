@@ -50,6 +50,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// </summary>
             [Woerterbucheintrag("wbAggregiert")]
             aggregiert = 99,
+            keine,
+            noch_nicht_festgelegt
         }
     }
 }

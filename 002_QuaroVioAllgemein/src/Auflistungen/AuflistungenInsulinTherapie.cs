@@ -52,7 +52,13 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// those attributes must handle their absence here.
             /// </summary>
             [EnumMember(Value = "9"), Datentyp("Ernaehrung")]
-            keine = 9
+            keine = 9,
+            /// <summary>
+            /// Rechenweg der Übersicht (CT.berechneUebersicht), keine Therapieart; wird nicht gespeichert.
+            /// </summary>
+            immer,
+            immerNurStandard,
+            immerNurRechnungsweg
         }
 
         /// <summary>

@@ -30,6 +30,7 @@ namespace QuaroVio.Allgemein.Auflistungen
             keine,
             neu,
             bearbeitet,
+            anzeige
         }
     }
 }

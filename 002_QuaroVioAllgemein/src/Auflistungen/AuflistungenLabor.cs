@@ -403,7 +403,14 @@ namespace QuaroVio.Allgemein.Auflistungen
             [ArtLaborwert(true, EinheitEnum = AuflistungenEinheitendefinition.einheitendefinitionParameter.VitaminD)]
             [Woerterbucheintrag("wbVitaminD")]
             [System.Runtime.Serialization.EnumMemberAttribute(Value = "VIT_D")]
-            vit_d
+            vit_d,
+            /// <summary>
+            /// Textwerte der Nephropathie (Laborwert.ListeWerteNephropathie); ohne ArtLaborwert-Attribut legt das Laborwert-Verzeichnis für sie keinen Eintrag an.
+            /// </summary>
+            SED_I_U,
+            SED_E_U,
+            SED_F_U,
+            CHOLESTEROL
         }
 
         /// <summary>

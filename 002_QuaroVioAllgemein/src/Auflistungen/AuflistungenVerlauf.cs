@@ -51,7 +51,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             Schwartz1987 = 4,
             Schwartz2009 = 5,
             CKDEPISilveiro = 6,
-            CKDEPIInker = 7
+            CKDEPIInker = 7,
+            /// <summary>
+            /// Vorgabe von LaborUntersuchung, wenn in den Einstellungen keine Formel gewählt ist.
+            /// </summary>
+            cKiDKedamR = 8
         }
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace QuaroVio.Allgemein.Funktionen
     public class SprachDateien
     {
         /// <summary>
+        /// Schlüssel der Meldung zu widersprüchlichen Neuropathie-Angaben (Neuropathie).
+        /// </summary>
+        public const string wbMeldungNeuropathieInkonsistenteDaten = "wbMeldungNeuropathieInkonsistenteDaten";
+
+        /// <summary>
         /// Rückgabe von Texten aus der String Tabelle der App Ressourcen
         /// </summary>
         /// <typeparam name="T"></typeparam>

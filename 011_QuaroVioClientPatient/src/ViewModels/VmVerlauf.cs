@@ -13,7 +13,7 @@ using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Allgemein.Funktionen.Berechnungen;
+using static QuaroVio.Allgemein.Funktionen.Berechnungen;
 using QuaroVio.Allgemein.Funktionen.Datum;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;

@@ -398,7 +398,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // A missing eye exam date is converted by datetimeNullableToDatetime rather than
             // falling back to the general examination date.
-            return augenuntersuchungDatum.datetimeNullableToDatetime();
+            return Umrechner.datetimeNullableToDatetime(augenuntersuchungDatum);
         }
 
         /// <summary>

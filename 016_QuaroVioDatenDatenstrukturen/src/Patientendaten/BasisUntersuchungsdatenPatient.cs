@@ -927,7 +927,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             if (!datum.validiereDatumAlter(strktStamm.geburtsdatum, strktStamm.holeZeichenketteGeschlechtsabhaengig())) return false;
             
             //  Prüfung des Todestages, ob älter
-            if (!vergleicheDatum(datum, (FuzzyDatum)strktStamm.todesdatum, "wbMeldungDatumNachDatum", SprachDateien.ladeZeichenKetten("wbDatum"), SprachDateien.ladeZeichenKetten("wbTodestag"))) return false;
+            if (!FuzzyDatum.vergleicheDatum(datum, (FuzzyDatum)strktStamm.todesdatum, "wbMeldungDatumNachDatum", SprachDateien.ladeZeichenKetten("wbDatum"), SprachDateien.ladeZeichenKetten("wbTodestag"))) return false;
             
             return true;            
         }

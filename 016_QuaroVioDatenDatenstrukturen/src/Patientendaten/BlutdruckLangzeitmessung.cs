@@ -552,7 +552,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // The warning is shown to the user, and false makes the calling setter skip
                     // both the assignment and the change notice. The property therefore keeps its
                     // previous value, and the caller gets no exception to react to.
-                    Meldungen.MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungPozentwertZuHoch"));
+                    QuaroVio.Allgemein.Funktionen.Meldungen.MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungPozentwertZuHoch"));
                     return false;
                 }
             }
@@ -590,7 +590,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             if (!this.messdatum.HasValue) this.messdatum = this.untersuchungsdatum;
             // DateTime.MinValue is treated as an unset untersuchungsdatum. It is taken from
             // messdatum, which the line above has already made non-null.
-            if (this.untersuchungsdatum == DateTime.MinValue) this.untersuchungsdatum = this.messdatum.datetimeNullableToDatetime();
+            if (this.untersuchungsdatum == DateTime.MinValue) this.untersuchungsdatum = Umrechner.datetimeNullableToDatetime(this.messdatum);
         }
 
         #region Holen und Setzen aller Datum
@@ -603,7 +603,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // Records of this type report messdatum as their examination date, not
             // untersuchungsdatum. The two can differ once a user edits messdatum.
-            return messdatum.datetimeNullableToDatetime();
+            return Umrechner.datetimeNullableToDatetime(messdatum);
         }
 
         /// <summary>

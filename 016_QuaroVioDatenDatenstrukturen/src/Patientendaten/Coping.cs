@@ -1648,7 +1648,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 int maxScore = ladeAnzahlFragebogenItemsAttribut(fragebogen).ScoreMaximum;
                 if (gesamtscore > maxScore)
                 {
-                    Meldungen.MeldungWarnung.meldung(Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungWertZuHoch", maxScore), SprachDateien.ladeZeichenKetten("wbMeldungEingabeFalsch"));
+                    QuaroVio.Allgemein.Funktionen.Meldungen.MeldungWarnung.meldung(QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungWertZuHoch", maxScore), SprachDateien.ladeZeichenKetten("wbMeldungEingabeFalsch"));
                     return false;
                 }
                 else
@@ -1671,7 +1671,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     // An empty entry is shown as '' in the question, so the user can see that the
                     // total would be cleared.
                     string tmpstrGesamtscore = string.IsNullOrEmpty(strGesamtscore) ? "''" : strGesamtscore;
-                    MessageBoxResult res = Meldungen.MeldungFrage.meldungFrage(Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungCopingGesamtscore", tmpstrGesamtscore));
+                    MessageBoxResult res = QuaroVio.Allgemein.Funktionen.Meldungen.MeldungFrage.meldungFrage(QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungCopingGesamtscore", tmpstrGesamtscore));
                     if (res.Equals(MessageBoxResult.Yes))
                     {
                         // Clearing the items triggers their setters, and each setter recomputes
@@ -1812,7 +1812,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 foreach (var eigenschaft in GetType().GetProperties().Where(eig => Attribute.IsDefined(eig, typeof(ArtFragebogenAttribute))
                                               && ((ArtFragebogenAttribute)Attribute.GetCustomAttribute(eig, typeof(ArtFragebogenAttribute))).fragebogenArt.Equals(artFB)
-                                              && (((ArtFragebogenAttribute)Attribute.GetCustomAttribute(eig, typeof(ArtFragebogenAttribute))).itemNummer == (i + 1))))
+                                              && (((ArtFragebogenAttribute)Attribute.GetCustomAttribute(eig, typeof(ArtFragebogenAttribute))).frage == (AuflistungenCoping.Fragen)(i + 1))))
                 {
                     // Only the string Srl properties are written, so each value is passed through
                     // holeOption like stored data. The option property with the same item number

@@ -475,7 +475,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             var listeDiagnosen =
                 DatenbehaelterUntersuchungsdaten
-                    .ladeDatensatzListe<ListeDiagnosen, Diagnose>(patNummer, datum, "", pfad);
+                    .ladeDatensatzListe<ListeDiagnosen, Diagnose>(patNummer, datum, "", pfad, "");
             var dictDiagnosen = new DictionaryDiagnosen();
             listeDiagnosen
                 .ForEach(x =>

@@ -575,7 +575,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             bool ergebnis = false;
 
-            foreach (PropertyInfo Eig in from eig in GetType().GetProperties() where Attribute.IsDefined(eig, typeof(VomBenutzerAenderbar)) select eig)
+            foreach (PropertyInfo Eig in from eig in GetType().GetProperties() where Attribute.IsDefined(eig, typeof(VomBenutzerAenderbarAttribute)) select eig)
             {
                 if (pruefeObEigenschaftBefuellt(Eig))
                 {
@@ -619,9 +619,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 foreach (var Eig in from eig in GetType().GetProperties() where Attribute.IsDefined(eig, typeof(InsulintherapieArtAttribute)) && !Attribute.IsDefined(eig, typeof(InsulintherapieInsulinEinheitenAttribute)) select eig)
                 {
                     var Eigenschaftswert = (InsulinTyp)Eig.GetValue(this, null);
-                    if (InsulinTyp.IstBefuelltUndRENLENIXFeld(Eigenschaftswert))
+                    if (InsulinTyp.IstBefuelltUndDPVFeld(Eigenschaftswert))
                     {
-                        result.Add(Eigenschaftswert.RENLENIXFeld);
+                        result.Add(Eigenschaftswert.DPVFeld);
                     }
                 }
             }

@@ -3995,7 +3995,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // happens on load while the photo record is still null.
             if (wertAltBool == true && wertNeuBool == false && fotodoku != null)
             {
-                if (Meldungen.MeldungFrage.meldungFrage
+                if (QuaroVio.Allgemein.Funktionen.Meldungen.MeldungFrage.meldungFrage
                     (SprachDateien.ladeZeichenKetten("wbMeldungZuordnungFotoEntfernen"),
                     SprachDateien.ladeZeichenKetten("wbZuordnungEntfernen"),
                     System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Warning,

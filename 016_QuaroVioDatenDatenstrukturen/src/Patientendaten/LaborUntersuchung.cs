@@ -171,7 +171,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 if (!string.IsNullOrEmpty(AuftragsNummer))
                 {
                     // A comma means several order numbers, so the plural label is used.
-                    return Funktionen.SprachDateien.ladeZeichenKetten(AuftragsNummer.Contains(",")? "wbAuftragsnummerPlural":"wbAuftragsnummerSingular") + ": " + AuftragsNummer;
+                    return QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(AuftragsNummer.Contains(",")? "wbAuftragsnummerPlural":"wbAuftragsnummerSingular") + ": " + AuftragsNummer;
                 }
                 else 
                 {
@@ -466,7 +466,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             if (PruefeExternerHbA1cVorhanden())
             {
-                HbA1cExternAnzeige = Funktionen.SprachDateien.ladeZeichenKetten("wbWertExtern");
+                HbA1cExternAnzeige = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten("wbWertExtern");
                 SichtbarkeitHbA1cExtern = Visibility.Visible;
             }
             else

@@ -215,7 +215,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // Trim first so that " 5" parses as a number and an all-blank text counts as empty.
             neuerWert = neuerWert.Trim();
-            neuerWert = Umrechner.umwandlungKultur(neuerWert);
+            neuerWert = Umrechner.umwandlungKultur(neuerWert, false);
             double? wert = Umrechner.StringToDoubleNullable(neuerWert, System.Globalization.CultureInfo.CurrentCulture);
             bool zusatzzeichen = false;
             // The numeric branch is taken when the type is flagged numeric, or when the parse

@@ -120,7 +120,6 @@ namespace QuaroVio.Tools { }
 namespace QuaroVio.Validierung { }
 namespace QuaroVio.Wertebereichspruefung { }
 namespace QuaroVio.Allgemein.Auflistungen.AuflistungenValidierung { }
-namespace QuaroVio.Allgemein.Funktionen.Berechnungen { }
 namespace QuaroVio.Daten.Allgemein.UntDatenVerlauf { }
 namespace QuaroVio.Daten.Allgemein.Woerterbuecher { }
 namespace QuaroVio.Daten.Allgemein.AbstrakteKlassen { }

@@ -409,7 +409,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
       {
         if (validierungErlaubt)
         {
-          if (Meldungen.MeldungWarnung.meldung(
+          if (QuaroVio.Allgemein.Funktionen.Meldungen.MeldungWarnung.meldung(
             SprachDateien.ladeZeichenKetten("wbMeldungEingabe0NichtZulaessig"),
             SprachDateien.ladeZeichenKetten("wbEingabe0NichtZulässig"), MessageBoxButton.OKCancel).Equals(
             MessageBoxResult.OK))

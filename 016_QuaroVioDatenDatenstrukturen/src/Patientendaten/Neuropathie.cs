@@ -2405,7 +2405,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 		private string holeBewertung(AuflistungenNeuropathie.Fragebogen fragebogen, int gesamtscore) {
 			var ausgabe = string.Empty;
 
-			var bewertung = FragebogenBewertung.ladeListe(fragebogen).HoleBewertung(gesamtscore);
+			var bewertung = FragebogenBewertung.ladeListe(fragebogen, false).HoleBewertung(gesamtscore);
 
 			if (bewertung != null) {
 				ausgabe = " (≙ " + bewertung.bezeichnungLang + ")";

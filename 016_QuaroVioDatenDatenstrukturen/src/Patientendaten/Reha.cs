@@ -35,7 +35,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		{
 			// Reads through the option object, so einweisungsgrund must be set before this value
 			// is serialized.
-			get	{ return einweisungsgrund.holeAuswahlOptionSpeicherwertNumerisch();  }
+			get	{ return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(einweisungsgrund);  }
 			set { einweisungsgrund = RehaGrund.holeOption(value.ToString()); }
 		}
 
@@ -52,7 +52,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "neb_grund")]
 		public int nebenindikationSrl
 		{
-			get	{ return nebenindikation.holeAuswahlOptionSpeicherwertNumerisch();	}
+			get	{ return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(nebenindikation);	}
 			set	{ nebenindikation = RehaGrund.holeOption(value.ToString());	}
 		}
 
@@ -69,7 +69,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		[DataMember(Name = "begleitper")]
 		public int begleitpersonSrl
 		{
-			get { return begleitperson.holeAuswahlOptionSpeicherwertNumerisch();	}
+			get { return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(begleitperson);	}
 			set { begleitperson = RehaBegleitperson.holeOption(value.ToString());	}
 		}
 

@@ -768,8 +768,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 // The stop message is shown as part of this check, so every caller triggers a user
                 // dialog when the date falls outside the range.
-                Meldungen.MeldungStop.meldung(
-                    Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungStop.meldung(
+                    QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
                         nameof(DatenLocal.wbMeldungDatumEntfernungAufnahme), 
                         anzahlTage, 
                         datumPruefung.ToShortDateString(), 
@@ -862,8 +862,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // number below 10 returns None.
             if (Umrechner.stringToInt(anzahl) >= 10)
             {
-                antwort = Meldungen.MeldungFrage.meldungFrage(
-                    Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigungErsetzeUeberfluessigeLeerzeichen(
+                antwort = QuaroVio.Allgemein.Funktionen.Meldungen.MeldungFrage.meldungFrage(
+                    QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigungErsetzeUeberfluessigeLeerzeichen(
                         nameof(DatenLocal.wbMeldungNachfrageAnzahl),
                         strktStammdaten.geschlechtFaul.holeZeichenketteGeschlechtSozialAbhaengigPatientMinuskel(),
                         anzahl,
@@ -910,8 +910,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                 // This is only a warning; the method returns nothing and cannot stop the value
                 // from being saved.
-                Meldungen.MeldungWarnung.meldung(
-                    Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungWarnung.meldung(
+                    QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
                         nameof(DatenLocal.wbMeldungGewicht),
                             strktStammdaten.geschlechtFaul.holeArtikelGeschlecht(),
                             Math.Round(alter, 0).ToString(),

@@ -20,7 +20,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using QuaroVio.Allgemein.Funktionen.Berechnungen;
+using static QuaroVio.Allgemein.Funktionen.Berechnungen;
 using Einheiten = QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten;
 using Klassen = QuaroVio.Daten.AuswahlOptionen.Klassen;
 
@@ -97,7 +97,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // The setting key selects the formula: 1 Cockcroft-Gault, 2 MDRD, 3 Schmechel, 4
             // Schwartz 1987, 5 Schwartz 2009, 6 CKD-EPI Silveiro, 7 CKD-EPI Inker.
-            switch (dctDiction.formelGfr.holeAuswahlOptionSchluessel())
+            switch (AuswahlOption.holeAuswahlOptionSchluessel(dctDiction.formelGfr))
             {
                 case 1:
                     vBerechnungGFR = new BerechnungGFRHandler(berechneGFRCockcroftGault);

@@ -486,7 +486,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 {
                     case AuflistungenKontextMenue.modusBearbeitung.keine:
                         return haengeEinheitAn(wert);
-                    case AuflistungenKontextMenue.modusBearbeitung.Anzeige:
+                    case AuflistungenKontextMenue.modusBearbeitung.anzeige:
                         return haengeEinheitAn(wert);
                     case AuflistungenKontextMenue.modusBearbeitung.bearbeitet:
                         return wert;

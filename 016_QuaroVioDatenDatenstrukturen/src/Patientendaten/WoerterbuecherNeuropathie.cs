@@ -53,4 +53,29 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         internal const string Vibrationsempfindung = "wbVibrationsempfindung";
         internal const string Woanders = "wbWoanders";
     }
+
+    /// <summary>
+    /// Wörterbuchschlüssel der Werte zu Auswahloptionen, wie Neuropathie.cs sie benennt; der Schlüssel ist "wb" vor dem Namen.
+    /// </summary>
+    internal static class WoerterbuecherAuswahloptionen
+    {
+        internal const string Gesamtscore = "wbGesamtscore";
+        internal const string Wert = "wbWert";
+    }
+
+    /// <summary>
+    /// Wörterbuchschlüssel der Überschriften von Meldungen, wie Neuropathie.cs sie benennt; der Schlüssel ist "wb" vor dem Namen.
+    /// </summary>
+    internal static class WoerterbuchDatenDisplay
+    {
+        internal const string Datenkonflikt = "wbDatenkonflikt";
+    }
+
+    /// <summary>
+    /// Schlüssel der Tabellenbezeichnungen, wie Neuropathie.cs sie benennt; der Schlüssel ist der Name.
+    /// </summary>
+    internal static class WoerterbuchTabellenbezeichnungen
+    {
+        internal const string tblNeuropathie = "tblNeuropathie";
+    }
 }

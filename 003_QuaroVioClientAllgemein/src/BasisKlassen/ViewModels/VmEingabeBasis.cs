@@ -50,6 +50,32 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
             }
         }
 
+        private RelayCommand _kommandoAnzeigeKontextMenue;
+
+        /// <summary>
+        /// Fordert das Kontextmenü eines Feldes an; der Parameter beschreibt das Feld
+        /// </summary>
+        public RelayCommand kommandoAnzeigeKontextMenue
+        {
+            get { return _kommandoAnzeigeKontextMenue ?? (_kommandoAnzeigeKontextMenue = new RelayCommand(fuehreAnzeigeKontextMenueAus)); }
+        }
+
+        /// <summary>
+        /// Zeigt das angeforderte Kontextmenü; Untermasken reichen die Anforderung an ihr Datenblatt weiter
+        /// </summary>
+        protected virtual void fuehreAnzeigeKontextMenueAus()
+        {
+            zeigeKontextmenueAn(kommandoAnzeigeKontextMenue.uebergabeParameter);
+        }
+
+        /// <summary>
+        /// Zeigt das Kontextmenü des Feldes im Popup der Eingabe
+        /// </summary>
+        public void zeigeKontextmenueAn(object kontextmenue)
+        {
+            popupDataContextKontextMenue = kontextmenue;
+        }
+
         /// <summary>
         /// Speichert die Eingaben
         /// </summary>

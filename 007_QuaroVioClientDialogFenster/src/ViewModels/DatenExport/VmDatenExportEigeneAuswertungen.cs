@@ -129,7 +129,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.DatenExport
         {
             // The client signature is read from the application properties; the sensor option
             // decides whether the server also lists sensor files.
-            var ret = ServerStatisch.funktionenClient.LadeListeDatenbankdateien((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.clientSignatur], ExportSensordaten);
+            var ret = ServerStatisch.funktionenClient.LadeListeDatenbankdateien((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung], ExportSensordaten);
             ret = passeFuerSensordatenAn(ret);
 
             return ret;
@@ -160,7 +160,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.DatenExport
 
             // Only the identifying export asks for confirmation; the anonymous kinds pass straight
             // through.
-            if (_artEigeneAuswertungen == exportEigeneAuswertungenArt.Identifizierung)
+            if (_artEigeneAuswertungen == exportEigeneAuswertungenArt.exportNichtAnonym)
             {
                 // The default button is No, so a dismissed or hurried dialog cancels the
                 // non-anonymous export.

@@ -359,7 +359,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 			{
 				if (wert > 100)
 				{
-					MeldungWarnung.meldung("wbMeldungPozentwertZuHoch".ladeZeichenKetten());
+					MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungPozentwertZuHoch"));
 					return false;
 				}
 			}
@@ -379,12 +379,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 				{
 					if (zahlNullAusgeben)
 					{
-						wertArztbrief = wert.doubleToString(format);
+						wertArztbrief = Umrechner.doubleToString(wert, format);
 					}
 				}
 				else
 				{
-					wertArztbrief = wert.doubleToString(format);
+					wertArztbrief = Umrechner.doubleToString(wert, format);
 				}
 			}
 			return wertArztbrief;
@@ -414,15 +414,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 			string wertAnteileHochEinheit = wertGlukoseAnteilHoch + " " + blutzuckerEinheit;
 			string wertAnteileSehrHochEinheit = wertGlukoseAnteilSEHRHoch + " " + blutzuckerEinheit;
 
-			BeschriftungGlukoseAnteilSehrHoch = "wbGlukoseAnteilGroesser".ersetzeZeichenketteBenachrichtigung(wertAnteileSehrHochEinheit);
+			BeschriftungGlukoseAnteilSehrHoch = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilGroesser", wertAnteileSehrHochEinheit);
 			// Intermediate ranges take two bounds, from high up to very high. The low intermediate
 			// range below runs from very low up to low.
-			BeschriftungGlukoseAnteilHochZwischenbereich = "wbGlukoseAnteilHochZwischenbereich".ersetzeZeichenketteBenachrichtigung(wertAnteileHochEinheit, wertAnteileSehrHochEinheit);
-			BeschriftungGlukoseAnteilHoch = "wbGlukoseAnteilGroesser".ersetzeZeichenketteBenachrichtigung(wertAnteileHochEinheit);
-			BeschriftungGlukoseAnteilTIR = "wbTimeInRangeAnteil".ersetzeZeichenketteBenachrichtigung(wertAnteileTirEinheit);
-			BeschriftungGlukoseAnteilNiedrig = "wbGlukoseAnteilKleiner".ersetzeZeichenketteBenachrichtigung(wertAnteileNiedrigEinheit);
-			BeschriftungGlukoseAnteilNiedrigZwischenbereich = "wbGlukoseAnteilNiedrigZwischenbereich".ersetzeZeichenketteBenachrichtigung(wertAnteileSehrNiedrigEinheit, wertAnteileNiedrigEinheit);
-			BeschriftungGlukoseAnteilSehrNiedrig = "wbGlukoseAnteilKleiner".ersetzeZeichenketteBenachrichtigung(wertAnteileSehrNiedrigEinheit);
+			BeschriftungGlukoseAnteilHochZwischenbereich = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilHochZwischenbereich", wertAnteileHochEinheit, wertAnteileSehrHochEinheit);
+			BeschriftungGlukoseAnteilHoch = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilGroesser", wertAnteileHochEinheit);
+			BeschriftungGlukoseAnteilTIR = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbTimeInRangeAnteil", wertAnteileTirEinheit);
+			BeschriftungGlukoseAnteilNiedrig = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilKleiner", wertAnteileNiedrigEinheit);
+			BeschriftungGlukoseAnteilNiedrigZwischenbereich = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilNiedrigZwischenbereich", wertAnteileSehrNiedrigEinheit, wertAnteileNiedrigEinheit);
+			BeschriftungGlukoseAnteilSehrNiedrig = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbGlukoseAnteilKleiner", wertAnteileSehrNiedrigEinheit);
 		}
 
 
@@ -480,7 +480,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 			{
 				// The key text takes two bounds. An attribute whose bound is KeinWert gets an
 				// empty string in that place.
-				return cgmsAttributGesamtwert.SchluesselWoerterbuchKurz.ersetzeZeichenketteBenachrichtigung(ErmittleBezeichnungGrenzwert(cgmsAttributGesamtwert.Grenzwert), ErmittleBezeichnungGrenzwert(cgmsAttributGesamtwert.Grenzwert2));
+				return ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(cgmsAttributGesamtwert.SchluesselWoerterbuchKurz, ErmittleBezeichnungGrenzwert(cgmsAttributGesamtwert.Grenzwert), ErmittleBezeichnungGrenzwert(cgmsAttributGesamtwert.Grenzwert2));
 			}
 			return string.Empty;
 		}
@@ -502,12 +502,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.CGM
 				{
 					case "mmol/l":
 						{
-							wertEinheitAnteil = wertMmolL.doubleToString();
+							wertEinheitAnteil = Umrechner.doubleToString(wertMmolL);
 							break;
 						}
 					case "mg/dl":
 						{
-							wertEinheitAnteil = wertMgDl.intToString();
+							wertEinheitAnteil = Umrechner.intToString(wertMgDl, true);
 							break;
 						}
 				}

@@ -345,7 +345,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte
             { 
                 // The nephropathy event fires only for WertText changes of the listed kidney
                 // types, not for other properties.
-                if(Laborwert.ListeWerteNephropathie.Contains(laborwert.LaborwertArt) && e.PropertyName == nameof(ILaborwert.WertText))
+                if(Laborwert.ListeWerteNephropathie.Contains(laborwert.LaborwertArt) && e.PropertyName == nameof(Laborwert.WertText))
                 {
                     EventArgs args = new EventArgs();
                     LaborwertNephropathieGeaendert?.Invoke(this, args);

@@ -68,7 +68,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             }
             catch (Exception exc)
             {
-                FehlerBehandlung.Fehlermeldungen.meldungNormal(exc);
+                QuaroVio.Allgemein.Funktionen.FehlerBehandlung.Fehlermeldungen.meldungNormal(exc);
             }
 
             return liste;
@@ -141,7 +141,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     {
                         // String dates are parsed via setzeDatum; a null string is passed on to it
                         // as null.
-                        untersuchungsdatum = (propInfo.GetValue(neustesDatum, null) as string).setzeDatum();
+                        untersuchungsdatum = Umrechner.setzeDatum(propInfo.GetValue(neustesDatum, null) as string);
                     }
                     else if (propInfo.PropertyType == typeof(DateTime))
                     {
@@ -308,7 +308,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
 
             if (!gespeichert)
             {
-                MeldungFehler.meldung("wbMeldungFehlerDatenSpeichernUntermaske".ladeZeichenKetten());
+                MeldungFehler.meldung(SprachDateien.ladeZeichenKetten("wbMeldungFehlerDatenSpeichernUntermaske"));
             }
         }
 

@@ -282,9 +282,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             EmpfaengerListe liste2 = new EmpfaengerListe();
             foreach (EmpfaengerArzt empfaenger in liste)
             {
-                // Every doctor is added as its base type Empfaenger; the entries are the same
-                // objects.
-                liste2.Add(empfaenger as Empfaenger);
+                // Every doctor is added as a new Empfaenger built by the implicit conversion.
+                liste2.Add((Empfaenger)empfaenger);
             }
             return liste2;
         }

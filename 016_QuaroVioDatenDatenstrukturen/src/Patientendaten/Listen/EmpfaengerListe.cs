@@ -35,7 +35,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             // Removes only entries of recipient kind Empfaenger whose id equals the patient number
             // of stamm.
             this.RemoveAll(x => x.idEmpfaenger == stamm.patnummer && 
-                                x.artEmpfaenger == AuflistungenEmpfaenger.artArztbriefempfaenger.Empfaenger);
+                                x.artEmpfaenger == AuflistungenEmpfaenger.artArztbriefempfaenger.Patient);
         }
 
         public List<Empfaenger> erstelleListeEindeutigeEmpfaenger()

@@ -193,7 +193,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             {
                 foreach (Fotodokumentation foto in liste)
                 {
-                    Termin termin = new Termin(foto, AuflistungenVerlauf.artUntersuchung.FOTODOKUMENTATION)
+                    Termin termin = new Termin(foto, AuflistungenVerlauf.artUntersuchung.untermaske)
                     {
                         untersuchungsDatumZusatz = foto.holeUntersuchungsdatum(),
                         fotodokumentation = foto

@@ -299,7 +299,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     return false;
                 }
 
-                if (t.art == AuflistungenVerlauf.artUntersuchung.Verwandter)
+                if (t.art == AuflistungenVerlauf.artUntersuchung.verwandte)
                 {
                     return false;
                 }
@@ -381,7 +381,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             {
                 // Admission and discharge dates both count as inside the stay. A null date returns
                 // null rather than an empty list, and callers have to handle both.
-                List<Termin> lstGefiltert = this.Where(t => t.art.Equals(AuflistungenVerlauf.artUntersuchung.Stationaer)
+                List<Termin> lstGefiltert = this.Where(t => t.art.Equals(AuflistungenVerlauf.artUntersuchung.stationaer)
                                                             && datumNeu.Value >= t.untersuchungsDatum
                                                             && datumNeu.Value <= t.entlassdatum
                                                             ).ToList();
@@ -487,7 +487,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         public bool datumWaehrendStationaer(System.DateTime? aufnahmeDatumBisher, System.DateTime? aufnahmeDatumNeu, AuflistungenVerlauf.artUntersuchung art)
         {
             // Fehlermeldung kommt nur, wenn es ein neuer Termin ist
-            if (art == AuflistungenVerlauf.artUntersuchung.Stationaer && this.enthaeltUntersuchung(aufnahmeDatumBisher))
+            if (art == AuflistungenVerlauf.artUntersuchung.stationaer && this.enthaeltUntersuchung(aufnahmeDatumBisher))
             {
                 // When an existing inpatient entry is edited, it would find itself as the stay
                 // that contains the date, so the check and its message are skipped.
@@ -517,7 +517,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                                                      || (t.untersuchungsDatum >= aufnahmedatumNeu && t.untersuchungsDatum <= entlassdatum))
                                                       &&
                                                     t.untersuchungsDatum != aufnahmedatumBisher 
-                                                    && t.art != AuflistungenVerlauf.artUntersuchung.Laborwert).ToList();
+                                                    && t.art != AuflistungenVerlauf.artUntersuchung.labor).ToList();
             return
                 this.stationaerBeinhaltetTermin(lstTermin,
                 Umrechner.datetimeNullableToDatetime(aufnahmedatumNeu),
@@ -538,7 +538,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             // is not reported; lab-value entries are ignored.
             List<Termin> lstTermin = this.Where(t => ((t.untersuchungsDatum > aufnahmeDatum
                                                      && t.untersuchungsDatum <= entlassDatum)
-                                                    && t.art != AuflistungenVerlauf.artUntersuchung.Laborwert)).ToList();
+                                                    && t.art != AuflistungenVerlauf.artUntersuchung.labor)).ToList();
 
             return this.stationaerBeinhaltetTermin(lstTermin,
                 Umrechner.datetimeNullableToDatetime(aufnahmeDatum),
@@ -563,7 +563,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             {
                 string schluesselEintrag = "";
 
-                if (tmpListe.Where(t => t.art == AuflistungenVerlauf.artUntersuchung.Stationaer).Count() > 0)
+                if (tmpListe.Where(t => t.art == AuflistungenVerlauf.artUntersuchung.stationaer).Count() > 0)
                 {
                     schluesselEintrag = "wbMeldungWarnungStationaerWaehrendStationaer";
                 }
@@ -597,7 +597,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             // inpatient entries.
             List<Termin> tmpListe = this.Where(t => (t.untersuchungsDatum > aufnahmeDatum
                                              && t.entlassdatum < entlassDatum
-                                             && t.art != AuflistungenVerlauf.artUntersuchung.Laborwert)).ToList();
+                                             && t.art != AuflistungenVerlauf.artUntersuchung.labor)).ToList();
 
             if (tmpListe.Count() > 0)
             {
@@ -822,7 +822,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     else
                     {
                         termin = new Termin(basisUntersuchungsDatenPatientTemp,
-                            AuflistungenVerlauf.artUntersuchung.Untersuchung);
+                            AuflistungenVerlauf.artUntersuchung.untermaske);
                     }
 
                     // Untersuchung anhängen
@@ -868,7 +868,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 // Unlike the implicit conversion, this one does not merge by date, so examinations
                 // sharing a date become separate appointments.
                 Termin termin = new Termin(basisUntersuchungsPatientTemp,
-                    AuflistungenVerlauf.artUntersuchung.Untersuchung)
+                    AuflistungenVerlauf.artUntersuchung.untermaske)
                 {
                     untersuchungsDatumZusatz = basisUntersuchungsPatientTemp.holeUntersuchungsdatum()
                 };

@@ -100,7 +100,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         {
             // Both bounds are strict, so a value taken at exactly the admission or discharge time
             // is left out.
-            return HoleListeeintraege(x => x.art == AuflistungenVerlauf.artUntersuchung.Laboruntersuchung && x.untersuchungsdatum > aufnahmedatum && x.untersuchungsdatum < entlassdatum);
+            return HoleListeeintraege(x => x.art == AuflistungenVerlauf.artUntersuchung.labor && x.untersuchungsdatum > aufnahmedatum && x.untersuchungsdatum < entlassdatum);
         }
         public VerlaufListe HoleEintraegeVorDatum(DateTime datum)
         {
@@ -177,7 +177,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// <returns>Verlaufsobjekt der Art Manifestation.</returns>
         public Verlauf HoleVerlaufArtManifestation()
         {
-            return holeVerlauf(AuflistungenVerlauf.artUntersuchung.Manifestation);
+            return holeVerlauf(AuflistungenVerlauf.artUntersuchung.manifestation);
         }
         /// <summary>
         /// Holt das erste als Manifestation gekennzeichnete Verlaufsobjekt
@@ -194,7 +194,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         /// <returns>Verlaufsobjekt der Art Manifestation.</returns>
         public Verlauf holeVerlaufManifestation(DateTime datumManifestation)
         {
-            var verlauf = holeVerlauf(AuflistungenVerlauf.artUntersuchung.Manifestation);
+            var verlauf = holeVerlauf(AuflistungenVerlauf.artUntersuchung.manifestation);
             // Lookup order: first the entry of kind Manifestation, then an entry flagged
             // istManifestation, then the entry nearest the given date within
             // TAGEMAXENTFERNUNGMANIFESTATION days. A step is skipped when its entry is marked as
@@ -296,9 +296,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         public Verlauf holeAktuellstenVerlaufstermin(Stamm stamm, DateTime untersuchungsdatum)
         {
             Func<Verlauf, bool> f = (x) => x.untersuchungsdatum < untersuchungsdatum &&
-                                           (x.art == AuflistungenVerlauf.artUntersuchung.AmbulanterTermin ||
-                                            x.art == AuflistungenVerlauf.artUntersuchung.StationaererTermin ||
-                                            x.art == AuflistungenVerlauf.artUntersuchung.TelefonKontakt);
+                                           (x.art == AuflistungenVerlauf.artUntersuchung.ambulant ||
+                                            x.art == AuflistungenVerlauf.artUntersuchung.stationaer ||
+                                            x.art == AuflistungenVerlauf.artUntersuchung.telemedizin);
             // The three kinds in the lambda must match the letters in the text criterion for the
             // database.
             var verl = holeAktuellstenVerlaufKriterium(stamm, untersuchungsdatum, "inlist(Upper(art),'A','S','T')", f);
@@ -340,7 +340,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
 
                     //Manifestation als Datenelement in der VerlaufsListe betrachtet dieser als eingetragen
                     //somit wird hierbei ausschluss bei markieren als gespeichert vorgenommen
-                    if (verl.art.Equals(AuflistungenVerlauf.artUntersuchung.Manifestation))
+                    if (verl.art.Equals(AuflistungenVerlauf.artUntersuchung.manifestation))
                     {
                         return false;
                     }
@@ -388,7 +388,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         public VerlaufListe filtereAmbulanteStationaereTermine()
         {
             // Telephone contacts are left out on purpose.
-            return konvertiereListe(this.Where(x => x.art == AuflistungenVerlauf.artUntersuchung.AmbulanterTermin || x.art == AuflistungenVerlauf.artUntersuchung.StationaererTermin).ToList());
+            return konvertiereListe(this.Where(x => x.art == AuflistungenVerlauf.artUntersuchung.ambulant || x.art == AuflistungenVerlauf.artUntersuchung.stationaer).ToList());
         }
         /// <summary>
         /// Filtert die Liste nach den Kriterien, welche dafür die Insulintherapie aus diesem Verlauf zu kopieren 
@@ -403,7 +403,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             // For mini_basal the entry must also have keineInsulintherapieEmpfohlen set.
             lstResult = (TerminListe)konvertiereListe(FindAll(v => v != null && kriterium.Equals(v.artInsulintherapieEmpfohlen) &&
                                                                                      aktuellesDatum > v.untersuchungsdatum &&
-                                                                                     (!kriterium.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.mini_basal) || v.keineInsulintherapieEmpfohlen)));
+                                                                                     (!kriterium.Equals(AuflistungenInsulinTherapie.artInsulinTherapie.minimal) || v.keineInsulintherapieEmpfohlen)));
 
             return lstResult;
         }
@@ -439,7 +439,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         public void entferneTelefontermine()
         {
             // Removes only the first telephone contact, not all of them.
-            Remove((from x in this where x.art.Equals(AuflistungenVerlauf.artUntersuchung.TelefonKontakt) select x).FirstOrDefault());
+            Remove((from x in this where x.art.Equals(AuflistungenVerlauf.artUntersuchung.telemedizin) select x).FirstOrDefault());
         }
         public void entferneTelefontermine(DateTime datum)
         {

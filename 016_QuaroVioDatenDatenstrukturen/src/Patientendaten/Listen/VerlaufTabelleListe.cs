@@ -111,7 +111,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             listeDaten.Where(y => !y.datenInDatenbank).ToList().ForEach(x =>
             {
                 Func<PropertyInfo, BasisUntersuchungsdatenPatient, string> holeWert = new Func<PropertyInfo, BasisUntersuchungsdatenPatient, string>(holeWertEigenschaft);
-                VerlaufTabelle vt = new VerlaufTabelle(QuaroVio.Allgemein.Auflistungen.AuflistungenKontextMenue.modusBearbeitung.NEU)
+                VerlaufTabelle vt = new VerlaufTabelle(QuaroVio.Allgemein.Auflistungen.AuflistungenKontextMenue.modusBearbeitung.neu)
                 {
                     wert = holeWert(_feldEigenschaft, x),
                     wert2 = holeWert(_feldEigenschaft2, x),
@@ -119,12 +119,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     artAenderung = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktHinzufuegen")
                 };
                 if (!string.IsNullOrEmpty(_einheitFest)) vt.einheit = _einheitFest;
-                if (_einheitVariabel != AuflistungenEinheitendefinition.einheitendefinitionParameter.LEER)
+                if (_einheitVariabel != AuflistungenEinheitendefinition.einheitendefinitionParameter.unbekannt)
                 {
                     // The unit comes from the definition valid on the row's date, so older rows
                     // can show a different unit.
                     var einheitendef =
-                        ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.EINHEITENDEFINITION]).passendeEinheitendefinition(vt.datum);
+                        ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(vt.datum);
                     vt.einheit = einheitendef.holeEinheit(_einheitVariabel).bezeichnungKurz;
                 }
                 this.Add(vt);
@@ -173,7 +173,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         public void setzeStandardwerte(BasisUntersuchungsdatenPatientListe listeDatenGeladen, PropertyInfo feldEigenschaft, PropertyInfo feldEigenschaft2)
         {
             // Shortcut without date formatting, units, option list or new rows.
-            setzeStandardwerte(false, string.Empty, AuflistungenEinheitendefinition.einheitendefinitionParameter.LEER, null, string.Empty, listeDatenGeladen, feldEigenschaft, feldEigenschaft2, false, string.Empty);
+            setzeStandardwerte(false, string.Empty, AuflistungenEinheitendefinition.einheitendefinitionParameter.unbekannt, null, string.Empty, listeDatenGeladen, feldEigenschaft, feldEigenschaft2, false, string.Empty);
         }
 
         public void setzeStandardwerte(bool datumsFeld, string einheitFix, AuflistungenEinheitendefinition.einheitendefinitionParameter einheitVariabel, AuswahlOption optionAuswahl, string anzeigePfad, BasisUntersuchungsdatenPatientListe listeDatenGeladen, PropertyInfo feldEigenschaft, string nameFeldDatenbank)

@@ -3,7 +3,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Allgemein.Funktionen;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.FHIRDiagnosticReporte;
 

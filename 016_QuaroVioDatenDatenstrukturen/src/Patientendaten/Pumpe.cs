@@ -1,0 +1,122 @@
+using QuaroVio.Allgemein.AttributKlassen;
+using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Daten.Datenzugriff;
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
+{
+    /// <summary>
+    /// Insulinpumpentherapie einer Untersuchung (Therapieart pumpe, Tabelle pumpe). Die Bolus-Angaben
+    /// je Tageszeit teilt sie mit der ICT; dazu kommen die aus der Pumpe ausgelesenen Tagessummen.
+    /// Geladen, gespeichert und gelöscht wird wie bei den anderen Insulintherapien über
+    /// DatenbehaelterUntersuchungsdaten.
+    /// </summary>
+    [DataContract(Name = "vfpbasisuntersuchungsdaten", Namespace = "")]
+    [Woerterbucheintrag("wbPumpeAID")]
+    [DatenVonPatient()]
+    [KlassenListeAttribute(typeof(PumpeListe))]
+    public class Pumpe : ICT
+    {
+        public static new string _bezeichnungTabelle = SprachDateien.ladeZeichenKetten("tblInsulinPumpe");
+        public static new string ProzedurDatenLaden = "datenzugriff";
+
+        private double _gesamttagesdosisAusgelesen;
+        private double _gesamtErnaehrungAusgelesen;
+        private double _gesamtBasalrateBisher;
+
+        public Pumpe() : base() { }
+
+        public Pumpe(int patNum, DateTime datum) : base(patNum, datum) { }
+
+        [KopierenNichtErlaubt]
+        public override string bezeichnungTabelle => _bezeichnungTabelle;
+
+        /// <summary>
+        /// aus der Pumpe ausgelesene Gesamttagesdosis
+        /// </summary>
+        [DataMember(Name = "dosausl")]
+        public double gesamttagesdosisAusgelesen
+        {
+            get => _gesamttagesdosisAusgelesen;
+            set { _gesamttagesdosisAusgelesen = value; HinweisEigenschaftGeaendert(nameof(gesamttagesdosisAusgelesen)); }
+        }
+
+        /// <summary>
+        /// aus der Pumpe ausgelesene Kohlenhydrate des Tages
+        /// </summary>
+        [DataMember(Name = "gkhausl")]
+        public double gesamtErnaehrungAusgelesen
+        {
+            get => _gesamtErnaehrungAusgelesen;
+            set { _gesamtErnaehrungAusgelesen = value; HinweisEigenschaftGeaendert(nameof(gesamtErnaehrungAusgelesen)); }
+        }
+
+        /// <summary>
+        /// Gesamtmenge der bisherigen Basalrate pro Tag
+        /// </summary>
+        [DataMember(Name = "basal_b")]
+        public double gesamtBasalrateBisher
+        {
+            get => _gesamtBasalrateBisher;
+            set { _gesamtBasalrateBisher = value; HinweisEigenschaftGeaendert(nameof(gesamtBasalrateBisher)); }
+        }
+
+        /// <summary>
+        /// Teilt die ausgelesenen Tagesmengen durch den Verdünnungsfaktor des Insulins (wie die
+        /// Basalrate); ein Faktor von 1, 0 oder kleiner lässt die Werte unverändert.
+        /// </summary>
+        public void BerechneVerduennteInsulinwerte(int faktorVerduennung)
+        {
+            if (faktorVerduennung != 1 && faktorVerduennung > 0)
+            {
+                gesamttagesdosisAusgelesen = BerechneVerduennung(gesamttagesdosisAusgelesen, faktorVerduennung);
+                gesamtBasalrateBisher = BerechneVerduennung(gesamtBasalrateBisher, faktorVerduennung);
+            }
+        }
+
+        /// <summary>
+        /// Pumpendaten aus einer eingelesenen Datei (Datenstrom) mit der Signatur der Einrichtung.
+        /// </summary>
+        public static PumpeListe ladeDaten(MemoryStream pumpenStream, Signatur signatur)
+        {
+            DatenbehaelterStream<PumpeListe, Pumpe> datenbehaelterStream = new DatenbehaelterStream<PumpeListe, Pumpe>
+            {
+                datenStromUebergabe = pumpenStream,
+                signatur = signatur
+            };
+            return datenbehaelterStream.ladeListe();
+        }
+
+        public static new Pumpe ladeDatensatz(Verlauf verlauf, DateTime datum, string pfad)
+        {
+            Pumpe pumpe = ladeDatensatzFuerBearbeitung<Pumpe>(DatenbehaelterUntersuchungsdaten.ladeDatensatz<PumpeListe, Pumpe>(verlauf.patnummer, datum, pfad),
+                verlauf.patnummer, verlauf.nachname, verlauf.vorname, datum, verlauf.signatur);
+            pumpe.leereInsulinTypCTICT(pumpe.GetType());
+            return pumpe;
+        }
+
+        /// <summary>
+        /// lädt ohne Prüfung der Signatur (nur Ausgabe); ohne Datensatz eine leere Pumpe
+        /// </summary>
+        public static new Pumpe ladeTherapieFuerAusgabe(int patNum, DateTime datum)
+        {
+            Pumpe pumpe = DatenbehaelterUntersuchungsdaten.ladeDatensatz<PumpeListe, Pumpe>(patNum, datum, string.Empty);
+            if (pumpe == null)
+            {
+                pumpe = new Pumpe(patNum, datum);
+            }
+            pumpe.setzeStandardwerte();
+            pumpe.leereInsulinTypCTICT(pumpe.GetType());
+            return pumpe;
+        }
+
+        public static new void loescheDatensatz(int patNr, DateTime datum)
+        {
+            loescheDatensatz(BEZEICHNUNGXMLALIAS, _bezeichnungTabelle, patNr, datum);
+        }
+    }
+}
