@@ -36,3 +36,5 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Glieder { }
 namespace QuaroVio.Daten.Datenstrukturen.Transfer { }
 namespace QuaroVio.Daten.Funktionen.Verzeichnisstruktur { }
 namespace QuaroVio.Proxy.Befehle { }
+namespace QuaroVio.Daten.AuswahlOptionen.Funktionen { }
+namespace QuaroVio.Daten.AuswahlOptionen.Listen { }

@@ -47,7 +47,7 @@ namespace QuaroVio.Client.Suche
                 // The override reaches only a constructor parameter named exactly
                 // "sucheEmpfaenger"; "auswahl" makes this the selection variant of the shared
                 // recipient view model.
-                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.auswahl));
+                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.auswahlSuche));
 
             }
             catch (Exception ex)

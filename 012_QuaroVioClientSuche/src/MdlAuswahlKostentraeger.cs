@@ -47,7 +47,7 @@ namespace QuaroVio.Client.Suche
                 // Resolves the concrete type directly; the override matches only a constructor
                 // parameter named exactly "sucheKostentraeger", so renaming that parameter stops
                 // the value being passed. The "auswahl" value selects this screen's mode.
-                Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(new ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.auswahl));
+                Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(new ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.auswahlSuche));
 
             }
             catch (Exception ex)

@@ -44,7 +44,7 @@ namespace QuaroVio.Client.Suche
 
                 // Only a constructor parameter named exactly "sucheEmpfaenger" receives the value;
                 // "alle" selects the unrestricted search variant of the shared view model.
-                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.alle));
+                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.uebersicht));
 
             }
             catch (Exception ex)

@@ -47,7 +47,7 @@ namespace QuaroVio.Client.Suche
                 // The override matches only a constructor parameter named exactly
                 // "sucheEmpfaenger"; "zugeordnet" selects the assigned-recipients variant of the
                 // shared view model.
-                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.zugeordnet));
+                Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.demPatientenZugeordnet));
 
             }
             catch (Exception ex)

@@ -42,7 +42,7 @@ namespace QuaroVio.Client.Suche
 
 				// The override matches only a parameter named exactly "sucheEmpfaenger";
 				// "zuordnung" selects the assignment variant of the shared view model.
-				Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.zuordnung));
+				Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(new ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.uebersichtFuerZuordnung));
 			}
 			catch (Exception ex)
 			{

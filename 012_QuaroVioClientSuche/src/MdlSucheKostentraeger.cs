@@ -31,7 +31,7 @@ namespace QuaroVio.Client.Suche
                 // The parameter override name must match the view model's constructor parameter
                 // name, or Unity cannot apply the value.
                 Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(
-                    new Unity.Resolution.ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.KEINE));
+                    new Unity.Resolution.ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.uebersicht));
             }
             catch (Exception x)
             {

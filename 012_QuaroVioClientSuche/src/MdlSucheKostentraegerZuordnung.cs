@@ -43,7 +43,7 @@ namespace QuaroVio.Client.Suche
 				// The override reaches only a constructor parameter named exactly
 				// "sucheKostentraeger"; "zuordnung" selects the assignment variant of the shared
 				// view model.
-				Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(new ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.zuordnung));
+				Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(new ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.uebersichtFuerZuordnung));
 			}
 			catch (Exception ex)
 			{

@@ -30,7 +30,7 @@ namespace QuaroVio.Client.Suche
                 // Here the parameter is named "sucheEmpfaenger", not "sucheKostentraeger", because
                 // it must match the recipient view model's constructor.
                 Application.Current.MainWindow.DataContext = container.Resolve<VmEmpfaengerUebersicht>(
-                    new Unity.Resolution.ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.ZUSAMMENSPIELEN));
+                    new Unity.Resolution.ParameterOverride("sucheEmpfaenger", AuflistungenSuche.suchmaskeWeitere.zuordnungDoppelt));
             }
             catch (Exception x)
             {

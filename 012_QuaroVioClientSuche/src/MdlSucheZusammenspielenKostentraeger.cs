@@ -30,7 +30,7 @@ namespace QuaroVio.Client.Suche
                 // The override name "sucheKostentraeger" must match the constructor parameter; the
                 // mode it passes is the only difference from the plain cost bearer search.
                 Application.Current.MainWindow.DataContext = container.Resolve<VmKostentraegerUebersicht>(
-                    new Unity.Resolution.ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.ZUSAMMENSPIELEN));
+                    new Unity.Resolution.ParameterOverride("sucheKostentraeger", AuflistungenSuche.suchmaskeWeitere.zuordnungDoppelt));
             }
             catch (Exception x)
             {

@@ -1,10 +1,10 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenTermin;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenTermin;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenZeitstrahl;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen.Datum;
 using QuaroVio.Client.Allgemein.BasisKlassen;
@@ -161,7 +161,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             {
                 // Every read sorts the shared list newest first in place. Code that reads it must
                 // not rely on any other order.
-                _lstTermineGesamt.sortiereListeDatumAnzeige(richtungSortierung.absteigend);
+                _lstTermineGesamt.sortiereListeDatumAnzeige(richtungSortierung.Absteigend);
                 return _lstTermineGesamt;
             }
         }
@@ -242,7 +242,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             set
             {
                 _dartellungArt = value;
-                if (value == ZeitstrahlDartellungArt.MonatsDarstellung)
+                if (value == ZeitstrahlDartellungArt.darstellungMonat)
                 {
                     setzeSichtbarkeitPfeile();
                 }
@@ -475,7 +475,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
                 }
 
                 // Set before setzeLabelListe, which checks the display mode.
-                darstellungArt = ZeitstrahlDartellungArt.KompletteDarstellung;
+                darstellungArt = ZeitstrahlDartellungArt.darstellungJahr;
                 setzeLabelListe();
             }
         }
@@ -490,7 +490,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
         {
             TerminListe tl = _lstTermineGesamt.holeStartTermine(ANZAHLSTARTTERMINE);
             lstTermin = tl;
-            darstellungArt = ZeitstrahlDartellungArt.KompletteDarstellung;
+            darstellungArt = ZeitstrahlDartellungArt.darstellungJahr;
             anzeigeVorwaertsPfeile = Visibility.Hidden;
             anzeigeRueckwaertsPfeile = Visibility.Hidden;
             setzeLabelListe();
@@ -503,18 +503,18 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             PfeilRichtung rcht = (PfeilRichtung)Enum.Parse(typeof(PfeilRichtung), kommandoWechselJahr.uebergabeParameter.ToString());
             switch (rcht)
             {
-                case PfeilRichtung.Rueckwaerts:
+                case PfeilRichtung.rueckwaerts:
                     // Stepping is not limited to years that have appointments. A year without
                     // entries shows empty months.
                     gewaehltesJahr = new Jahr(gewaehltesJahr.jahresZahl - 1);
                     break;
-                case PfeilRichtung.Vorwaerts:
+                case PfeilRichtung.vorwaerts:
                     gewaehltesJahr = new Jahr(gewaehltesJahr.jahresZahl + 1);
                     break;
-                case PfeilRichtung.Minimum:
+                case PfeilRichtung.ganzzurueck:
                     gewaehltesJahr = lstAlleJahre.holeMinimum();
                     break;
-                case PfeilRichtung.Maximum:
+                case PfeilRichtung.ganzvor:
                     gewaehltesJahr = lstAlleJahre.holeMaximum();
                     break;
             }
@@ -559,7 +559,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
                 // DateTime.MinValue means the dialog returned no date, so nothing is published.
                 if (_ausgewaehlterTermin != DateTime.MinValue)
                 {
-                    terminUebergeben(ergebnis.Item1, ergebnis.Item2, modusAufruf.Neuanlage, ergebnis.Item3, Signatur.ErmittleSignatur(ergebnis.Item3));
+                    terminUebergeben(ergebnis.Item1, ergebnis.Item2, modusAufruf.neu, ergebnis.Item3, Signatur.ErmittleSignatur(ergebnis.Item3));
                 }
             }
         }
@@ -584,7 +584,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
         {
             ZeitstrahlLabelListe lstZeit = new ZeitstrahlLabelListe();
 
-            lstTermin.sortiereListeDatumAnzeige(richtungSortierung.aufsteigend);
+            lstTermin.sortiereListeDatumAnzeige(richtungSortierung.Aufsteigend);
             int startjahr = lstTermin.holeMinimalesDatum().Year;
             int endJahr = lstTermin.holeMaximalesDatum().Year;
 
@@ -649,7 +649,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             int startJahr = lstTermin.holeMinimalesDatum().Year;
 
             // A single year, or the month mode, shows twelve month labels that start on 1 January.
-            if (endJahr == startJahr || darstellungArt == ZeitstrahlDartellungArt.MonatsDarstellung)
+            if (endJahr == startJahr || darstellungArt == ZeitstrahlDartellungArt.darstellungMonat)
             {
                 beschriftungZeitstrahl = endJahr.ToString();
                 // Must be set before erstelleLabelListe, which uses it for February.
@@ -692,7 +692,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
         {
             // Setting the month mode also updates the arrow visibility, which reads gewaehltesJahr
             // and lstAlleJahre.
-            darstellungArt = ZeitstrahlDartellungArt.MonatsDarstellung;
+            darstellungArt = ZeitstrahlDartellungArt.darstellungMonat;
             if (lstJahreGesamt.enthaeltJahr(jahr.jahresZahl))
             {
                 lstTermin = _lstTermineGesamt.holeTermineJahr(jahr.jahresZahl);
@@ -732,7 +732,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             // its date is published as a selection list.
             if (_aufrufTermin)
             {
-                terminUebergeben(datumTermin, termin.art, modusAufruf.Anzeige, termin.artExtern, termin.signatur);
+                terminUebergeben(datumTermin, termin.art, modusAufruf.bearbeiten, termin.artExtern, termin.signatur);
                 return;
             }
 
@@ -755,7 +755,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             // examination type. Any other kind of master data publishes nothing.
             switch (_strktStammdaten.artStamm)
             {
-                case artStammdaten.Patient:
+                case artStammdaten.patient:
                     PrismObjekte.eventAggregator.GetEvent<PubSubEvent<AuswahlUntersuchungPatient>>()
                         .Publish(new AuswahlUntersuchungPatient()
                         {
@@ -766,7 +766,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
                             signatur = signatur
                         });
                     break;
-                case artStammdaten.Verwandter:
+                case artStammdaten.verwandte:
                     PrismObjekte.eventAggregator.GetEvent<PubSubEvent<AuswahlUntersuchungVerwandte>>()
                     .Publish(new AuswahlUntersuchungVerwandte()
                     {
@@ -802,7 +802,7 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
             // built through its parameterless constructor, and its istVonVerlaufAbhaenging flag is
             // read. Creation is allowed only if the property exists and is false. A missing
             // constructor, or a property that is not bool, throws.
-            if (_artUntersuchung.Equals(artUntersuchung.Verlauf) && typ != null)
+            if (_artUntersuchung.Equals(artUntersuchung.ambulant) && typ != null)
             {
                 PropertyInfo pi = typ.GetProperty("istVonVerlaufAbhaenging");
                 if (pi != null)

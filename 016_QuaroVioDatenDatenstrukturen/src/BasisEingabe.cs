@@ -222,7 +222,7 @@ namespace QuaroVio.Daten.Datenstrukturen {
                 }
 
                 if (wertAktuell == null) {
-                    ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), "", "", artAbgleichNachfrageBenutzer.Abgleichen));
+                    ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), "", "", artAbgleichNachfrageBenutzer.automatisch));
                 }
                 else {
                     var zeichenketteAktuiell = HoleWertAlsString(wertAktuell);
@@ -245,9 +245,9 @@ namespace QuaroVio.Daten.Datenstrukturen {
                             && !string.IsNullOrEmpty(auswahloptionAlt.speicherWert)
                             // und damit wird auch der Fall unbekannt abgedeckt, wenn eine Zeichenkette für unbekannt besteht
                             && !auswahloptionAktuell.speicherWert.Equals(auswahloptionAlt.speicherWert)) {
-                            var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Eintragen;
+                            var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.manuellEinzelwert;
                             if (!pruefeObEigenschaftBefuellt(property))
-                                auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Abgleichen;
+                                auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.automatisch;
 
                             ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), auswahloptionAlt.bezeichnungLang, auswahloptionAktuell.bezeichnungLang, auflAbgleichNachfrageBenutzer));
 
@@ -260,9 +260,9 @@ namespace QuaroVio.Daten.Datenstrukturen {
                             var auswahloptionAktuell = faleOptionAktuell.holeSpeicherwert();
                             var faleAuswahloptionAlt = faleOptionAlt.holeSpeicherwert();
                             if (!auswahloptionAktuell.Equals(faleAuswahloptionAlt) && !string.IsNullOrEmpty(faleAuswahloptionAlt)) {
-                                var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Eintragen;
+                                var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.manuellEinzelwert;
                                 if (string.IsNullOrEmpty(auswahloptionAktuell) || !pruefeObEigenschaftBefuellt(property))
-                                    auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Abgleichen;
+                                    auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.automatisch;
                                 ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), faleOptionAlt.holeBezeichnungLang(), faleOptionAktuell.holeBezeichnungLang(), auflAbgleichNachfrageBenutzer));
                             }
                         }
@@ -271,10 +271,10 @@ namespace QuaroVio.Daten.Datenstrukturen {
                         var viewmodelAkteull = (wertAktuell as FuzzyDatum);
                         var viewmodelOrginal = (wertAktuellOriginal as FuzzyDatum);
                         if (!viewmodelAkteull.Equals(viewmodelOrginal)) {
-                            var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Eintragen;
+                            var auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.manuellEinzelwert;
                             if (!viewmodelAkteull.datum.HasValue || !viewmodelOrginal.datum.HasValue) {
                                 // nicht bzw. nicht genau angegebenes Datum
-                                auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.Abgleichen;
+                                auflAbgleichNachfrageBenutzer = artAbgleichNachfrageBenutzer.automatisch;
                                 if (!viewmodelOrginal.datum.HasValue) {
                                     // ungenaues Datum ersetzen
                                     property.SetValue(vergleichsobjekt, wertAktuell);
@@ -293,12 +293,12 @@ namespace QuaroVio.Daten.Datenstrukturen {
                             continue;
                         }
 
-                        var artAbgleich = artAbgleichNachfrageBenutzer.Eintragen;
+                        var artAbgleich = artAbgleichNachfrageBenutzer.manuellEinzelwert;
                         if (arztAktuell.idBetreuenderArzt == 0
                             || arztOriginal.idBetreuenderArzt == 0
                             || string.IsNullOrEmpty(arztAktuell.ausgabeAbgleich)
                             || string.IsNullOrEmpty(arztOriginal.ausgabeAbgleich)) {
-                            artAbgleich = artAbgleichNachfrageBenutzer.Abgleichen;
+                            artAbgleich = artAbgleichNachfrageBenutzer.automatisch;
                         }
 
                         ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), arztOriginal.ausgabeAbgleich, arztAktuell.ausgabeAbgleich, artAbgleich));
@@ -312,9 +312,9 @@ namespace QuaroVio.Daten.Datenstrukturen {
                             continue;
                         }
 
-                        var artAbgleich = artAbgleichNachfrageBenutzer.Eintragen;
+                        var artAbgleich = artAbgleichNachfrageBenutzer.manuellEinzelwert;
                         if (kassenAktuell.kostentraegerId == 0 || kassenOriginal.kostentraegerId == 0) {
-                            artAbgleich = artAbgleichNachfrageBenutzer.Abgleichen;
+                            artAbgleich = artAbgleichNachfrageBenutzer.automatisch;
                         }
                         ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), kassenOriginal.ausgabeAbgleich, kassenAktuell.ausgabeAbgleich, artAbgleich));
                     }
@@ -324,7 +324,7 @@ namespace QuaroVio.Daten.Datenstrukturen {
                         // identical.
                         var zeichenketteZusammenhaengend = ZeichenkettenErsetzung.zeichenkettenAbgleich(zeichenketteOriginal, zeichenketteAktuiell);
                         property.SetValue(vergleichsobjekt, zeichenketteZusammenhaengend);
-                        ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteZusammenhaengend, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.Zusammenunguen));
+                        ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteZusammenhaengend, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.manuellMemo));
                     }
                     else {
                         // An empty or whitespace-only current value always produces an entry with
@@ -332,24 +332,24 @@ namespace QuaroVio.Daten.Datenstrukturen {
                         if (string.IsNullOrEmpty(zeichenkettenVergleichAktuell)) {
                             // diese Zeile nur einbauen, wenn auch gefragt werden soll, wenn eine Variable praktisch gelöscht werden soll
                             // also nicht ausgefüllt werden würde
-                            ergebnis.Add(new Datenabgleich(property, string.Empty, zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.Abgleichen));
+                            ergebnis.Add(new Datenabgleich(property, string.Empty, zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.automatisch));
                         }
                         else {
                             if (Attribute.IsDefined(property, typeof(ZahlNullMoeglichAttribute))) {
                                 // For properties where zero is a real value, a differing non-empty
-                                // import is listed as Eintragen even when the current value is
+                                // import is listed as manuellEinzelwert even when the current value is
                                 // "0", which the last branch below would otherwise skip.
                                 if (!zeichenkettenVergleichAktuell.Equals(zeichenkettenVergleichAktuellOriginal) && !string.IsNullOrEmpty(zeichenkettenVergleichAktuellOriginal)) {     // Änderung
-                                    ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.Eintragen));
+                                    ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.manuellEinzelwert));
                                 }
                             }
                             else if (!pruefeObEigenschaftBefuellt(this, property)) {
-                                ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.Abgleichen));
+                                ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.automatisch));
                             }
                             else if (!zeichenkettenVergleichAktuell.Equals(zeichenkettenVergleichAktuellOriginal)
                                 && vergleichsobjekt.pruefeObEigenschaftBefuellt(property) /* sonst Fläche im Fenster, dass letztendlich null angehakt ist */
                                 && zeichenkettenVergleichAktuellOriginal != "0") {
-                                ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.Eintragen));
+                                ergebnis.Add(new Datenabgleich(property, erstelleBeschriftungAbgleich(property, patient), zeichenketteOriginal, zeichenketteAktuiell, artAbgleichNachfrageBenutzer.manuellEinzelwert));
                             }
                         }
                     }
@@ -508,10 +508,10 @@ namespace QuaroVio.Daten.Datenstrukturen {
         protected static string holeZeichenkettePatientGeschlechtsabhaengig(geschlecht geschl, artStammdaten artStamm) {
             var zeichenkettePatient = "";
             switch (artStamm) {
-                case artStammdaten.Patient:
+                case artStammdaten.patient:
                     zeichenkettePatient = holeZeichenkettePatientGeschlechtsabhaengigStamm(geschl);
                     break;
-                case artStammdaten.Verwandte:
+                case artStammdaten.verwandte:
                     zeichenkettePatient = holeZeichenkettePatientGeschlechtsabhaengigVerwandt(geschl);
                     break;
             }
@@ -570,43 +570,43 @@ namespace QuaroVio.Daten.Datenstrukturen {
                 WoerterbucheintragDatumHandler woerterbucheintragDatumHandler = null;
 
                 switch (attribut.artErsetzung) {
-                    case artWoerterbuchErsetzung.Keine:
+                    case artWoerterbuchErsetzung.keine:
                         woerterbucheintragHandler = erstelleBeschriftungKeine;
                         break;
-                    case artWoerterbuchErsetzung.Medikation:
+                    case artWoerterbuchErsetzung.medikation:
                         woerterbucheintragHandler = erstelleBeschriftungMedikation;
                         break;
-                    case artWoerterbuchErsetzung.Bisherempfohlen:
+                    case artWoerterbuchErsetzung.bisherempfohlen:
                         woerterbucheintragHandler = erstelleBeschriftungBisherempfohlen;
                         break;
-                    case artWoerterbuchErsetzung.RechtsLinks:
+                    case artWoerterbuchErsetzung.rechtsLinks:
                         woerterbucheintragHandler = erstelleBeschriftungRechtsLinks;
                         break;
-                    case artWoerterbuchErsetzung.Zusammenhaengen:
+                    case artWoerterbuchErsetzung.zusammenhaengen:
                         woerterbucheintragHandler = erstelleBeschriftungZusammenhaengen;
                         break;
-                    case artWoerterbuchErsetzung.Merkzeichen:
+                    case artWoerterbuchErsetzung.merkzeichen:
                         woerterbucheintragHandler = erstelleBeschriftungMerkzeichen;
                         break;
-                    case artWoerterbuchErsetzung.Ersetzung:
+                    case artWoerterbuchErsetzung.ersetzung:
                         woerterbucheintragHandler = erstelleBeschriftungErsetzung;
                         break;
-                    case artWoerterbuchErsetzung.Geburtsland:
+                    case artWoerterbuchErsetzung.geburtsland:
                         woerterbucheintragHandler = erstelleBeschriftungGeburtsland;
                         break;
-                    case artWoerterbuchErsetzung.UrinzuckerKeton:
+                    case artWoerterbuchErsetzung.urinzuckerketon:
                         woerterbucheintragStammHandler = erstelleBeschriftungUrinzuckerKeton;
                         break;
-                    case artWoerterbuchErsetzung.TannerBrustGenital:
+                    case artWoerterbuchErsetzung.tannerbrustgenital:
                         woerterbucheintragStammHandler = erstelleBeschriftungTannerbrustgenital;
                         break;
-                    case artWoerterbuchErsetzung.Vereinssport:
+                    case artWoerterbuchErsetzung.vereinssport:
                         woerterbucheintragDatumHandler = erstelleBeschriftungVereinssport;
                         break;
-                    case artWoerterbuchErsetzung.BisherempfohlenEinheit:
+                    case artWoerterbuchErsetzung.bisherempfohlenEinheit:
                         woerterbucheintragErnaehrungHandler = erstelleBeschriftungBisherempfohlenEinheit;
                         break;
-                    case artWoerterbuchErsetzung.MedikationWeitere:
+                    case artWoerterbuchErsetzung.medikationWeitere:
                         woerterbucheintragErnaehrungHandler = erstelleBeschriftungMedikationWeitere;
                         break;
                 }
@@ -678,7 +678,7 @@ namespace QuaroVio.Daten.Datenstrukturen {
         private static string erstelleBeschriftungGeburtsland(WoerterbucheintragAttribute attribut) {
             // Reads the country from application properties; this requires a running WPF
             // Application with that entry set.
-            return ZeichenkettenErsetzung.ersetzeZeichenkette(attribut.eintragWoerterbuch, AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[eigenschaftenApplication.Land]), attribut.eintragWoerterbuchAlternativ);
+            return ZeichenkettenErsetzung.ersetzeZeichenkette(attribut.eintragWoerterbuch, AuswahlOption.holeAuswahlSpeicherWert((Land)Application.Current.Properties[eigenschaftenApplication.landEinrichtung]), attribut.eintragWoerterbuchAlternativ);
         }
 
         private static string erstelleBeschriftungKeine(WoerterbucheintragAttribute attribut, Stamm patient) {
@@ -781,7 +781,7 @@ namespace QuaroVio.Daten.Datenstrukturen {
                 return 0;
             }
 
-            return berechneAlter(datumNullable.datetimeNullableToDatetime(), gebDat);
+            return berechneAlter(Umrechner.datetimeNullableToDatetime(datumNullable), gebDat);
         }
 
         protected static double berechneAlter(DateTime datum, DateTime? datumNullable) {
@@ -789,7 +789,7 @@ namespace QuaroVio.Daten.Datenstrukturen {
                 return 0;
             }
 
-            return berechneAlter(datum, datumNullable.datetimeNullableToDatetime());
+            return berechneAlter(datum, Umrechner.datetimeNullableToDatetime(datumNullable));
         }
 
         protected static double berechneAlter(DateTime datum, DateTime datum2) {

@@ -588,7 +588,7 @@ namespace QuaroVio.Daten.Datenstrukturen
       string strGeschl = Geschlecht.holeBiologischesGeschlecht(geschl);
       if (!string.IsNullOrWhiteSpace(strGeschl))
       {
-        if (!strGeschl.Equals(QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.geschlecht.unbestimmt.ToString()))
+        if (!strGeschl.Equals(QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.geschlecht.unbekannt.ToString()))
         {
           int schluessel = AuswahlOption.holeAuswahlOptionSchluessel(diaTyp);
           if (schluessel.Equals(5))

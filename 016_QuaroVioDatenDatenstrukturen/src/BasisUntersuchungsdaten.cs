@@ -323,7 +323,7 @@ namespace QuaroVio.Daten.Datenstrukturen
 			// The unit definition is chosen by date from the list stored in the application
 			// properties; that list must be registered there before this is called, or the cast
 			// fails.
-			this.einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinitionListe]).passendeEinheitendefinition(datum);
+			this.einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(datum);
 		}
 
 		#region Untersuchungsdatum validieren

@@ -54,6 +54,32 @@ namespace QuaroVio.Daten.Datenstrukturen
 		}
 
 		/// <summary>
+		/// Nummer der Kopie aus dem Dateinamen (Gegenstück zu FuegeSuffixAn):
+		/// "Brief_Kopie.docx" → "1", "Brief_Kopie_2.docx" → "2", ohne Zusatz leer
+		/// </summary>
+		public string ErmittleNummerKopie()
+		{
+			string name = DateinameOhneEndung ?? string.Empty;
+			string zusatz = "_" + HoleSuffixKopie();
+
+			if (name.EndsWith(zusatz))
+			{
+				return "1";
+			}
+
+			int position = name.LastIndexOf(zusatz + "_");
+			if (position >= 0)
+			{
+				string zaehler = name.Substring(position + zusatz.Length + 1);
+				if (int.TryParse(zaehler, out _))
+				{
+					return zaehler;
+				}
+			}
+			return string.Empty;
+		}
+
+		/// <summary>
 		/// Name der Vorlage ohne Länderkürzel und Endung
 		/// </summary>
 		public string EntferneLaenderkuerzel()

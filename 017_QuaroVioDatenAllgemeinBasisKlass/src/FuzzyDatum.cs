@@ -158,6 +158,41 @@ namespace QuaroVio.Daten.Allgemein.BasisKlassen
         }
 
         /// <summary>
+        /// Datum aus einer Eigenschaft eines Datensatzes: ein FuzzyDatum wie gespeichert, ein
+        /// DateTime? als tagesgenaues FuzzyDatum
+        /// </summary>
+        public static FuzzyDatum parseDatum(System.Reflection.PropertyInfo eigenschaft, object datensatz)
+        {
+            var wert = eigenschaft.GetValue(datensatz);
+            if (wert is FuzzyDatum fuzzyDatum)
+            {
+                return fuzzyDatum;
+            }
+            return (FuzzyDatum)(wert as DateTime?);
+        }
+
+        /// <summary>
+        /// Vergleich der Daten in der gröberen der beiden Genauigkeiten; ohne Datum false
+        /// </summary>
+        public static bool operator >=(FuzzyDatum datum1, FuzzyDatum datum2)
+        {
+            if (!(datum1?.datum).HasValue || !(datum2?.datum).HasValue)
+            {
+                return false;
+            }
+            var genauigkeit = grobereArt(datum1.fuzzyArt, datum2.fuzzyArt);
+            return kuerze(datum1.datum.Value, genauigkeit) >= kuerze(datum2.datum.Value, genauigkeit);
+        }
+
+        /// <summary>
+        /// Gegenstück zu >=
+        /// </summary>
+        public static bool operator <=(FuzzyDatum datum1, FuzzyDatum datum2)
+        {
+            return datum2 >= datum1;
+        }
+
+        /// <summary>
         /// prüft, dass datumDavor nicht nach datumDanach liegt, verglichen in der gröberen der beiden
         /// Genauigkeiten; sonst Warnung (wbMeldung mit den Bezeichnungen) und false. Fehlt eines der
         /// Daten, ist der Vergleich erfüllt.

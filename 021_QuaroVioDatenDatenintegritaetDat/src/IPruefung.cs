@@ -1,6 +1,6 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
 using QuaroVio.Allgemein.Funktionen.Protokollierung;
-using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 {

@@ -297,13 +297,13 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         #region Bereinigung
 
         /// <summary>
-        /// Cleans up the selected patients in list order. Once a patient returns keineBereinigung,
+        /// Cleans up the selected patients in list order. Once a patient returns Abbruch,
         /// later patients are not cleaned and keep their previous outcome, while the overall result
-        /// stays keineBereinigung.
+        /// stays Abbruch.
         /// </summary>
         public AuflistungenDatenintegritaet.Erfolgsmeldung FuehreBereinigungDurch()
         {
-            var ergebnisBereinigung = Erfolgsmeldung.erfolgreichKeineAenderung;
+            var ergebnisBereinigung = Erfolgsmeldung.Unbekannt;
 
             try
             {
@@ -317,7 +317,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 var i = 0;
                 foreach (var patient in lstSelektiert)
                 {
-                    if (ergebnisBereinigung != Erfolgsmeldung.keineBereinigung)
+                    if (ergebnisBereinigung != Erfolgsmeldung.Abbruch)
                     {
                         // A separator goes between patients only, never before the first.
                         if (SollProtokollErstelltWerden && i > 0)
@@ -333,41 +333,41 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
                     switch (patient.BereinigungErfolgreich)
                     {
-                        case Erfolgsmeldung.erfolgreichKeineAenderung:
+                        case Erfolgsmeldung.Unbekannt:
                             break;
-                        case Erfolgsmeldung.erfolgreich:
+                        case Erfolgsmeldung.Erfolg:
                             break;
-                        case Erfolgsmeldung.keineBereinigung:
-                            ergebnisBereinigung = Erfolgsmeldung.keineBereinigung;
+                        case Erfolgsmeldung.Abbruch:
+                            ergebnisBereinigung = Erfolgsmeldung.Abbruch;
                             break;
                         // An error is logged with the patient number and makes the overall result
-                        // fehler, but the loop goes on with the next patient.
-                        case Erfolgsmeldung.fehler:
+                        // Fehler, but the loop goes on with the next patient.
+                        case Erfolgsmeldung.Fehler:
                             var fehler = SprachDateien.ladeZeichenKetten("wbFehler");
                             var pat = SprachDateien.ladeZeichenKetten("wbPatientennummer") + ": " + patient.Patientennummer;
                             fuegeProtokollBereinigungTextHinzu(fehler + " - " + pat);
-                            ergebnisBereinigung = Erfolgsmeldung.fehler;
+                            ergebnisBereinigung = Erfolgsmeldung.Fehler;
                             break;
                     }
 
                     i++;
                 }
 
-                // Only patients with the outcome erfolgreich leave the list; those with errors or
+                // Only patients with the outcome Erfolg leave the list; those with errors or
                 // no change stay selectable.
                 EntferneBereinigtePatienten(lstSelektiert);
 
-                // A run with no errors or stops is reported as erfolgreich, including one with no
+                // A run with no errors or stops is reported as Erfolg, including one with no
                 // selected patients.
-                if (ergebnisBereinigung == Erfolgsmeldung.erfolgreichKeineAenderung)
+                if (ergebnisBereinigung == Erfolgsmeldung.Unbekannt)
                 {
-                    ergebnisBereinigung = Erfolgsmeldung.erfolgreich;
+                    ergebnisBereinigung = Erfolgsmeldung.Erfolg;
                 }
             }
             catch (Exception e)
             {
                 Fehlermeldungen.meldungNormal(e);
-                ergebnisBereinigung = Erfolgsmeldung.fehler;
+                ergebnisBereinigung = Erfolgsmeldung.Fehler;
             }
 
             return ergebnisBereinigung;
@@ -380,7 +380,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         {
             foreach (DatenintegritaetPatient selektierterPatient in lstSelektiertePatienten)
             {
-                if (selektierterPatient.BereinigungErfolgreich == Erfolgsmeldung.erfolgreich)
+                if (selektierterPatient.BereinigungErfolgreich == Erfolgsmeldung.Erfolg)
                 {
                     ListePatient.EntfernePatienten(selektierterPatient);
                 }

@@ -88,7 +88,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
         protected override AuflistungenDatenintegritaet.Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen;
+            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt;
 
             // The transfer directory is created before the try block, so every exit path below
             // deletes it: the error return, the cancel return and the normal end.
@@ -104,11 +104,11 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 {
 
                     // A table without a known data type cannot be merged, so the whole patient
-                    // stops with fehler, and merges already done stay in place.
+                    // stops with Fehler, and merges already done stay in place.
                     if (!_dictTabellen.TryGetValue(dsDoppelterDatensatz.Tabelle, out var tpDatentyp) || tpDatentyp == null)
                     {
                         zusammenfuehren.LoescheTempVerzeichnis();
-                        return AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                        return AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
                     }
                     else
                     {
@@ -116,7 +116,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                         {
                             zusammenfuehren.LoescheTempVerzeichnis();
                             fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));
-                            return AuflistungenDatenintegritaet.Erfolgsmeldung.abgebrochen;
+                            return AuflistungenDatenintegritaet.Erfolgsmeldung.Abbruch;
                         }
                     }
                     fuegeProtokollBereinigungTextHinzu(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbDatenintegritaetBereinigungProtokollDoppelteDatensaetze", new object[] { dsDoppelterDatensatz.Tabelle, Umrechner.dateTimeToString(dsDoppelterDatensatz.Datum) }));
@@ -124,16 +124,16 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 }
 
                 // Nothing sets another value inside the loop, so reaching this point always means
-                // erledigt.
-                if (erfolgsmeldung == AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen)
+                // Erfolg.
+                if (erfolgsmeldung == AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt)
                 {
-                    erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.erledigt;
+                    erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Erfolg;
                 }
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
             }
 
             zusammenfuehren.LoescheTempVerzeichnis();

@@ -38,11 +38,11 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         }
 
         /// <summary>
-        /// Cancel returns abgebrochen and writes only the cancel note, not the merge protocol.
+        /// Cancel returns Abbruch and writes only the cancel note, not the merge protocol.
         /// </summary>
         protected override AuflistungenDatenintegritaet.Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen;
+            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt;
 
             try
             {
@@ -50,17 +50,17 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 if (zusammenfuehren.FuehreIdentischeStammdatenZusammen(patient.Patientennummer) == AuflistungenEingabemasken.speichernAbbruch.abbruch)
                 {
                     fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));
-                    return AuflistungenDatenintegritaet.Erfolgsmeldung.abgebrochen;
+                    return AuflistungenDatenintegritaet.Erfolgsmeldung.Abbruch;
                 }
 
                 fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbDatenintegritaetBereinigungProtokollDoppeltePatientennummern"));
                 fuegeProtokollBereinigungTextHinzu(zusammenfuehren.HoleProtokoll());
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.erledigt;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
             }
 
             return erfolgsmeldung;

@@ -46,25 +46,25 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
         protected override AuflistungenDatenintegritaet.Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen;
+            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt;
 
             try
             {
-                Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur];
+                Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
                 foreach (DatenintegritaetDatensatzFehlendeStationaereTage datensatz in patient.ListeDatensaetze)
                 {
                     // The dialog is given a suggested end date. A null result gives fehler and
-                    // cancel gives abgebrochen; stays already saved are kept.
+                    // cancel gives Abbruch; stays already saved are kept.
                     Tuple<DateTime, AuflistungenEingabemasken.speichernAbbruch> tplAbfrage = AufrufKorrekturStationaer.RufeKorrekturStationaerAuf(datensatz.Datum, patient.Stammdaten.bezeichnungName, ermittleEndDatum(patient.Patientennummer, datensatz.Datum));
                     if (tplAbfrage == null)
                     {
-                        return AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                        return AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
                     }
-                    else if (tplAbfrage.Item2 == AuflistungenEingabemasken.speichernAbbruch.abbruch)
+                    else if (tplAbfrage.Item2 == AuflistungenEingabemasken.speichernAbbruch.abbrechen)
                     {
                         fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));
-                        return AuflistungenDatenintegritaet.Erfolgsmeldung.abgebrochen;
+                        return AuflistungenDatenintegritaet.Erfolgsmeldung.Abbruch;
                     }
 
                     DateTime dtNeuesEnde = tplAbfrage.Item1;
@@ -83,12 +83,12 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                     fuegeProtokollBereinigungTextHinzu(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbDatenintegritaetBereinigungProtokollStationaereTage", new object[] { Umrechner.dateTimeToString(dtNeuesEnde) }));
                 }
 
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.erledigt;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
             }
 
             return erfolgsmeldung;

@@ -55,30 +55,30 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
         protected override AuflistungenDatenintegritaet.Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen;
+            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt;
 
             try
             {
                 // The signature of the current user is read from the application properties and
                 // stamped on each new entry.
-                Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur];
+                Signatur signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
                 // Groups by date so a date that appears in several tables gets only one progress
                 // entry.
                 foreach (DatenintegritaetDatensatzFehlenderVerlaufsdatensatz datensatz in patient.ListeDatensaetze.GroupBy(x => ((DatenintegritaetDatensatzFehlenderVerlaufsdatensatz)x).Datum).Select(group => group.First()).ToList())
                 {
                     // The same date is passed as both the start and the end of the new entry.
-                    Verlauf.speichereVerlauf(Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(patient.Stammdaten, datensatz.Datum, datensatz.Datum, AuflistungenVerlauf.artUntersuchung.weitere, signatur), null);
+                    Verlauf.speichereVerlauf(Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(patient.Stammdaten, datensatz.Datum, datensatz.Datum, AuflistungenVerlauf.artUntersuchung.untermaske, signatur), null);
                     fuegeProtokollBereinigungTextHinzu(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbDatenintegritaetBereinigungProtokollFehlenderVerlauf", new object[] { Umrechner.dateTimeToString(datensatz.Datum) }));
                 }
 
                 // Any exception leaves entries already saved in place and returns fehler.
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.erledigt;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
             }
 
             return erfolgsmeldung;

@@ -1,5 +1,5 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
@@ -17,13 +17,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using static QuaroVio.Allgemein.Funktionen.AllgemeineFunktionen;
-using static QuaroVio.Allgemein.Funktionen.DateiFunktionen;
+//H013TMP using static QuaroVio.Allgemein.Funktionen.DateiFunktionen;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
-using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenTrennungszeichen;
-using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
-using static QuaroVio.Allgemein.Konstanten.Konstanten;
-using static QuaroVio.Allgemein.Konstanten.Kuerzel;
-using static QuaroVio.Allgemein.Konstanten.Strukturen;
+//H013TMP using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenTrennungszeichen;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.Konstanten;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.Kuerzel;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.Strukturen;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 {

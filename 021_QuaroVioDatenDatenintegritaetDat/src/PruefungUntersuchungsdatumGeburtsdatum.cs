@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.SQL;
@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
-using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
 using static QuaroVio.Daten.Datenstrukturen.Patientendaten.Stamm;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
@@ -41,7 +41,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         /// </summary>
         protected override Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            Erfolgsmeldung erg = Erfolgsmeldung.FehlerBereinigung;
+            Erfolgsmeldung erg = Erfolgsmeldung.Fehler;
 
             try
             {
@@ -60,13 +60,13 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
                 // Fenster Bereinigung abgebrochen
                 if (tuple == null)
-                    return Erfolgsmeldung.FehlerBereinigung;
+                    return Erfolgsmeldung.Fehler;
 
                 // Bereinigung wurde ausgestiegen, es erfolgt keine Änderung
-                if (tuple.Item3 == speichernAbbruch.Ja)
+                if (tuple.Item3 == speichernAbbruch.abbrechen)
                 {
                     fuegeProtokollBereinigungTextHinzu(ladeZeichenKetten("wbAbbruch"));
-                    return Erfolgsmeldung.AbbruchBereinigung;
+                    return Erfolgsmeldung.Abbruch;
                 }
 
                 //(Stammdaten, Felder muessen in der Datenbank geaendert werden)
@@ -78,14 +78,14 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 // user confirmed.
                 fuegeProtokollBereinigungTextHinzu(tuple.Item4);
 
-                erg = Erfolgsmeldung.ErfolgreicheBereinigung;
+                erg = Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 // Any failure while loading, in the dialog or while saving is reported and counts
                 // as a failed cleanup.
                 Fehlermeldungen.meldungNormal(ex);
-                erg = Erfolgsmeldung.FehlerBereinigung;
+                erg = Erfolgsmeldung.Fehler;
             }
             return erg;
         }

@@ -101,12 +101,12 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         }
 
         /// <summary>
-        /// Returns fehler when the dialog gives no result or an exception occurs, abgebrochen on
-        /// cancel, and otherwise erledigt.
+        /// Returns Fehler when the dialog gives no result or an exception occurs, Abbruch on
+        /// cancel, and otherwise Erfolg.
         /// </summary>
         protected override AuflistungenDatenintegritaet.Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.unterbrochen;
+            AuflistungenDatenintegritaet.Erfolgsmeldung erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Unbekannt;
 
             try
             {
@@ -121,12 +121,12 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 Tuple<DateTime, Dictionary<DateTime, DateTime>, AuflistungenEingabemasken.speichernAbbruch, string> tplInformation = AufrufKorrekturDatum.RufeKorrekturDatumTodAuf(Umrechner.datetimeNullableToDatetime(stamm.todestag), dictErgebnis, stamm.bezeichnungName, lstTermine, TextZwischenueberschrift);
                 if (tplInformation == null)
                 {
-                    return AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                    return AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
                 }
-                else if (tplInformation.Item3 == AuflistungenEingabemasken.speichernAbbruch.abbruch)
+                else if (tplInformation.Item3 == AuflistungenEingabemasken.speichernAbbruch.abbrechen)
                 {
                     fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));
-                    return AuflistungenDatenintegritaet.Erfolgsmeldung.abgebrochen;
+                    return AuflistungenDatenintegritaet.Erfolgsmeldung.Abbruch;
                 }
 
                 // The new day of death must be set on stamm before speichereBereinigteDaten, which
@@ -134,12 +134,12 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                 stamm.todestag = tplInformation.Item1;
                 speichereBereinigteDaten(stamm, tplInformation.Item2, patient.ListeDatensaetze);
                 fuegeProtokollBereinigungTextHinzu(tplInformation.Item4);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.erledigt;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.fehler;
+                erfolgsmeldung = AuflistungenDatenintegritaet.Erfolgsmeldung.Fehler;
             }
 
             return erfolgsmeldung;

@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
@@ -13,7 +13,8 @@ using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet.Erfolg
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 using static QuaroVio.Allgemein.Funktionen.Umrechner;
 using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung;
-using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+using Erfolgsmeldung = QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet.Erfolgsmeldung;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 {
@@ -44,11 +45,11 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         /// </summary>
         protected override Erfolgsmeldung BereinigeDaten(DatenintegritaetPatient patient)
         {
-            Erfolgsmeldung erg = Erfolgsmeldung.FehlerBereinigung;
+            Erfolgsmeldung erg = Erfolgsmeldung.Fehler;
 
             try
             {
-                Signatur signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signatur];
+                Signatur signatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung];
 
                 // Several findings can share a date; grouping by date loads and saves each date
                 // only once.
@@ -70,12 +71,12 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 
                 // Success is only reported when every date was saved; an exception partway leaves
                 // the earlier dates saved but returns an error.
-                erg = Erfolgsmeldung.ErfolgreicheBereinigung;
+                erg = Erfolgsmeldung.Erfolg;
             }
             catch (Exception ex)
             {
                 Fehlermeldungen.meldungNormal(ex);
-                erg = Erfolgsmeldung.FehlerBereinigung;
+                erg = Erfolgsmeldung.Fehler;
             }
 
             return erg;

@@ -90,7 +90,7 @@ namespace QuaroVio.Mediator
         {
             StringBuilder sb = new();
 
-            _temporaereDatei = Pfad.TemporaereDatei((string)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Temporaerverzeichnis], ".csv");
+            _temporaereDatei = Pfad.TemporaereDatei((string)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.pfadTemporaer], ".csv");
 
             sb.Append(FELDNAMEDUMMYUMLAUTE + ";");
 

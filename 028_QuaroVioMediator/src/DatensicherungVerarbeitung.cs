@@ -49,7 +49,7 @@ namespace QuaroVio.Mediator
 
                         // The server reads the signature from system/diction.dbf inside the zip.
                         Signatur signaturSicherung = ServerStatisch.funktionenClient.sicherungZurueckspielenErmittleSignatur(sicherung.erstelleMemoryStreamDatei("system/diction.dbf"));
-                        Signatur signaturClient = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+                        Signatur signaturClient = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
                         DictionListe kliniken = Diction.ladeKliniken();
 

@@ -44,7 +44,7 @@ namespace QuaroVio.Mediator
 
             // The name holds the signature and a timestamp, so repeated exports should not
             // collide. ZipFile.Open in Create mode throws if the file already exists.
-            fileName = Path.Combine(path, "DPV_" + SprachDateien.ladeZeichenKetten("wbFehlerprotokoll") + "_" + ((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur]).ToString()
+            fileName = Path.Combine(path, "DPV_" + SprachDateien.ladeZeichenKetten("wbFehlerprotokoll") + "_" + ((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]).ToString()
                 + "_" + DatumsFunktionen.ZeitpunktSpeicherung(true) + ".zip");
 
             using (ZipArchive zipFile = ZipFile.Open(fileName, ZipArchiveMode.Create))

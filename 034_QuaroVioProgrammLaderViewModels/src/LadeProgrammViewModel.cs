@@ -20,8 +20,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Navigation;
 using COMAdmin;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenInstallation;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenInstallation;
 using QuaroVio.Allgemein.AttributKlassen;
 using QuaroVio.Allgemein.AttributKlassen.Installation;
 using QuaroVio.Allgemein.Austausch;
@@ -477,7 +477,7 @@ namespace QuaroVioProgrammLader.ViewModels
         /// Gibt was installiert werden soll. Hierauf basierend wird gesteuert ob etwas im Registry zu schreiben ist.
         /// gewählte Installationsoption [Client|Server|Einzelplatz].
         /// </summary>
-        [InstallationSeiteValidierungAttribute(seitenInstallation.PfadAuswahl)]
+        [InstallationSeiteValidierungAttribute(seitenInstallation.SeitePfad)]
         public OptionenInstallation installationsOption
         {
             get => _installationsOption;
@@ -669,7 +669,7 @@ namespace QuaroVioProgrammLader.ViewModels
         {
             get
             {
-                if (_installationsArt != artenInstallation.Client)
+                if (_installationsArt != artenInstallation.ServerClientClient)
                 {
                     return Visibility.Visible;
                 }
@@ -758,7 +758,7 @@ namespace QuaroVioProgrammLader.ViewModels
         /// <summary>
         /// Installation bei fehlenden Voraussetzungen abbrechen.
         /// </summary>
-        private readonly umgangVoraussetzungen _umgangInstallationVoraussetzungen = umgangVoraussetzungen.MeldungAnzeigen;
+        private readonly umgangVoraussetzungen _umgangInstallationVoraussetzungen = umgangVoraussetzungen.InstallationFortfuehren;
 
         /// <summary>
         /// Die Sprachen.
@@ -1232,14 +1232,14 @@ namespace QuaroVioProgrammLader.ViewModels
             switch (this._installationsArt)
             {
                 case artenInstallation.Einzelplatz:
-                    this.loescheProtokolldateien(artenInstallation.Server);
-                    this.loescheProtokolldateien(artenInstallation.Client);
+                    this.loescheProtokolldateien(artenInstallation.ServerClientServer);
+                    this.loescheProtokolldateien(artenInstallation.ServerClientClient);
                     break;
-                case artenInstallation.Server:
-                    this.loescheProtokolldateien(artenInstallation.Server);
+                case artenInstallation.ServerClientServer:
+                    this.loescheProtokolldateien(artenInstallation.ServerClientServer);
                     break;
-                case artenInstallation.Client:
-                    this.loescheProtokolldateien(artenInstallation.Client);
+                case artenInstallation.ServerClientClient:
+                    this.loescheProtokolldateien(artenInstallation.ServerClientClient);
                     break;
             }
 
@@ -1288,7 +1288,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 case artenInstallation.Einzelplatz:
                     pruefungInstallation = true;
                     break;
-                case artenInstallation.Server:
+                case artenInstallation.ServerClientServer:
                     pruefungInstallation = true;
                     break;
                 default:
@@ -1303,7 +1303,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 case artenInstallation.Einzelplatz:
                     pruefungInstallation = true;
                     break;
-                case artenInstallation.Client:
+                case artenInstallation.ServerClientClient:
                     pruefungInstallation = true;
                     break;
                 default:
@@ -1355,7 +1355,7 @@ namespace QuaroVioProgrammLader.ViewModels
         private void loescheProtokolldateien(artenInstallation artInstallation)
         {
             var lstDateinamen = new List<string>();
-            if (artInstallation == artenInstallation.Client)
+            if (artInstallation == artenInstallation.ServerClientClient)
             {
                 lstDateinamen.Add(this.installationsPfad + "\\QuaroVioClient\\error.log");
                 lstDateinamen.Add(this.installationsPfad + "\\QuaroVioClient\\errorupdate.log");
@@ -1364,7 +1364,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 lstDateinamen.Add(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DravaTor\\DPV\\error.log");
             }
 
-            if (artInstallation == artenInstallation.Server)
+            if (artInstallation == artenInstallation.ServerClientServer)
             {
                 lstDateinamen.Add(this.installationsPfad + "\\QuaroVioServer\\errorimport.log");
                 lstDateinamen.Add(this.installationsPfad + "\\QuaroVioServer\\error.log");
@@ -1488,7 +1488,7 @@ namespace QuaroVioProgrammLader.ViewModels
         /// <returns>Moeglichkeit der Bewegung nach vorne [true|false].</returns>
         private bool navigationVorwaertsMoeglich()
         {
-            if (this._aktuelleSeite == seitenInstallation.AngemeldeteBenutzerAnzeige)
+            if (this._aktuelleSeite == seitenInstallation.SeiteAngemeldeteBenutzer)
             {
                 return (this.denktGerade == Visibility.Collapsed && this.aktuellAngemeldeteBenutzer == null) || (this.aktuellAngemeldeteBenutzer != null && this.aktuellAngemeldeteBenutzer.ToList().Count == 0);
             }
@@ -1715,7 +1715,7 @@ namespace QuaroVioProgrammLader.ViewModels
         /// <param name="e">Ergebniswerte der Ereignisausführung.</param>
         private void OnDetectBegin(object sender, DetectBeginEventArgs e)
         {
-            this.State = e.Installed ? statusInstallation.Vorhanden : statusInstallation.Neu;
+            this.State = e.Installed ? statusInstallation.AnwesendErmitteln : statusInstallation.AbwesendErmitteln;
             this.PlannedAction = LaunchAction.Unknown;
         }
 
@@ -1729,7 +1729,7 @@ namespace QuaroVioProgrammLader.ViewModels
             if (e.Status >= 0)
             {
                 this.PreApplyState = this.State;
-                this.State = statusInstallation.Angewandt;
+                this.State = statusInstallation.Ausfuehren;
                 this.Ladeprogramm.Engine.Apply(this.viewWindowHandle);
             }
         }
@@ -1761,7 +1761,7 @@ namespace QuaroVioProgrammLader.ViewModels
 
             if (this.Ladeprogramm.Command.Display == Display.None && this._stilleInstallation && this.installationNetFrameworkNichtVorhanden)
             {
-                if (this._umgangInstallationVoraussetzungen == umgangVoraussetzungen.Abbruch)
+                if (this._umgangInstallationVoraussetzungen == umgangVoraussetzungen.InstallationAbbruch)
                 {
                     this.Ladeprogramm.Engine.Log(LogLevel.Verbose, SprachDateien.ladeZeichenKetten("wbInstVoraussetzungNetFrameworkNichtVorhanden"));
                     this.Ladeprogramm.Engine.Quit(MSIFEHLERNUMMERFEHLENDEVORAUSSETZUNGEN);
@@ -1989,8 +1989,8 @@ namespace QuaroVioProgrammLader.ViewModels
             this.Ladeprogramm.Engine.StringVariables["BurnInstallationPort"] = this.einstellKomm.serverPort.ToString();
             this.Ladeprogramm.Engine.StringVariables["BurnInstallationIp"] = this.einstellKomm.serverIp;
             this.Ladeprogramm.Engine.StringVariables["BurnInstallationSprache"] = this.aktuelleSprache.sprachdatei;
-            this.Ladeprogramm.Engine.StringVariables["BurnInstallationServer"] = (this._installationsArt == artenInstallation.Server || this._installationsArt == artenInstallation.Einzelplatz).ToString();
-            this.Ladeprogramm.Engine.StringVariables["BurnInstallationClient"] = (this._installationsArt == artenInstallation.Client || this._installationsArt == artenInstallation.Einzelplatz).ToString();
+            this.Ladeprogramm.Engine.StringVariables["BurnInstallationServer"] = (this._installationsArt == artenInstallation.ServerClientServer || this._installationsArt == artenInstallation.Einzelplatz).ToString();
+            this.Ladeprogramm.Engine.StringVariables["BurnInstallationClient"] = (this._installationsArt == artenInstallation.ServerClientClient || this._installationsArt == artenInstallation.Einzelplatz).ToString();
             this.Ladeprogramm.Engine.StringVariables["BurnBenachrichtigungUpdateDatenbank"] = this.meldungenDatenbankupdateAnzeigen.ToString();
         }
 
@@ -2002,12 +2002,12 @@ namespace QuaroVioProgrammLader.ViewModels
             this.Ladeprogramm.Engine.Log(LogLevel.Verbose, $"mmm installation Prüfen");
             if (this._installationVorhandenServer || this._serverVorherigeVersion)
             {
-                this._installationsArt = artenInstallation.Server;
+                this._installationsArt = artenInstallation.ServerClientServer;
             }
 
             if (this._installationVorhandenClient || this._clientVorherigeVersion)
             {
-                this._installationsArt = artenInstallation.Client;
+                this._installationsArt = artenInstallation.ServerClientClient;
             }
 
             if (this._installationVorhandenServer || this._serverVorherigeVersion)
@@ -2145,10 +2145,10 @@ namespace QuaroVioProgrammLader.ViewModels
 
             switch (SprachDateien.ladeAttribut<seitenInstallation, SeiteInstallationAttribute>(this._aktuelleSeite).anzeigeArt)
             {
-                case artAnzeigeSeiteInstallation.NurClientInstallationZulaessig:
-                    if (this._aktuelleSeite == seitenInstallation.ServerVerbindung && this._installationsArt == artenInstallation.Einzelplatz && this.bereitsInstalliert == false)
+                case artAnzeigeSeiteInstallation.neuinstallation:
+                    if (this._aktuelleSeite == seitenInstallation.SeiteEinstellungenWcf && this._installationsArt == artenInstallation.Einzelplatz && this.bereitsInstalliert == false)
                     {
-                        if (this.einstellKomm.meldungPortNichtOk == EntscheidungUeberspringen.Nein)
+                        if (this.einstellKomm.meldungPortNichtOk == Visibility.Collapsed)
                         {
                             this.portSuche();
                         }
@@ -2165,13 +2165,13 @@ namespace QuaroVioProgrammLader.ViewModels
                     }
 
                     break;
-                case artAnzeigeSeiteInstallation.Ueberspringen:
-                    if (this._aktuelleSeite == seitenInstallation.AngemeldeteBenutzerAnzeige
-                        && this.bereitsInstalliert && this._installationsArt == artenInstallation.Client)
+                case artAnzeigeSeiteInstallation.update:
+                    if (this._aktuelleSeite == seitenInstallation.SeiteAngemeldeteBenutzer
+                        && this.bereitsInstalliert && this._installationsArt == artenInstallation.ServerClientClient)
                     {
                         this.navigation(seite);
                     }
-                    else if (this._aktuelleSeite == seitenInstallation.AngemeldeteBenutzerAnzeige
+                    else if (this._aktuelleSeite == seitenInstallation.SeiteAngemeldeteBenutzer
                         && this.bereitsInstalliert
                         && !this.ladeAngemeldeteBenutzer())
                     {

@@ -1,6 +1,7 @@
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Ausnahmen;
+using Strukturen = QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
@@ -82,13 +83,13 @@ namespace QuaroVio.Client.Ansichten
                 {
                     // The internal backup is checked before the periodic start backup.
                     PruefeUndErstelleSicherungIntern();
-                    PruefeUndErstelleSicherung(AuflistungenAllgemein.StartEnde.START);
+                    PruefeUndErstelleSicherung(AuflistungenAllgemein.StartEnde.Start);
                 }
                 rctBeschaeftigt.Visibility = Visibility.Collapsed;
                 Refresh(rctBeschaeftigt);
                 if (anmeldung)
                 {
-                    var anzeigeKomplexitaetPasswort = (System.Collections.Generic.IEnumerable<Tuple<bool, string>>)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.AnzeigeKomplexitaetPasswort];
+                    var anzeigeKomplexitaetPasswort = (System.Collections.Generic.IEnumerable<Tuple<bool, string>>)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.pruefungenKomplexitaetPasswort];
                     // The entry is optional. When it is absent, no password complexity notice is
                     // shown.
                     if (anzeigeKomplexitaetPasswort != null)
@@ -125,7 +126,7 @@ namespace QuaroVio.Client.Ansichten
                 if (!anmeldung)
                 {
                     // Erzeuge Datensicherung falls erforderlich vor dem Beenden
-                    PruefeUndErstelleSicherung(AuflistungenAllgemein.StartEnde.ENDE);
+                    PruefeUndErstelleSicherung(AuflistungenAllgemein.StartEnde.Ende);
                 }
             }));
             e.Result = anmeldung;
@@ -149,8 +150,8 @@ namespace QuaroVio.Client.Ansichten
 
         private void beimSchliessenHauptfenster(object sender, CancelEventArgs e)
         {
-            // When an error status is set, the quit question is skipped and sign-off runs at once.
-            if (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Fehlerstatus] == null)
+            // When the quit question is switched off, sign-off runs at once.
+            if (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.abfrageAusschalten] == null)
             {
                 // No is the default answer. Any answer other than Yes keeps the window open.
                 if (!MeldungFrage.meldungFrage(SprachDateien.ladeZeichenKetten("wbMeldungBeendenDPV"),
@@ -238,13 +239,13 @@ namespace QuaroVio.Client.Ansichten
         {
             // The computer GUID, signature and user information must already be stored in the
             // application properties. Unboxing a missing GUID entry throws.
-            Guid computerGuid = (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.ComputerProzessor];
+            Guid computerGuid = (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung];
 
-            Strukturen.Signatur _signatur = (Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+            Strukturen.Signatur _signatur = (Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             string maschinenName = Environment.MachineName;
             // The Windows account name is passed in the computer position of DPVBenutzer.
             string computer = Environment.UserName;
-            string benutzer = ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.InformationenAnwender]).benutzername;
+            string benutzer = ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender]).benutzername;
 
             return new DPVBenutzer(_signatur, benutzer, computer, maschinenName, computerGuid);
 
@@ -257,14 +258,14 @@ namespace QuaroVio.Client.Ansichten
         {
             AuflistungenDatensicherung.artPeriodischeSicherung periodischeSicherung = AufrufDatensicherung.SollPeriodischeSicherungErstelltWerden(startEnde);
             // Only these two kinds create a backup. For any other kind, nothing happens.
-            if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.LOKALEPERIODISCHE ||
-                periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.KOMPLETTELOKALE)
+            if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.sicherungAutomatisch ||
+                periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.sicherungManuell)
             {
-                // Only LOKALEPERIODISCHE shows the target path beforehand, then clears the text
+                // Only sicherungAutomatisch shows the target path beforehand, then clears the text
                 // and reloads the view model afterwards.
-                if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.LOKALEPERIODISCHE)
+                if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.sicherungAutomatisch)
                 {
-                    setzeTextDatensicherung(Diction.ladeDaten().PfadDatensicherungAutomatisch, AuflistungenAllgemein.ServerClient.SERVER);
+                    setzeTextDatensicherung(Diction.ladeDaten().PfadDatensicherungAutomatisch, AuflistungenAllgemein.ServerClient.Server);
                 }
 
                 AufrufDatensicherung.ErstellePeriodischeSicherung(periodischeSicherung);
@@ -272,7 +273,7 @@ namespace QuaroVio.Client.Ansichten
                 // Nach dem Update auf der View muss der Text wieder weg
                 // Hier muss nichts Upgedated werden da keine Beobachter von Änderungen an Datenbankobjekten auf SysDatensicherung
                 // vorhanden sind
-                if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.LOKALEPERIODISCHE)
+                if (periodischeSicherung == AuflistungenDatensicherung.artPeriodischeSicherung.sicherungAutomatisch)
                 {
                     setzeTextGrauerKasten(string.Empty);
 
@@ -288,11 +289,11 @@ namespace QuaroVio.Client.Ansichten
         {
             if (Diction.ladeDaten().automatischeDatensicherungDataOldAktiv)
             {
-                Strukturen.Signatur _signatur = (Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+                Strukturen.Signatur _signatur = (Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
                 // Nur aufrufen wenn benötigt. Verursacht regen Datenverkehr und braucht Zeit...
                 if (ServerStatisch.PruefeErstellungInterneDatensicherung(_signatur))
                 {
-                    setzeTextDatensicherung(ServerStatisch.funktionenClient.HoleVerzeichnisDatensicherungIntern(), AuflistungenAllgemein.ServerClient.CLIENT);
+                    setzeTextDatensicherung(ServerStatisch.funktionenClient.HoleVerzeichnisDatensicherungIntern(), AuflistungenAllgemein.ServerClient.Client);
                     ServerStatisch.starteInterneSicherung(_signatur);
                 }
             }
@@ -308,7 +309,7 @@ namespace QuaroVio.Client.Ansichten
             string text = SprachDateien.ladeZeichenKetten("wbDatensicherungWirdErstellt");
 
             string zielPfad = SprachDateien.ladeZeichenKetten("wbZielpfad") +
-                                    (serverClient == AuflistungenAllgemein.ServerClient.CLIENT ? $" ({SprachDateien.ladeZeichenKetten("wbDPVServer")})" : string.Empty);
+                                    (serverClient == AuflistungenAllgemein.ServerClient.Client ? $" ({SprachDateien.ladeZeichenKetten("wbDPVServer")})" : string.Empty);
 
             // The result is the message, a blank line, "target path" (with the server label for
             // CLIENT), a colon, then the path on its own line.
@@ -352,13 +353,13 @@ namespace QuaroVio.Client.Ansichten
         {
             switch (benachrichtigung.nachrichtArt)
             {
-                case AuflistungenAnmeldung.artNachricht.VERSCHLUESSELN:
+                case AuflistungenAnmeldung.artNachricht.normal:
                     // Server callbacks arrive on a WCF thread. ReportProgress hands the file name
                     // on as UserState to ProgressChanged, and the percentage is always 0.
                     _verschluesselungArbeiter.ReportProgress(0, benachrichtigung.nachricht);
                     break;
 
-                case AuflistungenAnmeldung.artNachricht.FEHLER:
+                case AuflistungenAnmeldung.artNachricht.fehler:
                     // After the error message has been shown, the method waits until the worker is
                     // idle, then signs off and ends the program, in that order.
                     Dispatcher.BeginInvoke(new Action(() =>

@@ -1,5 +1,6 @@
 using System;
 using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using Xunit;
 
@@ -63,6 +64,29 @@ namespace QuaroVio.Tests
             var beginn = new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.monatsGenau, new DateTime(2020, 3, 31));
             var ende = new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.tagesGenau, new DateTime(2020, 3, 15));
             Assert.True(FuzzyDatum.vergleicheDatum(beginn, ende, "wbMeldungDatumNachDatum", "Beginn", "Ende"));
+        }
+
+        /// <summary>
+        /// Verlauf zeigt zu jedem SDS-Wert (Größe, Gewicht, BMI …) die Perzentile der
+        /// Standardnormalverteilung an; ohne SDS-Wert bleibt die Anzeige leer.
+        /// </summary>
+        [Fact]
+        public void PerzentileFolgtAusDemSDSWert()
+        {
+            Assert.Equal("50", Perzentile.bestimmePerzentil(0));
+            Assert.Equal("84", Perzentile.bestimmePerzentil(1.0));
+            Assert.Equal("2", Perzentile.bestimmePerzentil(-2.0));
+            Assert.Equal(string.Empty, Perzentile.bestimmePerzentil(null));
+        }
+
+        /// <summary>
+        /// Verlauf gibt das HbA1c als Vielfaches des Mittelwerts des Normalbereichs in Prozent an:
+        /// 7,0 % bei einem Mittelwert von 5,0 % ergibt 140.
+        /// </summary>
+        [Fact]
+        public void HbA1cMOMIstDasVielfacheDesMittelwertsInProzent()
+        {
+            Assert.Equal(140, Berechnungen.berechneHbA1cMOMProzent(7.0, 5.0), 6);
         }
     }
 }

@@ -198,6 +198,10 @@ namespace QuaroVio.Allgemein.Auflistungen
 			[EnumMember(Value = "D")]
 			tagesGenau = 1 << 2,
 			/// <summary>
+			/// Kalenderwoche (angezeigt als Datum eines Tages der Woche)
+			/// </summary>
+			kalenderwoche = 1 << 3,
+			/// <summary>
 			/// nur Monat und Jahr bekannt
 			/// </summary>
 			[EnumMember(Value = "M")]
@@ -325,7 +329,9 @@ namespace QuaroVio.Allgemein.Auflistungen
 			spracheinstellung,
 			zeitpunktStartClient,
 			pfadTemporaer,
-			releaseVersion
+			releaseVersion,
+			evmBekannt,
+			lstErscheinungsbildWatchdog
 		}
 
 		/// <summary>
@@ -374,7 +380,12 @@ namespace QuaroVio.Allgemein.Auflistungen
 			rechts,
 
 			[Woerterbucheintrag("wbLinksMinuskel")]
-			links
+			links,
+
+			/// <summary>
+			/// kein Wert gesetzt
+			/// </summary>
+			KeinWert = -1
 		}
 
 		/// <summary>

@@ -11,6 +11,10 @@ namespace QuaroVio.Allgemein.Auflistungen
             Passwort,
             Berechtigungen,
             alle,
+            PasswortAendern,
+            NeuenBenutzerHinzufuegen,
+            BenutzerBearbeitenRechte,
+            BenutzerBearbeitenNeuesPasswortgesperrt,
         }
     }
 }

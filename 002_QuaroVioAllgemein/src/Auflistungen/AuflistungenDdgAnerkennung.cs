@@ -27,7 +27,11 @@ namespace QuaroVio.Allgemein.Auflistungen
 			/// <summary>
 			/// agfuss follows implicitly as 2.
 			/// </summary>
-			agfuss
+			agfuss,
+			/// <summary>
+			/// Ergebnis der Statistik (Ausdrucke DDG-Statistik und unvollständige Dokumentation)
+			/// </summary>
+			statistikVerfahren
 		}
 
 		/// <summary>

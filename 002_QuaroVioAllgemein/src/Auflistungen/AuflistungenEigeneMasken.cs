@@ -9,11 +9,13 @@ namespace QuaroVio.Allgemein.Auflistungen
         }
 
         /// <summary>
-        /// Control kinds start at 1, so 0 matches no kind; wire strings are stored text.
+        /// Control kinds start at 1; 0 is the blank element without a kind; wire strings are stored text.
         /// </summary>
         [DataContract]
         public enum artSteuerelementEigeneMaske
         {
+            [EnumMember(Value = "blanko")]
+            blanko = 0,
             [EnumMember(Value = "zahl")]
             zahl = 1,
             [EnumMember(Value = "textkurz")]

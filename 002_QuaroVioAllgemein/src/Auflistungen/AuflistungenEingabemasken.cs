@@ -21,7 +21,11 @@ namespace QuaroVio.Allgemein.Auflistungen
 			Akut = 0,
 			Chronisch = 1,
 			ChronischStamm = 2,
-			Verwandt = 3
+			Verwandt = 3,
+			/// <summary>
+			/// keine Art gewählt (nur Überschrift)
+			/// </summary>
+			Die_Ueberschrift = -1
 		}
 
 		public enum PfeilRichtung
@@ -89,7 +93,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			VerwandteUebersicht,
 			Manifestation,
 			DatenPatientenbezogen,
-			EigeneMaske
+			EigeneMaske,
+			keinEingabeformular
 		}
 
 		/// <summary>
@@ -152,7 +157,15 @@ namespace QuaroVio.Allgemein.Auflistungen
 			/// <summary>
 			/// Speichern wurde gewählt
 			/// </summary>
-			speichern
+			speichern,
+			/// <summary>
+			/// Entlassungsdatum wurde bestätigt
+			/// </summary>
+			entlassung,
+			/// <summary>
+			/// Abgleich wurde bestätigt
+			/// </summary>
+			speichernUeberspringen
 		}
 	}
 }

@@ -30,6 +30,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// Nur die Obergrenze soll angezeigt werden.
             /// </summary>
             anzeigeObergrenze = 1,
+
+            /// <summary>
+            /// Der Normalbereich wird nicht angezeigt.
+            /// </summary>
+            verbergen = 2,
         }
 
         /// <summary>

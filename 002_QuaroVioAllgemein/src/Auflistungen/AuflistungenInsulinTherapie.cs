@@ -115,6 +115,10 @@ namespace QuaroVio.Allgemein.Auflistungen
         public enum bisherEmpfohlen
         {
             /// <summary>
+            /// weder bisher noch empfohlen (Vorgabe)
+            /// </summary>
+            keine = 0,
+            /// <summary>
             /// Two dictionary keys are given; the enum carries both, which one is used depends on
             /// the attribute reader.
             /// </summary>
@@ -125,7 +129,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// <summary>
             /// sonstiges has no dictionary entry, so a label lookup for it finds nothing.
             /// </summary>
-            sonstiges = 3
+            sonstiges = 3,
+            /// <summary>
+            /// kein Wert gesetzt
+            /// </summary>
+            KeinWert = -1
         }
 
         /// <summary>

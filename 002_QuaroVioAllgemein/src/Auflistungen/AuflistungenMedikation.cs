@@ -52,7 +52,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             [EnumMember(Value = "SGLT2Hemmer"), Reiternummer(1), Woerterbucheintrag("wbSodiumGlucoseCotransporter2Hemmer")]
             SGLT2Hemmer = 3,
             [EnumMember(Value = "SulfonylHarnstoffe"), Reiternummer(2), Woerterbucheintrag("wbSulfonylharnstoffe")]
-            SulfonylHarnstoffe = 4
+            SulfonylHarnstoffe = 4,
+            /// <summary>
+            /// kein Wert gesetzt
+            /// </summary>
+            KeinWert = -1
         }
 
         public enum gruppeMedikament

@@ -13,7 +13,19 @@ namespace QuaroVio.Allgemein.Auflistungen
         {
             anzeigeStamm,
             anzeigeImport,
-            anzeigeVerwandte
+            anzeigeVerwandte,
+            /// <summary>
+            /// alle Diabetesangaben mit Untertypen
+            /// </summary>
+            GANZE,
+            /// <summary>
+            /// nur monogener Diabetes, ohne Untertypen
+            /// </summary>
+            MONOGEN,
+            /// <summary>
+            /// Angaben zur Studienteilnahme, mit Untertypen
+            /// </summary>
+            STUDIENTEILNAHME
         }
 
         /// <summary>
@@ -25,7 +37,15 @@ namespace QuaroVio.Allgemein.Auflistungen
             nachfrage,
             ändernZuStationär,
             ändernZuAmbulant,
-            löschen
+            löschen,
+            /// <summary>
+            /// Die Änderung des Diabetestyps löscht die Daten des Manifestationsdatensatzes; Merker gesetzt.
+            /// </summary>
+            KONZENTRATSDATENLOESCHTMERKERGESETZT,
+            /// <summary>
+            /// Der Datensatz muss gelöscht bleiben; die Änderung wird nicht übernommen.
+            /// </summary>
+            DATENSATZMUSSGELOESCHTBLEIBEN
         }
 
         /// <summary>
@@ -37,7 +57,9 @@ namespace QuaroVio.Allgemein.Auflistungen
             ja = 2,
             nein = 3,
             frueher = 4,
-            woanders = 5
+            woanders = 5,
+            Alter_passt_nicht = 6,
+            DMP_wird_derzeit_nicht_angeboten = 7
         }
 
         public enum artStammdaten

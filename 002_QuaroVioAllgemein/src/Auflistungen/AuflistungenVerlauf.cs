@@ -31,8 +31,12 @@ namespace QuaroVio.Allgemein.Auflistungen
             [EnumMember(Value = "I"), Woerterbucheintrag("wbManifestation")]
             manifestation,
             /// <summary>
+            /// allgemeine Hinweise (ohne eigenes Datum)
+            /// </summary>
+            ges_Hinweise = 7,
+            /// <summary>
             /// verwandte has no EnumMember and explicit value 8 while the earlier members take 0 to
-            /// 6 implicitly; 7 is unused.
+            /// 6 implicitly.
             /// </summary>
             [Woerterbucheintrag("wbVerwandteVerlaufsdaten")]
             verwandte = 8,

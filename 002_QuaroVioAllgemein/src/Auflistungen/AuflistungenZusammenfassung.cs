@@ -14,7 +14,11 @@ namespace QuaroVio.Allgemein.Auflistungen
         public enum zusammenfassungArtAusgabe
         {
             eineSeite = 1,
-            komplett = 2
+            komplett = 2,
+            /// <summary>
+            /// Zusammenfassung mit den Angaben zur Manifestation
+            /// </summary>
+            manifestation = 3
         }
 
         public enum zusammenfassungWeitere

@@ -21,6 +21,8 @@ using System.Windows.Data;
 
 namespace QuaroVio.Client.Allgemein.BasisKlassen
 {
+    using Umrechner = QuaroVio.Allgemein.Funktionen.Umrechner;
+
     public class CGMSUeberblick : UserControl
     {
         #region Dependency Properties
@@ -558,7 +560,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
             // This relies on the application having stored an EinheitendefinitionListe under this
             // key beforehand. The cast fails for any other type.
             EinheitendefinitionListe liste = (EinheitendefinitionListe)Application.Current.
-                Properties[AuflistungenAllgemein.eigenschaftenApplication.Einheitendefinition];
+                Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
             DefinitionEinheit = liste.passendeEinheitendefinition(datumEinheitendefinition);
         }
 

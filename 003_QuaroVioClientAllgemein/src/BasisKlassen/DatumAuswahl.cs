@@ -10,6 +10,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
     using QuaroVio.Allgemein.Funktionen.Meldungen;
     using QuaroVio.Allgemein.Funktionen.Zeichenketten;
     using QuaroVio.Daten.Allgemein.BasisKlassen;
+    using QuaroVio.Client.Allgemein.Hilfsklassen.Kalender;
 
     public class DatumAuswahl : DatumAuswahlBasis
     {
@@ -75,7 +76,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         public static readonly DependencyProperty ArtFuzzyEigenschaft = DependencyProperty.Register("ArtFuzzy",
                                                                                                   typeof(AuflistungenAllgemein.artFuzzyDatum),
                                                                                                   typeof(DatumAuswahl),
-                                                                                                  new PropertyMetadata(AuflistungenAllgemein.artFuzzyDatum.datum,
+                                                                                                  new PropertyMetadata(AuflistungenAllgemein.artFuzzyDatum.tagesGenau,
                                                                                                                        beiArtFuzzyGeaendert));
 
         public AuflistungenAllgemein.artFuzzyDatum ArtFuzzy
@@ -98,17 +99,17 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
             {
                 switch (ArtFuzzy)
                 {
-                    case AuflistungenAllgemein.artFuzzyDatum.datum:
+                    case AuflistungenAllgemein.artFuzzyDatum.tagesGenau:
                         return string.Format(System.Globalization.CultureInfo.CurrentCulture, d.ToString(format.ShortDatePattern, format));
                     // A calendar week is shown as the short date of the day passed in.
                     case AuflistungenAllgemein.artFuzzyDatum.kalenderwoche:
                         return string.Format(System.Globalization.CultureInfo.CurrentCulture, d.ToString(format.ShortDatePattern, format));
-                    case AuflistungenAllgemein.artFuzzyDatum.monat:
+                    case AuflistungenAllgemein.artFuzzyDatum.monatsGenau:
 
                         // Month-only text puts two spaces where the day goes. With "." as
                         // separator and month 3, this gives two spaces, ".03.", then the year.
                         return "  " + format.DateSeparator + d.Month.ToString("00") + format.DateSeparator + d.Year.ToString();
-                    case AuflistungenAllgemein.artFuzzyDatum.jahr:
+                    case AuflistungenAllgemein.artFuzzyDatum.jahresGenau:
 
                         // Year-only text blanks both the day and the month: two spaces, separator,
                         // one space, separator, year.
@@ -172,10 +173,10 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
             CalendarMode neuerCalendarMode = CalendarMode.Month;
             switch (artFuzzy)
             {
-                case AuflistungenAllgemein.artFuzzyDatum.monat:
+                case AuflistungenAllgemein.artFuzzyDatum.monatsGenau:
                     neuerCalendarMode = CalendarMode.Year;
                     break;
-                case AuflistungenAllgemein.artFuzzyDatum.jahr:
+                case AuflistungenAllgemein.artFuzzyDatum.jahresGenau:
                     neuerCalendarMode = CalendarMode.Decade;
                     break;
             }

@@ -556,7 +556,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 
 		private void PopUp_LostFocus(object sender, RoutedEventArgs e)
 		{
-			if (e.OriginalSource is KalenderTagButton && IsDropDownOpen)
+			if (e.OriginalSource is CalendarDayButton && IsDropDownOpen)
 			{
 				SetCurrentValue(IsDropDownOpenProperty, false);
 				e.Handled = true;
@@ -665,7 +665,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
 				e.Handled = false;
 			}
 
-			if (e.OriginalSource is KalenderTagButton)
+			if (e.OriginalSource is CalendarDayButton)
 			{
 				e.Handled = true;
 			}

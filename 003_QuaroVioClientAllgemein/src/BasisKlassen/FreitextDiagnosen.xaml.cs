@@ -60,7 +60,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
             get { return (string)GetValue(BeschriftungProperty); }
         }
 
-        public static DependencyProperty TextBausteinKategorieProperty = DependencyProperty.Register("TextBausteinKategorie", typeof(TextbausteineKategorie), typeof(FreitextDiagnosen), new FrameworkPropertyMetadata(TextbausteineKategorie.Undefiniert));
+        public static DependencyProperty TextBausteinKategorieProperty = DependencyProperty.Register("TextBausteinKategorie", typeof(TextbausteineKategorie), typeof(FreitextDiagnosen), new FrameworkPropertyMetadata(TextbausteineKategorie.Keine));
         public TextbausteineKategorie TextBausteinKategorie
         {
             set { SetValue(TextBausteinKategorieProperty, value); }

@@ -244,10 +244,10 @@ namespace QuaroVio.Client.Allgemein.Eigenschaften
         #region UeberpruefungNormalbereich
 
         /// <summary>
-        /// Defaults to keinepruefung, so no normal-range check applies unless one is attached.
+        /// Defaults to keine, so no normal-range check applies unless one is attached.
         /// </summary>
         private static readonly DependencyProperty ueberpruefungNormalbereichEigenschaft
-            = DependencyProperty.RegisterAttached(NORMALBEREICHARTUEBERPRUEFUNG, typeof(AuflistungenVerlauf.ueberpruefungNormalbereich), typeof(Validierung), new UIPropertyMetadata(AuflistungenVerlauf.ueberpruefungNormalbereich.keinepruefung));
+            = DependencyProperty.RegisterAttached(NORMALBEREICHARTUEBERPRUEFUNG, typeof(AuflistungenVerlauf.ueberpruefungNormalbereich), typeof(Validierung), new UIPropertyMetadata(AuflistungenVerlauf.ueberpruefungNormalbereich.keine));
 
         public static AuflistungenVerlauf.ueberpruefungNormalbereich GetUeberpruefungNormalbereich(UIElement steuerelement)
             => (AuflistungenVerlauf.ueberpruefungNormalbereich)steuerelement

@@ -50,10 +50,10 @@ namespace QuaroVio.Client.Allgemein.EreignisAnhaeufung
                     // lives; any other value leaves the document null.
                     switch (DateiServerClient)
                     {
-                        case AuflistungenAllgemein.ServerClient.server:
+                        case AuflistungenAllgemein.ServerClient.Server:
                             Worddokument = GewaehlteWordVorlage.WorddokumentServerClient.WorddokumentServerOriginal;
                             break;
-                        case AuflistungenAllgemein.ServerClient.client:
+                        case AuflistungenAllgemein.ServerClient.Client:
                             Worddokument = GewaehlteWordVorlage.WorddokumentServerClient.WorddokumentClient;
                             break;
                     }

@@ -19,12 +19,12 @@ namespace QuaroVio.Client.Allgemein.Umrechner
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Slots are preset so any value that is missing or of another type leaves a defined
-            // default: empty strings, bisherEmpfohlen.unbekannt and null.
+            // default: empty strings, bisherEmpfohlen.KeinWert and null.
             object[] _arrParameter = new object[5];
             _arrParameter[0] = String.Empty;
             _arrParameter[1] = String.Empty;
             _arrParameter[2] = String.Empty;
-            _arrParameter[3] = bisherEmpfohlen.unbekannt;
+            _arrParameter[3] = bisherEmpfohlen.KeinWert;
             _arrParameter[4] = null;
 
             try

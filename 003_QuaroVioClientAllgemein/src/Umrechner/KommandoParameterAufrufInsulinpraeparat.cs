@@ -18,8 +18,8 @@ namespace QuaroVio.Client.Allgemein.Umrechner
         {
             // Null inputs keep these defaults. A failed cast keeps the default for that value, and
             // an earlier value that was read stays as it is.
-            var aufrufBisherEmpf = AuflistungenInsulinTherapie.bisherEmpfohlen.nichtDefiniert;
-            var aufrufArtPraeparat = AuflistungenInsulinTherapie.artInsulinTherapie.Mischinsulinanalog;
+            var aufrufBisherEmpf = AuflistungenInsulinTherapie.bisherEmpfohlen.KeinWert;
+            var aufrufArtPraeparat = AuflistungenInsulinTherapie.artInsulinTherapie.mischinsulin;
             try
             {
                 if (values[0] != null)

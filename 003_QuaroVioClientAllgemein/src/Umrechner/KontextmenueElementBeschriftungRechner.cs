@@ -53,22 +53,22 @@ namespace QuaroVio.Client.Allgemein.Umrechner {
                     return objRueckgabe;
                 }
                 switch (element) {
-                case kontextmenueElemente.Informationen:
+                case kontextmenueElemente.informationen:
                     objRueckgabe = elementKontextmenue.bezeichnungLang;
                     break;
-                case kontextmenueElemente.VerlaufTabelle:
+                case kontextmenueElemente.verlauftabelle:
                     objRueckgabe = elementKontextmenue.bezeichnungLang;
                     break;
-                case kontextmenueElemente.Hintergrund:
+                case kontextmenueElemente.hintergrund:
                     objRueckgabe = holeBeschriftungHintergrund(elementKontextmenue, uiElement);
                     break;
-                case kontextmenueElemente.Umrechnung:
+                case kontextmenueElemente.umrechnen:
                     objRueckgabe = elementKontextmenue.bezeichnungLang;
                     break;
-                case kontextmenueElemente.Aenderungen:
+                case kontextmenueElemente.aenderungen:
                     objRueckgabe = elementKontextmenue.bezeichnungLang;
                     break;
-                case kontextmenueElemente.MemoAnzeige:
+                case kontextmenueElemente.memoanzeige:
                     objRueckgabe = elementKontextmenue.bezeichnungLang;
                     break;
                 // Unknown kinds keep the empty caption.

@@ -39,16 +39,16 @@ namespace QuaroVio.Client.Allgemein.Umrechner {
                             kontextmenueElemente elementKontextmenue = (kontextmenueElemente)objElementKon;
                             bool istSichtbar = false;
                             switch (elementKontextmenue) {
-                            case kontextmenueElemente.Informationen:
+                            case kontextmenueElemente.informationen:
                                 istSichtbar = kontextmenue.informationen;
                                 break;
-                            case kontextmenueElemente.VerlaufTabelle:
+                            case kontextmenueElemente.verlauftabelle:
                                 istSichtbar = kontextmenue.verlaufTabelle;
                                 break;
-                            case kontextmenueElemente.Hintergrund:
+                            case kontextmenueElemente.hintergrund:
                                 istSichtbar = kontextmenue.hintergrund;
                                 break;
-                            case kontextmenueElemente.Umrechnung:
+                            case kontextmenueElemente.umrechnen:
                                 istSichtbar = kontextmenue.umrechnung;
                                 // For menu keys 57 and 683, Umrechnung stays hidden even when its
                                 // flag is set.
@@ -56,10 +56,10 @@ namespace QuaroVio.Client.Allgemein.Umrechner {
                                     istSichtbar = false;
                                 }
                                 break;
-                            case kontextmenueElemente.Aenderungen:
+                            case kontextmenueElemente.aenderungen:
                                 istSichtbar = kontextmenue.aenderungen;
                                 break;
-                            case kontextmenueElemente.MemoAnzeige:
+                            case kontextmenueElemente.memoanzeige:
                                 istSichtbar = kontextmenue.memoAnzeige;
                                 break;
                             default:

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
-using static QuaroVio.Allgemein.Funktionen.SprachDateien;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen.BasisKlassen;
 
 namespace QuaroVio.Client.Allgemein.Verhalten

@@ -109,7 +109,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
                     {
                         if (kontextAktion > 0)
                         {
-                            var liste = (HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.hintergrundliste];
+                            var liste = (HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund];
 
                             bool enthaelt = liste.enthaeltSchluessel(kontextAktion);
                             // The change callback fires only on an actual change. Since the

@@ -134,21 +134,21 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             // a number.
             if (text.Equals(LeererWert) || textNumerisch.ToString().Equals(LeererWert))
             { return true; }
-            // innerhalb checks both bounds, ueber only the upper one and unter only the lower one.
+            // beide checks both bounds, obergrenze only the upper one and untergrenze only the lower one.
             // Any other mode leaves the value valid.
             switch (UeberpruefungNormalbereich)
             {
-                case AuflistungenVerlauf.ueberpruefungNormalbereich.innerhalb:
+                case AuflistungenVerlauf.ueberpruefungNormalbereich.beide:
                     if ((NormalbereichUntergrenze > 0.0d) && textNumerisch < NormalbereichUntergrenze)
                     { normalBereich = false; }
                     if ((NormalbereichObergrenze > 0.0d) && textNumerisch > NormalbereichObergrenze)
                     { normalBereich = false; }
                     break;
-                case AuflistungenVerlauf.ueberpruefungNormalbereich.ueber:
+                case AuflistungenVerlauf.ueberpruefungNormalbereich.obergrenze:
                     if ((NormalbereichObergrenze > 0.0d) && textNumerisch > NormalbereichObergrenze)
                     { normalBereich = false; }
                     break;
-                case AuflistungenVerlauf.ueberpruefungNormalbereich.unter:
+                case AuflistungenVerlauf.ueberpruefungNormalbereich.untergrenze:
                     if ((NormalbereichUntergrenze > 0.0d) && textNumerisch < NormalbereichUntergrenze)
                     { normalBereich = false; }
                     break;

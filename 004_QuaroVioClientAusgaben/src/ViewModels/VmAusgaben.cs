@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
 using QuaroVio.Allgemein.BasisKlassen.Ausnahmen;
 using QuaroVio.Allgemein.Erweiterungen;
 using QuaroVio.Allgemein.Funktionen;
@@ -324,7 +324,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
             if (formSichtbar == Visibility.Collapsed)
             {
                 oeffneWord(pfadWord, false);
-                drucken(artDruckerAuswahl.AutomatischerDrucker);
+                drucken(artDruckerAuswahl.standardDrucker);
                 schliesseModul();
             }
             else
@@ -412,7 +412,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
             // Without a preview, the document prints straight away and the module closes.
             if (formSichtbar == Visibility.Collapsed)
             {
-                drucken(artDruckerAuswahl.AutomatischerDrucker);
+                drucken(artDruckerAuswahl.standardDrucker);
                 schliesseModul();
             }
         }
@@ -532,7 +532,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
                 {
                     switch (artDruckerAuswahl)
                     {
-                        case artDruckerAuswahl.AutomatischerDrucker:
+                        case artDruckerAuswahl.standardDrucker:
                             try
                             {
                                 // Printer selection errors are shown to the user and end the
@@ -548,7 +548,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
                                 return;
                             }
                             break;
-                        case artDruckerAuswahl.AuswahlDruckerAnzeigen:
+                        case artDruckerAuswahl.mitAuswahl:
                             PrintDialog printDialog = new PrintDialog()
                             {
                                 PageRangeSelection = System.Windows.Controls.PageRangeSelection.AllPages,
@@ -727,7 +727,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
             List<string> berichtNamen = _berichte.Select(x => x.dateiName).ToList();
             List<string> dateiName = new List<string>();
 
-            if (Systemeinstellungen.EinstellungArztbriefExportDokumente.SollEineDateiProEmpfaengerGespeichertWerden(_systemEinstellungen.ArtDokumentenExportArztbrief))
+            if (QuaroVio.Daten.AuswahlOptionen.Klassen.Systemeinstellungen.EinstellungArztbriefExportDokumente.SollEineDateiProEmpfaengerGespeichertWerden(_systemEinstellungen.ArtDokumentenExportArztbrief))
             {
                 dateiName.AddRange(berichtNamen.ErstelleEindeutigeZeichenketten().ToList());
             }

@@ -128,7 +128,7 @@ namespace QuaroVio.Client.Berichte.BasisKlassen
         // The application property must hold an EinheitendefinitionListe; a missing entry or
         // another type throws here. The definition chosen is the one matching the examination
         // date.
-        definitionEinheiten = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinitionen]).passendeEinheitendefinition(insulinTherapie.untersuchungsdatum);
+        definitionEinheiten = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(insulinTherapie.untersuchungsdatum);
         // The unit stored with the therapy takes precedence over the date-based definition.
         einheitErnaehrung = insulinTherapie.ernaehrungseinheit;
       }

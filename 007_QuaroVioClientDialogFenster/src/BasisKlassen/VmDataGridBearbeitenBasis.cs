@@ -245,7 +245,7 @@ namespace QuaroVio.Client.DialogFenster.BasisKlassen
         {
             listeAktiv = false;
             bearbeitungAktiv = true;
-            _modusBearbeitung = modusBearbeitung.anlegen;
+            _modusBearbeitung = modusBearbeitung.neu;
             datensatzBearbeitung = erstelleNeuenDatensatz();
             datensatzAnlegenPost();
         }

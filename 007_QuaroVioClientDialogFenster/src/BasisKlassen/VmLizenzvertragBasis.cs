@@ -107,7 +107,7 @@ namespace QuaroVio.Client.DialogFenster.BasisKlassen
             lizenzVertrag = stream.ReadToEnd();
             // The signature is read from the application properties; a missing entry gives null,
             // which the subclass checks must handle.
-            signatur = (Signatur)Application.Current.Properties[(eigenschaftenApplication)eigenschaftenApplication.Signatur];
+            signatur = (Signatur)Application.Current.Properties[(eigenschaftenApplication)eigenschaftenApplication.signaturEinrichtung];
         }
         protected abstract void setzeSichtbarkeitenSignatur();
         protected abstract Boolean ErmittleDialogErgebnis();

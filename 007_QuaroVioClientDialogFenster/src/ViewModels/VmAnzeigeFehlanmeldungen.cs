@@ -98,7 +98,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             
             // The signature comes from the application properties; the cast throws if that entry
             // is missing or is not a Signatur.
-            dateiname += ((Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur]).ToString() + "_";
+            dateiname += ((Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]).ToString() + "_";
             dateiname += DatumsFunktionen.ZeitpunktSpeicherung(true) + ".csv";
             return dateiname;
         }

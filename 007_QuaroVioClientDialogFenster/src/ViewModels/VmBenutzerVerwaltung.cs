@@ -69,6 +69,12 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
 
         private List<Tuple<bool, string>> _pruefungenPasswort;
 
+        /// <summary>
+        /// Der angemeldete Anwender (beim Anmelden in den Eigenschaften der Anwendung abgelegt); ohne
+        /// Anmeldung wird im Konstruktor ein Standard-Anwender für das Anlegen des ersten Benutzers gesetzt
+        /// </summary>
+        private Anwender _angemeldeterAnwender = System.Windows.Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.anwender] as Anwender;
+
         #endregion Attribute
 
         #region Eigenschaften

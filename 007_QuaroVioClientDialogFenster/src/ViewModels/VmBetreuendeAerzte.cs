@@ -123,7 +123,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
 
         protected override void eingabeAbbrechen()
         {
-            if (_modusBearbeitung == modusBearbeitung.hinzufuegen)
+            if (_modusBearbeitung == modusBearbeitung.neu)
             {
                 //Die erstellte ID soll für einen nicht gespeicherten
                 //neuen Gegenstand wieder zurückgesetzt werden.

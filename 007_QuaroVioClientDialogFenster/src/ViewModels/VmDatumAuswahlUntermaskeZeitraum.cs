@@ -160,13 +160,13 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// </summary>
         private void fuegeHinzu()
         {
-            modus = AuflistungenEingabemasken.modusAufruf.hinzufuegen;
+            modus = AuflistungenEingabemasken.modusAufruf.neu;
             this.dialogErgebnis = true;
         }
 
         private void bearbeite()
         {
-            modus = AuflistungenEingabemasken.modusAufruf.aendern;
+            modus = AuflistungenEingabemasken.modusAufruf.bearbeiten;
             this.dialogErgebnis = true;
         }
 

@@ -125,7 +125,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// </summary>
         private void fokusTextboxOptionen()
         {
-            if (artSteuerelementGewaehlt.artOption.optionArt == AuflistungenEigeneMasken.artEigenschaftOption.auswahlberechnung)
+            if (artSteuerelementGewaehlt.artOption.optionArt == AuflistungenEigeneMasken.artEigenschaftOption.berechnung)
             {
                 // Only non-blank numeric fields can be used in a formula, referenced by their
                 // database field name.
@@ -134,7 +134,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                         _listeVerfuegbareSteuerelemente.Where(x =>
                                 x.blankoSteuerelement == false &&
                                 x.steuerelementArt.foxproDatentyp.datentypenFoxpro ==
-                                AuflistungenAllgemein.foxproDatentypen.num)
+                                AuflistungenAllgemein.foxproDatentypen.numerisch)
                             .Select(x => x.feldnameDatenbank).ToList());
 
                 FnstrDefinitionBerechnungEigeneMaske bearbeitungEigeneMaske =
@@ -164,7 +164,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 AuflistungenEigeneMasken.artSteuerelementEigeneMaske.blanko)
             {
                 // vorbelegen mit Langtext
-                artSteuerelementGewaehlt = EigeneMaskeArtSteuerelement.holeOptionSchluessel((int)AuflistungenEigeneMasken.artSteuerelementEigeneMaske.textbox);
+                artSteuerelementGewaehlt = EigeneMaskeArtSteuerelement.holeOptionSchluessel((int)AuflistungenEigeneMasken.artSteuerelementEigeneMaske.freitextLang);
             }
             else
             {

@@ -74,7 +74,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             HbA1cNormalbereich hba1cnb = datensatzBearbeitung as HbA1cNormalbereich;
 
             // Prüfung auf mehrfache Anlage/Änderung auf eine Datum
-            if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.anlegen)
+            if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.neu)
             {
                 // When creating a record, any existing record with the same valid-from date is
                 // refused.
@@ -85,7 +85,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 }
             }
 
-            if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.aendern)
+            if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.bearbeiten)
             {
                 // When editing, the check runs only if the date changed, because otherwise the
                 // record would find itself in the list.

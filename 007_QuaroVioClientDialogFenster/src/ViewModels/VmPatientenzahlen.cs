@@ -74,7 +74,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             foreach (Patientenzahlen angabeVorhanden in listeDaten)
             {
                 // im Bearbeiten ist vorhandene Angabe Auswahl-Vorgabe beibehalten
-                if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.Bearbeiten && (datensatzBearbeitung as Patientenzahlen).JahrPatientenzahlen.bezeichnungLang == angabeVorhanden.JahrPatientenzahlen.bezeichnungLang) continue;
+                if (_modusBearbeitung == AuflistungenEingabemasken.modusBearbeitung.bearbeiten && (datensatzBearbeitung as Patientenzahlen).JahrPatientenzahlen.bezeichnungLang == angabeVorhanden.JahrPatientenzahlen.bezeichnungLang) continue;
 
                 // Remove with null from FirstOrDefault does nothing, so years missing from the
                 // list are harmless.

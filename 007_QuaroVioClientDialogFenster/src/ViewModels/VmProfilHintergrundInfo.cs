@@ -97,14 +97,14 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// </summary>
         private KontextmenueListe erstelleListeFelderKontextmenue(int schluesselProfil)
         {
-            KontextmenueListe lstKontextmenue = Kontextmenue.ladeKontextMenue();
+            KontextmenueListe lstKontextmenue = Daten.Datenstrukturen.SystemDateien.Kontextmenue.Kontextmenue.ladeKontextMenue();
             ProfileHintergrundFelderListe lstFelderProfil = ProfileHintergrundFelder.ladeListe(schluesselProfil);
             // Keeps only entries whose key is one of the profile's fields.
             lstKontextmenue.RemoveAll(x => !lstFelderProfil.enthaeltSchluessel(x.schluessel));
 
             foreach (ProfileHintergrundFelder feld in lstFelderProfil)
             {
-                Kontextmenue gefunden =
+                Daten.Datenstrukturen.SystemDateien.Kontextmenue.Kontextmenue gefunden =
                     lstKontextmenue.Find(y => y.schluessel == feld.schluesselFeld);
 
                 if (gefunden != null)
@@ -139,7 +139,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         private string holeBezeichnungErnaehrung()
         {
             QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.Einheitendefinition definition =
-                ((QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.EinheitenDefinition]).passendeEinheitendefinition(DateTime.Now);
+                ((QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(DateTime.Now);
             string rv = string.Empty;
 
             if(definition != null)

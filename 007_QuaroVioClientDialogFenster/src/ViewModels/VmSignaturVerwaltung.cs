@@ -102,7 +102,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 // duplicate check need no registration attempt.
                 QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur signaturSicherung = ServerStatisch.funktionenClient.sicherungZurueckspielenErmittleSignatur(objDateien);
                 QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur signaturArbeitsplatz = (QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication
-                    .signatur];
+                    .signaturEinrichtung];
 
                 if (signaturSicherung.IstDemo())
                 {

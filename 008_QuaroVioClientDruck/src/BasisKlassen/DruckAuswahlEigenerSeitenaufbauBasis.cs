@@ -140,7 +140,7 @@ namespace QuaroVio.Client.Druck.BasisKlassen
             return pc;
         }
 
-        protected List<PageContent> ErstelleListeSeiteninhalt(VmDruckBasis vm)
+        protected List<PageContent> ErstelleListeSeiteninhalt(VmDruckBasis vm = null)
         {
             List<PageContent> liste = new List<PageContent>();
 

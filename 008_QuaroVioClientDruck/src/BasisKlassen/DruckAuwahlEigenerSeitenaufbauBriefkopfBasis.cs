@@ -22,7 +22,7 @@ namespace QuaroVio.Client.Druck.BasisKlassen
             eigenerSeitenAufbau = true;
             _hatBriefkopf = true;
             // The letterhead is built from the signature stored in the application properties.
-            _briefkopf = new Briefkopf((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur]);
+            _briefkopf = new Briefkopf((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
         }
 
     }

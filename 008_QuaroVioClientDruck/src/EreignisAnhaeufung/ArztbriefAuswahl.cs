@@ -137,14 +137,14 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             switch (termin.art)
             {
-                case AuflistungenVerlauf.artUntersuchung.Ambulant:
+                case AuflistungenVerlauf.artUntersuchung.ambulant:
                     {
                         ergebnis += " (";
                         ergebnis += SprachDateien.ladeZeichenKetten("wbAmbulant");
                         ergebnis += ")";
                         break;
                     } 
-                case AuflistungenVerlauf.artUntersuchung.Aufnahme:
+                case AuflistungenVerlauf.artUntersuchung.stationaer:
                     {
                         ergebnis = SprachDateien.ladeZeichenKetten("wbAufnahmedatum");
                         break;
@@ -190,7 +190,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             string woerterbuchEintrag = "wbGewicht";
             Termin termin = _aktvm.lstTermine.holeTermin(Umrechner.datetimeNullableToDatetime(datum));
             if (termin == null) return SprachDateien.ladeZeichenKetten(woerterbuchEintrag);
-            if (termin.art == AuflistungenVerlauf.artUntersuchung.Aufnahme) woerterbuchEintrag = "wbGewichtEntlassung";
+            if (termin.art == AuflistungenVerlauf.artUntersuchung.stationaer) woerterbuchEintrag = "wbGewichtEntlassung";
 
             return SprachDateien.ladeZeichenKetten(woerterbuchEintrag);
         }
@@ -200,7 +200,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             string woerterbuchEintrag = "wbBodyMassIndexKurz";
             Termin termin = _aktvm.lstTermine.holeTermin(Umrechner.datetimeNullableToDatetime(datum));
             if (termin == null) return SprachDateien.ladeZeichenKetten(woerterbuchEintrag);
-            if (termin.art == AuflistungenVerlauf.artUntersuchung.Aufnahme) woerterbuchEintrag = "wbBodyMassIndexKurzEntlassung";
+            if (termin.art == AuflistungenVerlauf.artUntersuchung.stationaer) woerterbuchEintrag = "wbBodyMassIndexKurzEntlassung";
 
             return SprachDateien.ladeZeichenKetten(woerterbuchEintrag);
         }
@@ -242,37 +242,37 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
         public string beschriftungGlukoseAnteilSehrHoch(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilSehrHoch);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.SehrHoch);
         }
 
         public string beschriftungGlukoseAnteilHochZwischenbereich(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilHochZwischenbereich);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.HochZwischenbereich);
         }
 
         public string beschriftungGlukoseAnteilHoch(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilHoch);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.Hoch);
         }
 
         public string beschriftungGlukoseAnteilTimeInRange(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilTimeInRange);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.TimeInRange);
         }
 
         public string beschriftungGlukoseAnteilNiedrig(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilNiedrig);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.Niedrig);
         }
 
         public string beschriftungGlukoseAnteilNiedrigZwischenbereich(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilNiedrigZwischenbereich);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.NiedrigZwischenbereich);
         }
 
         public string beschriftungGlukoseAnteilSehrNiedrig(string eintragWoerterbuch, DateTime? datum)
         {
-            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.AnteilSehrNiedrig);
+            return beschriftungGlukoseAnteil(datum, AuflistungenCGMS.ArtAnteilGlukose.SehrNiedrig);
         }
 
         /// <summary>
@@ -283,10 +283,10 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
         {
             string ergebnis = string.Empty;
             Einheitendefinition einheit =
-                ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LstEinheit]).passendeEinheitendefinition(Umrechner.datetimeNullableToDatetime(datum));
+                ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(Umrechner.datetimeNullableToDatetime(datum));
             if (einheit != null)
             {
-                CGMS.CGMSBeschriftungAttribute attribut = SprachDateien.ladeAttribut<AuflistungenCGMS.ArtAnteilGlukose, CGMS.CGMSBeschriftungAttribute>(artAnteilGlukose);
+                QuaroVio.Allgemein.AttributKlassen.CGMS.CGMSBeschriftungAttribute attribut = SprachDateien.ladeAttribut<AuflistungenCGMS.ArtAnteilGlukose, QuaroVio.Allgemein.AttributKlassen.CGMS.CGMSBeschriftungAttribute>(artAnteilGlukose);
                 if (attribut != null)
                 {
                     switch (AuswahlOption.holeAuswahlSpeicherWert(einheit.blutzucker))
@@ -748,14 +748,14 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
                         if (!string.IsNullOrEmpty(felddefinition.einheitFeld))
                         {
                             felddefinition.anzeigeEinheit =
-                                ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LstEinheit]).holeEinheitzuDatum(felddefinition.einheitFeld, _aktvm.termin.untersuchungsDatum);
+                                ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).holeEinheitzuDatum(felddefinition.einheitFeld, _aktvm.termin.untersuchungsDatum);
                         }
                     }
 
                     if (!string.IsNullOrEmpty(felddefinition.referenzbereich))
                     {
                         felddefinition.anzeigeReferenzBereich =
-                            ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LstEinheit]).ladeReferenzbereich(_aktvm.termin.untersuchungsDatum, felddefinition.referenzbereich);
+                            ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).ladeReferenzbereich(_aktvm.termin.untersuchungsDatum, felddefinition.referenzbereich);
                     }
 
                     if (!string.IsNullOrEmpty(felddefinition.percentil))
@@ -915,7 +915,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             }
 
             // Telefonnummer anbieten
-            if (!string.IsNullOrEmpty(_aktvm.diction.telefonnummer) && _aktvm.termin.art == AuflistungenVerlauf.artUntersuchung.Aufnahme)
+            if (!string.IsNullOrEmpty(_aktvm.diction.telefonnummer) && _aktvm.termin.art == AuflistungenVerlauf.artUntersuchung.stationaer)
             {
                 string wert = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigungErsetzeUeberfluessigeLeerzeichen
                     ("wbTelefonArztbrief",

@@ -63,7 +63,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
 
-            artAusgabe = AuflistungenAusgaben.artAusgaben.Drucker;
+            artAusgabe = AuflistungenAusgaben.artAusgaben.behandlungsplan;
 
             seitenBreite = 793;
             seitenHoehe = 1122;
@@ -136,7 +136,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             // Einheitendefinition setzen
             vm.definitionEinheiten =
                 ((EinheitendefinitionListe)System.Windows.Application.Current.Properties[
-                    AuflistungenAllgemein.eigenschaftenApplication.Einheiten]).passendeEinheitendefinition(
+                    AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(
                     vm.listeTherapie.FirstOrDefault().untersuchungsdatum);
             vm.einheitErnaehrung = Einheit.ladeEinheit("Einheiten.Einheit_be",
                 Einzelwert.ladeEinzelwert(

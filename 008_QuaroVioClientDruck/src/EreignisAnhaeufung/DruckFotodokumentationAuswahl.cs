@@ -52,7 +52,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             base.lstBericht.Add(BERICHT);
             const string DRUCKAUSGABE = @"";
             base.druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
-            base.artAusgabe = AuflistungenAusgaben.artAusgaben.AusgabeFotodokumentation;
+            base.artAusgabe = AuflistungenAusgaben.artAusgaben.fotodokumentation;
             //Gibt die Anzahl an Kopien an, die jeweils bei dermAufruf des Druckdialogs vorgegeben wird
             base.anzahlAusdruck = 1;
 

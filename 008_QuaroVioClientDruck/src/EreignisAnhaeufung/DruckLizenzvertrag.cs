@@ -44,7 +44,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             //Gibt die Anzahl an Kopien an, die jeweils bei dermAufruf des Druckdialogs vorgegeben wird
             base.anzahlAusdruck = 1;
 
-            base.artAusgabe = AuflistungenAusgaben.artAusgaben.AusgabeLizenzvertrag;
+            base.artAusgabe = AuflistungenAusgaben.artAusgaben.lizenzvertrag;
 
             base.druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
 

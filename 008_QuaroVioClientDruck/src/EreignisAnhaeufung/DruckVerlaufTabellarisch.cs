@@ -58,7 +58,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             //Gibt an welche BerichtsDatei an Ausdruck benutzt wird
             base.lstBericht.Add(BERICHT);
             base.druckausgabe = erstelleBeschriftung();
-            base.artAusgabe = AuflistungenAusgaben.artAusgaben.AusgabeVerlaufTabellarisch;
+            base.artAusgabe = AuflistungenAusgaben.artAusgaben.verlaufTabellarisch;
             //Gibt die Anzahl an Kopien an, die jeweils bei derAufruf des Druckdialogs vorgegeben wird
             base.anzahlAusdruck = 1;
 
@@ -238,7 +238,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
                     if (zeile == 0)
                         userControl = new VerlaufTabellarischElement(text, element.VerlaufTabelle.datum);
                     else
-                        userControl = new VerlaufTabellarischElement(text);
+                        userControl = new VerlaufTabellarischElement(text, null);
                     userControl.HatZeilenumbruch = hatZeilenumbruch;
                     userControl.IstFliesstext = true;
                 }

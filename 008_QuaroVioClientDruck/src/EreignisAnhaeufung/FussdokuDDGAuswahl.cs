@@ -68,7 +68,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
 
-            artAusgabe = AuflistungenAusgaben.artAusgaben.schriftlichDruck;
+            artAusgabe = AuflistungenAusgaben.artAusgaben.fussdokuDDG;
 
             // 793 x 1122 device-independent units (1/96 inch) match an A4 portrait page, about 210
             // x 297 mm.

@@ -65,12 +65,12 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             _hatBriefkopf = true;
             // The letterhead is built once per job from the signature stored in the application
             // properties.
-            _briefkopf = new Briefkopf(Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur] as Signatur);
+            _briefkopf = new Briefkopf(Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] as Signatur);
 
             //Gibt an welche BerichtsDatei an Ausdruck benutzt wird
             base.lstBericht.Add(BERICHT);
             base.druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
-            base.artAusgabe = AuflistungenAusgaben.artAusgaben.AusgabePatientenanschreiben;
+            base.artAusgabe = AuflistungenAusgaben.artAusgaben.patientenanschreiben;
 
             #region Druck
             base.seitenBreite = 793;

@@ -72,7 +72,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
 
-            artAusgabe = AuflistungenAusgaben.artAusgaben.Patientennotizen;
+            artAusgabe = AuflistungenAusgaben.artAusgaben.patientennotizen;
             anzahlAusdruck = 1;
 
             seitenBreite = 793;

@@ -91,7 +91,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             druckausgabe = SprachDateien.ladeZeichenKetten(DRUCKAUSGABE);
 
-            artAusgabe = AuflistungenAusgaben.artAusgaben.Serienbrief;
+            artAusgabe = AuflistungenAusgaben.artAusgaben.serienbrief;
             anzahlAusdruck = 1;
 
             seitenBreite = 793;

@@ -35,6 +35,11 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             get { return _artFormular; }
             set { _artFormular = value; }
         }
+
+        /// <summary>
+        /// Das Formular wird leer (ohne Patientendaten) gedruckt
+        /// </summary>
+        public bool blankoDruck { get; set; }
         #endregion Eigenschaften
 
         #region Konstruktoren
@@ -49,7 +54,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
 
             anzahlAusdruck = 1;
 
-            artAusgabe = AuflistungenAusgaben.artAusgaben.Vordruck;
+            artAusgabe = AuflistungenAusgaben.artAusgaben.vordruckStammdaten;
 
             seitenBreite = 793;
             seitenHoehe = 1122;
@@ -96,7 +101,7 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             {
                 patient = patienten[patIndex],
                 blankoDruck = blankoDruck,
-                Signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SignaturEingeloggtUser]
+                Signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]
             };
         }
 

@@ -166,10 +166,10 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
                 _listeUeberschriften = ZusammenfassungUeberschrift.ladeUeberschriften(strZusammen, _lstFelderZusammenfassung);
             }            
             _listeDaten = ZusammenfassungElement.ladeDatenZusammenfassungProfil(patienten[patient].stamm, _listeUeberschriften, strZusammen, _lstFelderZusammenfassung);
-            _listeUalbumin = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.uAlbuminKrea, _listeUeberschriftenUalbumin, strZusammen);
+            _listeUalbumin = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.urinalbumin, _listeUeberschriftenUalbumin, strZusammen);
             _listeAugenuntersuchung = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.augenuntersuchung, _listeUeberschriftenAugenuntersuchung, strZusammen);
             _listeLangzeitBlutdruck = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.langzeitblutdruck, _listeUeberschriftenLangzeitBlutdruck, strZusammen);
-            _listeMessgeraetPruefung = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.messgeraetepruefung, _listeUberschriftenMessgeraetPruefung, strZusammen);
+            _listeMessgeraetPruefung = ZusammenfassungElement.ladeDatenZusammenfassungWeitere(patienten[patient].stamm, zusammenfassungWeitere.messgeraetpruefung, _listeUberschriftenMessgeraetPruefung, strZusammen);
             // Manifestation output puts everything on a single page; otherwise the page count
             // follows the data length.
             if (strZusammen.artAusgabe == zusammenfassungArtAusgabe.manifestation)
@@ -327,10 +327,10 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             _lstFelderZusammenfassung.sortierePosition();
             // These headings serve as the default; ladeDaten may replace them per patient.
             _listeUeberschriften = ZusammenfassungUeberschrift.ladeUeberschriften(strZusammen, _lstFelderZusammenfassung);
-            _listeUeberschriftenUalbumin = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.uAlbuminKrea);
+            _listeUeberschriftenUalbumin = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.urinalbumin);
             _listeUeberschriftenAugenuntersuchung = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.augenuntersuchung);
             _listeUeberschriftenLangzeitBlutdruck = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.langzeitblutdruck);
-            _listeUberschriftenMessgeraetPruefung = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.messgeraetepruefung);
+            _listeUberschriftenMessgeraetPruefung = ZusammenfassungUeberschrift.ladeUberschriftenWeitere(zusammenfassungWeitere.messgeraetpruefung);
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace QuaroVio.Client.Druck.ViewModels
         {
             if(percentilHinweis.Equals(""))
             {
-                if(patient.stamm.geschlechtFaul.Wert.geschlecht == QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.geschlecht.Divers)
+                if(patient.stamm.geschlechtFaul.Wert.geschlecht == QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.geschlecht.D)
                 {
                     // A single space rather than an empty string: no notice is printed, and later
                     // calls skip the check.

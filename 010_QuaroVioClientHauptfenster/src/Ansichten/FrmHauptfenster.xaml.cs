@@ -31,5 +31,14 @@ namespace QuaroVio.Client.Hauptfenster.Ansichten
             }
         }
         #endregion
+
+        /// <summary>
+        /// Meldet dem Viewmodel des Hauptfensters, dass die Startseite geladen ist (Startparameter wie
+        /// --Importdatei werden dann ausgeführt).
+        /// </summary>
+        private void beimLaden(object sender, RoutedEventArgs e)
+        {
+            (DataContext as ViewModels.VmHauptfenster)?.kommandoFormularGeladen.Execute(null);
+        }
     }
 }

@@ -1,9 +1,9 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDdgAnerkennung;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAusgaben;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDdgAnerkennung;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
@@ -289,7 +289,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 				// cursor stays on wait.
 				Application.Current.MainWindow.Cursor = Cursors.Wait;
 
-				Signatur systemSignatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systemSignatur];
+				Signatur systemSignatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
 				new Briefkopf(systemSignatur).importiereBriefkopf(dialog.FileName);
 
@@ -354,7 +354,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 			if (!String.IsNullOrEmpty(pfad))
 			{
-				Meldung.zeigeMeldungOk(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerprotokollGespeichert", pfad), "wbFehlerprotokoll", "wbOk");
+				Meldung.zeigeMeldungOk(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerprotokollGespeichert", pfad), "wbFehlerprotokoll", "wbOk", Visibility.Visible);
 			}
 		}
 		private void aufrufExportBenchmarkingVorschaltung()
@@ -363,7 +363,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 			// The SWEET flag must be stored as a Boolean in the application properties; a missing
 			// entry throws on the unboxing cast.
-			if ((Boolean)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSweetZentrum])
+			if ((Boolean)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum])
 			{
 				vorschaltung = new AufrufNachfrageExportBenchmarkingSWEET(AufrufPatientenzahlen.rufePatientenzahlenAuf);
 			}
@@ -448,7 +448,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 		}
 		private void aufrufDdgAnerkennung()
 		{
-			RufeAnderesModulAufGenerisch(new CmdZeigeModulDdgAnerkennung(), new DdgAnerkennungAuswahl((artDdgAnerkennung)kommandoDdgAnerkennung.uebergabeParameter));
+			RufeAnderesModulAufGenerisch(new CmdZeigeModulDdgAnerkennung(), new DdgAnerkennungAuswahl { ddgArtAnerkennung = (artDdgAnerkennung)kommandoDdgAnerkennung.uebergabeParameter });
 		}
 		private void aufrufPatiententransferExport()
 		{
@@ -463,7 +463,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 			// so the import module is not opened.
 			if (!String.IsNullOrWhiteSpace(pfad))
 			{
-				RufeAnderesModulAufGenerisch(new CmdZeigeModulImport(), new ArtImportAuswahl(artImport.patientenTransfer, pfad));
+				RufeAnderesModulAufGenerisch(new CmdZeigeModulImport(), new ArtImportAuswahl(artImport.patiententransfer, pfad));
 			}
 		}
 		private void aufrufStrukturparamter()
@@ -601,7 +601,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 		/// </summary>
 		private Boolean pruefeAktuellereVersionVerfuegbar()
 		{
-			SystemInformationen infos = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systemInformationen];
+			SystemInformationen infos = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen];
 
 			versionInstalliert = infos.VersionServer;
 			versionAktuell		= KommunikationDPVHomepage.HoleDPVVersionHomepage(istSWEETZentrum);
@@ -680,7 +680,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 			// The startup parameter dictionary must be present in the application properties; a
 			// missing entry leads to a null reference on ContainsKey.
-			var parameter = (Dictionary<String, String>)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.startupUebergabeParameter];
+			var parameter = (Dictionary<String, String>)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.parameterUebergabe];
 
 			//Schleife über alle möglichen Parameter gegen vorhanden
 			foreach (String key in aktionsPaare.Keys)
@@ -692,7 +692,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 					//bereits aufgerufenes aus der Liste entfernen
 					parameter.Remove(key);
-					Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.startupUebergabeParameter] = parameter;
+					Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.parameterUebergabe] = parameter;
 
 					action?.Invoke(wert);
 				}
@@ -721,7 +721,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 			// The language entry may be absent or of another type. In that case the previous text
 			// is kept.
-			Land land = Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.sprache] as Land;
+			Land land = Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] as Land;
 
 			if (land != null)
 			{
@@ -970,7 +970,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 			{
 				String result = String.Empty;
 
-				if (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systemInformationen] is SystemInformationen systemInfo)
+				if (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen] is SystemInformationen systemInfo)
 				{
 					result = systemInfo.clientCopyrightInfo;
 				}

@@ -1,3 +1,4 @@
+using QuaroVio.Daten;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;

@@ -81,6 +81,13 @@ namespace QuaroVio.Client.Patient.BasisKlassen
         }
 
         /// <summary>
+        /// Übernimmt die Werte einer früheren Untersuchung in diese Untermaske; Untermasken mit Übernahme überschreiben dies.
+        /// </summary>
+        protected virtual void uebernehmeUntersuchung()
+        {
+        }
+
+        /// <summary>
         /// Lädt Liste zur Auswahl von Übernahmen für alle Untersuchungsmasken für alle Untersuchungen (Verlaufs- und Terminl. bzw. ohne Verlaufsdatum)
         /// </summary>
         /// <param name="vmDatenblatt">Datenblattviewmodel</param>

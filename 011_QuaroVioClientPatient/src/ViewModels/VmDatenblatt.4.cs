@@ -45,7 +45,7 @@ using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
-using QuaroVio.Daten.Datenstrukturen.SystemDateien.Anwender;
+using static QuaroVio.Daten.Datenstrukturen.SystemDateien.Anwender;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.AuswahlOptionen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.AuswahlOptionen.InsulintherapieAuswahl;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.AuswahlOptionen.Rheuma;

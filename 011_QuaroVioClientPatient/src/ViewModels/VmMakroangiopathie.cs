@@ -10,7 +10,7 @@ using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
 using QuaroVio.Client.Allgemein.Befehle;
 using QuaroVio.Client.Allgemein.DomainDaten;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
-using QuaroVio.Client.Allgemein.PrismBibliothek.PrismObjekte;
+using static QuaroVio.Client.Allgemein.PrismBibliothek.PrismObjekte;
 using QuaroVio.Client.Patient.BasisKlassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Makroangiopathie;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;

@@ -23,7 +23,7 @@ namespace QuaroVio.Client.Suche.TemplateAuswahl
             // template.
             if (item is VmPatientSucheBasis parentVm)
             {
-                if (parentVm.artSuche == QuaroVio.Allgemein.Auflistungen.AuflistungenSuche.suchmaske.TerminlisteUmwandlung) // Auswahl der Terminliste bei Umwandlung des Termins
+                if (parentVm.artSuche == QuaroVio.Allgemein.Auflistungen.AuflistungenSuche.suchmaske.verwaltungTermin) // Auswahl der Terminliste bei Umwandlung des Termins
                 {
                     return VorlageTerminlisteUmwandlung;
                 }

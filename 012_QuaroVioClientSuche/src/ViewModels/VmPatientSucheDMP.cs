@@ -62,7 +62,7 @@ namespace QuaroVio.Client.Suche.ViewModels
     protected override string BezeichnungMenue { get { return "MnPatientSuche"; } }
 
 
-    public VmPatientSucheDMP() : base(suchmaske.patientenSucheDmp)
+    public VmPatientSucheDMP() : base(suchmaske.dmp)
     {
       // The export type arrives once by event; until then dmpExportArt keeps its default and
       // selection may stay blocked.

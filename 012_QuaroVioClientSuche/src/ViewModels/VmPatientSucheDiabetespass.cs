@@ -23,7 +23,7 @@ public class VmPatientSucheDiabetespass : VmPatientSucheDruckBasis
 
     protected override string BezeichnungMenue => "MnPatientSuche";
 
-    public VmPatientSucheDiabetespass() : base(AuflistungenSuche.suchmaske.patientDiabetesPass)
+    public VmPatientSucheDiabetespass() : base(AuflistungenSuche.suchmaske.diabetesPass)
     {
     }
 

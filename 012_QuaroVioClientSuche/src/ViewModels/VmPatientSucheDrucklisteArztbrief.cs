@@ -359,7 +359,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         }
 
         // methods
-        public VmPatientSucheDrucklisteArztbrief() : base(QuaroVio.Allgemein.Auflistungen.AuflistungenSuche.suchmaske.D_S_ARZT)
+        public VmPatientSucheDrucklisteArztbrief() : base(QuaroVio.Allgemein.Auflistungen.AuflistungenSuche.suchmaske.druckArztbrief)
         {
             instanziierungArztbrief();
         }

@@ -19,7 +19,7 @@ namespace QuaroVio.Client.Suche.ViewModels
     protected override string BezeichnungMenue { get { return "MnPatientSuche"; } }
 
     
-    public VmPatientSucheDrucklisteFotodokumentation() : base(suchmaske.drucklisteFotodokumentation)
+    public VmPatientSucheDrucklisteFotodokumentation() : base(suchmaske.druckFotodokumentation)
     {
     }
 

@@ -20,7 +20,7 @@ namespace QuaroVio.Client.Suche.ViewModels
     protected override string BezeichnungMenue { get { return "MnPatientSuche"; } }
 
 
-    public VmPatientSucheDrucklisteFuss() : base(suchmaske.drucklisteFuss)
+    public VmPatientSucheDrucklisteFuss() : base(suchmaske.druckFuss)
     {
     }
 

@@ -12,7 +12,7 @@ namespace QuaroVio.Client.Suche.ViewModels
     protected override string BezeichnungArbeitsbereich { get { return "FrmDruckListePatient"; } }
 
 
-    public VmPatientSucheDrucklistePatient() : base(suchmaske.patientenListe)
+    public VmPatientSucheDrucklistePatient() : base(suchmaske.druckPatient)
     {
     }
 

@@ -12,7 +12,7 @@ namespace QuaroVio.Client.Suche.ViewModels
     protected override string BezeichnungArbeitsbereich { get { return "FrmDruckListeTermin"; } }
 
 
-    public VmPatientSucheDrucklisteTermin() : base(suchmaske.arztdokuListe)
+    public VmPatientSucheDrucklisteTermin() : base(suchmaske.druckTermin)
     {
     }
 

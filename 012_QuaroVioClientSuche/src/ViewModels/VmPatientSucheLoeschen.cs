@@ -35,7 +35,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// <summary>
         /// Standardkonstruktor
         /// </summary>
-        public VmPatientSucheLoeschen() : base(AuflistungenSuche.suchmaske.PatientenSuche)
+        public VmPatientSucheLoeschen() : base(AuflistungenSuche.suchmaske.loeschPatient)
         {
             // Visits are loaded together with their sub-forms, because deleting can target a
             // single sub-form of the selected visit.

@@ -33,7 +33,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// <summary>
         /// Standardkonstruktor
         /// </summary>
-        public VmPatientSucheSerienbriefe() : base(suchmaske.PatientenSerienbriefeSuche)
+        public VmPatientSucheSerienbriefe() : base(suchmaske.serienbriefe)
         {
 
         }

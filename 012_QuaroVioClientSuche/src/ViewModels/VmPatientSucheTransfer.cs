@@ -69,7 +69,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// <summary>
         /// Standardkonstruktor
         /// </summary>
-        public VmPatientSucheTransfer() : base(AuflistungenSuche.suchmaske.PatientenTransferSuche)
+        public VmPatientSucheTransfer() : base(AuflistungenSuche.suchmaske.transfer)
         {
         }
 

@@ -54,7 +54,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
         protected override string BezeichnungArbeitsbereich => "FrmPatientSuche";
 
-        public VmPatientSucheVerwaltungTermin() : base(AuflistungenSuche.suchmaske.auswahlTermin)
+        public VmPatientSucheVerwaltungTermin() : base(AuflistungenSuche.suchmaske.verwaltungTermin)
         {
             // No visit is selected yet, so the tooltip names both directions of the local/external
             // switch.
@@ -326,10 +326,10 @@ namespace QuaroVio.Client.Suche.ViewModels
 
             switch ((AuflistungenSuche.Terminumwandlung)ausgewaehlteFunktion)
             {
-                case AuflistungenSuche.Terminumwandlung.artUntersuchung:
+                case AuflistungenSuche.Terminumwandlung.Terminart:
                     umwandlungTermin();
                     break;
-                case AuflistungenSuche.Terminumwandlung.artExtern:
+                case AuflistungenSuche.Terminumwandlung.Extern:
                     umwandlungExtern();
                     break;
             }

@@ -104,7 +104,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
         protected override string BezeichnungArbeitsbereich => "FrmPatientSuche";
 
-        public VmPatientSucheZusammenspielen() : base(AuflistungenSuche.suchmaske.suchmaske)
+        public VmPatientSucheZusammenspielen() : base(AuflistungenSuche.suchmaske.zuordnungPatientenDoppelt)
         {
         }
 

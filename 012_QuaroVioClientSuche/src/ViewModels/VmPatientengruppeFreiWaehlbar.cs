@@ -333,7 +333,7 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
         if (element == null) return;
         switch (element.kommando)
         {
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlArtBetreuungMitFundstellenAuswahl:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.ArztbriefEmpfaenger:
                 try
                 {
                     // The element is remembered because the choice comes back later through an
@@ -356,10 +356,10 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
                 }
 
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlICD:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.ICD:
                 element.setzeSuchkriterium(AufrufICDDiagnosen.RufeFensterICDSucheAuf());
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlKategorie:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.Typ3Kategorie:
                 FnstrDiabetesTyp3Kategorie fnstrKategorie = new();
                 var vmKategorie = new VmDiabetesTyp3Kategorie();
                 fnstrKategorie.DataContext = vmKategorie;
@@ -373,7 +373,7 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
 
                 fnstrKategorie.Close();
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlDiabetesUntertyp:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.Typ3SubTyp:
                 var rueckgabeTyp = AufrufDiabetesUntertypen.rufeFensterDiabetesUntertypenAufPatientengruppe("III");
                 // An empty or null return means nothing was chosen, and the previous criterion
                 // text is kept.
@@ -383,7 +383,7 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
                 }
 
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlBehandlungsregime:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.Typ0SubTyp:
                 var rueckgabeRegime = AufrufDiabetesUntertypen.rufeFensterDiabetesUntertypenAufPatientengruppe("0");
                 if (!string.IsNullOrEmpty(rueckgabeRegime))
                 {
@@ -391,7 +391,7 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
                 }
 
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlKTrae:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.Kostentraeger:
                 try
                 {
                     _aktuellesElement = element;
@@ -410,7 +410,7 @@ public class VmPatientengruppeFreiWaehlbar : VmModulBasis
                 }
 
                 break;
-            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.auswahlOrtBetreuung:
+            case AuflistungenPatientengruppeFreiWaehlbar.elementKommando.OrtBetreuungInitial:
                 var rueckgabe = AufrufAuswahlliste.RufeAuswahllisteOrtBetreuungInitialAuf();
                 if (!string.IsNullOrEmpty(rueckgabe))
                 {

@@ -206,15 +206,15 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 // Any other result value leaves the message empty.
                 switch (erfolgsmeldung)
                 {
-                    case Erfolgsmeldung.BereinigungErfolgreich:
+                    case Erfolgsmeldung.Erfolg:
                         nachricht = SprachDateien.ladeZeichenKetten("wbDatenintegritaetBereinigungAbgeschlossen");
                         break;
 
-                    case Erfolgsmeldung.KeineBereinigungMoeglich:
+                    case Erfolgsmeldung.Abbruch:
                         nachricht = SprachDateien.ladeZeichenKetten("wbDatenintegritaetBereinigungAbgebrochen");
                         break;
 
-                    case Erfolgsmeldung.BereinigungFehlgeschlagen:
+                    case Erfolgsmeldung.Fehler:
                         nachricht = SprachDateien.ladeZeichenKetten("wbDatenintegritaetBereinigungFehler");
                         break;
                 }

@@ -27,7 +27,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen
             {
                 return string.Empty;
             }
-            return Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(this._woerterbucheintragStandard);
+            return global::QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(this._woerterbucheintragStandard);
         }
 
         protected virtual String _woerterbucheintragStandard

@@ -1210,7 +1210,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         /// <summary>
         /// This is the default version until a date is assigned. A record without any date keeps
-        /// v2_ab20241106.
+        /// FollowUp.
         /// </summary>
         Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion _versionAnzeigeJugendliche = _standardWertFragebogenVersion;
         public Auflistungen.AuflistungenCoping.FragebogenKickCovidVersion VersionAnzeigeJugendliche
@@ -1324,8 +1324,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             if (!datum.HasValue || datum == null)
                 datum = DateTime.Now;
 
-            // A date before the cutoff selects v1_ab20231001 and any later date selects
-            // v2_ab20241106. For example, 2023-09-30 gives v1, while 2023-10-01 gives v2, because
+            // A date before the cutoff selects Initial and any later date selects
+            // FollowUp. For example, 2023-09-30 gives Initial, while 2023-10-01 gives FollowUp, because
             // the comparison is strictly less-than. By this point datum always has a value, so the
             // nullable comparison never sees null.
             if (datum < _stichtagFollowUpVersion)

@@ -98,7 +98,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten
         public static void LoescheAlteFehlanmeldungen()
         {
             // 182.5 days is half a year; the server procedure deletes entries older than that.
-            ServerStatisch.funktionenClient.rufeProzedurAuf("loginproto", "loeschelogeintraege", 182.5);
+            ServerStatisch.funktionenClient.rufeProzedurAuf("loginproto", "loeschelogeintraege", 182.5, null, null, null, null, null, null, null, null);
         }
 
         #endregion

@@ -210,7 +210,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten
         public static void SpeichereDaten(Patientenzahlen datensatz, AuflistungenEingabemasken.modusBearbeitung modus)
         {
             // Throws InvalidCastException if the stored property is not a Signatur.
-            datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur];
+            datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
             PatientenzahlenListe liste = new PatientenzahlenListe();
             // The data container saves lists only, so the single record is wrapped in a one-item

@@ -180,6 +180,23 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             this.feld = Feld;
             this.bishEmpf = BisEmpf;
         }
+
+        /// <summary>
+        /// Ansicht zum Schlüssel der Ressource, wie die Umwandlung aus object[] mit nur dem Schlüssel.
+        /// </summary>
+        public AnsichtWechseln(string id)
+        {
+            AnsichtWechseln ansicht = new object[] { id };
+            this.formular = ansicht.formular;
+            this.beschriftung = ansicht.beschriftung;
+            this.tabelle = ansicht.tabelle;
+            this.datenstruktur = ansicht.datenstruktur;
+            this.viewModel = ansicht.viewModel;
+            this.artAufruf = ansicht.artAufruf;
+            this.reiter = ansicht.reiter;
+            this.feld = ansicht.feld;
+            this.bishEmpf = ansicht.bishEmpf;
+        }
         #endregion
 
 
@@ -192,7 +209,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             AnsichtWechselnListe harkunft = new AnsichtWechselnListe();
 
-            ICollection<System.Collections.DictionaryEntry> auflistungAnsichtWechseln;
+            System.Collections.IDictionary auflistungAnsichtWechseln;
 
             auflistungAnsichtWechseln = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessourceDictionary(new System.Uri(RESSOURCEANSICHTWECHSELN, System.UriKind.Relative));
 
@@ -245,7 +262,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                             // For user-defined screens the table and class come from the
                             // EigeneMaske; the "em\" prefix is what ErmittleDatentyp uses to
                             // recognise such tables.
-                            if ((art == artAufruf.bildschirmmaske) && (werte.Length > 4)
+                            if ((art == artAufruf.EigeneMaske) && (werte.Length > 4)
                                 && (werte[4] is EigeneMaske))
                             {
                                 var eM = (werte[4] as EigeneMaske);

@@ -111,7 +111,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                     }
                     // With no logged-in user, the account being created is the first one and must
                     // keep user rights.
-                    if (!value && ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.aktuellerAnwender] == null))
+                    if (!value && ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender] == null))
                     {
                         MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungRechteErsterAnwender"));
                         value = true;

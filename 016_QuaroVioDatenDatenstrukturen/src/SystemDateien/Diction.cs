@@ -130,7 +130,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         public int startJahrBenchmarkingSWEETSrl
         {
             // The year is stored as a number and looked up again as text.
-            get { return StartJahrBenchmarking.holeAuswahlOptionSpeicherwertNumerisch(); }
+            get { return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(StartJahrBenchmarking); }
             set
             {
                 StartJahrBenchmarking = JahrSWEET.holeOption(value.ToString());
@@ -527,7 +527,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             get
             {
                 // The file naming scheme is serialized as a number.
-                return ExportSchemaDateiname.holeAuswahlOptionSpeicherwertNumerisch();
+                return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(ExportSchemaDateiname);
             }
             set
             {
@@ -783,7 +783,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                return formelGfr.holeAuswahlOptionSpeicherwertNumerisch();
+                return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(formelGfr);
             }
             set
             {
@@ -1211,7 +1211,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             {
                 // The port getter dereferences the option, so serializing needs a port option to
                 // be set.
-                return portLesegeraet.holeAuswahlOptionSpeicherwertNumerisch();
+                return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(portLesegeraet);
             }
             set
             {
@@ -1265,13 +1265,13 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             get
             {
                 // Encryption is stored as an int in the table.
-                return verschluesselung.boolToInt();
+                return Umrechner.boolToInt(verschluesselung);
             }
             set
             {
                 // Deserializing goes through the guarded setter, and the guard does not block it
                 // while validation is off.
-                verschluesselung = value.intToBool();
+                verschluesselung = Umrechner.intToBool(value);
             }
         }
 
@@ -1361,7 +1361,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             {
                 // The fixed en-GB culture gives a period as the decimal separator, for example
                 // "12.5" plus the unit. This is the text form used for editing.
-                return hoeheKopfzeile.doubleToString(new System.Globalization.CultureInfo("en-GB")) + SprachDateien.ladeZeichenKetten("wbPunktKurz");
+                return Umrechner.doubleToString(hoeheKopfzeile, new System.Globalization.CultureInfo("en-GB")) + SprachDateien.ladeZeichenKetten("wbPunktKurz");
             }
         }
         public string hoeheKopfzeileAusgabeMitEinheit
@@ -1369,7 +1369,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             get
             {
                 // This form uses the default culture and puts a space before the unit.
-                return hoeheKopfzeile.doubleToString() + " " + SprachDateien.ladeZeichenKetten("wbPunktKurz");
+                return Umrechner.doubleToString(hoeheKopfzeile) + " " + SprachDateien.ladeZeichenKetten("wbPunktKurz");
             }
         }
         public string hoeheKopfzeileUmrechnungZentimeter
@@ -1650,8 +1650,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                 case AuflistungenAllgemein.StartEnde.Ende:
                     sammeldatensicherung = DatensicherungZeitpunkt.IstZeitpunktBeenden(ZeitpunktDatensicherung);
                     break;
-                // An unknown phase never triggers a backup.
-                case AuflistungenAllgemein.StartEnde.Unbekannt:
+                // Keins (no phase) never triggers a backup.
+                case AuflistungenAllgemein.StartEnde.Keins:
                     //Bleibt auf FALSE
                     break;
             }
@@ -1669,7 +1669,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                 ltDatum = DateTime.Now;
                 if (letzteSicherung != null && letzteSicherung.HasValue)
                 {
-                    ltDatum = letzteSicherung.datetimeNullableToDatetime().Add(ltTimeSpan);
+                    ltDatum = Umrechner.datetimeNullableToDatetime(letzteSicherung).Add(ltTimeSpan);
                 }
                 if (DateTime.Now >= ltDatum)
                 {
@@ -1693,7 +1693,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         /// <summary>
         /// Dieses Member stellt die Art der Installation im Dictionobjekt fest, um entsprechend reagieren zu können.
         /// </summary>
-        /// <returns>ArtInstallation.Default o. ArtInstallation.Demo o. ArtInstallation.Test</returns>
+        /// <returns>ArtInstallation.Vollversion o. ArtInstallation.Demo o. ArtInstallation.Test</returns>
         public AuflistungenAllgemein.ArtInstallation ErmittleArtInstallation()
         {
             // A demo signature wins over the test flag, so a demo installation with the test flag
@@ -1707,7 +1707,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             {
                 return AuflistungenAllgemein.ArtInstallation.Test;
             }
-            return AuflistungenAllgemein.ArtInstallation.Default;
+            return AuflistungenAllgemein.ArtInstallation.Vollversion;
         }
 
 

@@ -247,7 +247,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             }
             if (!alleDefinitionenOK)
             {
-                Meldungen.MeldungFehler.meldung(SprachDateien.ladeZeichenKetten("wbMeldungFehlerArztbrieferstellung"));
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungFehler.meldung(SprachDateien.ladeZeichenKetten("wbMeldungFehlerArztbrieferstellung"));
             }
         }
     }

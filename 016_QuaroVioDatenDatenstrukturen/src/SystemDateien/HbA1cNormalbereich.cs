@@ -323,7 +323,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         public void setzeEinheit()
         {
             EinheitendefinitionListe einheitListe = (EinheitendefinitionListe)Application.Current.
-                Properties[AuflistungenAllgemein.eigenschaftenApplication.EINHEITENDEFINITION];
+                Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 
             Einheitendefinition einh = einheitListe.passendeEinheitendefinition(this.gueltigAb);
 
@@ -338,7 +338,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             // Bounds are mean ± 2 SD. Example: mean 5.0, SD 0.4 → 4.2 to 5.8. If either value is
             // not positive, the bounds become 0 and 0.
-            if (this.enumRichtungBerechnung.Equals(AuflistungenEinheitendefinition.richtungBerechnung.mw_sd))
+            if (this.enumRichtungBerechnung.Equals(AuflistungenEinheitendefinition.richtungBerechnung.berechnungVonNormalbereich))
             {
                 double min = 0;
                 double max = 0;
@@ -354,7 +354,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
 
         private void berechneMittelwertSD()
         {
-            if (this.enumRichtungBerechnung.Equals(AuflistungenEinheitendefinition.richtungBerechnung.normbereich))
+            if (this.enumRichtungBerechnung.Equals(AuflistungenEinheitendefinition.richtungBerechnung.berechnungAusNormalbereich))
             {
                 double mittelwert = 0;
                 double standard = 0;
@@ -375,13 +375,13 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             switch (richtung)
             {
-                case AuflistungenEinheitendefinition.richtungBerechnung.mw_sd:
+                case AuflistungenEinheitendefinition.richtungBerechnung.berechnungVonNormalbereich:
                     if (this.mittelwert.Equals(0) || this.standardabweichung.Equals(0))
                     {
                         this.SetzeWerteMWSD(0, 0);
                     }
                     break;
-                case AuflistungenEinheitendefinition.richtungBerechnung.normbereich:
+                case AuflistungenEinheitendefinition.richtungBerechnung.berechnungAusNormalbereich:
                     if (this.normalbereichVon.Equals(0) || this.normalbereichBis.Equals(0))
                     {
                         this.SetzeWerteNormalbereich(0, 0);
@@ -492,7 +492,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             // Every save stamps the signature of the current session from the Application
             // properties.
-            datensatz.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SIGNATUR];
+            datensatz.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             HbA1cNormalbereichListe temp = new HbA1cNormalbereichListe
         {
             datensatz
@@ -506,7 +506,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             };
             // On insert the record is keyed by its own date. In edit mode it is keyed by the date
             // it was loaded with, so a changed date still finds the stored record.
-            if (modus == AuflistungenEingabemasken.modusBearbeitung.EINFUEGEN)
+            if (modus == AuflistungenEingabemasken.modusBearbeitung.neu)
             {
                 daten.termin = datensatz.gueltigAb;
             }

@@ -93,7 +93,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         public static WatchdogDefinitionVFPListe pruefeRegeln(int patNum)
         {
             // The cast throws if the application property is missing or not a bool.
-            if ((bool) Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.WatchdogAktiviert] == false)
+            if ((bool) Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.watchdog] == false)
             {
                 throw new WatchdogAusnahme();
             }
@@ -108,7 +108,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             lstDefinitionen.entferneNichtZugeordnet();
 
             // When only SWEET rules are wanted, all others are dropped.
-            if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.NurSWEET])
+            if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum])
             {
                 lstDefinitionen.entferneNichtSWEET();
             }

@@ -69,7 +69,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                 // The cast requires the application property to be set to a bool; if it is
                 // missing, the unboxing throws. A category is hidden only when the setting is on
                 // and the category is not marked sweet.
-                if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.initialVisibilitySweetWatchdog] && !this.sweet)
+                if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum] && !this.sweet)
                 {
                     return Visibility.Collapsed;
                 }
@@ -108,17 +108,17 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             {
                 switch (artDMP)
                 {
-                    // For keineAngabe, and for any value not listed, the heading stays empty, and
+                    // For unbekannt, and for any value not listed, the heading stays empty, and
                     // no ellipsis is added below.
-                    case AuflistungenStammdaten.artDmpTeilnahme.keineAngabe:
+                    case AuflistungenStammdaten.artDmpTeilnahme.unbekannt:
                         break;
-                    case AuflistungenStammdaten.artDmpTeilnahme.patientLaeuft:
+                    case AuflistungenStammdaten.artDmpTeilnahme.ja:
                         warnungUeberschrift = SprachDateien.ladeZeichenKetten("wbWatchdogDMPTeilnahmeJa");
                         break;
-                    case AuflistungenStammdaten.artDmpTeilnahme.patientFruehererAbbruch:
+                    case AuflistungenStammdaten.artDmpTeilnahme.frueher:
                         warnungUeberschrift = SprachDateien.ladeZeichenKetten("wbWatchdogDMPTeilnahmeFrueher");
                         break;
-                    case AuflistungenStammdaten.artDmpTeilnahme.patientImAnderenZentrum:
+                    case AuflistungenStammdaten.artDmpTeilnahme.woanders:
                         warnungUeberschrift = SprachDateien.ladeZeichenKetten("wbWatchdogDMPTeilnahmeWoanders");
                         break;
                 }

@@ -2,6 +2,7 @@
 
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Diabetestyp;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using System;
 using System.IO;
 using System.Text;

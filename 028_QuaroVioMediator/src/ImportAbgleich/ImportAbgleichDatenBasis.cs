@@ -119,7 +119,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         protected void gleicheDatenAn(Datenabgleich abgleich, BasisEingabe objektImport, BasisEingabe objektDatenbank, artAbgleichWerte artAbgleich)
         {
             //bestehender Wert wird beibehalten, keine Benutzernachfrage gewünscht
-            if (abgleich.artNachfrageAbgleich == artAbgleichNachfrageBenutzer.KeineFrage)
+            if (abgleich.artNachfrageAbgleich == artAbgleichNachfrageBenutzer.manuellEinzelwert)
             {
                 try
                 {
@@ -130,20 +130,20 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
                     switch (_artAbgleichWert)
                     {
-                        case artAbgleichWert.bestehendBeibehalten:
+                        case artAbgleichWert.datenbank:
                             fuegeProtokollTextHinzu(SprachDateien.ladeZeichenKetten("wbMeldungImportBestehendBeibehalten"));
 
                             // Keeping the existing value means copying the database value onto the
                             // import object, which is the object saved later.
                             abgleich.eigenschaft.SetValue(objektImport, abgleich.eigenschaft.GetValue(objektDatenbank));
                             break;
-                        case artAbgleichWert.bestehendErsetzen:
+                        case artAbgleichWert.import:
                             // To replace, nothing is copied; the imported value stays on the
                             // import object and is saved.
                             fuegeProtokollTextHinzu(SprachDateien.ladeZeichenKetten("wbMeldungImportBestehendErsetzen"));
                             break;
-                        case artAbgleichWert.Leer:
-                            // Leer means no decision was recorded; the exception is caught just
+                        case artAbgleichWert.nichtGesetzt:
+                            // nichtGesetzt means no decision was recorded; the exception is caught just
                             // below and only reported, so the property keeps its imported value.
                             throw (new Exception("artAbgleichWert ist nicht gesetzt! (Merkmal: " + abgleich.Merkmal + ", Abgleich-Art: " + _artAbgleichWert.ToString() + ")"));
                     }
@@ -155,7 +155,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
             }
             else
             {
-                // Any entry other than KeineFrage always takes the database value, whatever the
+                // Any entry other than manuellEinzelwert always takes the database value, whatever the
                 // global choice is.
                 abgleich.eigenschaft.SetValue(objektImport, abgleich.eigenschaft.GetValue(objektDatenbank));
             }
@@ -168,9 +168,9 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// <returns></returns>
         private Boolean IstAbgleichManuell(artAbgleichWerte artAbgleich)
         {
-            // NichtFestgelegt counts as manual, so until a global decision is made every conflict
+            // unbekannt counts as manual, so until a global decision is made every conflict
             // can still raise a question.
-            return artAbgleich == artAbgleichWerte.NachfrageBenutzer || artAbgleich == artAbgleichWerte.NichtFestgelegt;
+            return artAbgleich == artAbgleichWerte.abgleichManuell || artAbgleich == artAbgleichWerte.unbekannt;
         }
 
         /// <summary>
@@ -184,8 +184,8 @@ namespace QuaroVio.Mediator.ImportAbgleich
             if (IstAbgleichManuell(_abgleichAllgemein))
             {
                 // A dialog is only worth showing when at least one entry is a real conflict
-                // (KeineFrage); otherwise the list is reconciled without asking.
-                return listeDatenabgleich.Exists(x => x.artNachfrageAbgleich == artAbgleichNachfrageBenutzer.KeineFrage);
+                // (manuellEinzelwert); otherwise the list is reconciled without asking.
+                return listeDatenabgleich.Exists(x => x.artNachfrageAbgleich == artAbgleichNachfrageBenutzer.manuellEinzelwert);
             }
             return false;
         }
@@ -197,20 +197,20 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// <param name="artAbgleich">artAbgleichWert</param>
         protected artAbgleichWert ErmittleArtAbgleichWert(Datenabgleich abgleich, artAbgleichWerte artAbgleich)
         {
-            // Any artAbgleich value not listed below leaves Leer, which gleicheDatenAn treats as
+            // Any artAbgleich value not listed below leaves nichtGesetzt, which gleicheDatenAn treats as
             // an error.
-            artAbgleichWert artAbgleichWert = artAbgleichWert.Leer;
+            artAbgleichWert artAbgleichWert = artAbgleichWert.nichtGesetzt;
             switch (artAbgleich)
             {
-                case artAbgleichWerte.NichtFestgelegt:
-                case artAbgleichWerte.NachfrageBenutzer:
+                case artAbgleichWerte.unbekannt:
+                case artAbgleichWerte.abgleichManuell:
                     artAbgleichWert = abgleich.ArtAbgleichWert;
                     break;
-                case artAbgleichWerte.bestehendBeibehalten:
-                    artAbgleichWert = artAbgleichWert.bestehendBeibehalten;
+                case artAbgleichWerte.datenbankAlle:
+                    artAbgleichWert = artAbgleichWert.datenbank;
                     break;
-                case artAbgleichWerte.bestehendErsetzen:
-                    artAbgleichWert = artAbgleichWert.bestehendErsetzen;
+                case artAbgleichWerte.importAlle:
+                    artAbgleichWert = artAbgleichWert.import;
                     break;
             }
             return artAbgleichWert;
@@ -243,10 +243,10 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 artAbgleichWerte artAbgleichTemp = RufeDatenangleichAuf(listeDatenabgleich, bezName);
                 // Only a definite keep-or-replace answer becomes the global rule for all later
                 // lists; any other answer applies to this list only.
-                if (artAbgleichTemp == artAbgleichWerte.bestehendBeibehalten || artAbgleichTemp == artAbgleichWerte.bestehendErsetzen)
+                if (artAbgleichTemp == artAbgleichWerte.datenbankAlle || artAbgleichTemp == artAbgleichWerte.importAlle)
                     _abgleichAllgemein = artAbgleichTemp;
                 //nach der Abfrage wird definitiv alles hier abgeglichen
-                artAbgleich = artAbgleichWerte.NachfrageBenutzer;
+                artAbgleich = artAbgleichWerte.abgleichManuell;
             }
 
             if (_sollAbgeglichenWerden)
@@ -288,7 +288,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         {
             // The dialog only opens while no global decision is set and the list holds at least
             // one entry that needs a user question.
-            if (IstAbgleichManuell(_abgleichAllgemein) && listeDatenabgleich.IstElementEnthalten(artAbgleichNachfrageBenutzer.NachfrageBenutzer))
+            if (IstAbgleichManuell(_abgleichAllgemein) && listeDatenabgleich.IstElementEnthalten(artAbgleichNachfrageBenutzer.manuellEinzelwert))
             {
                 listeDatenabgleich.terminAbgleich = datum;
                 AufrufDatenabgleich.RufeDatenabgleichListeAuf(listeDatenabgleich, stamm.bezeichnungName, _importArt, WoerterbuchschluesselBezeichnungPerson);
@@ -335,7 +335,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
             }
             switch (abgleich.artNachfrageAbgleich)
             {
-                case artAbgleichNachfrageBenutzer.KeineFrage:
+                case artAbgleichNachfrageBenutzer.manuellEinzelwert:
                     string meldungWarnung = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungWarnungImportDatenKonflikt", abgleich.beschriftung);
                     string meldungWertImport = erstelleMeldungWert(abgleich.wertImport, _beschriftungProtokollImport);
                     string meldungWertDatenbank = erstelleMeldungWert(abgleich.wertDatenbank, _beschriftungProtokollLokal);
@@ -343,7 +343,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                     // the import value always on the left.
                     _protokoll.fuegeTextHinzu(ZeichenkettenErsetzung.ersetzeZeichenkette("{0}: {1} <==> {2}", meldungWarnung, meldungWertImport, meldungWertDatenbank));
                     break;
-                case artAbgleichNachfrageBenutzer.Angleichen:
+                case artAbgleichNachfrageBenutzer.automatisch:
                     string meldungAngeglichen = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungImportAngeglichen", abgleich.beschriftung);
                     _protokoll.fuegeTextHinzu(meldungAngeglichen);
                     break;
@@ -358,14 +358,14 @@ namespace QuaroVio.Mediator.ImportAbgleich
         {
             switch(_importArt)
             {
-                case artImport.SammelimportLokal:
+                case artImport.zusammenspielen:
                     string bezeichnungPerson = SprachDateien.ladeZeichenKetten(WoerterbuchschluesselBezeichnungPerson);
                     // In a local bulk import both sides are records of the same kind, so they are
                     // told apart as A (local) and B (import).
                     _beschriftungProtokollLokal = bezeichnungPerson + " A";
                     _beschriftungProtokollImport = bezeichnungPerson + " B";
                     break;
-                case artImport.patientenDupliziert:
+                case artImport.zusammenfuehrenDatenintegritaet:
                     _beschriftungProtokollLokal = SprachDateien.ladeZeichenKetten("wbOriginal");
                     _beschriftungProtokollImport = SprachDateien.ladeZeichenKetten("wbDuplikat");
                     break;

@@ -29,13 +29,13 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Read once when the object is built; it requires the signature to be present in the
         /// application properties, otherwise the cast yields null and the table check fails.
         /// </summary>
-        private readonly Signatur _signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur];
+        private readonly Signatur _signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
         /// <summary>
         /// Konstruktor
         /// </summary>
         public ImportAbgleichKISPVS()
-            : base(AuflistungenPatiententransfer.artImport.importKisPvs)
+            : base(AuflistungenPatiententransfer.artImport.kisPvs)
         {
         }
 

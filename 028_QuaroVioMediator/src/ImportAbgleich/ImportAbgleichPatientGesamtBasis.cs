@@ -206,7 +206,7 @@ namespace QuaroVio.Mediator.ImportAbgleich {
             // Set right after the patient is saved. Anything that reads the application-wide
             // current patient number during the following saves and sub-imports sees the local
             // number of this patient.
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.aktuellePatientennummer] =
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] =
                 stamm.patnummer;
             if (stamm.kostentraeger != null && stamm.kostentraeger.kostentraegerId > 0) {
                 Kostentraeger.speichereKostentraeger(stamm.kostentraeger);
@@ -411,7 +411,7 @@ namespace QuaroVio.Mediator.ImportAbgleich {
                                                                                             ((SystemInformationen)Application.Current
                                                                                                     .Properties[
                                                                                                          AuflistungenAllgemein
-                                                                                                            .eigenschaftenApplication.systemInformationen]).clientVersion
+                                                                                                            .eigenschaftenApplication.programmInformationen]).clientVersion
                                                                                         }));
             this._protokoll.fuegeTextHinzu(ZeichenkettenErsetzung.verbindeZeichenketten(" ", new string[] {
                 SprachDateien.ladeZeichenKetten("wbDatum"), DateTime.Today.ToShortDateString(),
@@ -446,7 +446,7 @@ namespace QuaroVio.Mediator.ImportAbgleich {
                                     "wbMeldungPatientManuellZugeordnet", new object[] { objStamm.neuePatientennummer });
 
                             break;
-                        case AuflistungenPatiententransfer.artZuordnungTransfer.patNummer:
+                        case AuflistungenPatiententransfer.artZuordnungTransfer.datenbank:
                             protokollString +=
                                 ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
                                     "wbMeldungPatientInDatenbankGefunden",
@@ -699,7 +699,7 @@ namespace QuaroVio.Mediator.ImportAbgleich {
                 //Speichern angepasste Tabelle
                 //Leeren Verlaufsbogen für das Speichern der Tage vorbereiten (für das Speichern irrelevant)
                 var verlaufZumSpeichern = new Verlauf(stamm.patnummer, stationaereTage.Key,
-                                                      AuflistungenVerlauf.artUntersuchung.Dokumentation,
+                                                      AuflistungenVerlauf.artUntersuchung.stationaer,
                                                       lstStatTagImport[0].signatur);
 
                 verlaufZumSpeichern.lstStationaereTage = tmpListeImport;
@@ -784,10 +784,10 @@ namespace QuaroVio.Mediator.ImportAbgleich {
                                                    gefundenesProfil.zeitraumMitMessungen,
                                                    objProfil.zeitraumMitMessungen,
                                                    AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer
-                                                      .hinweisUnterschiedSchonVorhanden);
+                                                      .manuellDatensatz);
                         if (this.RufeDatenabgleichDatensatzAuf(da, objProfil.GetType(), stamm,
                                                                objProfil.datumUntersuchungEingelesen) ==
-                            AuflistungenPatiententransfer.artAbgleichWert.uebernehmeImport) {
+                            AuflistungenPatiententransfer.artAbgleichWert.import) {
                             // Taking the profile over moves it from the import number to the local
                             // patient number.
                             objProfil.uebernehmeProfilAusImport(this._pfadMitDaten, stamm.neuePatientennummer,
@@ -858,12 +858,12 @@ namespace QuaroVio.Mediator.ImportAbgleich {
             Basalrate brDatenbank = Basalrate.ladeDatensatz(stamm, verlaufImport.untersuchungsdatum,
                                                             verlaufDatenbank.signatur);
             //Wenn therapierelevant -> abgleich Pumpenprofil
-            if (verlaufImport.artInsulintherapieBisher == AuflistungenInsulinTherapie.artInsulinTherapie.CSII &&
-                verlaufDatenbank.artInsulintherapieBisher == AuflistungenInsulinTherapie.artInsulinTherapie.CSII) {
+            if (verlaufImport.artInsulintherapieBisher == AuflistungenInsulinTherapie.artInsulinTherapie.pumpe &&
+                verlaufDatenbank.artInsulintherapieBisher == AuflistungenInsulinTherapie.artInsulinTherapie.pumpe) {
                 this.listenAbgleich(stamm, brImport.basalrateBisher, brDatenbank.basalrateBisher);
             }
-            if (verlaufImport.artInsulintherapieEmpfohlen == AuflistungenInsulinTherapie.artInsulinTherapie.CSII &&
-                verlaufDatenbank.artInsulintherapieEmpfohlen == AuflistungenInsulinTherapie.artInsulinTherapie.CSII) {
+            if (verlaufImport.artInsulintherapieEmpfohlen == AuflistungenInsulinTherapie.artInsulinTherapie.pumpe &&
+                verlaufDatenbank.artInsulintherapieEmpfohlen == AuflistungenInsulinTherapie.artInsulinTherapie.pumpe) {
                 this.listenAbgleich(stamm, brImport.basalrateEmpfohlen, brDatenbank.basalrateEmpfohlen);
             }
             // All three records are given the local patient number before saving. They were loaded

@@ -142,17 +142,17 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         /// <summary>
         /// True when the Verlauf holds an actual insulin therapy for this IST or SOLL property, not
-        /// keineTherapie and not a bare essen entry.
+        /// leer and not a bare keine (nutrition) entry.
         /// </summary>
         protected Boolean IstInsulintherapieArtVorhanden(Verlauf verlauf, PropertyInfo eigenschaftArt, PropertyInfo eigenschaftKeine)
         {
             AuflistungenInsulinTherapie.artInsulinTherapie artInsulintherapie = this.ErmittleInsulintherapieArt(verlauf, eigenschaftArt);
             bool keineInsulintherapieVorhanden = (Boolean)eigenschaftKeine.GetValue(verlauf, null);
 
-            bool kein = artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.keineTherapie;
-            // "essen" counts as a real therapy only when the matching "keine" flag is set; essen
+            bool kein = artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.leer;
+            // "keine" (nutrition) counts as a real therapy only when the matching "keine" flag is set; it
             // without that flag is treated like no therapy.
-            bool nurEssen = artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.essen && !keineInsulintherapieVorhanden;
+            bool nurEssen = artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.keine && !keineInsulintherapieVorhanden;
 
             return !kein && !nurEssen;
         }
@@ -179,9 +179,9 @@ namespace QuaroVio.Mediator.ImportAbgleich
             {
                 // These types are never deleted here, because they are kept in the Verlauf's
                 // standard record or are no standalone insulin therapy.
-                if (art == AuflistungenInsulinTherapie.artInsulinTherapie.kontrinsulinAuswahl
-                    || art == AuflistungenInsulinTherapie.artInsulinTherapie.keineTherapie
-                    || art == AuflistungenInsulinTherapie.artInsulinTherapie.essen)
+                if (art == AuflistungenInsulinTherapie.artInsulinTherapie.ct
+                    || art == AuflistungenInsulinTherapie.artInsulinTherapie.leer
+                    || art == AuflistungenInsulinTherapie.artInsulinTherapie.keine)
                 {
                     continue;
                 }
@@ -217,7 +217,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         {
             // When the entry was a direct decision, its stored value is used; for a user query,
             // the answer is fetched through the general reconciliation settings.
-            AuflistungenPatiententransfer.artAbgleichWert artAbgleichWert = datenabgleich.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.artAbgleichWert
+            AuflistungenPatiententransfer.artAbgleichWert artAbgleichWert = datenabgleich.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.automatisch
                 ? datenabgleich.ArtAbgleichWert
                 : ErmittleArtAbgleichWert(datenabgleich, this._abgleichAllgemein);
 
@@ -225,18 +225,18 @@ namespace QuaroVio.Mediator.ImportAbgleich
             {
                 switch (artAbgleichWert)
                 {
-                    case AuflistungenPatiententransfer.artAbgleichWert.wertDatenbank:
+                    case AuflistungenPatiententransfer.artAbgleichWert.datenbank:
                         this.GleicheArtAnUndSpeichereInsulintherapie(stamm, paarDatenbank, paarImport, datenabgleich.eigenschaft);
                         break;
 
-                    case AuflistungenPatiententransfer.artAbgleichWert.wertImport:
+                    case AuflistungenPatiententransfer.artAbgleichWert.import:
                         // The argument order is swapped: the first pair is always the side whose
                         // type is kept, the second the side that gets overwritten.
                         this.GleicheArtAnUndSpeichereInsulintherapie(stamm, paarImport, paarDatenbank, datenabgleich.eigenschaft);
                         break;
 
-                    case AuflistungenPatiententransfer.artAbgleichWert.keinWert:
-                        // keinWert means neither side had a real therapy and no user choice
+                    case AuflistungenPatiententransfer.artAbgleichWert.nichtGesetzt:
+                        // nichtGesetzt means neither side had a real therapy and no user choice
                         // exists; this throws into the local catch so only a message is shown and
                         // nothing is saved.
                         throw new Exception($"artAbgleichWert ist nicht gesetzt! (Merkmal: {datenabgleich.Merkmal}, Abgleich-Art: {datenabgleich.ArtAbgleichWert})");
@@ -255,7 +255,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         /// <summary>
         /// Loads the therapy record of the given type for the Verlauf's visit date from the given
-        /// path; returns null for any type not listed, for example keineTherapie.
+        /// path; returns null for any type not listed, for example leer.
         /// </summary>
         protected BasisInsulinTherapie ladeInsulintherapieDatensatz(KeyValuePair<Verlauf, string> paar, AuflistungenInsulinTherapie.artInsulinTherapie artInsulintherapie)
         {
@@ -266,7 +266,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
             switch (artInsulintherapie)
             {
-                case AuflistungenInsulinTherapie.artInsulinTherapie.kontrinsulinAuswahl:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.ct:
                     // The standard record already attached to the Verlauf is preferred, so changes
                     // made earlier in this run are not lost by reloading.
                     insulintherapiedaten = veraenderterVerlauf.insulinStandard
@@ -277,7 +277,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.Mischinsulin.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
 
-                case AuflistungenInsulinTherapie.artInsulinTherapie.intensivierteKonventionelleTherapie:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.ict:
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.ICT.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
 
@@ -285,15 +285,15 @@ namespace QuaroVio.Mediator.ImportAbgleich
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.Pumpe.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
 
-                case AuflistungenInsulinTherapie.artInsulinTherapie.freiesSchema:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.frei:
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.FreiesSchema.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
 
-                case AuflistungenInsulinTherapie.artInsulinTherapie.minimaltherapie:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.minimal:
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.Minimaldokumentation.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
 
-                case AuflistungenInsulinTherapie.artInsulinTherapie.essen:
+                case AuflistungenInsulinTherapie.artInsulinTherapie.keine:
                     insulintherapiedaten = Daten.Datenstrukturen.Patientendaten.Ernaehrung.ladeDatensatz(veraenderterVerlauf, datum, pfad);
                     break;
             }
@@ -388,7 +388,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
             therapieDatenbank.ernaehrungseinheit = verlauf.einheitErnaehrung;
             therapieImport.ernaehrungseinheit = verlauf.einheitErnaehrung;
 
-            if (art == AuflistungenInsulinTherapie.artInsulinTherapie.freiesSchema)
+            if (art == AuflistungenInsulinTherapie.artInsulinTherapie.frei)
             {
                 this.abgleichFreiesSchema(stamm, (FreiesSchema)therapieImport, (FreiesSchema)therapieDatenbank);
             }
@@ -447,7 +447,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 speichereInsulintherapieDatensatz(datenInsulintherapie, stamm, pfad);
 
                 // wenn es eine gültige Therapieart war.................
-                if ((AuflistungenInsulinTherapie.artInsulinTherapie)(eigenschaftArtInsulintherapie.GetValue(verlaufWeg)) != AuflistungenInsulinTherapie.artInsulinTherapie.keineTherapie)
+                if ((AuflistungenInsulinTherapie.artInsulinTherapie)(eigenschaftArtInsulintherapie.GetValue(verlaufWeg)) != AuflistungenInsulinTherapie.artInsulinTherapie.leer)
                 {
                     BasisInsulinTherapie datenInsulintherapieDatenbank = this.ladeInsulintherapieDatensatz(paarWeg, eigenschaftArtInsulintherapie);
                     // Only the IST or SOLL half is cleared, so the other half of the same record
@@ -476,22 +476,22 @@ namespace QuaroVio.Mediator.ImportAbgleich
             bool insulintherapieArtDatenbankVorhanden = this.IstInsulintherapieArtVorhanden(verlaufDatenbank, eigenschaftArt, eigenschaftKeine);
             bool insulintherapieArtImportVorhanden = this.IstInsulintherapieArtVorhanden(verlaufImport, eigenschaftArt, eigenschaftKeine);
 
-            AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer artAbgleichNachfrageBenutzer = AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.artAbgleichWert;
-            AuflistungenPatiententransfer.artAbgleichWert artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.keinWert;
+            AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer artAbgleichNachfrageBenutzer = AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.automatisch;
+            AuflistungenPatiententransfer.artAbgleichWert artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.nichtGesetzt;
 
             // Both sides have a real but different therapy: the user must decide. Otherwise the
-            // side that really has a therapy wins; with none on either side keinWert stays set.
+            // side that really has a therapy wins; with none on either side nichtGesetzt stays set.
             if ((artInsulintherapieDatenbank != artInsulintherapieImport) && insulintherapieArtDatenbankVorhanden && insulintherapieArtImportVorhanden)
             {
-                artAbgleichNachfrageBenutzer = AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.benutzerNachfragen;
+                artAbgleichNachfrageBenutzer = AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.manuellEinzelwert;
             }
             else if (insulintherapieArtDatenbankVorhanden)
             {
-                artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.wertDatenbank;
+                artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.datenbank;
             }
             else if (insulintherapieArtImportVorhanden)
             {
-                artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.wertImport;
+                artAbgleichWert = AuflistungenPatiententransfer.artAbgleichWert.import;
             }
 
             return new Datenabgleich(eigenschaftArt, ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungInsulin", SprachDateien.ladeZeichenKetten(wbTherapie)),
@@ -527,14 +527,14 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
             string bezeichnungWertGesucht = SprachDateien.ladeWoerterbuchEintragAusEnum(artInsulintherapie);
 
-            // The enum text lookup can be empty; for essen with the "keine" flag set, a nutrition
+            // The enum text lookup can be empty; for keine (nutrition) with the "keine" flag set, a nutrition
             // label is used instead.
             if (string.IsNullOrEmpty(bezeichnungWertGesucht))
             {
                 bool keineInsulintherapieVorhanden = (Boolean)eigenschaftKeine.GetValue(verlauf, null);
                 // Non-short-circuit & is used, but both operands are plain bools, so the result is
                 // the same as with &&.
-                if ((artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.essen) & keineInsulintherapieVorhanden)
+                if ((artInsulintherapie == AuflistungenInsulinTherapie.artInsulinTherapie.keine) & keineInsulintherapieVorhanden)
                 {
                     // Ausnahme: Bezeicnungen als "Ernaehrung" kommt erst in Datenbank auf allen Ebenen auf
                     bezeichnungWertGesucht = SprachDateien.ladeZeichenKetten("wbErnaehrung");
@@ -551,8 +551,8 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         protected AuflistungenInsulinTherapie.bisherEmpfohlen ErmittleBisherEmpfohlen(PropertyInfo eigenschaft)
         {
-            // Any property other than the two therapy type properties gives egalKeinWert.
-            AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen = AuflistungenInsulinTherapie.bisherEmpfohlen.egalKeinWert;
+            // Any property other than the two therapy type properties gives keine.
+            AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen = AuflistungenInsulinTherapie.bisherEmpfohlen.keine;
 
             switch (eigenschaft.Name)
             {
@@ -570,7 +570,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         private PropertyInfo holeEigenschaftKeineInsulintherapie(AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen)
         {
-            // For egalKeinWert the name stays empty and GetProperty finds no property, so null is
+            // For keine the name stays empty and GetProperty finds no property, so null is
             // returned.
             string nameEigenschaft = string.Empty;
 
@@ -626,7 +626,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         protected Type ErmittleTypKlassenliste(Type typ)
         {
-            KlassenListeAttribut attribut = base.HoleKlassenListeAttribut(typ);
+            KlassenListeAttribute attribut = base.HoleKlassenListeAttribut(typ);
             
             return attribut.typKlassenListe;
         }

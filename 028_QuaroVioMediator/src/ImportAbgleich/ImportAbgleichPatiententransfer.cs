@@ -28,7 +28,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Konstruktor
         /// </summary>
         public ImportAbgleichPatiententransfer()
-            : base(AuflistungenPatiententransfer.artImport.importPatiententransfer)
+            : base(AuflistungenPatiententransfer.artImport.patiententransfer)
         {
         }
 

@@ -17,7 +17,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Konstruktor
         /// </summary>
         public ImportAbgleichZusammenfuehrenArztbriefempfaenger()
-            : base(AuflistungenPatiententransfer.artImport.importZusammenfuehren)
+            : base(AuflistungenPatiententransfer.artImport.zusammenspielen)
         {
         }
 

@@ -34,7 +34,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
             get { return true; }
         }
 
-        protected override bool IstImportRENLENIX
+        protected override bool IstImportDPV
         {
             get { return true; }
         }
@@ -45,7 +45,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         }
 
         public ImportAbgleichZusammenfuehrenDoppelteDatensaetze()
-            : base(AuflistungenPatiententransfer.artImport.zusammenFuehren)
+            : base(AuflistungenPatiententransfer.artImport.zusammenfuehrenDatenintegritaet)
         {
 
         }

@@ -39,7 +39,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
             // Reads the signature of the current user from the application properties. This
             // requires a running WPF application.
             _signatur = (Signatur) Application.Current.Properties[
-                    AuflistungenAllgemein.eigenschaftenApplication.signatur];
+                    AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
         }
 
         /// <summary>

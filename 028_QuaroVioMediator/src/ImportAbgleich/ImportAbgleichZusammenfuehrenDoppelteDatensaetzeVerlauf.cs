@@ -110,10 +110,10 @@ namespace QuaroVio.Mediator.ImportAbgleich
             PropertyInfo eigenschaftArtEmpfohlen = typeof(Verlauf).GetProperty("artInsulintherapieEmpfohlen");
 
             //entsprechenden Abgleich aus der Liste der zum Abgleich vorgesehenen Eigenschaften finden
-            bool artInsulintherapieBisherGleich = PruefeInsulintherapieArtGleichUebergebener(paarWirdEntfernt.Key, paarBehalten.Key, eigenschaftArtBisher, artInsulinTherapie.Insulintherapie);
+            bool artInsulintherapieBisherGleich = PruefeInsulintherapieArtGleichUebergebener(paarWirdEntfernt.Key, paarBehalten.Key, eigenschaftArtBisher, artInsulinTherapie.ct);
             // Each flag is true when this therapy kind matches the generic value Insulintherapie
             // in both records, meaning the CT record itself must be adjusted.
-            bool artInsulintherapieEmpfohlenGleich = PruefeInsulintherapieArtGleichUebergebener(paarWirdEntfernt.Key, paarBehalten.Key, eigenschaftArtEmpfohlen, artInsulinTherapie.Insulintherapie);
+            bool artInsulintherapieEmpfohlenGleich = PruefeInsulintherapieArtGleichUebergebener(paarWirdEntfernt.Key, paarBehalten.Key, eigenschaftArtEmpfohlen, artInsulinTherapie.ct);
 
             //Es darf keine Art der Insulintherapie vom Typ "Insulintherapie" nach einem Abgleich vorliegen. Dann muss auch der Datensatz der insulintherapie selbst angepasst werden.
             if (artInsulintherapieBisherGleich || artInsulintherapieEmpfohlenGleich)
@@ -129,7 +129,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 if (artInsulintherapieBisherGleich)
                 {
                     //nun manuelle Anpassung der Werte
-                    CT ctBehalten = ctDatensatz.uebertrageNachCT(verlaufBehaltenTemp.insulinStandard ?? CT.ladeDatensatz(stamm.patnummer, verlaufBehaltenTemp.untersuchungsdatum), bisherEmpfohlen.Bisher);
+                    CT ctBehalten = ctDatensatz.uebertrageNachCT(verlaufBehaltenTemp.insulinStandard ?? CT.ladeDatensatz(stamm.patnummer, verlaufBehaltenTemp.untersuchungsdatum), bisherEmpfohlen.bisher);
                     // Both records get the same CT object, so whichever one is saved afterwards
                     // carries the merged insulin values.
                     verlaufBehaltenTemp.insulinStandard = ctBehalten;
@@ -141,7 +141,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 if (artInsulintherapieEmpfohlenGleich)
                 {
                     //nun manuelle Anpassung der Werte
-                    CT ctBehalten = ctDatensatz.uebertrageNachCT(verlaufBehaltenTemp.insulinStandard ?? CT.ladeDatensatz(stamm.patnummer, verlaufBehaltenTemp.untersuchungsdatum), bisherEmpfohlen.Empfohlen);
+                    CT ctBehalten = ctDatensatz.uebertrageNachCT(verlaufBehaltenTemp.insulinStandard ?? CT.ladeDatensatz(stamm.patnummer, verlaufBehaltenTemp.untersuchungsdatum), bisherEmpfohlen.empfohlen);
                     verlaufBehaltenTemp.insulinStandard = ctBehalten;
                     verlaufWirdEntferntTemp.insulinStandard = ctBehalten;
                 }

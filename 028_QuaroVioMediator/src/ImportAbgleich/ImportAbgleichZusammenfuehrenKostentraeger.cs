@@ -17,7 +17,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Konstruktor
         /// </summary>
         public ImportAbgleichZusammenfuehrenKostentraeger()
-            : base(AuflistungenPatiententransfer.artImport.importZusammenfuehren)
+            : base(AuflistungenPatiententransfer.artImport.zusammenspielen)
         {
         }
 

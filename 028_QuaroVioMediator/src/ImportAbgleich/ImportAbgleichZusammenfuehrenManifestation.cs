@@ -20,7 +20,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Konstruktor
         /// </summary>
         public ImportAbgleichZusammenfuehrenManifestation()
-            : base(AuflistungenPatiententransfer.artImport.importZusammenfuehrenManifestation)
+            : base(AuflistungenPatiententransfer.artImport.zusammenspielenManifestation)
         {
         }
 

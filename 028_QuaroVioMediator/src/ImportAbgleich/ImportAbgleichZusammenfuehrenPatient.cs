@@ -28,7 +28,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
         /// Konstruktor
         /// </summary>
         public ImportAbgleichZusammenfuehrenPatient()
-            : base(AuflistungenPatiententransfer.artImport.importZusammenfuehren)
+            : base(AuflistungenPatiententransfer.artImport.zusammenspielen)
         {
         }
 

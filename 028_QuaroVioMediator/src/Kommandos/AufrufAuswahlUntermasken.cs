@@ -30,7 +30,7 @@ namespace QuaroVio.Mediator.Kommandos
 
             switch (modus)
             {
-                case AuflistungenEingabemasken.modusAufruf.aendern:
+                case AuflistungenEingabemasken.modusAufruf.bearbeiten:
                     // When changing a date, dependent sub-forms start out selected; when deleting,
                     // they start unselected so nothing is removed without explicit choice.
                     viewModel.standardWertAusgewaehlt = true;

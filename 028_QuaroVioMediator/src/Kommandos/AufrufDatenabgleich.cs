@@ -3,8 +3,8 @@ using QuaroVio.Client.DialogFenster.Fenster.Transfer;
 using QuaroVio.Client.DialogFenster.ViewModels.Transfer;
 using QuaroVio.Daten.Funktionen.Datenaustausch;
 using System.Windows;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.Funktionen;
 
 namespace QuaroVio.Mediator.Kommandos
@@ -29,7 +29,7 @@ namespace QuaroVio.Mediator.Kommandos
 		
         /// <summary>
         /// Same dialog, but also maps the dialog result: confirmed gives speichernUeberspringen,
-        /// cancelled or null gives abbruch.
+        /// cancelled or null gives abbrechen.
         /// </summary>
         public static Tuple<artAbgleichWerte, speichernAbbruch> RufeDatenabgleichDatenintegritaetAuf(DatenabgleichListe listeDatenabgleich, string bezName, artImport artImport, string wbSchluessel)
         {
@@ -40,14 +40,14 @@ namespace QuaroVio.Mediator.Kommandos
             fnstrDatenabgleich.ShowDialog();
             
 			// This initial value is always overwritten by one of the two branches below.
-			speichernAbbruch ergebnisDialog = speichernAbbruch.speichernAbbruch;
+			speichernAbbruch ergebnisDialog = speichernAbbruch.unbekannt;
 			if (vmDatenabgleich.dialogErgebnis.GetValueOrDefault())
 			{
 				ergebnisDialog = speichernAbbruch.speichernUeberspringen;
 			}
 			else
 			{
-				ergebnisDialog = speichernAbbruch.abbruch;
+				ergebnisDialog = speichernAbbruch.abbrechen;
 			}
 		
 			return new Tuple<artAbgleichWerte, speichernAbbruch>(vmDatenabgleich.artAbgleich, ergebnisDialog);

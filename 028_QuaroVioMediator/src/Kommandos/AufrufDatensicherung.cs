@@ -40,7 +40,7 @@ namespace QuaroVio.Mediator.Kommandos
 
         /// <summary>
         /// Decides which periodic backup action applies; any exception while loading options or
-        /// checking the schedule yields keineAktion instead of stopping the caller.
+        /// checking the schedule yields keineSicherung instead of stopping the caller.
         /// </summary>
         public static AuflistungenDatensicherung.artPeriodischeSicherung SollPeriodischeSicherungErstelltWerden (AuflistungenAllgemein.StartEnde startEnde)
         {
@@ -56,15 +56,15 @@ namespace QuaroVio.Mediator.Kommandos
                         // exists; otherwise the user is shown the dialog, as in the non-automatic
                         // case.
                         return (Directory.Exists (tmpOption.PfadDatensicherungAutomatisch))
-                        ? AuflistungenDatensicherung.artPeriodischeSicherung.speichereAutomatisch
-                        : AuflistungenDatensicherung.artPeriodischeSicherung.speichereAehnlichZuVorher;
+                        ? AuflistungenDatensicherung.artPeriodischeSicherung.sicherungAutomatisch
+                        : AuflistungenDatensicherung.artPeriodischeSicherung.sicherungManuell;
                     }
-                    return AuflistungenDatensicherung.artPeriodischeSicherung.speichereAehnlichZuVorher;
+                    return AuflistungenDatensicherung.artPeriodischeSicherung.sicherungManuell;
                 }
             }
             catch { }
 
-            return AuflistungenDatensicherung.artPeriodischeSicherung.keineAktion;
+            return AuflistungenDatensicherung.artPeriodischeSicherung.keineSicherung;
         }  
 
 
@@ -75,14 +75,14 @@ namespace QuaroVio.Mediator.Kommandos
             
             switch (artSicherung)
             {
-                case AuflistungenDatensicherung.artPeriodischeSicherung.speichereAutomatisch:
+                case AuflistungenDatensicherung.artPeriodischeSicherung.sicherungAutomatisch:
                     // Runs without a window and with an empty registry key, so no path is looked
                     // up or written back to the registry.
                     VmDatensicherung vmSichern = new VmDatensicherung (false, tmpOption.PfadDatensicherungAutomatisch, string.Empty);
                     vmSichern.starteSicherung(); 
                     break;
  
-                case AuflistungenDatensicherung.artPeriodischeSicherung.speichereAehnlichZuVorher:
+                case AuflistungenDatensicherung.artPeriodischeSicherung.sicherungManuell:
                     // The dialog's return value is dropped here; the periodic call only needs the
                     // backup to happen.
                     rufeFensterDatensicherungAuf (false, tmpOption.PfadDatensicherungAutomatisch, string.Empty);

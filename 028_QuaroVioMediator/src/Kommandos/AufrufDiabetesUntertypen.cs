@@ -2,6 +2,7 @@ using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Client.DialogFenster.Fenster;
 using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
+using Diabetestyp = QuaroVio.Daten.AuswahlOptionen.Klassen.Diabetestyp;
 
 namespace QuaroVio.Mediator.Kommandos
 {

@@ -163,7 +163,7 @@ namespace QuaroVio.Mediator.Kommandos
                 // the other list, so it stays active in only one of the two.
                 if (diagnose.untersuchungsdatum == DateTime.MinValue)
                 {
-                    diagnose.signatur = ((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SIGNATURINFORMATIONEN]);  // Das System Datum/Zeit der aktuellen Signatur wird als Zeitpunkt der Anlage eingetragen.
+                    diagnose.signatur = ((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);  // Das System Datum/Zeit der aktuellen Signatur wird als Zeitpunkt der Anlage eingetragen.
                     // The ICD code is the key, so an existing entry with the same code is replaced
                     // rather than added twice.
                     dictDiagnosenChronisch[diagnose.icdCode] = diagnose;

@@ -1,6 +1,6 @@
 #region Using
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Client.DialogFenster.Fenster.Korrekturlauf;
 using QuaroVio.Client.DialogFenster.ViewModels.Korrekturlauf;
 using System;
@@ -65,17 +65,17 @@ namespace QuaroVio.Mediator.Kommandos
                 return new Tuple<DateTime, Dictionary<DateTime, DateTime>, speichernAbbruch, string>
                        (vmKorrekturDatum.DatumVergleich,
                         vmKorrekturDatum.ListeUntersuchungen,
-                        speichernAbbruch.speichernNormal,
+                        speichernAbbruch.speichern,
                         vmKorrekturDatum.Protokoll.HoleProtokollTrim());
             }
-            // On cancel, the dates passed in come back unchanged together with abbruch. The log is
+            // On cancel, the dates passed in come back unchanged together with abbrechen. The log is
             // still returned.
             if (vmKorrekturDatum.dialogErgebnis == false)
             {
                 return new Tuple<DateTime, Dictionary<DateTime, DateTime>, speichernAbbruch, string>
                        (datumVergleich,
                         lstUntersuchungen,
-                        speichernAbbruch.abbruch,
+                        speichernAbbruch.abbrechen,
                         vmKorrekturDatum.Protokoll.HoleProtokollTrim());
             }
             // A null dialogErgebnis, for example when the window is closed, gives null. Callers

@@ -8,7 +8,7 @@ namespace QuaroVio.Mediator.Kommandos
     {
         /// <summary>
         /// Returns the chosen discharge date with "entlassung" on confirm, the admission date with
-        /// "abbruch" on cancel, and null when the dialog result stays unset.
+        /// "abbrechen" on cancel, and null when the dialog result stays unset.
         /// </summary>
         public static Tuple<DateTime, AuflistungenEingabemasken.speichernAbbruch> RufeKorrekturStationaerAuf(
             DateTime aufnahmedatum, string bezName, DateTime endDatum)
@@ -38,7 +38,7 @@ namespace QuaroVio.Mediator.Kommandos
             else if (vmEingabeDatum.dialogErgebnis == false)
             {
                 return new Tuple<DateTime, AuflistungenEingabemasken.speichernAbbruch>(
-                    aufnahmedatum, AuflistungenEingabemasken.speichernAbbruch.abbruch);
+                    aufnahmedatum, AuflistungenEingabemasken.speichernAbbruch.abbrechen);
             }
 
             // Reached only when dialogErgebnis is null, so callers must handle a null tuple.

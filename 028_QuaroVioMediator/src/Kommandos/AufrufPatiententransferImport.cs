@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Proxy;
 
@@ -35,7 +35,7 @@ namespace QuaroVio.Mediator.Kommandos
 					// server would read no bytes.
 					ms.Seek(0, System.IO.SeekOrigin.Begin);
 
-					speicherpfad = ServerStatisch.funktionenClient.speicherePatiententransfer(ms, (Allgemein.BasisKlassen.Strukturen.Signatur) System.Windows.Application.Current.Properties[eigenschaftenApplication.aktuelleSignatur]) + @"\";
+					speicherpfad = ServerStatisch.funktionenClient.speicherePatiententransfer(ms, (Allgemein.BasisKlassen.Strukturen.Signatur) System.Windows.Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung]) + @"\";
 				}
 			}
 			

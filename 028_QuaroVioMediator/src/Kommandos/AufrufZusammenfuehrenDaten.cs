@@ -2,7 +2,7 @@ using QuaroVio.Client.DialogFenster.BasisKlassen;
 using QuaroVio.Client.DialogFenster.Fenster.Transfer;
 using QuaroVio.Client.DialogFenster.ViewModels.Transfer;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten;
 
 namespace QuaroVio.Mediator.Kommandos
 {

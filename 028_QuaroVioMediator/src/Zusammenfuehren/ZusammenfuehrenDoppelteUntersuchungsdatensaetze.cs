@@ -1,7 +1,7 @@
 #region Using
 
 using System;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Transfer.Zusammenfuehren;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Mediator.Kommandos;

@@ -61,8 +61,8 @@ namespace QuaroVio.Mediator.Zusammenfuehren
         /// </summary>
         protected string TransferZusammenfuehren(string bezFunktion, int idA, int idB)
         {
-            string anwender = ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Anwender]).benutzername;
-            string version = ((Allgemein.BasisKlassen.SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.SystemInformationen]).clientVersion;
+            string anwender = ((Anwender)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender]).benutzername;
+            string version = ((Allgemein.BasisKlassen.SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen]).clientVersion;
 
             return (string)(AufrufProzedur.rufeProzedurAuf("transfer", bezFunktion, idA, idB, anwender, version));
         }

@@ -1,7 +1,7 @@
 #region Using
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Transfer.Zusammenfuehren;

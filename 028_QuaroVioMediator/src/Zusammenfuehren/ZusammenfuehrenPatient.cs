@@ -1,6 +1,6 @@
 #region Using
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Transfer.Zusammenfuehren;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Mediator.Kommandos;
@@ -27,7 +27,7 @@ namespace QuaroVio.Mediator.Zusammenfuehren
                 // The import runs only when the server returned a transfer path. An empty path
                 // skips the import but still clears the temporary directory.
                 _importAbgleichObjekt.patientenImport(_datenpfad,
-                    artImport.zusammenfuehrenPatientenOhneUntersuchungsdaten);
+                    artImport.zusammenspielen);
             }
             // The temporary directory is removed in both cases, even when no import took place.
             LoescheTempVerzeichnis();

@@ -43,13 +43,13 @@ namespace QuaroVio.Server.ImportDienst.Funktionen
 
                     if (tmpEinrichtung.signatur.IstDemo())
                     {
-                        tmpPfadEinstellungsdatei = "System\\import_einstell.dbf";
-                        tmpOrdner = "System";
+                        tmpPfadEinstellungsdatei = "system\\import_einstell.dbf";
+                        tmpOrdner = "system";
                     }
                     else
                     {
-                        tmpPfadEinstellungsdatei = tmpEinrichtung.signatur + "\\System\\import_einstell.dbf";
-                        tmpOrdner = tmpEinrichtung.signatur + "\\System";
+                        tmpPfadEinstellungsdatei = tmpEinrichtung.signatur + "\\system\\import_einstell.dbf";
+                        tmpOrdner = tmpEinrichtung.signatur + "\\system";
                     }
 
                     if (!File.Exists(Konfiguration.ladeEinstellung("DirectoryPath") + "\\Datenbank\\Daten\\" + tmpPfadEinstellungsdatei))

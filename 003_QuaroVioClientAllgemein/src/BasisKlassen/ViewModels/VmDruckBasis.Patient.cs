@@ -5,7 +5,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
     /// <summary>
     /// Der Patient, dessen Daten der Ausdruck zeigt
     /// </summary>
-    public abstract partial class VmDruckBasis
+    public partial class VmDruckBasis
     {
         private Patient _patient;
 

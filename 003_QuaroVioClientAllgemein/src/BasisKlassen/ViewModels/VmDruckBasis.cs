@@ -3,7 +3,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
     /// <summary>
     /// Basis der Viewmodels eines Ausdrucks, die die Druckvorlagen als Datenkontext bekommen.
     /// </summary>
-    public abstract partial class VmDruckBasis : VmClientBasis
+    public partial class VmDruckBasis : VmClientBasis
     {
         private bool _angabeSweetZentrum;
 

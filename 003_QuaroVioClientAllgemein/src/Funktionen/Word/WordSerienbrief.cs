@@ -181,7 +181,7 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Word
 
             // Ausgabe der erstellten Serienbriefe
             var pfadTempDatei = Path.TemporaereDatei(
-                (string)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.sessionId],
+                (string)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.pfadTemporaer],
                 _dateiEndungVorlage);
             // Documents that have a path were opened from files, such as the template, and are
             // closed without saving; only the new merge result has no path yet and is saved.
@@ -246,10 +246,10 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Word
                 switch (artAuswahlDrucker)
                 {
                     // Drucken über den Standarddrucker
-                    case AuflistungenAusgaben.artDruckerAuswahl.druckerStandard:
+                    case AuflistungenAusgaben.artDruckerAuswahl.standardDrucker:
                         _dokument.PrintOut();
                         break;
-                    case AuflistungenAusgaben.artDruckerAuswahl.druckerAndern:
+                    case AuflistungenAusgaben.artDruckerAuswahl.mitAuswahl:
                         am = Missing.Value;
                         var d = _dokument.Application.Dialogs[WdWordDialog.wdDialogFilePrint].
                             Show(ref am);

@@ -124,7 +124,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Kontextmenue
 				//wertExtern auf null setzen, damit berechnet wird nicht umgerechnet wird
 				//Einheit entsprechend des Mittelwert 
 				//Normalbereich berechnen
-				HbA1cNormalbereichExtern.enumRichtungBerechnung = richtungBerechnung.bereichVonBis;
+				HbA1cNormalbereichExtern.enumRichtungBerechnung = richtungBerechnung.berechnungVonNormalbereich;
 				// The external range is derived from mean and standard deviation, so its limits
 				// come in the unit of that mean.
 				HbA1cNormalbereichExtern.SetzeWerteMWSD(laborUntersuchung.HbA1cExternMittelwert, laborUntersuchung.HbA1cExternStandardabweichung);
@@ -264,7 +264,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Kontextmenue
 
 		private void setzeEigenschaftenHbA1cNormalbereichExtern(HbA1cNormalbereich normalbereich)
 		{
-			HbA1cNormalbereichExtern.enumRichtungBerechnung = richtungBerechnung.bereichVonMittelwert;
+			HbA1cNormalbereichExtern.enumRichtungBerechnung = richtungBerechnung.berechnungAusNormalbereich;
 			HbA1cNormalbereichExtern.SetzeWerteNormalbereich(normalbereich.normalbereichVon, normalbereich.normalbereichBis);
 		}
 

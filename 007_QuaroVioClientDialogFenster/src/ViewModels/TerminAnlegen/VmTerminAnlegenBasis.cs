@@ -163,7 +163,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen
         /// <summary>
         /// Extern ja/nein
         /// </summary>
-        public terminExtern artExtern => istExtern ? terminExtern.istExtern : terminExtern.interndokumentiert;
+        public terminExtern artExtern => istExtern ? terminExtern.istextern : terminExtern.nichtextern;
 
         /// <summary>
         /// Sichtbarkeit Telemedizin extern, ansonsten nur enabled true/false
@@ -252,7 +252,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen
             artUntersuchung = art;
             // The default type comes from application properties. A missing key yields null, which
             // pruefeExternErlaubt tolerates. A value of another type throws InvalidCastException.
-            terminArtVerlauf = (TerminArt)Application.Current.Properties[eigenschaftenApplication.terminArtStandard];
+            terminArtVerlauf = (TerminArt)Application.Current.Properties[eigenschaftenApplication.terminStandard];
             _strktStammdaten = strktStamm;
             _startDatum = aufnahmedatum;
             _endDatum = entlassdatum;

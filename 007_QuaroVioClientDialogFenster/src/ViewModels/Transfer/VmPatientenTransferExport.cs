@@ -177,7 +177,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Transfer
 		/// </summary>
 		private string holeDateiNameTransferExport()
 		{
-			return $"exchange_{((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur]).ToString()}_{DatumsFunktionen.ZeitpunktSpeicherung(false)}.dpv";
+			return $"exchange_{((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]).ToString()}_{DatumsFunktionen.ZeitpunktSpeicherung(false)}.dpv";
 		}
 
 		private bool pfadAuswaehlen()

@@ -52,7 +52,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Transfer
         /// Without a similarity score, the dialog opens as a plain merge and not as an identity
         /// question.
         /// </summary>
-        public VmPatientenVergleich(Stamm patientA, Stamm patientB) : this(patientA, patientB, AuflistungenStammdaten.scoreVergleichAehnlichkeit.keiner)
+        public VmPatientenVergleich(Stamm patientA, Stamm patientB) : this(patientA, patientB, AuflistungenStammdaten.scoreVergleichAehnlichkeit.keine)
         {
         }
 
@@ -75,7 +75,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Transfer
 
             // With a similarity score, the dialog asks whether the patients are the same person
             // and shows the score's label in the message.
-            if(aehnlichkeitPatienten != AuflistungenStammdaten.scoreVergleichAehnlichkeit.keiner)
+            if(aehnlichkeitPatienten != AuflistungenStammdaten.scoreVergleichAehnlichkeit.keine)
             {
                 ueberschrift = SprachDateien.ladeZeichenKetten("wbPatientIdentifizieren");
                 textNachfrage = SprachDateien.ladeZeichenKetten("wbPatientIdentischNachfrage");

@@ -67,7 +67,7 @@ namespace QuaroVio.Client.Suche.Styles.Vorlagen
             }
         }
 
-        public static readonly DependencyProperty artSuchmaskeEigenschaft = DependencyProperty.Register("ArtSuchmaske", typeof(AuflistungenSuche.suchmaske), typeof(VlgListePatienten), new FrameworkPropertyMetadata(AuflistungenSuche.suchmaske.normal, FrameworkPropertyMetadataOptions.None));
+        public static readonly DependencyProperty artSuchmaskeEigenschaft = DependencyProperty.Register("ArtSuchmaske", typeof(AuflistungenSuche.suchmaske), typeof(VlgListePatienten), new FrameworkPropertyMetadata(AuflistungenSuche.suchmaske.patient, FrameworkPropertyMetadataOptions.None));
 
         public AuflistungenSuche.suchmaske ArtSuchmaske
         {

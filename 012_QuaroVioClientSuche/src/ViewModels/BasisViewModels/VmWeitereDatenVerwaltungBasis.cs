@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Client.Allgemein.Befehle;
@@ -68,13 +68,13 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
             {
                 switch (artSuche)
                 {
-                    case suchmaskeWeitere.PatientenlisteVerwalten:
+                    case suchmaskeWeitere.uebersicht:
                         return Visibility.Collapsed;
-                    case suchmaskeWeitere.PatientenlisteZuordnung:
+                    case suchmaskeWeitere.uebersichtFuerZuordnung:
                         return Visibility.Visible;
-                    case suchmaskeWeitere.PatientenlisteZugeordnet:
+                    case suchmaskeWeitere.demPatientenZugeordnet:
                         return Visibility.Visible;
-                    case suchmaskeWeitere.DatensaetzeZusammenfuehren:
+                    case suchmaskeWeitere.zuordnungDoppelt:
                         return Visibility.Collapsed;
                     default:
                         return Visibility.Collapsed;
@@ -91,7 +91,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         {
             get
             {
-                if (artSuche.Equals(suchmaskeWeitere.PatientenlisteZugeordnet))
+                if (artSuche.Equals(suchmaskeWeitere.demPatientenZugeordnet))
                 {
                     return Visibility.Collapsed;
                 }
@@ -111,7 +111,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         {
             get
             {
-                if (artSuche.Equals(suchmaskeWeitere.PatientenlisteZugeordnet))
+                if (artSuche.Equals(suchmaskeWeitere.demPatientenZugeordnet))
                 {
                     return Visibility.Collapsed;
                 }
@@ -367,15 +367,15 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         {
             switch (artSuche)
             {
-                case suchmaskeWeitere.PatientenlisteVerwalten:
-                case suchmaskeWeitere.DatensaetzeZusammenfuehren:
-                case suchmaskeWeitere.WartelisteVerwalten:
+                case suchmaskeWeitere.uebersicht:
+                case suchmaskeWeitere.zuordnungDoppelt:
+                case suchmaskeWeitere.auswahlSuche:
                     ladeListeDatensaetze();
                     break;
-                case suchmaskeWeitere.PatientenlisteZuordnung:
+                case suchmaskeWeitere.uebersichtFuerZuordnung:
                     ladeListeFuerZuordnung();
                     break;
-                case suchmaskeWeitere.PatientenlisteZugeordnet:
+                case suchmaskeWeitere.demPatientenZugeordnet:
                     SetzeListeDemPatientenZugeordnen();
                     break;
                 default:
@@ -409,7 +409,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         /// </summary>
         protected void datensaetzeGefunden(int anzahlTreffer, string wbSchluesselSingular, string wbSchluesselPlural)
         {
-            if(artSuche == suchmaskeWeitere.DatensaetzeZusammenfuehren)
+            if(artSuche == suchmaskeWeitere.zuordnungDoppelt)
             {
                 return;
             }
@@ -419,13 +419,13 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
             switch (anzahlTreffer)
             {
                 case 0:
-                    statusBarTextRechts = string.Empty;
+                    statusBarText = string.Empty;
                     break;
                 case 1:
-                    statusBarTextRechts = ladeZeichenKetten(wbSchluesselSingular);
+                    statusBarText = ladeZeichenKetten(wbSchluesselSingular);
                     break;
                 default:
-                    statusBarTextRechts = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbSchluesselPlural, anzahlTreffer.ToString());
+                    statusBarText = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbSchluesselPlural, anzahlTreffer.ToString());
                     break;
             }
         }
@@ -450,7 +450,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
             // Merge mode always replaces the given heading with the merge heading.
             ueberschriftRibbon = ladeZeichenKetten(woerterbuchSchluessel);
 
-            if(artSuche == suchmaskeWeitere.DatensaetzeZusammenfuehren)
+            if(artSuche == suchmaskeWeitere.zuordnungDoppelt)
             {
                 ueberschriftRibbon = ladeZeichenKetten("wbZusammenfuehren");
             }

@@ -39,7 +39,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 			setzeWert();
 			return Wert.dmpTeilnahmeArt == Aw::AuflistungenStammdaten.artDmpTeilnahme.Alter_passt_nicht
 				|| Wert.dmpTeilnahmeArt == Aw::AuflistungenStammdaten.artDmpTeilnahme.DMP_wird_derzeit_nicht_angeboten
-				|| Wert.dmpTeilnahmeArt == Aw::AuflistungenStammdaten.artDmpTeilnahme.keine_DMP_Teilnahme;
+				|| Wert.dmpTeilnahmeArt == Aw::AuflistungenStammdaten.artDmpTeilnahme.nein;
 		}
 
 		public Aw::AuflistungenStammdaten.artDmpTeilnahme HoleDmpTeilnahmeArt()

@@ -2141,7 +2141,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet
             // list.
             StrukturqualitaetListe datensaetze = new StrukturqualitaetListe {strukturqualitaet};
 
-            if (modus.Equals(AuflistungenEingabemasken.modusBearbeitung.Aendern))
+            if (modus.Equals(AuflistungenEingabemasken.modusBearbeitung.bearbeiten))
             {
                 speichereStrukturqualitaet(datensaetze, strukturqualitaet.datumStrukturqualitaet);
                 return;

@@ -2767,7 +2767,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 				// before any date is changed. The cast fails if a different type is stored there.
 				// The check compares dates only, via enthaeltDatum, so the definition's own old
 				// date does not count: the caller has already ruled out equal dates.
-				EinheitendefinitionListe einheitendefinitions = (EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EinheitendefinitionVFP];
+				EinheitendefinitionListe einheitendefinitions = (EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 				if (einheitendefinitions.enthaeltDatum(Umrechner.datetimeNullableToDatetime(datum)))
 				{
 					// A stop message is shown with the duplicate date in short date format. The
@@ -3177,7 +3177,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			// The definition in force at aktuellstesDatum is taken from the application-wide list,
 			// which must already be loaded under EinheitendefinitionVFP. The date is passed in by
 			// the caller instead of being read from loaded data.
-			Einheitendefinition bisherigeEinheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EinheitendefinitionVFP]).holeEinheitendefinition(aktuellstesDatum);
+			Einheitendefinition bisherigeEinheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).holeEinheitendefinition(aktuellstesDatum);
 			// The new definition is dated now. Its date properties are marked
 			// KopierenNichtErlaubt, and the copy below fills the other values from the earlier
 			// definition.

@@ -349,7 +349,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
         public string einheitBeschriftung {
             get {
                 if (string.IsNullOrEmpty(grafikParameter.grafikParameterXML.einheitTextFix)) {
-                    return ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.lstEinheitendefinitionen])
+                    return ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition])
 						.holeEinheitzuDatum(this.grafikParameter.grafikParameterXML.einheitParameter);
                 }
                 else {
@@ -439,10 +439,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
         private void setzePunkte() {
             switch (grafikParameter.grafikParameterXML.grafikTyp)
             {
-                case AuflistungenGrafiken.GrafikTyp.Linienscatterplot:
+                case AuflistungenGrafiken.GrafikTyp.Verlaufsgrafik:
                     setzePunkteListe();
                     break;
-                case AuflistungenGrafiken.GrafikTyp.FinanzGrafik:
+                case AuflistungenGrafiken.GrafikTyp.Finanzgrafik:
                     setzePunkteFinanzListe();
                     break;
             }            
@@ -574,7 +574,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
 				return;
 			}
 			EinheitendefinitionListe eigeneListe =
-				(EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.lstEinheitendefinitionen];
+				(EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 			// The target unit is the one valid now; each element is converted from the unit valid
 			// on its own date.
 			Einheit letzteEinheit = eigeneListe.holeEinheitObjektZuDatum(this.grafikParameter.grafikParameterXML.einheitParameter);
@@ -586,7 +586,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
 				{
 					// HbA1c is converted from the method valid on the measurement date to the
 					// current method instead of by unit.
-					HbA1cNormalbereichListe eigeneHbA1cListe = (HbA1cNormalbereichListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.lstHbA1cNormalbereiche];
+					HbA1cNormalbereichListe eigeneHbA1cListe = (HbA1cNormalbereichListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c];
 					HbA1cNormalbereich neueMethode = eigeneHbA1cListe.holePassendenEintrag();
 					HbA1cNormalbereich merkeMethode = eigeneHbA1cListe.holePassendenEintrag(element.datum);
 					element.messwert = HbA1cNormalbereich.transformiereHbA1c(element.messwert, merkeMethode, neueMethode);

@@ -104,9 +104,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken
         {
             // This expects the unit definition list to be in the application properties before any
             // parameter is built from a key; otherwise the cast result is null.
-            Einheitendef.EinheitendefinitionListe lstEinheitendef = (Einheitendef.EinheitendefinitionListe)System.Windows.Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.listeEinheitendefinitionen];
+            Einheitendef.EinheitendefinitionListe lstEinheitendef = (Einheitendef.EinheitendefinitionListe)System.Windows.Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
             // The definition valid today is used, not one tied to when the parameter was recorded.
-            Allgemein.Strukturen.Einheitendefinition einheitDef = lstEinheitendef.passendeEinheitendefinition(DateTime.Now);
+            Einheitendef.Einheitendefinition einheitDef = lstEinheitendef.passendeEinheitendefinition(DateTime.Now);
             return einheitDef.holeEinheit(einheitParameter);
         }
 

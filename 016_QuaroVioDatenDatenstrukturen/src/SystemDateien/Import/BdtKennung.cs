@@ -81,7 +81,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Import
         }
 
         [DataMember(Name = "dpvbez")]
-        public String dpvBezeichnungSrl { get { return BasisKlassen.AuswahlOption.holeAuswahlSpeicherWert(dpvBezeichnung); } set { dpvBezeichnung = BdtKennungArt.holeOption(value); } }
+        public String dpvBezeichnungSrl { get { return AuswahlOption.holeAuswahlSpeicherWert(dpvBezeichnung); } set { dpvBezeichnung = BdtKennungArt.holeOption(value); } }
 
         /// <summary>
         /// No DataMember, so it persists only through dpvBezeichnungSrl and dpvIdent.

@@ -37,10 +37,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Schulung
 
             // The order of these four calls sets the order of the programme groups. A null group
             // is added as a null entry.
-            erg.Add(ladeListe(schulung,AuflistungenSchulung.Schulungsprogramm.ErnaehrungworkshopBerlin));
-            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.Dislipidaemieworkshop));
-            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.Schwangerenworkshop));
-            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.Stoffwechselworkshop));
+            erg.Add(ladeListe(schulung,AuflistungenSchulung.Schulungsprogramm.pädiatrisch));
+            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.internistisch));
+            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.gestation));
+            erg.Add(ladeListe(schulung, AuflistungenSchulung.Schulungsprogramm.sonstige));
 
             return erg;
 

@@ -191,7 +191,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Statistik
         {
             // The unit comes from the application-wide unit definitions. Units other than mg/dl
             // and mmol/l give wbUnbekannt.
-            var einheit = ((EinheitendefinitionListe) System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.CurrentUnits]).holeEinheitzuDatum(einheitBeschriftung);
+            var einheit = ((EinheitendefinitionListe) System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).holeEinheitzuDatum(einheitBeschriftung);
             var wbEintrag = "wbUnbekannt";
             switch (eigenschaft)
             {

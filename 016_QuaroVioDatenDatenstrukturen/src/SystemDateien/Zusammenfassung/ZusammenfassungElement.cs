@@ -103,22 +103,22 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
             // loading.
             switch (weitereDaten)
             {
-                case AuflistungenZusammenfassung.zusammenfassungWeitere.alb:
+                case AuflistungenZusammenfassung.zusammenfassungWeitere.urinalbumin:
                     datenbehaelter.vfpFunktion = "zusfasualb";
                     datenbehaelter.xmlDatenVertrag = "zusualb";
                     break;
 
-                case AuflistungenZusammenfassung.zusammenfassungWeitere.auge:
+                case AuflistungenZusammenfassung.zusammenfassungWeitere.augenuntersuchung:
                     datenbehaelter.vfpFunktion = "zusfasauge";
                     datenbehaelter.xmlDatenVertrag = "zusauge";
                     break;
 
-                case AuflistungenZusammenfassung.zusammenfassungWeitere.rrlang:
+                case AuflistungenZusammenfassung.zusammenfassungWeitere.langzeitblutdruck:
                     datenbehaelter.vfpFunktion = "zusfasrrlang";
                     datenbehaelter.xmlDatenVertrag = "zusrrlang";
                     break;
 
-                case AuflistungenZusammenfassung.zusammenfassungWeitere.messgeraete:
+                case AuflistungenZusammenfassung.zusammenfassungWeitere.messgeraetpruefung:
                     datenbehaelter.vfpFunktion = "zusfasmessgeraet";
                     datenbehaelter.xmlDatenVertrag = "zusmessgeraet";
                     break;

@@ -58,7 +58,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
             {
                 // Serialized as "schluessel": the selected field object is stored by its key and
                 // resolved back when read.
-                return holeAuswahlOptionSchluessel(this.zusammenfassungFeld);
+                return QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlOptionSchluessel(this.zusammenfassungFeld);
             }
             set
             {

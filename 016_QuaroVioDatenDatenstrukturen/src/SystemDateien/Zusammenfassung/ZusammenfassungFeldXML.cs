@@ -418,7 +418,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
         /// </summary>
         private void setzeEinheit()
         {
-            EinheitendefinitionListe liste = (EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinitionen];
+            EinheitendefinitionListe liste = (EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 
             einheit = liste.passendeEinheitendefinition(DateTime.Now).holeEinheit(einheitParameter);
         }

@@ -19,6 +19,9 @@ using QuaroVio.Daten.Allgemein.BasisKlassen;
 
 namespace QuaroVio.Mediator.Kommandos.Basisklassen
 {
+    using Kontextmenue = QuaroVio.Daten.Datenstrukturen.SystemDateien.Kontextmenue.Kontextmenue;
+    using CheckBox = System.Windows.Controls.CheckBox;
+
     /// <summary>
     /// Base for context menu calls on an input control: the constructor resolves type, property,
     /// label, database name attribute and table through the menu's label object, and

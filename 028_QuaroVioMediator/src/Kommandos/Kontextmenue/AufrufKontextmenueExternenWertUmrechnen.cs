@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEinheitendefinition;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEinheitendefinition;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.DialogFenster.BasisKlassen;
 using QuaroVio.Client.DialogFenster.Fenster.Kontextmenue;
@@ -35,8 +35,8 @@ namespace QuaroVio.Mediator.Kommandos.Kontextmenue {
 			}
 		
 			VmKontextmenueUmrechnen vmKontextmenueUmrechnen;
-			// HbA1c in mmol/mol gets its own view model carrying the lab record.
-			if (_kontextMenue.einheit.Equals(einheitendefinitionParameter.HbA1c_mmol_mol)) 
+			// HbA1c gets its own view model carrying the lab record.
+			if (_kontextMenue.einheit.Equals(einheitendefinitionParameter.HbA1c)) 
 			{
 				vmKontextmenueUmrechnen = new VmKontextmenueUmrechnenHbA1c(_kontextMenue.einheit, einheitendefinition, wertUmrechnen, untersuchungsdatum, untersuchungLabor);
 			}
@@ -53,7 +53,7 @@ namespace QuaroVio.Mediator.Kommandos.Kontextmenue {
 			{
 				// The external reference mean and deviation are stored on the lab record only when
 				// confirmed and a record was given.
-				if (_kontextMenue.einheit.Equals(einheitendefinitionParameter.HbA1c_mmol_mol) && untersuchungLabor != null) 
+				if (_kontextMenue.einheit.Equals(einheitendefinitionParameter.HbA1c) && untersuchungLabor != null) 
 				{
 					VmKontextmenueUmrechnenHbA1c hba1cKontextmenue = vmKontextmenueUmrechnen as VmKontextmenueUmrechnenHbA1c;
 					if (hba1cKontextmenue != null) 

@@ -1032,7 +1032,7 @@ namespace QuaroVio.Daten.Datenzugriff
                     // record has none, so an existing signature is never overwritten. This line
                     // requires a running WPF Application; without one, Application.Current is null
                     // and the resulting exception is reported by the catch block.
-                    datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+                    datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
                 }
                 DatenbehaelterDBF<T, U> der = new DatenbehaelterDBF<T, U>
                 {
@@ -1201,7 +1201,7 @@ namespace QuaroVio.Daten.Datenzugriff
             // missing Application or a failed cast reaches the caller.
             if (Signatur.IsNullOrEmpty(datensatz.signatur))
             {
-                datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+                datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             }
             DatenbehaelterDBF<T, U> der = new DatenbehaelterDBF<T, U>
             {
@@ -1235,7 +1235,7 @@ namespace QuaroVio.Daten.Datenzugriff
             {
                 if (Signatur.IsNullOrEmpty(datensatz.signatur))
                 {
-                    datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+                    datensatz.signatur = (Signatur)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
                 }
                 DatenbehaelterDBF<T, U> der = new DatenbehaelterDBF<T, U>
                 {

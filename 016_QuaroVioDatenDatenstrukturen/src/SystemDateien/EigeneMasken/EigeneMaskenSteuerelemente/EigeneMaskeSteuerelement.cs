@@ -298,7 +298,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken.EigeneMasken
         /// </summary>
         /// <typeparam name="T">Typ des zu erstellenden neuen Objekts</typeparam>
         /// <returns>kopiertes Datenobjekt</returns>
-        public EigeneMaskeSteuerelement erstelleKopie<T>(EigeneMaskeSteuerelement neuesElement) where T : EigeneMaskeSteuerelement
+        public EigeneMaskeSteuerelement erstelleKopie<T>(T neuesElement) where T : EigeneMaskeSteuerelement
         {
             // The copy then goes through the type's own clearing, so values the new type does not
             // use, such as a unit or a formula, are not carried over.

@@ -86,7 +86,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
           break;
 
         case "pfdInsulinArt":
-          listeAuswahlOption = (AuswahlListe)AuswahlOptionen.Klassen.Insulintherapie.InsulinArt.ladeListe(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.Ohne, false);
+          listeAuswahlOption = (AuswahlListe)AuswahlOptionen.Klassen.Insulintherapie.InsulinArt.ladeListe(QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.anzeigePatientengruppeFreiwaehlbar, false);
           break;
 
         case "pfdInsulinPraeparat":

@@ -847,7 +847,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
             // A "{0}" placeholder is filled with the short country name.
             if(bezeichnung.Contains("{0}") == true)
             {
-                bezeichnung = bezeichnung.ersetzeZeichenkette(landEinrichtung.bezeichnungKurz);
+                bezeichnung = ZeichenkettenErsetzung.ersetzeZeichenkette(bezeichnung, landEinrichtung.bezeichnungKurz);
             }
             BezeichnungErgebnisliste = bezeichnung;
         }
@@ -864,7 +864,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
             ladeAuswahlListeErgebnis();
             if(bezeichnungLang.Contains("{0}"))
             {
-                bezeichnungLang = bezeichnungLang.ersetzeZeichenkette(landKlinik);
+                bezeichnungLang = ZeichenkettenErsetzung.ersetzeZeichenkette(bezeichnungLang, landKlinik);
             }
         }
 

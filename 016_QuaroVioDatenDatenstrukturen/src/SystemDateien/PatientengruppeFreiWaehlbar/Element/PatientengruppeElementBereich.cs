@@ -80,7 +80,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 			if ((einheitDefinition != null) && (!einheitDefinition.Equals("")))
 			{
 				EinheitendefinitionListe einheiten = (EinheitendefinitionListe)Application.Current.Properties
-						[AuflistungenAllgemein.eigenschaftenApplication.eingabeEinheiten];
+						[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 				einheit = einheiten.holeEinheitzuDatum(einheitDefinition);
 			}
 		}

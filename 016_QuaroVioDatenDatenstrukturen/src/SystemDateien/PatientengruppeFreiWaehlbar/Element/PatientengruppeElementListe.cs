@@ -47,7 +47,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 		{
 			Land landErfassung = Diction.ladeDaten(false).landEinrichtungFaul.holeLand();
 
-			if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.savePatientengruppe])
+			if ((bool)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum])
 			{				
 				// Entferne die Feld die im SweetModus nicht angezeigt werden sollen.
                 RemoveAll(x => x.feldNichtSweet);				

@@ -58,14 +58,14 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 
          switch (e.artZeitraum)
          {
-            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.vonBis:
+            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.zeitraum:
                _textFormatiertFuerAnzeige = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
                   "wbMeldungPatientengruppeFreiWaehlbarZeitraum",
                   (e.datumVon.HasValue) ? e.datumVon.Value.ToShortDateString() : String.Empty,
                   (e.datumBis.HasValue) ? e.datumBis.Value.ToShortDateString() : null, 
                   textDagewesen);
                break;
-            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.letzteMonate:
+            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.monate:
                _textFormatiertFuerAnzeige = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungPatientengruppeFreiWaehlbarZeitraumMonat", e.anzahlMonate, textDagewesen);
                break;
          }
@@ -108,9 +108,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 
          switch (_einstellungZeitraum.artZeitraum)
          {
-            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.vonBis:
+            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.zeitraum:
                break;
-            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.letzteMonate:
+            case AuflistungenPatientengruppeFreiWaehlbar.artAuswahlZeitraum.monate:
                   // A "last months" period with zero months selects nothing and is rejected; a
                   // from-to period is accepted even with open dates.
                   if (_einstellungZeitraum.anzahlMonate == 0)

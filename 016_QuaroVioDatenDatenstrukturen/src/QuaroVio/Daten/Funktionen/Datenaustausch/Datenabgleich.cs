@@ -117,15 +117,15 @@ namespace QuaroVio.Daten.Funktionen.Datenaustausch
         public AuflistungenPatiententransfer.artAbgleichWert ArtAbgleichWert
         {
             // Derived from the two flags and not announced by its own PropertyChanged event. If
-            // neither flag is set, the result is Unbekannt.
+            // neither flag is set, the result is nichtGesetzt.
             get
             {
-                AuflistungenPatiententransfer.artAbgleichWert r = AuflistungenPatiententransfer.artAbgleichWert.Unbekannt;
+                AuflistungenPatiententransfer.artAbgleichWert r = AuflistungenPatiententransfer.artAbgleichWert.nichtGesetzt;
 
                 if (SollBehaltenWerden)
-                    r = AuflistungenPatiententransfer.artAbgleichWert.Bestandswert;
+                    r = AuflistungenPatiententransfer.artAbgleichWert.datenbank;
                 else if (SollErsetztWerden)
-                    r = AuflistungenPatiententransfer.artAbgleichWert.Importwert;
+                    r = AuflistungenPatiententransfer.artAbgleichWert.import;
 
                 return r;
             }
@@ -175,14 +175,14 @@ namespace QuaroVio.Daten.Funktionen.Datenaustausch
             beschriftung = anzeigeText;
             artNachfrageAbgleich = artAbgleichNachfrageBenutzer;
 
-            // Any value other than Bestandswert or Importwert leaves both flags false. Events
+            // Any value other than datenbank or import leaves both flags false. Events
             // raised here reach no subscribers yet.
             switch (artAbgleichWert)
             {
-                case AuflistungenPatiententransfer.artAbgleichWert.Bestandswert:
+                case AuflistungenPatiententransfer.artAbgleichWert.datenbank:
                     SollBehaltenWerden = true;
                     break;
-                case AuflistungenPatiententransfer.artAbgleichWert.Importwert:
+                case AuflistungenPatiententransfer.artAbgleichWert.import:
                     SollErsetztWerden = true;
                     break;
             }

@@ -74,7 +74,7 @@ namespace QuaroVio.Daten.Funktionen.Datenaustausch
         /// </summary>
         public DatenabgleichListe HoleListeAbgleichFenster()
         {
-            var datenabgleichFenster = this.Where(x => x.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.KeineDialoge || x.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.Abgleichfenster).ToList();
+            var datenabgleichFenster = this.Where(x => x.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.manuellDatensatz || x.artNachfrageAbgleich == AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.manuellEinzelwert).ToList();
 
             var abgleichfenster = new DatenabgleichListe(TypKlasse, terminAbgleich, TerminZusatz);
             abgleichfenster.AddRange(datenabgleichFenster);

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace QuaroVioProgrammLader.Ansichten
+{
+    /// <summary>
+    /// Seite des Programmladers; DataContext ist das LadeProgrammViewModel (FnstrLadeProgramm reicht es weiter).
+    /// </summary>
+    public partial class SeiteUpdate : Page
+    {
+        public SeiteUpdate()
+        {
+            InitializeComponent();
+        }
+    }
+}
