@@ -90,3 +90,7 @@ namespace QuaroVio.Proxy.Allgemein.BasisKlassen { }
 namespace QuaroVio.Proxy.HilfeBefehle { }
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Untermasken_Patient { }
 namespace QuaroVio.Client.DialogFenster.Einstellungen._KickCovid { }
+namespace QuaroVio.Client.Allgemein.Dokumentation { }
+namespace QuaroVio.Client.Patient.Interfaces { }
+namespace QuaroVio.Daten.Patient { }
+namespace QuaroVio.Daten.Patient.Enum { }

@@ -9,3 +9,6 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Adressen { }
 namespace QuaroVio.Client.Allgemein.Auflistungen { }
 namespace QuaroVio.Allgemein.Funktionen.FrameworkSteuerungen { }
 namespace QuaroVio.Allgemein.Funktionen.FrameworkAuswahl { }
+namespace QuaroVio.Client.Suche.Funktionen.Ansteuerung { }
+namespace QuaroVio.Daten.Datenstrukturen.Daten.AuswahlDaten { }
+namespace QuaroVio.Allgemein.Funktionen.CodekonvertierungAllgemein { }

@@ -1,6 +1,6 @@
 using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
 using QuaroVio.Allgemein.Funktionen.Protokollierung;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 {

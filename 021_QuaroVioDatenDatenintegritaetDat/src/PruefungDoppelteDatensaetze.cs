@@ -112,7 +112,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                     }
                     else
                     {
-                        if (zusammenfuehren.FuehreDoppelteUntersuchungenZusammen(stamm, dsDoppelterDatensatz.Datum, tpDatentyp, dsDoppelterDatensatz.Tabelle) == AuflistungenEingabemasken.speichernAbbruch.abbruch)
+                        if (zusammenfuehren.FuehreDoppelteUntersuchungenZusammen(stamm, dsDoppelterDatensatz.Datum, tpDatentyp, dsDoppelterDatensatz.Tabelle) == AuflistungenEingabemasken.speichernAbbruch.abbrechen)
                         {
                             zusammenfuehren.LoescheTempVerzeichnis();
                             fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));

@@ -47,7 +47,7 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
             try
             {
                 ZusammenfuehrenDoppelteStammdatensaetze zusammenfuehren = new ZusammenfuehrenDoppelteStammdatensaetze();
-                if (zusammenfuehren.FuehreIdentischeStammdatenZusammen(patient.Patientennummer) == AuflistungenEingabemasken.speichernAbbruch.abbruch)
+                if (zusammenfuehren.FuehreIdentischeStammdatenZusammen(patient.Patientennummer) == AuflistungenEingabemasken.speichernAbbruch.abbrechen)
                 {
                     fuegeProtokollBereinigungTextHinzu(SprachDateien.ladeZeichenKetten("wbAbbruch"));
                     return AuflistungenDatenintegritaet.Erfolgsmeldung.Abbruch;

@@ -17,13 +17,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using static QuaroVio.Allgemein.Funktionen.AllgemeineFunktionen;
-//H013TMP using static QuaroVio.Allgemein.Funktionen.DateiFunktionen;
+using static QuaroVio.Allgemein.Funktionen.DateiFunktionen;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
-//H013TMP using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenTrennungszeichen;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.Konstanten;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.Kuerzel;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.Strukturen;
+using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenTrennungszeichen;
+using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+using static QuaroVio.Allgemein.Konstanten.Konstanten;
+using static QuaroVio.Allgemein.Konstanten.Kuerzel;
+using static QuaroVio.Allgemein.Konstanten.Strukturen;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
 {

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
 using static QuaroVio.Daten.Datenstrukturen.Patientendaten.Stamm;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen

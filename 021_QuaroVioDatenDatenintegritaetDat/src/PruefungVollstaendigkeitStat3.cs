@@ -13,7 +13,7 @@ using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet.Erfolg
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 using static QuaroVio.Allgemein.Funktionen.Umrechner;
 using static QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung;
-//H013TMP using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
+using static QuaroVio.Allgemein.Konstanten.IndizierungStrukturen;
 using Erfolgsmeldung = QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet.Erfolgsmeldung;
 
 namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen

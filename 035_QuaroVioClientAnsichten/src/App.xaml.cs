@@ -13,9 +13,11 @@ using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Hintergrund;
 using QuaroVio.Konstanten;
 using QuaroVio.Mediator.Kommandos;
 using QuaroVio.Proxy;
+using QuaroVio.Proxy.Funktionen;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -76,6 +78,8 @@ namespace QuaroVio.Client.Ansichten
                 string sprache = spracheinstellungen.LadeSprache();
                 spracheinstellungen.WaehleSprache(sprache);
                 Properties[AuflistungenAllgemein.eigenschaftenApplication.spracheinstellung] = sprache;
+                // Die Signaturverwaltung gibt diesen Wert beim Anmelden einer Signatur als deren Sprache an den Server
+                Properties[AuflistungenAllgemein.eigenschaftenApplication.evmBekannt] = sprache;
 
                 initialisierePrism();
 
@@ -287,6 +291,13 @@ namespace QuaroVio.Client.Ansichten
                 : AuflistungenAllgemein.ArtInstallation.Vollversion;
             Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition] = Einheitendefinition.ladeEinheitendefinitionen();
             Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c] = HbA1cNormalbereich.ladeDaten();
+            // Felder, die der Anwender in den Hintergrund gestellt hat (ControlVerhalten, Systemeinstellungen)
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund] = Hintergrund.ladeFelderHintergrund();
+            // Watchdog-Prüfung ein/aus, wie die Watchdog-Einstellungen sie in der Registry ablegen
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.watchdog] = Umrechner.stringToBool(Registry.registryHoleWert("watchdog", false));
+            // Schlüssel der ControlTemplates, aus denen das Watchdog-Fenster sein Bild zufällig wählt;
+            // die Ressourcen halten keine solche Vorlage, die Liste bleibt leer (das Fenster zeigt dann kein Bild)
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.lstErscheinungsbildWatchdog] = new List<object>();
         }
 
         private static void beende()

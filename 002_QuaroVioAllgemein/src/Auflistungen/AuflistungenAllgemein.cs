@@ -331,7 +331,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			pfadTemporaer,
 			releaseVersion,
 			evmBekannt,
-			lstErscheinungsbildWatchdog
+			lstErscheinungsbildWatchdog,
+			Anschrift
 		}
 
 		/// <summary>

@@ -73,7 +73,9 @@ namespace QuaroVio.Allgemein.Auflistungen
 			/// <summary>
 			/// Keine is -1 so that it stays outside the category numbers. No member is 0.
 			/// </summary>
-			Keine = -1
+			Keine = -1,
+			Allgemein = 12,
+			nichtUeberArztbriefErreichbar = 13
 		}
 
 		public enum artAufruf
@@ -138,6 +140,13 @@ namespace QuaroVio.Allgemein.Auflistungen
 			/// </summary>
 			neu = 1,
 			bearbeiten = 2
+		}
+
+		/// <summary>
+		/// Zuständigkeiten; VmEinheitendefinition (013) bindet die Werte mit "using static" ein und verwendet keinen.
+		/// </summary>
+		public enum zustaendigkeiten
+		{
 		}
 
 		/// <summary>

@@ -370,6 +370,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             [Woerterbucheintrag("wbInsulin")]
             [XMLDatei("Einheiten.Einheit_insulin")]
             Insulin,
+
+            Blutbild,
         }
 
         /// <summary>

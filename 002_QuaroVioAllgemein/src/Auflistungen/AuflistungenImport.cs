@@ -136,6 +136,11 @@ namespace QuaroVio.Allgemein.Auflistungen
             xml = 16,
 
             /// <summary>
+            /// Import aus KIS/PVS mit Abgleich der Insulintherapie.
+            /// </summary>
+            abjKisPvsInsulintherapie = 32,
+
+            /// <summary>
             /// Kombination aus BDT, GDT und LDT.
             /// </summary>
             xDTImport = bdt + gdt + ldt,

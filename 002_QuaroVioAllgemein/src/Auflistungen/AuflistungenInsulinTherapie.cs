@@ -58,7 +58,9 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// </summary>
             immer,
             immerNurStandard,
-            immerNurRechnungsweg
+            immerNurRechnungsweg,
+            unbekannt,
+            sonstige
         }
 
         /// <summary>

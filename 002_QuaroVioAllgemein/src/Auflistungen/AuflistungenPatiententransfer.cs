@@ -19,7 +19,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			manuellEinzelwert = 0,
 			automatisch = 1,
 			manuellMemo = 2,
-			manuellDatensatz = 3
+			manuellDatensatz = 3,
+			immerVergleichen = 4
 		}
 
 		/// <summary>

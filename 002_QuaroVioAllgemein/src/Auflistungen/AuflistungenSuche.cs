@@ -51,7 +51,12 @@ namespace QuaroVio.Allgemein.Auflistungen
         public enum artAufrufUebersicht
         {
             uebersicht,
-            uebersichtFuerZuordnung
+            uebersichtFuerZuordnung,
+            /// <summary>
+            /// Serienbriefverwaltung mit der Patientenliste eines Patientengruppen-Ergebnisses
+            /// </summary>
+            Serienbriefliste,
+            MedOpAufruf
         }
 
         /// <summary>

@@ -40,7 +40,19 @@ namespace QuaroVio.Allgemein.Auflistungen
             /// </summary>
             [Woerterbucheintrag("wbVerwandteVerlaufsdaten")]
             verwandte = 8,
-            betreuung
+            betreuung,
+            /// <summary>
+            /// keine bestimmte Untersuchungsart (Zeitstrahl des Patienten)
+            /// </summary>
+            Undefiniert,
+            Anmeldung,
+            Entlassung,
+            sensordatenAuswerten,
+            /// <summary>
+            /// alle Untersuchungsarten (Untermasken zu einem Datum)
+            /// </summary>
+            alle,
+            ambulanteOperation
         }
 
 

@@ -51,7 +51,8 @@ namespace QuaroVio.Allgemein.Auflistungen
         {
             keine,
             alle,
-            ambStat
+            ambStat,
+            kommtAnUndBleibtGespeichert
         }
 
         /// <summary>

@@ -219,7 +219,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             _ddgClient = new QuaroVioDDGServerClient(_ddgKontext);
             // Expects the application properties to hold a Signatur under PfadSignatur; the cast
             // fails if it holds another type.
-            _ddgClient.setzePfadSignatur((Signatur)System.Windows.Application.Current.Properties[ApplicationProperties.PfadSignatur]);
+            _ddgClient.setzePfadSignatur((Signatur)System.Windows.Application.Current.Properties[ApplicationProperties.signaturEinrichtung]);
             // Progress reporting must be enabled, or ReportProgress in sendeDDGNachricht throws.
             _ddgArbeiter = new BackgroundWorker { WorkerReportsProgress = true };
             _ddgArbeiter.DoWork += ddgArbeiterStarteArbeit;
@@ -297,14 +297,14 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
         {
             switch (ddgAnerkennungArt)
             {
-                case ArtDDGAnerkennung.BasisDiabetologikum:
+                case ArtDDGAnerkennung.basisdiabetologikum:
                     sichtbarkeitButtonsBasisDiabetologikum = Visibility.Visible;
                     sichtbarkeitErgebnis = Visibility.Visible;
                     // Preselects option "1" so a calculation always has a basis type for this
                     // certification.
                     gewaehlteArtBasisanerkennungDiabetologikum = ArtBasisAnerkennungDiabetologikum.holeOption("1");
                     break;
-                case ArtDDGAnerkennung.Diabetesteam:
+                case ArtDDGAnerkennung.agfuss:
                     sichtbarkeitErgebnis = Visibility.Collapsed;
                     break;
             }
@@ -444,24 +444,24 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
 
             if (!hatStatusFehler)
             {
-                statusUmbenennungA = AuflistungenFehler.AnzahlFehler.Alle;
+                statusUmbenennungA = AuflistungenFehler.AnzahlFehler.KeinFehler;
             }
             else
             {
                 // With at least one failure, no success means Keiner, otherwise Einige.
-                statusUmbenennungA = !hatStatusErfolg ? AuflistungenFehler.AnzahlFehler.Keiner : AuflistungenFehler.AnzahlFehler.Einige;
+                statusUmbenennungA = !hatStatusErfolg ? AuflistungenFehler.AnzahlFehler.NurFehler : AuflistungenFehler.AnzahlFehler.FehlerUndErfolg;
             }
 
             string benachrichtigung = string.Empty;
             switch (statusUmbenennungA)
             {
-                case AuflistungenFehler.AnzahlFehler.Alle:
+                case AuflistungenFehler.AnzahlFehler.KeinFehler:
                     benachrichtigung = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungExportErfolgreich", pfad);
                     break;
-                case AuflistungenFehler.AnzahlFehler.Keiner:
+                case AuflistungenFehler.AnzahlFehler.NurFehler:
                     benachrichtigung = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungExportNichtErfolgreich", pfad);
                     break;
-                case AuflistungenFehler.AnzahlFehler.Einige:
+                case AuflistungenFehler.AnzahlFehler.FehlerUndErfolg:
                     foreach (KeyValuePair<string, bool> k in dictErfolge)
                     {
                         string ersetzung = ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(k.Value ? "wbMeldungExportErfolgreich" : "wbMeldungExportNichtErfolgreich", k.Key);
@@ -533,12 +533,12 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
         {
             switch (nachricht.nachrichtArt)
             {
-                case AuflistungenDdgAnerkennung.artNachricht.Fortschrittsanzeige:
+                case AuflistungenDdgAnerkennung.artNachricht.angabeProzent:
                     // ReportProgress throws if the worker is no longer running, for example when a
                     // message arrives after completion.
                     _ddgArbeiter.ReportProgress(Convert.ToInt32(nachricht.fortschritt));
                     break;
-                case AuflistungenDdgAnerkennung.artNachricht.PatientenZaehler:
+                case AuflistungenDdgAnerkennung.artNachricht.angabePatienten:
                     fortschrittPatienten = nachricht.fortschrittPatienten + " " + SprachDateien.ladeZeichenKetten("wbDatensatzMehrzahl");
                     break;
             }

@@ -290,13 +290,13 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
 
             // The "always" option is hidden when an entry demands a comparison every time, and
             // also during duplicate checks.
-            if(listeDatenabgleich.IstElementEnthalten(AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.immerVergleichen) || art == artImport.Duplikatsbestimmung)
+            if(listeDatenabgleich.IstElementEnthalten(AuflistungenPatiententransfer.artAbgleichNachfrageBenutzer.immerVergleichen) || art == artImport.zusammenfuehrenDatenintegritaet)
             {
                 sichtbarkeitImmer = Visibility.Collapsed;
             }
 
             // Cancelling is offered only during duplicate checks.
-            if(art == artImport.Duplikatsbestimmung)
+            if(art == artImport.zusammenfuehrenDatenintegritaet)
             {
                 SichtbarkeitAbbrechen = Visibility.Visible;
             }
@@ -325,7 +325,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                 BeschriftungHinweis = attr.Beschriftung;
                 switch (art)
                 {
-                    case artImport.DuplikatsbestimmungAerzte:
+                    case artImport.zusammenspielen:
                         // For duplicate physicians both sides are named by the given label with A
                         // or B added, for example "Arzt A" and "Arzt B". Bestehend and Behalten
                         // use A, Import and Ersetzen use B.
@@ -336,7 +336,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                         beschriftungWertBestehendBehalten = ZeichenkettenErsetzung.ersetzeZeichenkette(teilSatzBehalten, bezeichnungA);
                         beschriftungWertBestehendErsetzen = ZeichenkettenErsetzung.ersetzeZeichenkette(teilSatzErsetzen, bezeichnungB);
                         break;
-                    case artImport.Duplikatsbestimmung:
+                    case artImport.zusammenfuehrenDatenintegritaet:
                         // Duplicate checks append the words for original and duplicate to the text
                         // parts. The keep and replace labels are left unset in this case.
                         beschriftungWertBestehend = String.Join(" ", teilSatzBestehend, SprachDateien.ladeZeichenKetten("wbOriginal"));
@@ -362,25 +362,25 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         }
 
         /// <summary>
-        /// A permanent choice takes priority. If neither is set, KeinWert is returned.
+        /// A permanent choice takes priority. If neither is set, unbekannt is returned.
         /// </summary>
         private AuflistungenPatiententransfer.artAbgleichWerte ErmittleArtAbgleich()
         {
             if(SollenImmerAlleBehaltenWerden)
             {
-                return AuflistungenPatiententransfer.artAbgleichWerte.Behalten;
+                return AuflistungenPatiententransfer.artAbgleichWerte.datenbankAlle;
             }
 
             if(SollenImmerAlleErsetztWerden)
             {
-                return AuflistungenPatiententransfer.artAbgleichWerte.Ersetzen;
+                return AuflistungenPatiententransfer.artAbgleichWerte.importAlle;
             }
 
-            return AuflistungenPatiententransfer.artAbgleichWerte.KeinWert;
+            return AuflistungenPatiententransfer.artAbgleichWerte.unbekannt;
         }
 
         /// <summary>
-        /// The check returns false as soon as one displayed entry still has keineAktion. An empty
+        /// The check returns false as soon as one displayed entry still has nichtGesetzt. An empty
         /// list counts as complete.
         /// </summary>
         private bool IstArtAbgleichBefuellt()
@@ -388,7 +388,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             bool befuellt = true;
             foreach(Datenabgleich abgleich in ListeDatenabgleichAnzeige)
             {
-                if(abgleich.ArtAbgleichWert == AuflistungenPatiententransfer.artAbgleichWert.keineAktion)
+                if(abgleich.ArtAbgleichWert == AuflistungenPatiententransfer.artAbgleichWert.nichtGesetzt)
                 {
                     befuellt = false;
                     break;

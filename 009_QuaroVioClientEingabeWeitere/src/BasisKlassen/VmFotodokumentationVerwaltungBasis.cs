@@ -200,7 +200,7 @@ namespace QuaroVio.Client.EingabeWeitere.BasisKlassen
         {
             // A null record tells the edit module that a new record is to be added.
             this.DatensatzAktuell = null;
-            this.wechsleModulBearbeitung(QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusBearbeitung.Hinzufuegen);
+            this.wechsleModulBearbeitung(QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusBearbeitung.neu);
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace QuaroVio.Client.EingabeWeitere.BasisKlassen
         {
             if (this.DatensatzAktuell != null)
             {
-                this.wechsleModulBearbeitung(QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusBearbeitung.Bearbeiten);
+                this.wechsleModulBearbeitung(QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
             }
         }
 

@@ -1,5 +1,5 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
@@ -7,8 +7,8 @@ using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
-using QuaroVio.Daten.Datenstrukturen.Sprache;
-using QuaroVio.Daten.DatenstruktErweiterungsmethoden.Sprache;
+//using QuaroVio.Daten.Datenstrukturen.Sprache;
+//using QuaroVio.Daten.DatenstruktErweiterungsmethoden.Sprache;
 using Prism.Events;
 using System;
 using System.Windows;

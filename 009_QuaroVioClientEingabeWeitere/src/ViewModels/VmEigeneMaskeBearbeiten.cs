@@ -40,9 +40,9 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         /// Fields that already exist get the edit menu, and blank grid cells get the menu loaded as
         /// Beschriftung (see rechtsklickSteuerElement).
         /// </summary>
-        private readonly KontextmenueElementListe _listeKontextMenueBearbeiten = KontextmenueElement.ladeKontextMenue(AuflistungenKontextMenue.artKontextmenue.Eingabemaske);
+        private readonly KontextmenueElementListe _listeKontextMenueBearbeiten = KontextmenueElement.ladeKontextMenue(AuflistungenKontextMenue.artKontextmenue.eigeneMaskeFeldBearbeiten);
 
-        private readonly KontextmenueElementListe _listeKontextMenueNeu = KontextmenueElement.ladeKontextMenue(AuflistungenKontextMenue.artKontextmenue.Beschriftung);
+        private readonly KontextmenueElementListe _listeKontextMenueNeu = KontextmenueElement.ladeKontextMenue(AuflistungenKontextMenue.artKontextmenue.eigeneMaskeFeldNeu);
 
         /// <summary>
         /// Table names the form may not reuse. It stays null until ladeEigeneMaske has run, so
@@ -239,22 +239,22 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
 
             switch (e.aktion)
             {
-                case AuflistungenEingabemasken.kontextmenueElemente.FeldBearbeiten:
+                case AuflistungenEingabemasken.kontextmenueElemente.feldbearbeiten:
                     verarbeiteKontextMenueFeldBearbeiten(stackPanel);
                     break;
-                case AuflistungenEingabemasken.kontextmenueElemente.BeschriftungAendern:
+                case AuflistungenEingabemasken.kontextmenueElemente.beschriftungaendern:
                     verarbeiteKontextMenueBeschriftungAendern(stackPanel);
                     break;
-                case AuflistungenEingabemasken.kontextmenueElemente.SteuerelementLoeschen:
+                case AuflistungenEingabemasken.kontextmenueElemente.feldloeschen:
                     verarbeiteKontextMenueLoeschen(stackPanel);
                     break;
 
                 // neu
-                case AuflistungenEingabemasken.kontextmenueElemente.FeldNeuAnlegen:
+                case AuflistungenEingabemasken.kontextmenueElemente.feldneu:
                     verarbeiteKontextMenueFeldNeu(stackPanel);
                     break;
 
-                case AuflistungenEingabemasken.kontextmenueElemente.BeschriftungNeu:
+                case AuflistungenEingabemasken.kontextmenueElemente.beschriftungneu:
                     verarbeiteKontextMenueBeschriftungNeu(stackPanel);
                     break;
             }
@@ -290,12 +290,12 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
 
         private void verarbeiteKontextMenueFeldNeu(StackPanelEigeneMaskeSteuerElement stackPanel)
         {
-            verarbeiteKontextMenueFeld(stackPanel, AuflistungenEingabemasken.modusBearbeitung.Neu);
+            verarbeiteKontextMenueFeld(stackPanel, AuflistungenEingabemasken.modusBearbeitung.neu);
         }
 
         private void verarbeiteKontextMenueFeldBearbeiten(StackPanelEigeneMaskeSteuerElement stackPanel)
         {
-            verarbeiteKontextMenueFeld(stackPanel, AuflistungenEingabemasken.modusBearbeitung.Bearbeiten);
+            verarbeiteKontextMenueFeld(stackPanel, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
         }
 
         /// <summary>

@@ -126,7 +126,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 // A new record already holds a reserved ID; handing it back on cancel keeps the
                 // counter from skipping a number.
-                if (_modusAufruf.Equals(modusBearbeitung.Neu))
+                if (_modusAufruf.Equals(modusBearbeitung.neu))
                 {
                     EmpfaengerArzt.setzeArztIDZurueck(Datensatz.arztID);
                 }

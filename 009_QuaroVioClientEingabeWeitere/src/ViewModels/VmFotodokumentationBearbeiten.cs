@@ -94,10 +94,10 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             // Any mode other than neuAnlegen or aendern leaves Datensatz unset.
             switch (fotodokuAuswahl.ModusBearbeitung)
             {
-                case AuflistungenEingabemasken.modusBearbeitung.neuAnlegen:
+                case AuflistungenEingabemasken.modusBearbeitung.neu:
                     fuegeFotoHinzu(fotodokuAuswahl.Patientennummer, fotodokuAuswahl.Untersuchungsdatum);
                     break;
-                case AuflistungenEingabemasken.modusBearbeitung.aendern:
+                case AuflistungenEingabemasken.modusBearbeitung.bearbeiten:
                     ladeDatenBearbeitung(fotodokuAuswahl.Datensatz);
                     break;
             }
@@ -233,7 +233,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         private void ladeDatenBearbeitung(Fotodokumentation fotodokumentation)
         {
             // Edits a copy so that the caller's list object is not changed when the user cancels.
-            Datensatz = BasisDatenKopierer.erstelleKopie(fotodokumentation);
+            Datensatz = BasisDatenKopierer.erstelleKopie<Fotodokumentation>(fotodokumentation);
             Datensatz.LadeUndSetzeFoto();
             // Remembers the original path, so that a replaced photo can later be told apart from
             // the old file.
@@ -254,8 +254,8 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 datumOriginal = untersuchungsdatum,
                 IDFoto = idFotodokumentation,
-                signatur = (QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturAngemeldeterNutzer],
-                FotoArt = AuflistungenFotodokumentation.ArtFoto.Gesamt_Andere,
+                signatur = (QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung],
+                FotoArt = AuflistungenFotodokumentation.ArtFoto.Unbekannt,
                 FotoBemerkung = string.Empty
             };
 

@@ -91,7 +91,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 // Only a newly created cost bearer gives its reserved ID back; an existing one
                 // keeps its ID.
-                if (_modusAufruf.Equals(modusBearbeitung.Neu))
+                if (_modusAufruf.Equals(modusBearbeitung.neu))
                 {
                     Kostentraeger.setzeKostentraegerIDZurueck(Datensatz.kostentraegerId);
                 }

@@ -100,7 +100,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
 
             // Opens the snippet screen in selection mode for this field's category and names this
             // screen's region and menu so control can return here.
-            RufeAnderesModulAufGenerisch(new CmdZeigeModulSystemeinstellungen("MdlTextbausteine", "FrmTextbausteine", "MnTextbausteine"), new AufrufTextbausteine(artAufrufUebersicht.Auswahl, _kategorie), "FrmMemofeldBearbeiten", "MnMemofeldBearbeiten");
+            RufeAnderesModulAufGenerisch(new CmdZeigeModulSystemeinstellungen("MdlTextbausteine", "FrmTextbausteine", "MnTextbausteine"), new AufrufTextbausteine(artAufrufUebersicht.uebersichtFuerZuordnung, _kategorie), "FrmMemofeldBearbeiten", "MnMemofeldBearbeiten");
         }
 
         public void ladeText(MemofeldBearbeiten memofeld)

@@ -92,7 +92,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 }
 
                 // Only a new template gives back its reserved ID; an edited template keeps its ID.
-                if (artAufruf.Equals(AuflistungenEingabemasken.modusBearbeitung.neuAnlegen))
+                if (artAufruf.Equals(AuflistungenEingabemasken.modusBearbeitung.neu))
                 {
                     Serienbriefvorlage.setzeIDZurueck(Datensatz.sbID);
                 }

@@ -88,7 +88,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 {
                     // A new snippet hands its reserved ID back so the counter does not skip a
                     // number.
-                    if (artAufruf.Equals(modusBearbeitung.Neu))
+                    if (artAufruf.Equals(modusBearbeitung.neu))
                     {
                         Textbaustein.setzeTextbausteinIDZurueck(Datensatz.tbID);
                     }

@@ -378,7 +378,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             // master data and list.
             vmZeitstrahl = null;
             struktStammdaten daten = verwandterStamm.erstelleStrukturStammdaten();
-            vmZeitstrahl = new VmZeitstrahl(verwandterStamm.verwandtenNummer, lstDatenVerwandterVerlauf, daten, aufrufTermin, AuflistungenVerlauf.artUntersuchung.Verwandte) { ausgabeArt = artAusgabe, artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.Verwandte};
+            vmZeitstrahl = new VmZeitstrahl(verwandterStamm.verwandtenNummer, lstDatenVerwandterVerlauf, daten, aufrufTermin, AuflistungenVerlauf.artUntersuchung.verwandte) { ausgabeArt = artAusgabe, artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.Verwandte};
             setzeZeitstrahl();
         }
         private void registriereAktiviereRegion(IRegion regionMasken, Eingabemaske formular)

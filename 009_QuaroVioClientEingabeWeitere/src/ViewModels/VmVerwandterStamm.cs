@@ -206,7 +206,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         private void waehleUntertypDiabetesMonogenAus()
         {
             verwandterStamm.weitereDiagnosen = AufrufDiabetesUntertypen.rufeFensterDiabetesUntertypenAufEingabe(verwandterStamm.weitereDiagnosen, verwandterStamm.diabetestyp,
-                untertypMonogenSuchen: true, zeigeGeninfos: true);
+                monogen: true, hinweisDokumentation: true);
         }
 
         /// <summary>

@@ -183,10 +183,10 @@ namespace QuaroVio.Client.Patient.BasisKlassen
             int anzahlEinstiche = 0;
             // The dependency property is read once, so all four calls use the same value.
             AuflistungenInsulinTherapie.bisherEmpfohlen therapieBisherEmpfohlen = BisherEmpfohlen;
-            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.FAST_20MIN_BEFORE_BREAKFAST);
-            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.BEFORE_LUNCH);
-            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.BEFORE_DINNER);
-            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.NIGHT);
+            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.frueh);
+            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.mittag);
+            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.abend);
+            anzahlEinstiche += this.berechneAnzahlEinsticheTageszeit(therapieBisherEmpfohlen, AuflistungenInsulinTherapie.tageszeiten.spaet);
 
             return anzahlEinstiche;
         }

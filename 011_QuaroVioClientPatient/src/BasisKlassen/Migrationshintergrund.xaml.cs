@@ -22,7 +22,7 @@ namespace QuaroVio.Client.Patient.BasisKlassen
         /// Read once from the application properties when the control is created. If it is absent,
         /// the status text callback fails and reports through the catch.
         /// </summary>
-        private Land _landEinrichtung = (Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LandEinrichtung];
+        private Land _landEinrichtung = (Land)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung];
 
         /// <summary>
         /// Lists are loaded once per control. ListeAuswahlGeburtsland is switched between these

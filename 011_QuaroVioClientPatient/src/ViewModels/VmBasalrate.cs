@@ -110,10 +110,10 @@ namespace QuaroVio.Client.Patient.ViewModels
                     // command null.
                     switch (bishEmpf)
                     {
-                        case bisherEmpfohlen.Bisher:
+                        case bisherEmpfohlen.bisher:
                             _kommandoUebernehmeTherapie = new RelayCommand(uebernehmeTherapieLetzteUntersuchung);
                             break;
-                        case bisherEmpfohlen.Empfohlen:
+                        case bisherEmpfohlen.empfohlen:
                             _kommandoUebernehmeTherapie = new RelayCommand(uebernehmeTherapieBisher);
                             break;
                     }
@@ -188,10 +188,10 @@ namespace QuaroVio.Client.Patient.ViewModels
             // Auswahl des Datensatzes je nach Aufrufmodus (bisher u. empfohlen - nicht umkehrbar)
             switch (bishEmpf)
             {
-                case bisherEmpfohlen.Bisher:
+                case bisherEmpfohlen.bisher:
                     this.basalrateBearbeitung = this.basalrate.basalrateBisher;
                     break;
-                case bisherEmpfohlen.Empfohlen:
+                case bisherEmpfohlen.empfohlen:
                     this.basalrateBearbeitung = this.basalrate.basalrateEmpfohlen;
                     break;
             }
@@ -225,7 +225,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     // Newest first, so the most recent earlier examination appears at the top of
                     // the selection.
-                    lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+                    lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
                 }
                 // Auswahl Untersuchungsdatum und Übernahme in die Basalrate
                 uebernehmeUntersuchung();

@@ -120,7 +120,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             holeAbhaengigeUntermasken(blutzuckerMessgeraet.untersuchungsdatum);
             // The unit definition is chosen for the examination date from the list kept in the
             // application properties; that entry must exist or the cast fails.
-            blutzuckerMessgeraet.einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.lstEinheitendefinitionen])
+            blutzuckerMessgeraet.einheitendefinition = ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition])
                                              .passendeEinheitendefinition(blutzuckerMessgeraet.untersuchungsdatum);
         }
 

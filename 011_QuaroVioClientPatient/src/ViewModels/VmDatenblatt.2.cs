@@ -154,7 +154,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // throws if no visit has exactly that date.
             switch (untersuchungenGewaehlt.ausgabeArt)
             {
-                case AuflistungenAusgaben.artAusgaben.BehandlungsplanAuswahl:
+                case AuflistungenAusgaben.artAusgaben.behandlungsplan:
 
                     // Liste der zu druckenden Behandlungspläne erstellen
                     auswahlOptionen = new BehandlungsplanAuswahl();
@@ -171,11 +171,11 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 // The doctor's letter and photo documentation build their own output and return,
                 // because they do not go through the shared selection object below.
-                case AuflistungenAusgaben.artAusgaben.ArztbriefAuswahl:
+                case AuflistungenAusgaben.artAusgaben.arztbrief:
                     this.erstelleArztbrief(this.lstDatenVerlauf.Where(v => v.untersuchungsdatum == untersuchungenGewaehlt.termine[0]).First());
                     return;
 
-                case AuflistungenAusgaben.artAusgaben.FussdokuDDGAuswahl:
+                case AuflistungenAusgaben.artAusgaben.fussdokuDDG:
                     // Liste der zu druckenden Fussdokumentationen erstellen
                     auswahlOptionen = new FussdokuDDGAuswahl();
 
@@ -188,7 +188,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                     break;
 
-                case AuflistungenAusgaben.artAusgaben.PatientenanschreibenAuswahl:
+                case AuflistungenAusgaben.artAusgaben.patientenanschreiben:
                     // Liste der zu druckenden Patientenanschreiben erstellen
                     auswahlOptionen = new PatientanschreibenAuswahl();
 
@@ -202,7 +202,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                     break;
 
-                case AuflistungenAusgaben.artAusgaben.FotodokumentationAuswahl:
+                case AuflistungenAusgaben.artAusgaben.fotodokumentation:
                     DateTime datum = untersuchungenGewaehlt.termine[0];
 
                     // Collects the sub-forms belonging to this patient and date so the photo
@@ -384,7 +384,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // open.
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.ArztbriefAuswahl, "anwVerlauf");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.arztbrief, "anwVerlauf");
             }
             else
             {
@@ -458,7 +458,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.BehandlungsplanAuswahl, "anwVerlauf");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.behandlungsplan, "anwVerlauf");
             }
             else
             {
@@ -550,7 +550,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.FussdokuDDGAuswahl, "anwFussdokuDDG");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fussdokuDDG, "anwFussdokuDDG");
             }
             else
             {
@@ -582,7 +582,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.FotodokumentationAuswahl, "anwMakroangiopathie");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fotodokumentation, "anwMakroangiopathie");
             }
             else
             {

@@ -535,7 +535,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 verlauf = Verlauf.erstelleNeuesVerlaufsobjektManifestation(
                     stamm,
                     _datumManifestation,
-                    (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur]
+                    (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]
                 );
                 lstDatenVerlauf.Add(verlauf);
             }

@@ -314,40 +314,40 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 switch (_aufrufEingabemaske.artAufruf)
                 {
-                    case AuflistungenEingabemasken.artAufruf.StandardMaske:
+                    case AuflistungenEingabemasken.artAufruf.Stamm:
                         aufrufMaske = new AufrufMaskenHandler(rufeStammdatenAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.UmschaltenUntersuchung:
+                    case AuflistungenEingabemasken.artAufruf.Verlauf:
                         aufrufMaske = new AufrufMaskenHandler(rufeVerlaufAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufInsulintherapie:
+                    case AuflistungenEingabemasken.artAufruf.InsulinTherapie:
                         aufrufMaske = new AufrufMaskenHandler(rufeInsulintherapieAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufVerwandte:
+                    case AuflistungenEingabemasken.artAufruf.Verwandte:
                         aufrufMaske = new AufrufMaskenHandler(rufeVerwandteAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufVerwandteBis:
+                    case AuflistungenEingabemasken.artAufruf.VerwandteUebersicht:
                         aufrufMaske = new AufrufMaskenHandler(rufeVerwandteUebersichtAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufAndereLaborwerte:
+                    case AuflistungenEingabemasken.artAufruf.LaborwerteWeitere:
                         aufrufMaske = new AufrufMaskenHandler(rufeLaborwerteWeitereAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufUntermaskeMedikation:
+                    case AuflistungenEingabemasken.artAufruf.Medikation:
                         aufrufMaske = new AufrufMaskenHandler(rufeMedikationAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufHospitalisierung:
+                    case AuflistungenEingabemasken.artAufruf.StationaereTage:
                         aufrufMaske = new AufrufMaskenHandler(rufeStationaereTageAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufSWEET:
+                    case AuflistungenEingabemasken.artAufruf.SWEET:
                         aufrufMaske = new AufrufMaskenHandler(rufeSWEETAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufManifestation:
+                    case AuflistungenEingabemasken.artAufruf.Manifestation:
                         aufrufMaske = new AufrufMaskenHandler(rufeManifestationAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufDatenPatientenbezogen:
+                    case AuflistungenEingabemasken.artAufruf.DatenPatientenbezogen:
                         aufrufMaske = new AufrufMaskenHandler(RufeDatenPatientenbezogenAuf);
                         break;
-                    case AuflistungenEingabemasken.artAufruf.AufrufEigeneMaske:
+                    case AuflistungenEingabemasken.artAufruf.EigeneMaske:
                         aufrufMaske = new AufrufMaskenHandler(rufeEigeneMaskeAuf);
                         break;
                     // Any call type not listed here opens the form as a general sub-form.
@@ -377,7 +377,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // Only the manifestation has a precondition. All other call types may always switch.
             AufrufMaskeMoeglichHandler chkMethode = null;
 
-            if (artAufrufUntermaske == AuflistungenEingabemasken.artAufruf.AufrufManifestation)
+            if (artAufrufUntermaske == AuflistungenEingabemasken.artAufruf.Manifestation)
             {
                 chkMethode = pruefeWechselManifestationMoeglich;
             }
@@ -444,7 +444,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 VerlaufListe verlaufListeZeitstrahl;
                 // For SWEET a copy of the list is passed, so changes in the timeline do not affect
                 // the list held here. Every other call shares the same list.
-                if(ansichtWechseln.artAufruf.Equals(AuflistungenEingabemasken.artAufruf.AufrufSWEET))
+                if(ansichtWechseln.artAufruf.Equals(AuflistungenEingabemasken.artAufruf.SWEET))
                 {
                     verlaufListeZeitstrahl = lstDatenVerlauf.kopiereListe();
                 }
@@ -461,7 +461,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 Type typeUntersuchung;
                 string bezeichnung = string.Empty;
-                if(ansichtWechseln.artAufruf == AuflistungenEingabemasken.artAufruf.AufrufEigeneMaske)
+                if(ansichtWechseln.artAufruf == AuflistungenEingabemasken.artAufruf.EigeneMaske)
                 {
                     EigeneMaske maske = listeEigeneMasken.HoleElement(ansichtWechseln.datenstruktur);
                     typeUntersuchung = maske?.erstelleTypeFuerEigeneMaske();
@@ -629,7 +629,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // An existing date is accepted only if that record is a manifestation. It is then
                 // converted to the current examination type. Any other type on the same date is
                 // rejected as a duplicate.
-                if (art.Equals(AuflistungenVerlauf.artUntersuchung.Manifestation))
+                if (art.Equals(AuflistungenVerlauf.artUntersuchung.manifestation))
                 {
                     verlauf = verl;
                     ladeVerlaufsdatenNeuFuerUntermaske();

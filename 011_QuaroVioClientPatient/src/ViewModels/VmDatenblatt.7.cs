@@ -103,7 +103,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // The unit definition is chosen by the selected examination date. The cast with "as"
             // yields null if the application property holds another type, and the call then
             // throws.
-            QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.Einheitendefinition einheitendefinition = (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.EinheitenDef] as QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe).passendeEinheitendefinition(this.ausgewaehltesUntersuchungsdatum);
+            QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.Einheitendefinition einheitendefinition = (Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition] as QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef.EinheitendefinitionListe).passendeEinheitendefinition(this.ausgewaehltesUntersuchungsdatum);
             umrechnen.aufrufExternenWertUmrechnen(einheitendefinition, this.ausgewaehltesUntersuchungsdatum, laborZusatz, kontextmenue.BeschriftungUmrechnung);
         }
         #endregion Methoden für KontextMenu

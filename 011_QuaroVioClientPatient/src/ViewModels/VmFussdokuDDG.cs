@@ -470,7 +470,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             Makroangiopathie makroangiopathie = null;
             lstDatenUebernahme = _lstTermineMakroangiopathie.filtereTermineEinJahrZurueck(fussdoku.untersuchungsdatum);
             // After the descending sort, index 0 holds the most recent exam.
-            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
             if (lstDatenUebernahme.Count > 0)
             {
                 makroangiopathie = (Makroangiopathie)lstDatenUebernahme[0].makroangiopathie;

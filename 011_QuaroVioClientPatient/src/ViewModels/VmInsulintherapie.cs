@@ -454,37 +454,37 @@ namespace QuaroVio.Client.Patient.ViewModels
                     return;
                 }
 
-                if (!reiterWechselnInsulintherapieErlaubt(bisherEmpfohlen.therapieBisher))
+                if (!reiterWechselnInsulintherapieErlaubt(bisherEmpfohlen.bisher))
                 {
                     return;
                 }
 
                 switch ((artInsulinTherapie)kommandoUebernehmeTherapieBisher.uebergabeParameter)
                 {
-                    case artInsulinTherapie.CT:
+                    case artInsulinTherapie.ct:
                         ct.uebernehmeTherapieBisher();
                         break;
-                    case artInsulinTherapie.Mischinsulin:
+                    case artInsulinTherapie.mischinsulin:
                         mischinsulin.uebernehmeTherapieBisher();
                         break;
-                    case artInsulinTherapie.ICT:
+                    case artInsulinTherapie.ict:
                         ict.uebernehmeTherapieBisher();
                         break;
-                    case artInsulinTherapie.Pumpe:
+                    case artInsulinTherapie.pumpe:
                         pumpe.uebernehmeTherapieBisher();
                         basalrate.uebernehmeTherapieBisher();
                         break;
-                    case artInsulinTherapie.FreiesSchema:
+                    case artInsulinTherapie.frei:
                         // The on-screen list is saved into the record first, so the copy into the
                         // recommended schema uses the current entries.
                         freiesSchema.lstFreiesSchemaBisher = vmFreiesSchemaBisher.lstFreiesSchema.kopiereListe();
                         freiesSchema.uebernehmeTherapieBisher();
                         uebernehmeFreiesSchemaBisher(vmFreiesSchemaEmpfohlen, freiesSchema.lstFreiesSchemaEmpfohlen, vmFreiesSchemaBisher);
                         break;
-                    case artInsulinTherapie.Minimaldokumentation:
+                    case artInsulinTherapie.minimal:
                         minimaldokumentation.uebernehmeTherapieBisher();
                         break;
-                    case artInsulinTherapie.Ernaehrung:
+                    case artInsulinTherapie.keine:
                         ernaehrung.uebernehmeTherapieBisher();
                         break;
                 }
@@ -527,30 +527,30 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                         switch (tmpArtInsulintherapie)
                         {
-                            case artInsulinTherapie.CT:
+                            case artInsulinTherapie.ct:
                                 ct.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
-                            case artInsulinTherapie.Mischinsulin:
+                            case artInsulinTherapie.mischinsulin:
                                 mischinsulin.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
-                            case artInsulinTherapie.ICT:
+                            case artInsulinTherapie.ict:
                                 ict.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
-                            case artInsulinTherapie.Pumpe:
+                            case artInsulinTherapie.pumpe:
                                 pumpe.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparate);
                                 break;
-                            case artInsulinTherapie.FreiesSchema:
+                            case artInsulinTherapie.frei:
                                 switch (therapieBisherEmpfohlen)
                                 {
-                                    case bisherEmpfohlen.therapieBisher:
+                                    case bisherEmpfohlen.bisher:
                                         vmFreiesSchemaBisher.insulinpraeparat = praeparateText;
                                         break;
-                                    case bisherEmpfohlen.therapieEmpfohlen:
+                                    case bisherEmpfohlen.empfohlen:
                                         vmFreiesSchemaEmpfohlen.insulinpraeparat = praeparateText;
                                         break;
                                 }
                                 break;
-                            case artInsulinTherapie.Minimaldokumentation:
+                            case artInsulinTherapie.minimal:
                                 minimaldokumentation.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
                         }
@@ -574,28 +574,28 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 switch (artInsulin)
                 {
-                    case artInsulinTherapie.CT:
+                    case artInsulinTherapie.ct:
                         anzeigeModus = artDarstellungInsulinpraeparat.Normal;
                         break;
-                    case artInsulinTherapie.Mischinsulin:
+                    case artInsulinTherapie.mischinsulin:
                         anzeigeModus = artDarstellungInsulinpraeparat.Normal;
                         break;
-                    case artInsulinTherapie.ICT:
+                    case artInsulinTherapie.ict:
                         anzeigeModus = artDarstellungInsulinpraeparat.Platzhalter;
                         break;
-                    case artInsulinTherapie.FreiesSchema:
+                    case artInsulinTherapie.frei:
                         anzeigeModus = artDarstellungInsulinpraeparat.Platzhalter;
                         break;
-                    case artInsulinTherapie.Pumpe:
+                    case artInsulinTherapie.pumpe:
                         anzeigeModus = artDarstellungInsulinpraeparat.Bolusinsulin;
                         break;
-                    case artInsulinTherapie.Minimaldokumentation:
+                    case artInsulinTherapie.minimal:
                         switch (bishEmpf)
                         {
-                            case bisherEmpfohlen.therapieBisher:
+                            case bisherEmpfohlen.bisher:
                                 anzeigeModus = minimaldokumentation.pumpeBisher ? artDarstellungInsulinpraeparat.Bolusinsulin : artDarstellungInsulinpraeparat.Platzhalter;
                                 break;
-                            case bisherEmpfohlen.therapieEmpfohlen:
+                            case bisherEmpfohlen.empfohlen:
                                 anzeigeModus = minimaldokumentation.pumpeEmpfohlen ? artDarstellungInsulinpraeparat.Bolusinsulin : artDarstellungInsulinpraeparat.Platzhalter;
                                 break;
                         }
@@ -657,12 +657,12 @@ namespace QuaroVio.Client.Patient.ViewModels
                     return false;
                 }
 
-                if (!pruefeVollstaendigkeit(insulintherapieBisher, bisherEmpfohlen.therapieBisher))
+                if (!pruefeVollstaendigkeit(insulintherapieBisher, bisherEmpfohlen.bisher))
                 {
                     return false;
                 }
 
-                if (!pruefeVollstaendigkeit(insulintherapieEmpfohlen, bisherEmpfohlen.therapieEmpfohlen))
+                if (!pruefeVollstaendigkeit(insulintherapieEmpfohlen, bisherEmpfohlen.empfohlen))
                 {
                     return false;
                 }
@@ -729,15 +729,15 @@ namespace QuaroVio.Client.Patient.ViewModels
                             insulinStandard.LeereInsulintherapieUebersicht(therapieBisherEmpfohlen);
                             switch (therapieBisherEmpfohlen)
                             {
-                                case bisherEmpfohlen.therapieBisher:
-                                    if (artInsulintherapieBisher != artInsulinTherapie.Ernaehrung)
+                                case bisherEmpfohlen.bisher:
+                                    if (artInsulintherapieBisher != artInsulinTherapie.keine)
                                     {
                                         artInsulintherapieBisher = artInsulinTherapie.vorhanden;
                                         insulintherapieBisher = null;
                                     }
                                     break;
-                                case bisherEmpfohlen.therapieEmpfohlen:
-                                    if (artInsulintherapieEmpfohlen != artInsulinTherapie.Ernaehrung)
+                                case bisherEmpfohlen.empfohlen:
+                                    if (artInsulintherapieEmpfohlen != artInsulinTherapie.keine)
                                     {
                                         artInsulintherapieEmpfohlen = artInsulinTherapie.vorhanden;
                                         insulintherapieEmpfohlen = null;
@@ -826,14 +826,14 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     switch (therapieBisherEmpfohlen)
                     {
-                        case bisherEmpfohlen.therapieBisher:
+                        case bisherEmpfohlen.bisher:
                             if (vmFreiesSchemaBisher != null
                                 && vmFreiesSchemaBisher.freiesSchema.pruefeObWerteOhneListeEingegeben())
                             {
                                 istWerteEingegeben = true;
                             }
                             break;
-                        case bisherEmpfohlen.therapieEmpfohlen:
+                        case bisherEmpfohlen.empfohlen:
                             if (vmFreiesSchemaEmpfohlen != null
                                 && vmFreiesSchemaEmpfohlen.freiesSchema.pruefeObWerteOhneListeEingegeben())
                             {
@@ -863,10 +863,10 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     switch (therapieBisherEmpfohlen)
                     {
-                        case bisherEmpfohlen.therapieBisher:
+                        case bisherEmpfohlen.bisher:
                             vmFreiesSchemaBisher.initialisiereVM();
                             break;
-                        case bisherEmpfohlen.therapieEmpfohlen:
+                        case bisherEmpfohlen.empfohlen:
                             vmFreiesSchemaEmpfohlen.initialisiereVM();
                             break;
                     }
@@ -891,13 +891,13 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             public void LadeDatenInsulintherapien(Verlauf verl, Stamm stamm)
             {
-                ct = ladeInsulintherapie<CT>(artInsulinTherapie.CT, verl);
-                mischinsulin = ladeInsulintherapie<Mischinsulin>(artInsulinTherapie.Mischinsulin, verl);
-                ict = ladeInsulintherapie<ICT>(artInsulinTherapie.ICT, verl);
-                pumpe = ladeInsulintherapie<Pumpe>(artInsulinTherapie.Pumpe, verl);
-                freiesSchema = ladeInsulintherapie<FreiesSchema>(artInsulinTherapie.FreiesSchema, verl);
-                minimaldokumentation = ladeInsulintherapie<Minimaldokumentation>(artInsulinTherapie.Minimaldokumentation, verl);
-                ernaehrung = ladeInsulintherapie<Ernaehrung>(artInsulinTherapie.Ernaehrung, verl);
+                ct = ladeInsulintherapie<CT>(artInsulinTherapie.ct, verl);
+                mischinsulin = ladeInsulintherapie<Mischinsulin>(artInsulinTherapie.mischinsulin, verl);
+                ict = ladeInsulintherapie<ICT>(artInsulinTherapie.ict, verl);
+                pumpe = ladeInsulintherapie<Pumpe>(artInsulinTherapie.pumpe, verl);
+                freiesSchema = ladeInsulintherapie<FreiesSchema>(artInsulinTherapie.frei, verl);
+                minimaldokumentation = ladeInsulintherapie<Minimaldokumentation>(artInsulinTherapie.minimal, verl);
+                ernaehrung = ladeInsulintherapie<Ernaehrung>(artInsulinTherapie.keine, verl);
                 
                 // wenn Patient im Stamm bereits existiert, Namen setzen, da "verl" zu Beginn einer Hauptuntersuchung verwendet wird 
                 // und noch leer ist 
@@ -921,13 +921,13 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 if(lstDatenInsulintherapie != null)
                 {
-                    ct = (CT)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.CT);
-                    mischinsulin = (Mischinsulin)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.Mischinsulin);
-                    ict = (ICT)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.ICT);
-                    pumpe = (Pumpe)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.Pumpe);
-                    freiesSchema = (FreiesSchema)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.FreiesSchema);
-                    minimaldokumentation = (Minimaldokumentation)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.Minimaldokumentation);
-                    ernaehrung = (Ernaehrung)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.Ernaehrung);
+                    ct = (CT)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.ct);
+                    mischinsulin = (Mischinsulin)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.mischinsulin);
+                    ict = (ICT)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.ict);
+                    pumpe = (Pumpe)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.pumpe);
+                    freiesSchema = (FreiesSchema)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.frei);
+                    minimaldokumentation = (Minimaldokumentation)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.minimal);
+                    ernaehrung = (Ernaehrung)lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.keine);
                 }
             }
 
@@ -950,22 +950,22 @@ namespace QuaroVio.Client.Patient.ViewModels
                     {
                         // tmpInsulintherapie comes from ladeDatensatz by reflection, and there is
                         // no null check before this call.
-                        if (tmpInsulintherapie.pruefeObWerteEingegeben(bisherEmpfohlen.therapieBisher))
+                        if (tmpInsulintherapie.pruefeObWerteEingegeben(bisherEmpfohlen.bisher))
                         {
-                            insulintherapieBisher = setzeAktuelleInsulintherapie(tmpInsulintherapie, bisherEmpfohlen.therapieBisher);
+                            insulintherapieBisher = setzeAktuelleInsulintherapie(tmpInsulintherapie, bisherEmpfohlen.bisher);
                         }
-                        else if (artInsulintherapie != artInsulinTherapie.Ernaehrung)
+                        else if (artInsulintherapie != artInsulinTherapie.keine)
                         {
                             artInsulintherapieBisher = artInsulinTherapie.vorhanden;
                         }
                     }
                     if (artInsulintherapieEmpfohlen.Equals(artInsulintherapie))
                     {
-                        if (tmpInsulintherapie.pruefeObWerteEingegeben(bisherEmpfohlen.therapieEmpfohlen))
+                        if (tmpInsulintherapie.pruefeObWerteEingegeben(bisherEmpfohlen.empfohlen))
                         {
-                            insulintherapieEmpfohlen = setzeAktuelleInsulintherapie(tmpInsulintherapie, bisherEmpfohlen.therapieEmpfohlen);
+                            insulintherapieEmpfohlen = setzeAktuelleInsulintherapie(tmpInsulintherapie, bisherEmpfohlen.empfohlen);
                         }
-                        else if (artInsulintherapie != artInsulinTherapie.Ernaehrung)
+                        else if (artInsulintherapie != artInsulinTherapie.keine)
                         {
                             artInsulintherapieEmpfohlen = artInsulinTherapie.vorhanden;
                         }
@@ -976,10 +976,10 @@ namespace QuaroVio.Client.Patient.ViewModels
                     // pruefeInsulintherapie.
                     switch (artInsulintherapie)
                     {
-                        case artInsulinTherapie.CT:
+                        case artInsulinTherapie.ct:
                             loescheNichtVerwendetBisherEmpfohlen(artInsulintherapie, tmpInsulintherapie);
                             break;
-                        case artInsulinTherapie.Ernaehrung:
+                        case artInsulinTherapie.keine:
                             loescheNichtVerwendetBisherEmpfohlen(artInsulintherapie, tmpInsulintherapie);
                             break;
                     }
@@ -1041,34 +1041,34 @@ namespace QuaroVio.Client.Patient.ViewModels
                         {
                             if (keineInsulintherapieBisher)
                             {
-                                _ausgewaehlterDatensatzUebernahme = (Ernaehrung)ladeInsulintherapie(artInsulinTherapie.Ernaehrung, typeof(Ernaehrung), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                _ausgewaehlterDatensatzUebernahme = (Ernaehrung)ladeInsulintherapie(artInsulinTherapie.keine, typeof(Ernaehrung), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                             }
                             else
                             {
                                 switch (selektierteReiternummerInsulintherapie)
                                 {
                                     case 0:
-                                        _ausgewaehlterDatensatzUebernahme = (CT)ladeInsulintherapie(artInsulinTherapie.CT, typeof(CT), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (CT)ladeInsulintherapie(artInsulinTherapie.ct, typeof(CT), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     case 1:
-                                        _ausgewaehlterDatensatzUebernahme = (Mischinsulin)ladeInsulintherapie(artInsulinTherapie.Mischinsulin, typeof(Mischinsulin), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (Mischinsulin)ladeInsulintherapie(artInsulinTherapie.mischinsulin, typeof(Mischinsulin), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     case 2:
-                                        _ausgewaehlterDatensatzUebernahme = (ICT)ladeInsulintherapie(artInsulinTherapie.ICT, typeof(ICT), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (ICT)ladeInsulintherapie(artInsulinTherapie.ict, typeof(ICT), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     case 3:
-                                        _ausgewaehlterDatensatzUebernahme = (Pumpe)ladeInsulintherapie(artInsulinTherapie.Pumpe, typeof(Pumpe), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (Pumpe)ladeInsulintherapie(artInsulinTherapie.pumpe, typeof(Pumpe), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     case 4:
-                                        _ausgewaehlterDatensatzUebernahme = (FreiesSchema)ladeInsulintherapie(artInsulinTherapie.FreiesSchema, typeof(FreiesSchema), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (FreiesSchema)ladeInsulintherapie(artInsulinTherapie.frei, typeof(FreiesSchema), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     case 5:
-                                        _ausgewaehlterDatensatzUebernahme = (Minimaldokumentation)ladeInsulintherapie(artInsulinTherapie.Minimaldokumentation, typeof(Minimaldokumentation), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (Minimaldokumentation)ladeInsulintherapie(artInsulinTherapie.minimal, typeof(Minimaldokumentation), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                     // Without a selected tab, the minimal documentation is used,
                                     // the same as for tab 5.
                                     case -1:
-                                        _ausgewaehlterDatensatzUebernahme = (Minimaldokumentation)ladeInsulintherapie(artInsulinTherapie.Minimaldokumentation, typeof(Minimaldokumentation), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
+                                        _ausgewaehlterDatensatzUebernahme = (Minimaldokumentation)ladeInsulintherapie(artInsulinTherapie.minimal, typeof(Minimaldokumentation), terminUebernahme.untersuchungsDatum, terminUebernahme.verlauf);
                                         break;
                                 }
                             }
@@ -1143,7 +1143,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                     return;
                 }
 
-                lstDatenUebernahme.sortiereListeDatum(richtungSortierung.absteigend);
+                lstDatenUebernahme.sortiereListeDatum(richtungSortierung.Absteigend);
             }
 
             /// <summary>
@@ -1202,12 +1202,12 @@ namespace QuaroVio.Client.Patient.ViewModels
                     return true; //wechseln zu Vergleich ist gestattet
                 }
 
-                if (!selektierteTherapie.pruefeVollstaendigkeit(bisherEmpfohlen.therapieBisher))
+                if (!selektierteTherapie.pruefeVollstaendigkeit(bisherEmpfohlen.bisher))
                 {
                     return false;
                 }
 
-                if (!selektierteTherapie.pruefeVollstaendigkeit(bisherEmpfohlen.therapieEmpfohlen))
+                if (!selektierteTherapie.pruefeVollstaendigkeit(bisherEmpfohlen.empfohlen))
                 {
                     return false;
                 }
@@ -1284,13 +1284,13 @@ namespace QuaroVio.Client.Patient.ViewModels
                     case 4:
                         if (vmFreiesSchemaBisher != null
                             && vmFreiesSchemaBisher.freiesSchemaEingabe != null
-                            && !vmFreiesSchemaBisher.freiesSchemaEingabe.pruefeVollstaendigkeit(bisherEmpfohlen.therapieBisher))
+                            && !vmFreiesSchemaBisher.freiesSchemaEingabe.pruefeVollstaendigkeit(bisherEmpfohlen.bisher))
                         {
                             ergebnisOK = false;
                         }
                         if (vmFreiesSchemaEmpfohlen != null
                             && vmFreiesSchemaEmpfohlen.freiesSchemaEingabe != null
-                            && !vmFreiesSchemaEmpfohlen.freiesSchemaEingabe.pruefeVollstaendigkeit(bisherEmpfohlen.therapieEmpfohlen))
+                            && !vmFreiesSchemaEmpfohlen.freiesSchemaEingabe.pruefeVollstaendigkeit(bisherEmpfohlen.empfohlen))
                         {
                             ergebnisOK = false;
                         }
@@ -1311,11 +1311,11 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 freiesSchema.lstFreiesSchemaBisher = pruefeFreiesSchema(vmFreiesSchemaBisher, freiesSchema.lstFreiesSchemaBisher);
 
-                insulintherapieBisher = pruefeInsulintherapie(insulintherapieBisher, bisherEmpfohlen.therapieBisher);
+                insulintherapieBisher = pruefeInsulintherapie(insulintherapieBisher, bisherEmpfohlen.bisher);
 
                 freiesSchema.lstFreiesSchemaEmpfohlen = pruefeFreiesSchema(vmFreiesSchemaEmpfohlen, freiesSchema.lstFreiesSchemaEmpfohlen);
 
-                insulintherapieEmpfohlen = pruefeInsulintherapie(insulintherapieEmpfohlen, bisherEmpfohlen.therapieEmpfohlen);
+                insulintherapieEmpfohlen = pruefeInsulintherapie(insulintherapieEmpfohlen, bisherEmpfohlen.empfohlen);
             }
 
             /// <summary>
@@ -1364,11 +1364,11 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 if (!artInsulintherapieBisher.Equals(artInsulintherapie))
                 {
-                    loescheWerteTherapie(ergebnis, bisherEmpfohlen.therapieBisher);
+                    loescheWerteTherapie(ergebnis, bisherEmpfohlen.bisher);
                 }
                 if (!artInsulintherapieEmpfohlen.Equals(artInsulintherapie))
                 {
-                    loescheWerteTherapie(ergebnis, bisherEmpfohlen.therapieEmpfohlen);
+                    loescheWerteTherapie(ergebnis, bisherEmpfohlen.empfohlen);
                 }
             }
 
@@ -1492,7 +1492,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         lstDatenPumpe.Add(tmpDatenTermin);
                     }
 
-                    lstDatenPumpe.sortiereListeDatum(richtungSortierung.absteigend);
+                    lstDatenPumpe.sortiereListeDatum(richtungSortierung.Absteigend);
 
                     var (pumpeUebernahme, neuBerechnen, faktorVerduennung) = AufrufUebernahmeLetzteUntersuchung.RufeFensterUebernahmePumpeAuf(lstDatenPumpe);
 
@@ -1576,7 +1576,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
         
 
-                    lstDatenBasalrate.sortiereListeDatum(richtungSortierung.absteigend);
+                    lstDatenBasalrate.sortiereListeDatum(richtungSortierung.Absteigend);
 
                     var (basalrateUebernahmeImport, neuBerechnenImport, faktorVerduennungImport) = AufrufUebernahmeLetzteUntersuchung.RufeFensterUebernahmeBasalrateAuf(lstDatenBasalrate);
 
@@ -1636,8 +1636,8 @@ namespace QuaroVio.Client.Patient.ViewModels
             /// </summary>
             public void setzeMedikationsfelderAusInsulinen()
             {
-                List<string> lstFelderMedikationBisher = ermittleFelderMedikation(insulintherapieBisher, bisherEmpfohlen.therapieBisher);
-                List<string> lstFelderMedikationEmpfohlen = ermittleFelderMedikation(insulintherapieEmpfohlen, bisherEmpfohlen.therapieEmpfohlen);
+                List<string> lstFelderMedikationBisher = ermittleFelderMedikation(insulintherapieBisher, bisherEmpfohlen.bisher);
+                List<string> lstFelderMedikationEmpfohlen = ermittleFelderMedikation(insulintherapieEmpfohlen, bisherEmpfohlen.empfohlen);
 
                 List<string> lstFelderMedikation = new List<string>();
 
@@ -1692,7 +1692,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 if (lstDatenUebernahme == null
                     || lstDatenUebernahme.Count == 0)
                 {
-                    string zeitbasis = (tmpArtInsulintherapie == artInsulinTherapie.Ernaehrung) ? SprachDateien.ladeZeichenKetten("wbErnaehrung") : SprachDateien.ladeWoerterbuchEintragAusEnum(tmpArtInsulintherapie);
+                    string zeitbasis = (tmpArtInsulintherapie == artInsulinTherapie.keine) ? SprachDateien.ladeZeichenKetten("wbErnaehrung") : SprachDateien.ladeWoerterbuchEintragAusEnum(tmpArtInsulintherapie);
 
                     MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbUebernahme") + " " + zeitbasis + ":\r\n" + SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeKeineDaten"), SprachDateien.ladeZeichenKetten("wbUebernahmeFruehereUntersuchung"));
                     return;
@@ -1709,27 +1709,27 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 switch (tmpArtInsulintherapie)
                 {
-                    case artInsulinTherapie.CT:
+                    case artInsulinTherapie.ct:
                         ct.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         break;
-                    case artInsulinTherapie.Mischinsulin:
+                    case artInsulinTherapie.mischinsulin:
                         mischinsulin.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         break;
-                    case artInsulinTherapie.ICT:
+                    case artInsulinTherapie.ict:
                         ict.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         break;
-                    case artInsulinTherapie.Pumpe:
+                    case artInsulinTherapie.pumpe:
                         pumpe.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         basalrate.uebernehmeTherapieFruehereUntersuchung((Basalrate)_vmDatenblattUebergeordnet.ladeDatenUntermaske<Basalrate>(tmpInsulintherapieQuelle.untersuchungsdatum, tmpInsulintherapieQuelle.untersuchungsdatum, _vmDatenblattUebergeordnet.signatur, false));
                         break;
-                    case artInsulinTherapie.FreiesSchema:
+                    case artInsulinTherapie.frei:
                         freiesSchema.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         uebernehmeFreiesSchemaFruehereTherapie(vmFreiesSchemaBisher, freiesSchema.lstFreiesSchemaBisher, tmpInsulintherapieQuelle);
                         break;
-                    case artInsulinTherapie.Minimaldokumentation:
+                    case artInsulinTherapie.minimal:
                         minimaldokumentation.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         break;
-                    case artInsulinTherapie.Ernaehrung:
+                    case artInsulinTherapie.keine:
                         ernaehrung.uebernehmeTherapieFruehereUntersuchung(tmpInsulintherapieQuelle);
                         break;
                 }

@@ -144,7 +144,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             // Sorting descending puts the most recent earlier visit at index 0, which is the one
             // copied.
-            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
             makroangiopathie.uebernehmeAmputationen(lstDatenUebernahme[0].makroangiopathie);
         }
 

@@ -79,7 +79,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             }
 
             // Descending order makes index 0 the most recent earlier visit with a dialysis date.
-            lstDatenUebernahme.sortiereListeDatum(QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.richtungSortierung.Absteigend);
             nephropathie.uebernehmeDialysedatum(lstDatenUebernahme[0].nephropathie);
         }
 
@@ -95,7 +95,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return;
             }
 
-            lstDatenUebernahme.sortiereListeDatum(QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.richtungSortierung.Absteigend);
             nephropathie.uebernehmeTransplantationsdatum(lstDatenUebernahme[0].nephropathie);
         }
 

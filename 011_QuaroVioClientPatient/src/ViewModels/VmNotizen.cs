@@ -118,7 +118,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             TerminListe notizTermine = BasisUntersuchungsdatenPatient._handlerLadeDatenUebernahme(_vmDatenblattUebergeordnet.patnum);
             // Sorted newest first before the list is merged.
-            notizTermine.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+            notizTermine.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
 
             NotizenListe notizenListe = (NotizenListe)notizTermine;
 

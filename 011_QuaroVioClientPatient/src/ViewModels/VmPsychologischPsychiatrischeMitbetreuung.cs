@@ -76,7 +76,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
 
             // Sorted newest first, so item 0 is the latest earlier visit.
-            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
             psychologischPsychiatrischeMitbetreuung.uebernehmeDatum(lstDatenUebernahme[0].psychologischPsychiatrischeMitbetreuung, artTherapieUebernahme);
             }
 

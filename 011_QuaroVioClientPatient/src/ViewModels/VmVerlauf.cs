@@ -384,7 +384,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // other visit type the setter does nothing and raises no change notice.
                 switch (verlauf.art)
                 {
-                    case AuflistungenVerlauf.artUntersuchung.Stationaer:
+                    case AuflistungenVerlauf.artUntersuchung.stationaer:
 
                         if (_entlassdatumNullable == null)
                         {
@@ -1010,7 +1010,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             // The list is sorted newest first, so index 0 is the most recent earlier visit, whose
             // device is taken over.
-            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.absteigend);
+            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
 
             cgms.uebernehmeGeraet(lstDatenUebernahme[0].cgms);
         }
@@ -1408,7 +1408,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
             }
 
-            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.Stationaer)
+            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.stationaer)
             {
                 // The new admission date minus the old one is positive when admission moves later,
                 // which shortens the stay. For example, moving from the 3rd to the 5th gives 2, so
@@ -1518,7 +1518,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // Any other duplicate date is refused.
             if (verlauf.lstTermine.enthaeltUntersuchung(udatNeu))
             {
-                var terminManifestation = verlauf.lstTermine.holeTermin(Umrechner.datetimeNullableToDatetime(udatNeu), AuflistungenVerlauf.artUntersuchung.Manifestation);
+                var terminManifestation = verlauf.lstTermine.holeTermin(Umrechner.datetimeNullableToDatetime(udatNeu), AuflistungenVerlauf.artUntersuchung.manifestation);
                 if (terminManifestation != null)
                 {
                     if (!MeldungFrage.meldungFrage(SprachDateien.ladeZeichenKetten("wbMeldungDatumDoppeltManifestation")).Equals(MessageBoxResult.Yes))
@@ -1540,7 +1540,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return false;
             }
 
-            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.Stationaer)
+            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.stationaer)
             {
                 // When a stationary admission moves, outpatient visits that now fall inside the
                 // stay are turned into lab-value entries before the overlap check runs.
@@ -1753,7 +1753,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// </summary>
         private void wandleInAmbulantUm(Verlauf verl)
         {
-            verl.art = AuflistungenVerlauf.artUntersuchung.Ambulant;
+            verl.art = AuflistungenVerlauf.artUntersuchung.ambulant;
             _lstLaborwerteVerlauf.entferneElement(verl.untersuchungsdatum, verl.GetType());
             _vmDatenblattUebergeordnet.lstDatenVerlauf.Add(verl);
             verlauf.lstTermine = (TerminListe)_vmDatenblattUebergeordnet.lstDatenVerlauf;
@@ -1802,9 +1802,9 @@ namespace QuaroVio.Client.Patient.ViewModels
             var tmp = ((List<Termin>)lstDatenUebernahme).FindAll(
                     delegate (Termin t)
                     {
-                        if (t.verlauf.art == AuflistungenVerlauf.artUntersuchung.Ambulant ||
-                            t.verlauf.art == AuflistungenVerlauf.artUntersuchung.Stationaer ||
-                            t.verlauf.art == AuflistungenVerlauf.artUntersuchung.Telemedizin)
+                        if (t.verlauf.art == AuflistungenVerlauf.artUntersuchung.ambulant ||
+                            t.verlauf.art == AuflistungenVerlauf.artUntersuchung.stationaer ||
+                            t.verlauf.art == AuflistungenVerlauf.artUntersuchung.telemedizin)
                         {
                             return true;
                         }
@@ -2139,7 +2139,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             var verlaufTermin = ambulanteStationaereTermine[0];
             if (!verlaufTermin.datenInDatenbank)
             {
-                if (verlaufTermin.art == AuflistungenVerlauf.artUntersuchung.Ambulant || verlaufTermin.art == AuflistungenVerlauf.artUntersuchung.Stationaer)
+                if (verlaufTermin.art == AuflistungenVerlauf.artUntersuchung.ambulant || verlaufTermin.art == AuflistungenVerlauf.artUntersuchung.stationaer)
                 {
                     var gradBehinderungKopie = GradBehinderung.holeOption(_vmDatenblattUebergeordnet.stamm.gradBehinderung.ToString());
 

@@ -202,7 +202,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // The link is stored under the current patient's number and the signature taken from
             // the application properties.
             verwandterAuswahl.verwandterBeziehung.patnummer = patientennummer;
-            verwandterAuswahl.verwandterBeziehung.signatur = (QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signatur];
+            verwandterAuswahl.verwandterBeziehung.signatur = (QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
             lstZugehoerigeVerwandte.Add(verwandterAuswahl.verwandterBeziehung);
 

@@ -57,7 +57,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// </summary>
         private EinheitendefinitionListe listeEinheitendefinition
         {
-            get { return ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LISTEEINHEITENDEF]); }
+            get { return ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]); }
         }
 
         protected override string quelleVektorMenue
@@ -111,7 +111,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// </summary>
         protected override void DatensatzAnlegen()
         {
-            rufeAnsichtDatensatzAuf(Einheitendefinition.erstelleNeueEinheitendefinition(listeEinheitendefinition.holeAktuellstesDatum()), AuflistungenEingabemasken.modusBearbeitung.NEUANLEGEN);
+            rufeAnsichtDatensatzAuf(Einheitendefinition.erstelleNeueEinheitendefinition(listeEinheitendefinition.holeAktuellstesDatum()), AuflistungenEingabemasken.modusBearbeitung.neu);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                     AufrufDatensatzGesperrt.rufeFensterDatensatzsperreAuf((Einheitendefinition)DatensatzAktuell);
                     return;
                 }
-                rufeAnsichtDatensatzAuf(einheitendefinition, AuflistungenEingabemasken.modusBearbeitung.BEARBEITEN);
+                rufeAnsichtDatensatzAuf(einheitendefinition, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
             }
         }
 
@@ -159,7 +159,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                         // application properties, then rebuild the view model from that list.
                         // Otherwise the deleted entry would still be shown.
                         Einheitendefinition.loescheEinheitendefinition((Einheitendefinition)DatensatzAktuell);
-                        Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.LISTEEINHEITENDEF] =
+                        Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition] =
                             Einheitendefinition.ladeEinheitendefinitionen();
                         ladeViewModelNeu();
                     }

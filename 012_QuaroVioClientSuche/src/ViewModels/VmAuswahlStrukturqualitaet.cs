@@ -80,7 +80,7 @@ namespace QuaroVio.Client.Suche.ViewModels
             datensatz.listeBestehendeTermine = listeAuswahlSonstige.Select(x => x.datumAuswahl).ToList();
             // The signature comes from the application-wide properties; the cast throws if that
             // entry holds another type.
-            datensatz.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Signatur];
+            datensatz.signatur = (Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
             rufeAnsichtDatensatzAuf(datensatz, AuflistungenEingabemasken.modusBearbeitung.neu);
         }
 

@@ -34,7 +34,7 @@ public class VmPatientSuche : VmPatientSucheAuswahlBasis
                 {
                     patientenAuswahl = Stamm.ladePatient(aktuellerPatient.stamm.patnummer,
                         out var tabellenGesperrt),
-                    modusAufruf = AuflistungenEingabemasken.modusAufruf.patientBearbeiten
+                    modusAufruf = AuflistungenEingabemasken.modusAufruf.bearbeiten
                 };
             // When the patient tables are locked, a dialog is shown and neither the current
             // patient id nor the record module is changed.
@@ -45,7 +45,7 @@ public class VmPatientSuche : VmPatientSucheAuswahlBasis
             }
 
             // The patient id is stored application-wide only after the lock check passed.
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.PatientID] =
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] =
                 aktuellerPatient.stamm.patnummer;
             patientAuswahl.patientenAuswahl.lstArztbriefempfaenger =
                 EmpfaengerArztListe.ladeListeArztbriefempfaenger(

@@ -1,6 +1,6 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDmp;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Client.Allgemein;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
@@ -93,7 +93,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
       switch (dmpExportArt)
       {
-        case artDmpExport.emil:
+        case artDmpExport.emilDMP:
         {
           dmpExport = new EmilDMPExport(aktuellerPatient.stamm, aktuellesQuartalDmpExport.datumQuartal);
           break;
@@ -164,7 +164,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
       switch (dmpExportArt)
       {
-        case artDmpExport.emil:
+        case artDmpExport.emilDMP:
         {
           // The quarter-based export needs a quarter; the start-date export accepts a null date.
           datenOK = (aktuellerPatient != null) && (aktuellesQuartalDmpExport != null);

@@ -401,9 +401,9 @@ namespace QuaroVio.Client.Suche.ViewModels
             // user's letter signature if one is set.
             string aktuellerBetreuendeArztTemporaer = aktuellerEintragDruckArztbrief.betreuenderArzt;
 
-            if (!string.IsNullOrEmpty(((Anwender)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.angemeldeterAnwender]).UnterschriftArztbrief))
+            if (!string.IsNullOrEmpty(((Anwender)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.anwender]).UnterschriftArztbrief))
             {
-                aktuellerBetreuendeArztTemporaer = ((Anwender)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.angemeldeterAnwender]).UnterschriftArztbrief;
+                aktuellerBetreuendeArztTemporaer = ((Anwender)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.anwender]).UnterschriftArztbrief;
             }
 
             List<string> werteBetreuendeAerzte = Einzelwert.LadeListeEinzelwerte("system/login", "uschrift").Select(y => y.wert).ToList();

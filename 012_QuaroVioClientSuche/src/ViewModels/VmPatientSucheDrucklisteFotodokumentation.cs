@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Client.Suche.ViewModels.BasisViewModels;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
@@ -39,7 +39,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         {
           FotodokumentationListe fotodokumentationListe = Fotodokumentation.LadeListe(patient.stamm.patnummer);
           patient.listeTermine = FotodokumentationListe.konvertiereListe(fotodokumentationListe);
-          patient.listeTermine.sortiereListeDatum(richtungSortierung.absteigend);
+          patient.listeTermine.sortiereListeDatum(richtungSortierung.Absteigend);
         }
       }
       catch (Exception e)

@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Client.Suche.ViewModels.BasisViewModels;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
@@ -50,7 +50,7 @@ namespace QuaroVio.Client.Suche.ViewModels
             bezeichnungAufdat = (string)feldBezeichnungAufdat.GetValue(null);
 
           TerminListe termine = Termin.ladeAlleTermine(patient.stamm.patnummer, bezeichnungTabelle, bezeichnungAufdat);
-          termine.sortiereListeDatum(richtungSortierung.absteigend);
+          termine.sortiereListeDatum(richtungSortierung.Absteigend);
           // A copy of the sorted list is stored, so the cached list is a different object from the
           // one that was loaded.
           patient.listeTermine = termine.kopiereListe();

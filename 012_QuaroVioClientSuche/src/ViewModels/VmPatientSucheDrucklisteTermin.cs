@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Client.Suche.ViewModels.BasisViewModels;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 

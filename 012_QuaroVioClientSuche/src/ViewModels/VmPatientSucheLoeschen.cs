@@ -98,16 +98,16 @@ namespace QuaroVio.Client.Suche.ViewModels
                             strErsetzung = SprachDateien.ladeZeichenKetten("wbDatenAmbulantGenitiv");
                         else if (aktuellerTermin.art == AuflistungenVerlauf.artUntersuchung.stationaer)
                             strErsetzung = SprachDateien.ladeZeichenKetten("wbDatenStationaerGenitiv");
-                        else if (aktuellerTermin.art == AuflistungenVerlauf.artUntersuchung.telefon)
+                        else if (aktuellerTermin.art == AuflistungenVerlauf.artUntersuchung.telemedizin)
                             strErsetzung = SprachDateien.ladeZeichenKetten("wbTelefonNotizen");
-                        else if (aktuellerTermin.art == AuflistungenVerlauf.artUntersuchung.weitere)
+                        else if (aktuellerTermin.art == AuflistungenVerlauf.artUntersuchung.untermaske)
                         {
                             // A visit of the "further" kind that still has independent
                             // examinations attached cannot be deleted here. The user gets a
                             // warning and nothing changes.
                             if (aktuellerTermin.lstUntersuchungenUnabhaengig != null && aktuellerTermin.lstUntersuchungenUnabhaengig.Count > 0)
                             {
-                                Meldungen.MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungLoeschenUntersuchungenWeitere"));
+                                MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungLoeschenUntersuchungenWeitere"));
                                 return;
                             }
                             strErsetzung = SprachDateien.ladeZeichenKetten("wbUntersuchungsdaten");
@@ -139,7 +139,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
                 //zuerst wird nachgefragt, ob die Daten gelöscht werden sollen
 
-                if (Meldungen.MeldungWarnung.meldung(strMeldung, strErgaenzung, MessageBoxButton.YesNo, MessageBoxResult.No).Equals(MessageBoxResult.Yes))
+                if (MeldungWarnung.meldung(strMeldung, strErgaenzung, MessageBoxButton.YesNo, MessageBoxResult.No).Equals(MessageBoxResult.Yes))
                 {
                     // The same three-way branch is evaluated again after confirmation, so the
                     // deletion always matches the message the user confirmed.
@@ -148,7 +148,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                         Stamm.loeschePatient(aktuellerPatient.stamm);
                         // The application-wide current patient is cleared so that no other screen
                         // keeps referring to the deleted patient.
-                        Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.aktuellerPatient] = null;
+                        Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] = null;
                     }
                     else if (aktuelleUntermaske == null)
                     {
@@ -156,7 +156,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                         // choice below reads its list of marked data.
                         aktuellerTermin.bereiteLoeschenVor(aktuellerPatient.stamm.patnummer);
                         //Ermitteln der nicht zu löschenden Dokumente
-                        BasisUntersuchungsdatenPatientListe lstBleibt = AufrufAuswahlUntermasken.rufeFensterAuswahlMaskenAbhaengigAuf(aktuellerTermin.lstDatenMarkiert, AuflistungenEingabemasken.modusAufruf.loeschenDokumente);
+                        BasisUntersuchungsdatenPatientListe lstBleibt = AufrufAuswahlUntermasken.rufeFensterAuswahlMaskenAbhaengigAuf(aktuellerTermin.lstDatenMarkiert, AuflistungenEingabemasken.modusAufruf.loeschen);
                         // The documents the user chose to keep are passed along and are not
                         // deleted with the visit.
                         aktuellerTermin.loescheTermin(aktuellerPatient.stamm.patnummer, lstBleibt);
@@ -164,7 +164,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
                         //prüfen, ob Weitere Untersuchungen übrig bleiben; wenn sie einmal da waren, wird ein Hinweis 
                         if (aktuellerTermin.lstUntersuchungenUnabhaengig.Count - lstBleibt.Count > 0)
-                            Verlauf.speichereVerlauf(Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(aktuellerPatient.stamm, aktuellerTermin, AuflistungenVerlauf.artUntersuchung.weitere), null);
+                            Verlauf.speichereVerlauf(Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(aktuellerPatient.stamm, aktuellerTermin, AuflistungenVerlauf.artUntersuchung.untermaske), null);
 
 
                     }

@@ -4,7 +4,7 @@ using QuaroVio.Client.Allgemein.Befehle;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Druck.EreignisAnhaeufung;
 using QuaroVio.Client.Suche.ViewModels.BasisViewModels;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 
@@ -50,7 +50,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                 // The letter selection takes the current print list, so only patients already
                 // added to that list are passed on.
                 SerienbriefAuswahl druckAuswahl = new SerienbriefAuswahl { patienten = listeDruck };
-                SerienbriefeVerwaltungAuswahl parameter = new SerienbriefeVerwaltungAuswahl(artAufrufUebersicht.serienbriefe, druckAuswahl);
+                SerienbriefeVerwaltungAuswahl parameter = new SerienbriefeVerwaltungAuswahl(artAufrufUebersicht.Serienbriefliste, druckAuswahl);
 
                 // The serial letter management module is opened, and the selection is handed over
                 // as a parameter instead of being processed here.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Suche.ViewModels.BasisViewModels;
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatiententransfer;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
@@ -161,19 +161,19 @@ namespace QuaroVio.Client.Suche.ViewModels
         {
             //feststellen, ob interne Notizen zum patienten gibt
 
-            if (!(bool)ServerStatisch.funktionenClient.rufeProzedurAuf("transfer", "sindnotizenvorhanden", listeDruck.erstelleListePatientennummern()))
-                return artVerarbeitungInterneNotizen.ok;
+            if (!(bool)ServerStatisch.funktionenClient.rufeProzedurAuf("transfer", "sindnotizenvorhanden", listeDruck.erstelleListePatientennummern(), null, null, null, null, null, null, null, null))
+                return artVerarbeitungInterneNotizen.notizenNichtExportieren;
 
             //wenn sie vorhanden sind
             if (AufrufRadioGroup.RufeRadioGroupAuf(
                     SprachDateien.ladeZeichenKetten("wbPatiententransferNachfrageNotizen"),
-                    AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.zweiKnoepfe
+                    AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.NachfragePatiententransferInterneNotizen
                     ) == System.Windows.MessageBoxResult.Yes)
-                return artVerarbeitungInterneNotizen.exportierenJa;
+                return artVerarbeitungInterneNotizen.notizenExportieren;
 
             // Internal notes are exported only on an explicit Yes. If the server reports no notes,
             // or the user gives any other answer, the result is ok.
-            return artVerarbeitungInterneNotizen.ok;
+            return artVerarbeitungInterneNotizen.notizenNichtExportieren;
 
         }
 

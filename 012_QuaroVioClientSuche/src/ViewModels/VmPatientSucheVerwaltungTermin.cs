@@ -95,7 +95,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                 // Both user name and client version come from application properties set at
                 // startup and are passed to every server procedure call.
                 string benutzername = ((Anwender)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender]).benutzername;
-                string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systeminformationen]).clientVersion;
+                string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen]).clientVersion;
                 // The history record is loaded by the old date before the change is made, so it
                 // can be found and moved to the new date afterwards.
                 Verlauf verlauf = Verlauf.ladeDatensatzEingabe(aktuellerPatient.stamm, altesDatum, aktuellerTermin.art, aktuellerTermin.signatur);
@@ -149,7 +149,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                     if (termin.ExistierenNichtMarkierteDatensaetze() && !Verlauf.istDatensatzVorhanden(patientennummer, altesDatum))
                     {
                         Verlauf datensatzVerlauf = Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(aktuellerPatient.stamm, aktuellerTermin,
-                            AuflistungenVerlauf.artUntersuchung.weitereUntersuchungenDokumentation);
+                            AuflistungenVerlauf.artUntersuchung.untermaske);
                         Verlauf.speichereVerlauf(datensatzVerlauf, null);
                     }
                 }
@@ -192,7 +192,7 @@ namespace QuaroVio.Client.Suche.ViewModels
             if (artNeu.Equals(aktuellerTermin.art)) return;
 
             string benutzername = ((Anwender)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender]).benutzername;
-            string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systeminformationen]).clientVersion;
+            string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen]).clientVersion;
 
             bool datumEingetragen = AufrufProzedur.RufeUmwandlungTerminArtAuf(aktuellerPatient.stamm.patnummer, aktuellerTermin.untersuchungsDatum, aktuellerTermin.terminArtSpeicherwert,
                 aktuellerPatient.stamm.nachname, aktuellerPatient.stamm.vorname, 
@@ -232,12 +232,12 @@ namespace QuaroVio.Client.Suche.ViewModels
             }
 
             // Each call switches the visit to the other of the two states.
-            AuflistungenTermin.terminExtern terminNeu = aktuellerTermin.artExtern == AuflistungenTermin.terminExtern.lokal ? AuflistungenTermin.terminExtern.@extern
-                : AuflistungenTermin.terminExtern.lokal;
+            AuflistungenTermin.terminExtern terminNeu = aktuellerTermin.artExtern == AuflistungenTermin.terminExtern.nichtextern ? AuflistungenTermin.terminExtern.istextern
+                : AuflistungenTermin.terminExtern.nichtextern;
 
             DateTime datum = aktuellerTermin.untersuchungsDatum;
             string name = aktuellerPatient.stamm.bezeichnungNameKomplett;
-            string zeichenkette = terminNeu.Equals(AuflistungenTermin.terminExtern.lokal) ? SprachDateien.ladeZeichenKetten("wbTerminExternAkkusativ") : SprachDateien.ladeZeichenKetten("wbTerminInternAkkusativ");
+            string zeichenkette = terminNeu.Equals(AuflistungenTermin.terminExtern.nichtextern) ? SprachDateien.ladeZeichenKetten("wbTerminExternAkkusativ") : SprachDateien.ladeZeichenKetten("wbTerminInternAkkusativ");
 
             MessageBoxResult result = MeldungFrage.meldungFrage(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungNachfrageUmwandlungTerminExtern",
                 name, datum.ToShortDateString(), zeichenkette));
@@ -247,7 +247,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
             int patientennummer = aktuellerPatient.stamm.patnummer;
             string benutzername = ((Anwender)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender]).benutzername;
-            string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systeminformationen]).clientVersion;
+            string clientVersion = ((SystemInformationen)System.Windows.Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen]).clientVersion;
 
             try
             {
@@ -274,7 +274,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                 return SprachDateien.ladeZeichenKetten("wbTerminUmwandlung") + ": " + SprachDateien.ladeZeichenKetten("wbExtern") + " / " + SprachDateien.ladeZeichenKetten("wbLokal");
 
             // A visit that is not local is offered conversion to external in the tooltip text.
-            if (termin.artExtern != AuflistungenTermin.terminExtern.lokal)
+            if (termin.artExtern != AuflistungenTermin.terminExtern.nichtextern)
                 return SprachDateien.ladeZeichenKetten("wbTerminUmwandelnExtern");
 
             return SprachDateien.ladeZeichenKetten("wbTerminUmwandelnLokal");
@@ -293,7 +293,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                     meldung = SprachDateien.ladeZeichenKetten("wbUntersuchungAmbulantBestimmtGenitiv"); break;
                 case AuflistungenVerlauf.artUntersuchung.stationaer:
                     meldung = SprachDateien.ladeZeichenKetten("wbAufenthaltStationaerBestimmtGenitiv"); break;
-                case AuflistungenVerlauf.artUntersuchung.telemedizinkontakt:
+                case AuflistungenVerlauf.artUntersuchung.telemedizin:
                     meldung = SprachDateien.ladeZeichenKetten("wbTelemedizinkontaktBestimmtGenitiv"); break;
             }
 
@@ -309,7 +309,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                     meldung = SprachDateien.ladeZeichenKetten("wbUntersuchungAmbulantUnbestimmt"); break;
                 case AuflistungenVerlauf.artUntersuchung.stationaer:
                     meldung = SprachDateien.ladeZeichenKetten("wbAufenthaltStationaerUnbestimmt"); break;
-                case AuflistungenVerlauf.artUntersuchung.telemedizinkontakt:
+                case AuflistungenVerlauf.artUntersuchung.telemedizin:
                     meldung = SprachDateien.ladeZeichenKetten("wbTelemedizinkontaktUnbestimmtAkkusativ"); break;
             }
 

@@ -35,7 +35,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                         aktuellerPatient.stamm.vorname, aktuellerPatient.stamm.geschlechtFaul.Wert),
                     verwandterBeziehung = VerwandtePatient.setzeDPVPatientAlsVerwandten(aktuellerPatient.stamm.patnummer, true, 
                         aktuellerPatient.stamm.nachname, aktuellerPatient.stamm.vorname, aktuellerPatient.stamm.geschlechtFaul.Wert),
-                    modusAufruf = AuflistungenEingabemasken.modusAufruf.neuerDatensatz
+                    modusAufruf = AuflistungenEingabemasken.modusAufruf.neu
                 };
 
                 // The search is closed first, then the event is published. An exception on either

@@ -38,7 +38,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         public VmArztbriefvorlage()
         {
             PrismObjekte.eventAggregator.GetEvent<PubSubEvent<ArztbriefvorlageAuswahl>>().Subscribe(ladeDaten);
-            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Subscribe(neueEingabemaske);
+            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Subscribe(merkeVorherigesViewModel);
             eigenesMenue = nameof(MnArztbriefvorlage);
             eigenerArbeitsbereich = nameof(FrmArztbriefvorlage);
             // Receives the edited document back from the Word editor screen.
@@ -90,7 +90,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             {
                 // A new record without a template opens the file picker right away; with a
                 // template, the picker opens only if no server file exists.
-                case AuflistungenEingabemasken.modusBearbeitung.Neuanlegen:
+                case AuflistungenEingabemasken.modusBearbeitung.neu:
                     if (_neuanlegenUeberTemplate)
                     {
                         bereiteBearbeitungVor();
@@ -103,7 +103,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
                 // Other modes are not handled, so they load the record without touching the
                 // document.
-                case AuflistungenEingabemasken.modusBearbeitung.Bearbeiten:
+                case AuflistungenEingabemasken.modusBearbeitung.bearbeiten:
                     bereiteBearbeitungVor();
                     break;
             }
@@ -164,7 +164,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                         }
                         break;
 
-                    case AuflistungenAllgemein.ServerClient.ServerClient:
+                    case AuflistungenAllgemein.ServerClient.Unbekannt:
                         if (Datensatz.WorddokumentServerClient.StromDatei is not null)
                         {
                             darfWorddokumentBearbeitetWerden = true;
@@ -236,7 +236,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             if (QuaroVio.Allgemein.Funktionen.Meldungen.MeldungFrage.frageAbbruchDateneingabe().Equals(MessageBoxResult.Yes))
             {
                 // Only a new record reserved an ID, so only then is it handed back.
-                if (artAufruf.Equals(AuflistungenEingabemasken.modusBearbeitung.Neuanlegen))
+                if (artAufruf.Equals(AuflistungenEingabemasken.modusBearbeitung.neu))
                 {
                     Wordvorlagen.setzeIDZurueck(Datensatz.ArztbriefvorlageID);
                 }

@@ -8,8 +8,8 @@ using System.Windows.Input;
 using QuaroVio.Daten.Datenintegritaet.Datenstrukturen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken;
 
-using QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenProtokoll;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenDatenintegritaet;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenProtokoll;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
@@ -234,7 +234,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                     ErstelleProtokollBereinigung(pruefung);
                     if (MeldungFrage.meldungFrage($"{nachricht}\r\n\r\n" + SprachDateien.ladeZeichenKetten("wbMeldungFrageProtokollEinsehen"), SprachDateien.ladeZeichenKetten("wbBereinigungBeendet")) == MessageBoxResult.Yes)
                     {
-                        AufrufProtokollEinsicht.RufeProtokollEinsichtAuf(_protokollBereinigung.HoleProtokollTrim(), artProtokoll.WichtigeSchritteProtokollieren);
+                        AufrufProtokollEinsicht.RufeProtokollEinsichtAuf(_protokollBereinigung.HoleProtokollTrim(), artProtokoll.datenintegritaet);
                     }
                 }
                 else

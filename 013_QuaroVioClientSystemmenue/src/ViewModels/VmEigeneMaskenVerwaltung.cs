@@ -163,7 +163,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                     return;
                 }
 
-                rufeEigeneMaskeBearbeitenAuf(EigeneMaske.erzeugeEigeneMaske(idMaske, idMaskeReiter), AuflistungenEingabemasken.modusBearbeitung.Neu);
+                rufeEigeneMaskeBearbeitenAuf(EigeneMaske.erzeugeEigeneMaske(idMaske, idMaskeReiter), AuflistungenEingabemasken.modusBearbeitung.neu);
 
             }
             catch (Exception fehler)
@@ -256,7 +256,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
             switch (obj.artAufruf)
             {
-                case AuflistungenEingabemasken.modusBearbeitung.Neu:
+                case AuflistungenEingabemasken.modusBearbeitung.neu:
 
                     // A new form that is not saved hands its reserved mask ID and tab ID back, so
                     // they can be issued again by the next create.

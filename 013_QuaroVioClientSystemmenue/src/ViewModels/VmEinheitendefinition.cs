@@ -626,7 +626,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 // The application-wide unit definition list is reloaded from storage rather than
                 // built from Datensatz. Other screens reading this property therefore see exactly
                 // what was saved. This only happens after the save has succeeded.
-                Application.Current.Properties[eigenschaftAppListeneinheitendef] = ladeEinheitendefinitionen();
+                Application.Current.Properties[eigenschaftenApplication.einheitendefinition] = ladeEinheitendefinitionen();
                 // Closing happens last, so a failed save leaves the entered data on screen for
                 // another attempt.
                 schliesseModul();

@@ -233,9 +233,9 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         public VmImportEinstellungen()
         {
 
-            _listeKennungenLabor = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.KomplikationKopfLabor);
-            _listeKennungenVerlauf = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.KomplikationKopfVerlauf);
-            _listeKennungenPV1 = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.KomplikationKopfPV1);
+            _listeKennungenLabor = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.lab);
+            _listeKennungenVerlauf = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.hl7);
+            _listeKennungenPV1 = ImportFeldkennungListeListe.ladeKennungen(artKennungUebergeordnet.pv1);
             _listeImportArten = ImportArt.listeLaden();
             _listeZeitraeumeFilterungImport = ZeitraumImport.ladeListe();
 
@@ -385,7 +385,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
                 using (var zipToOpen = new FileStream(xsltDatei.FileName, FileMode.Open))
                 {
-                    string signaturOrdnerName = ((Signatur)Application.Current.Properties[eigenschaftenApplication.signatur]).HoleOrdnerSignatur();
+                    string signaturOrdnerName = ((Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung]).HoleOrdnerSignatur();
 
                     ServerStatisch.funktionenClient.speicherDatei("Datenbank\\Daten\\" + signaturOrdnerName + "\\system\\" + Path.GetFileName(xsltDatei.FileName), zipToOpen);
                 }
@@ -485,7 +485,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
             // The restart runs for the current signature and receives the flag telling it whether
             // to delete prepared import files.
-            ServerStatisch.funktionenClient.starteImportDienstNeu(_importDateienLoeschen, (Signatur)Application.Current.Properties[eigenschaftenApplication.signatur]);
+            ServerStatisch.funktionenClient.starteImportDienstNeu(_importDateienLoeschen, (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung]);
             schliesseModul();
         }// protected override void datenSpeichern
 

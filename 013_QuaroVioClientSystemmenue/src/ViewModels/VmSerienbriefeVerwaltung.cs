@@ -1,5 +1,5 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
@@ -71,7 +71,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
         /// <summary>
         /// Printing is only offered when the view was opened with a search/print call type; with
-        /// keineSuche no print selection object has been handed over, so the button stays
+        /// uebersicht no print selection object has been handed over, so the button stays
         /// collapsed.
         /// </summary>
         public Visibility buttonDruckenSichtbar
@@ -79,7 +79,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             get
             {
                 //prüfen ob das artSuche-Feld befüllt ist, wenn ja, dann ist "Auswählen-Button" in der Übersicht sichtbar
-                if (_artSuche.Equals(artAufrufUebersicht.keineSuche))
+                if (_artSuche.Equals(artAufrufUebersicht.uebersicht))
                 {
                     return Visibility.Collapsed;
                 }
@@ -95,7 +95,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             get
             {
                 //prüfen ob das artSuche-Feld befüllt ist, wenn ja, dann ist "Auswählen-Button" in der Übersicht sichtbar
-                if (_artSuche.Equals(artAufrufUebersicht.keineSuche))
+                if (_artSuche.Equals(artAufrufUebersicht.uebersicht))
                 {
                     return Visibility.Collapsed;
                 }
@@ -179,7 +179,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 // The new template is added to the list before editing, while the editor receives
                 // a copy, so changes in the editor do not alter the list entry directly.
                 lstSerienbriefvorlage.Add(DatensatzAktuell);
-                rufeMemofeldBearbeitenAuf(BasisDatenKopierer.erstelleKopie<Serienbriefvorlage>(DatensatzAktuell), modusBearbeitung.Neudatensatz);
+                rufeMemofeldBearbeitenAuf(BasisDatenKopierer.erstelleKopie<Serienbriefvorlage>(DatensatzAktuell), modusBearbeitung.neu);
             }
             catch (Exception ex)
             {
@@ -204,7 +204,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                     AufrufDatensatzGesperrt.rufeFensterDatensatzsperreAuf(DatensatzAktuell);
                     return;
                 }
-                rufeMemofeldBearbeitenAuf(dsv, modusBearbeitung.Korrektur);
+                rufeMemofeldBearbeitenAuf(dsv, modusBearbeitung.bearbeiten);
             }
             catch (Exception ex)
             {

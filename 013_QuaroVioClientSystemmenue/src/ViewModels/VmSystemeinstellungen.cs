@@ -632,7 +632,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             fenster.ShowDialog();
             // Closing the user dialog may have changed details shown in the title bar, so the
             // title is rebuilt from the settings.
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Titelleiste]
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.titelleiste]
                 = Titelleiste.LadeAnzeigeTitelleiste(Datensatz);
             this.HinweisEigenschaftGeaendert("Titelleiste");
         }
@@ -734,7 +734,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         { 
             // Only a BasisEingabe parameter opens the editor; anything else does nothing.
             if (this.kommandoProfilBearbeiten.uebergabeParameter is BasisEingabe profil)
-                this.rufeProfileAuf(modusBearbeitung.ProfilBearbeiten, profil); 
+                this.rufeProfileAuf(modusBearbeitung.bearbeiten, profil); 
         } 
 
         /// <summary>
@@ -844,7 +844,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                         SprachDateien.ladeZeichenKetten(anzeigeNameMeldung));
                     return;
                 }
-                this.rufeProfileAuf(modusBearbeitung.ProfilHinzufuegen, datenEingabe);
+                this.rufeProfileAuf(modusBearbeitung.neu, datenEingabe);
             }        
         } 
 
@@ -872,7 +872,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
             Datensatz.deaktiviereProfile();
             this.lstEingabeprofile = this.Datensatz.ladeListeProfile();
-            ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Hintergruende])
+            ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund])
                 .leereListe();                    
         }
 
@@ -960,13 +960,13 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         {
             switch (modus)
             {
-                case modusBearbeitung.ProfilHinzufuegen:
+                case modusBearbeitung.neu:
                     this.lstProfileZusammenfassung.Add(zusammenfassungProfil);
                     var listeNeu = this.lstProfileZusammenfassung;
                     this.lstProfileZusammenfassung = null;
                     this.lstProfileZusammenfassung = listeNeu;
                     break;
-                case modusBearbeitung.ProfilBearbeiten:
+                case modusBearbeitung.bearbeiten:
                     this.lstProfileZusammenfassung = ZusammenfassungProfil.ladeProfile();
                     break;
             }
@@ -980,7 +980,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         {
             switch (modus)
             {
-                case modusBearbeitung.ProfilHinzufuegen:
+                case modusBearbeitung.neu:
                     this.lstProfileGrafik.Add(grafikProfil);
                     // Same null-and-back reassignment as for the summary profiles: the in-place
                     // Add does not notify the binding, so the property is cleared and restored to
@@ -989,7 +989,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                     this.lstProfileGrafik = null;
                     this.lstProfileGrafik = listeNeu;
                     break;
-                case modusBearbeitung.ProfilBearbeiten:
+                case modusBearbeitung.bearbeiten:
                     this.lstProfileGrafik = GrafikProfil.ladeProfile(string.Empty);
                     break;
             }
@@ -1147,21 +1147,21 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             // The country is read back from storage after saving, so the global property holds the
             // stored value.
             var neuesLand = Diction.ladeDaten(false).landEinrichtungFaul;
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.XmlLand] = neuesLand.holeLand();
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = neuesLand.holeLand();
             #endregion
             #region ++Titelleiste den neuen Parametern anpassen
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Titelleiste]
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.titelleiste]
                 = Titelleiste.LadeAnzeigeTitelleiste(this.Datensatz);
             #endregion
             #region ++Profilhintergründe neu einlesen
-            ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Hintergruende]).lstEingabeprofile
+            ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund]).lstEingabeprofile
                  = ProfileHintergrund.ladeListe();
             // Applies the profile backgrounds to all fields and then replaces the global
             // background object with a freshly loaded one.
             if (this.eingabeprofilAlleAnderenHintergrund)
             {
-                ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Hintergruende]).setzeFelderProfilHintergrund();
-                Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.Hintergruende]
+                ((HintergrundListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund]).setzeFelderProfilHintergrund();
+                Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.felderImHintergrund]
                     = Hintergrund.ladeFelderHintergrund();
             }
             #endregion

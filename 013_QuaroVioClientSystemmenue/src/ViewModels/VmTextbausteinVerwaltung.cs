@@ -294,7 +294,7 @@ public class VmTextbausteinVerwaltung : Client.Allgemein.BasisKlassen.ViewModels
             // The new snippet is added to the local list at once. The editor receives a copy, so
             // edits there do not change the list entry directly.
             this._lstTextbausteine.Add(this.DatensatzAktuell);
-            this.rufeMemofeldBearbeitenAuf(BasisDatenKopierer.erstelleKopie<Textbaustein>(this.DatensatzAktuell), AuflistungenEingabemasken.modusBearbeitung.Neu);
+            this.rufeMemofeldBearbeitenAuf(BasisDatenKopierer.erstelleKopie<Textbaustein>(this.DatensatzAktuell), AuflistungenEingabemasken.modusBearbeitung.neu);
 
         }
         catch(Exception ausnahme)
@@ -323,7 +323,7 @@ public class VmTextbausteinVerwaltung : Client.Allgemein.BasisKlassen.ViewModels
                 return;
             }
 
-            this.rufeMemofeldBearbeitenAuf(aenderungsDatensatz, AuflistungenEingabemasken.modusBearbeitung.Aendern);
+            this.rufeMemofeldBearbeitenAuf(aenderungsDatensatz, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
         }
         catch(Exception ausnahme)
         {
@@ -406,13 +406,13 @@ public class VmTextbausteinVerwaltung : Client.Allgemein.BasisKlassen.ViewModels
     }
 
     /// <summary>
-    /// The placeholder categories KategorieUnbekannt and nichtUeberArztbriefErreichbar cannot
+    /// The placeholder categories Keine and nichtUeberArztbriefErreichbar cannot
     /// receive new snippets.
     /// </summary>
     public bool kategorieIstAusgewaehlt()
     {
         return this.aktuelleKategorie is not null
-            && this.aktuelleKategorie.kategorieAuflistung != AuflistungenEingabemasken.TextbausteineKategorie.KategorieUnbekannt
+            && this.aktuelleKategorie.kategorieAuflistung != AuflistungenEingabemasken.TextbausteineKategorie.Keine
             && this.aktuelleKategorie.kategorieAuflistung != AuflistungenEingabemasken.TextbausteineKategorie.nichtUeberArztbriefErreichbar;
     }
 

@@ -208,7 +208,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
             // The signature is read from the application properties without a null check; the cast
             // fails if the entry is missing or of another type.
-            _watchdogClient.setzePfadSignatur((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.datenAnwendung]);
+            _watchdogClient.setzePfadSignatur((QuaroVio.Allgemein.BasisKlassen.Strukturen.Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
 
             _watchdogArbeiter = new BackgroundWorker();
             _watchdogArbeiter.WorkerReportsProgress = true;
@@ -401,7 +401,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
             // Reads the value back from the registry instead of using the property, so the
             // application-wide flag matches what was actually stored.
-            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.watchdogPruefungAktiv] = Umrechner.stringToBool(Registry.registryHoleWert("watchdog", false));
+            Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.watchdog] = Umrechner.stringToBool(Registry.registryHoleWert("watchdog", false));
         }
 
         protected override void datenSpeichern()
@@ -452,14 +452,14 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 {
                     switch (nachricht.nachrichtArt)
                     {
-                        case AuflistungenWatchdog.artNachricht.fortschritt:
+                        case AuflistungenWatchdog.artNachricht.angabeProzent:
                             // Progress is routed through the BackgroundWorker so that its
                             // ProgressChanged handler updates the percentage; a fractional value
                             // is rounded by Convert.ToInt32, e.g. 42.6 becomes 43.
                             _watchdogArbeiter.ReportProgress(Convert.ToInt32(nachricht.fortschritt));
                             break;
 
-                        case AuflistungenWatchdog.artNachricht.patientenAnzahl:
+                        case AuflistungenWatchdog.artNachricht.angabePatienten:
                             // The server sends the count as text; the localized plural word for
                             // records is appended, e.g. "120" followed by a space and that word.
                             fortschrittPatienten = nachricht.fortschrittPatienten + " " + SprachDateien.ladeZeichenKetten("wbDatensatzMehrzahl");

@@ -16,6 +16,7 @@ using Client.Allgemein.PrismBibliothek;
 using Client.Allgemein.EreignisAnhaeufung;
 
 using Daten.Allgemein.BasisKlassen;
+using Daten.Datenstrukturen;
 
 using Proxy.BriefkopfFunktionen;
 

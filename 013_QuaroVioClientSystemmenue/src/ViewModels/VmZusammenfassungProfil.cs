@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using QuaroVio.Client.Allgemein.BasisKlassen;

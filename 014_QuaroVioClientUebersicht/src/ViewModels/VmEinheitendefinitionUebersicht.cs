@@ -32,7 +32,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         {
             // The list is read from Application.Current.Properties and cast directly; a missing
             // entry gives null, a different type throws InvalidCastException.
-            _lstEinheitendefinitionen = (EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.applicationEinheitendef];
+            _lstEinheitendefinitionen = (EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition];
 
             // Records the previously active view model so that closing this module can return to
             // it.

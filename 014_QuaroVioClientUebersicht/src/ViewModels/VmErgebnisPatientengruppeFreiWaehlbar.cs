@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Data;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenPatientengruppeFreiWaehlbar;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenPatientengruppeFreiWaehlbar;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.BasisKlassen;
@@ -239,7 +239,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
             bool imSelektierteZeilenTabelle = false;
             switch (art)
             {
-                case artExportExcel.ExportPatientengruppenErgebnis:
+                case artExportExcel.exportPatienten:
                     {
                         // Patient export: rows are built from the sorted patient view, without any
                         // selection of rows.
@@ -247,7 +247,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
                         imSelektierteZeilenTabelle = false;
                         break;
                     }
-                case artExportExcel.ExportPatientenGruppenErgebnisGruppe:
+                case artExportExcel.exportVerlauf:
                     {
                         // Group export passes the raw result table and enables export of selected
                         // rows only.

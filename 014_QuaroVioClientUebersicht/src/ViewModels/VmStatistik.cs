@@ -60,6 +60,10 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         private const string REGISTRYSTATISTIKDATUM = "statistdat";
         private const string REGISTRYSTATISTIKVERSION = "statistver";
         /// <summary>
+        /// Bezeichnung des Statistikdienstes vor seiner Version in der Statuszeile
+        /// </summary>
+        private const string BezeichnungRENLENIX = "RENLENIX";
+        /// <summary>
         /// Sortable invariant format for storing the date; ErmittleStatusBarTextLetzteBerechnung
         /// parses with the same pattern, so both must change together.
         /// </summary>
@@ -141,7 +145,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         /// filterZeitspanne reads them by position, so "von" must stay before "bis".
         /// </summary>
         private bool _filterTyp1Diabetes;
-        [Filter(AuflistungenStatistik.artFilter.diabetes, 1)]
+        [Filter(AuflistungenStatistik.artFilter.diabetestyp, 1)]
         public bool filterTyp1Diabetes
         {
             get { return _filterTyp1Diabetes; }
@@ -153,7 +157,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private bool _filterTyp2Diabetes;
-        [Filter(AuflistungenStatistik.artFilter.diabetes, 2)]
+        [Filter(AuflistungenStatistik.artFilter.diabetestyp, 2)]
         public bool filterTyp2Diabetes
         {
             get { return _filterTyp2Diabetes; }
@@ -165,7 +169,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private bool _filterTyp3Diabetes;
-        [Filter(AuflistungenStatistik.artFilter.diabetes, 3)]
+        [Filter(AuflistungenStatistik.artFilter.diabetestyp, 3)]
         public bool filterTyp3Diabetes
         {
             get { return _filterTyp3Diabetes; }
@@ -177,7 +181,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private bool _filterTyp4Diabetes;
-        [Filter(AuflistungenStatistik.artFilter.diabetes, 4)]
+        [Filter(AuflistungenStatistik.artFilter.diabetestyp, 4)]
         public bool filterTyp4Diabetes
         {
             get { return _filterTyp4Diabetes; }
@@ -189,7 +193,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private int _filterAlterVon;
-        [Filter(AuflistungenStatistik.artFilter.zeitspanne, 1)]
+        [Filter(AuflistungenStatistik.artFilter.alter, 1)]
         public int filterAlterVon
         {
             get { return _filterAlterVon; }
@@ -201,7 +205,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private int _filterAlterBis;
-        [Filter(AuflistungenStatistik.artFilter.zeitspanne, 2)]
+        [Filter(AuflistungenStatistik.artFilter.alter, 2)]
         public int filterAlterBis
         {
             get { return _filterAlterBis; }
@@ -213,7 +217,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private int _filterJahrVon;
-        [Filter(AuflistungenStatistik.artFilter.dokumentation, 1)]
+        [Filter(AuflistungenStatistik.artFilter.zeitraum, 1)]
         public int filterJahrVon
         {
             get { return _filterJahrVon; }
@@ -225,7 +229,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
         }
 
         private int _filterJahrBis;
-        [Filter(AuflistungenStatistik.artFilter.dokumentation, 2)]
+        [Filter(AuflistungenStatistik.artFilter.zeitraum, 2)]
         public int filterJahrBis
         {
             get { return _filterJahrBis; }
@@ -283,7 +287,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
             // on this view model.
             this._statistikContext = new InstanceContext(this);
             this._statistikClient = new QuaroVioStatistikServerClient(this._statistikContext);
-            this._statistikClient.setzePfadSignatur((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signatur]);
+            this._statistikClient.setzePfadSignatur((Signatur)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
 
             #region Statistik-Hintergrund-Task
 
@@ -406,7 +410,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
             // outcome.
             listeKategorien = StatistikKategorie.ladeListe(true);
 
-            SystemInformationen info = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.systemInformationen];
+            SystemInformationen info = (SystemInformationen)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.programmInformationen];
 
             DateTime datum = DateTime.Now;
 
@@ -486,7 +490,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
             return filter.ToString();
         }
 
-        [FilterArt(AuflistungenStatistik.artFilterung.konkatenierungListe)]
+        [FilterArt(AuflistungenStatistik.artFilterung.diabetestyp)]
         private string filterDiabetesTyp(List<PropertyInfo> listeEigenschaftenMethoden)
         {
             StringBuilder filter = new StringBuilder();
@@ -502,7 +506,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
             return filter.ToString();
         }
 
-        [FilterArt(AuflistungenStatistik.artFilterung.konkatenierungZeitspanne)]
+        [FilterArt(AuflistungenStatistik.artFilterung.zeitspanne)]
         private string filterZeitspanne(List<PropertyInfo> listeEigenschaftenMethoden)
         {
             // Requires exactly two properties ordered von and bis, given by the Filter attribute
@@ -567,7 +571,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
                 {
                     switch (nachricht.nachrichtArt)
                     {
-                        case AuflistungenStatistik.artNachricht.berechnungStatus:
+                        case AuflistungenStatistik.artNachricht.benachrichtigung:
                             {
                                 // The message has the form "key|extra". If it contains no "|", pos
                                 // is -1 and Substring throws.
@@ -578,12 +582,12 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
                                 statusBerechnungHaupt = ladeZeichenKetten(berechnung) + (zusatz.Equals("") ? "" : " - " + zusatz);
                                 break;
                             }
-                        case AuflistungenStatistik.artNachricht.statusMessage:
+                        case AuflistungenStatistik.artNachricht.nachrichtunter:
                             {
                                 statusBerechnung = ladeZeichenKetten(nachricht.nachricht);
                                 break;
                             }
-                        case AuflistungenStatistik.artNachricht.berechnungFortschritt:
+                        case AuflistungenStatistik.artNachricht.fortschritt:
                             {
                                 // ReportProgress throws when the worker is not running, so
                                 // progress that arrives after completion is dropped.
@@ -595,7 +599,7 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
                                 }
                                 break;
                             }
-                        case AuflistungenStatistik.artNachricht.kategorieAktualisierung:
+                        case AuflistungenStatistik.artNachricht.kategoriefertig:
                             {
                                 ladeKategorieNeu(nachricht.kategorie);
                                 break;

@@ -1,5 +1,6 @@
 using System;
 using QuaroVio.Client.DialogFenster.Fenster.Transfer;
+using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Client.DialogFenster.ViewModels.Transfer;
 using QuaroVio.Daten.Funktionen.Datenaustausch;
 using System.Windows;

@@ -1,6 +1,7 @@
 #region Using
 
 using QuaroVio.Client.DialogFenster.Fenster.Transfer;
+using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Client.DialogFenster.ViewModels.Transfer;
 
 #endregion

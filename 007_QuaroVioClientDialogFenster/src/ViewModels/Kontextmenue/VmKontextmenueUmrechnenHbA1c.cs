@@ -107,7 +107,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Kontextmenue
 
 			//lokalen HbA1c-Normalbereich aus XML ermitteln
 			HbA1cNormalbereichLokal = ((HbA1cNormalbereichListe)System.Windows.Application.Current.Properties[eigenschaftenApplication
-									 .normalwerteHbA1c]).holePassendenEintrag(datum);
+									 .normalbereichHbA1c]).holePassendenEintrag(datum);
 
 			//testen ob in übergebenem Laborwert externe HbA1c parameter vorhanden sind --> externer HbA1c- Normalbereich
 			HbA1cNormalbereichExtern = new HbA1cNormalbereich() { validierungErlaubt = true }; // wird noch un-/sichtbar geschaltet auf dem Kontextmenue

@@ -282,7 +282,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen
             // For registration, admission and discharge, the examination kind is replaced by the
             // one stored for the chosen appointment type.
             if (artUntersuchung.Equals(artUntersuchung.Anmeldung) ||
-                artUntersuchung.Equals(artUntersuchung.Aufnahme) ||
+                artUntersuchung.Equals(artUntersuchung.stationaer) ||
                 artUntersuchung.Equals(artUntersuchung.Entlassung))
             {
                 // An empty stored value aborts without setting the dialog result, so the dialog
@@ -372,7 +372,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen
                     _lstArtVerlaufsuntersuchung = TerminArt.ladeListeArtVerlaufsuntersuchung();
                     break;
 
-                case ArtUntersuchungNeuAnlegen.ohneTelefon:
+                case ArtUntersuchungNeuAnlegen.ambStat:
                     _lstArtVerlaufsuntersuchung = TerminArt.ladeListeArtVerlaufsuntersuchungOhneTelefon();
                     break;
             }

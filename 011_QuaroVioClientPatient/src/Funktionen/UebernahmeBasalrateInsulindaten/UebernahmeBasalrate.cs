@@ -49,11 +49,11 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
         /// </summary>
         private AuflistungenInsulinTherapie.artVerarbeitungKeineInsulintherapieSetzen VerarbeiteKeineInsulintherapieBeiImportEmpfohleneTherapie(AuflistungenInsulinTherapie.bisherEmpfohlen bisherEmpfohlen, AuflistungenInsulinTherapie.artInsulinTherapie artTherapie, VmVerlauf vmVerlauf)
         {
-            if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.bisherige)
+            if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)
             {
                 return default(AuflistungenInsulinTherapie.artVerarbeitungKeineInsulintherapieSetzen);
             }
-            else if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.empfolene)
+            else if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen)
             {
                 return SetzeKeineInsulintherapieMitLoeschen(bisherEmpfohlen, artTherapie, vmVerlauf);
             }
@@ -78,7 +78,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             {
                 return VerarbeiteKeineInsulintherapieBeiImportEmpfohleneTherapie(bisherEmpfohlen, artTherapie, vmVerlauf);
             }
-            else if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.bisherige)
+            else if (bisherEmpfohlen == AuflistungenInsulinTherapie.bisherEmpfohlen.bisher)
             {
                 return base.VerarbeitungKeineInsulintherapie(bisherEmpfohlen, artTherapie, vmVerlauf);
             }
@@ -106,7 +106,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
 
                 // SetzeArtImportEmpfohlen is passed as the callback, so accepting the alternative
                 // switches ArtVerarbeitung to the recommended import.
-                AufbereitungBasalrateInsulindatenUebergabeparameterMeldung parameterImportBisherigeTherapie = new AufbereitungBasalrateInsulindatenUebergabeparameterMeldung(woerterbuchMeldung, woerterbuchNachfrage, AuflistungenInsulinTherapie.bisherEmpfohlen.bisherige, artTherapie, vmVerlauf, artNachfrage, SetzeArtImportEmpfohlen);
+                AufbereitungBasalrateInsulindatenUebergabeparameterMeldung parameterImportBisherigeTherapie = new AufbereitungBasalrateInsulindatenUebergabeparameterMeldung(woerterbuchMeldung, woerterbuchNachfrage, AuflistungenInsulinTherapie.bisherEmpfohlen.bisher, artTherapie, vmVerlauf, artNachfrage, SetzeArtImportEmpfohlen);
                 return SetzeKeineInsulintherapieMitLoeschen(parameterImportBisherigeTherapie);
             }
             // Any other kind of processing does not need a question here.

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Allgemein.BasisKlassen.Ausnahmen;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
 using static QuaroVio.Allgemein.Funktionen.SprachDateien;

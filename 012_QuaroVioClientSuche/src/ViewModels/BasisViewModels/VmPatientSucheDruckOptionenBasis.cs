@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using Prism.Events;

@@ -1,4 +1,4 @@
-using QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenSuche;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;

@@ -9,7 +9,7 @@ using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
-using QuaroVio.Allgemein.Funktionen.SprachDateien;
+using static QuaroVio.Allgemein.Funktionen.SprachDateien;
 using QuaroVio.Allgemein.Funktionen.Zeichenketten;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief;
@@ -24,7 +24,7 @@ using QuaroVio.Client.Allgemein.Befehle;
 using QuaroVio.Client.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 
-namespace LandeNix.Client.Systemmenue.ViewModels
+namespace QuaroVio.Client.Systemmenue.ViewModels
 {
     public class VmArztbriefvorlagenVerwaltung : VmDatenLoeschenMitUebergabeBasis
     {
@@ -215,16 +215,16 @@ namespace LandeNix.Client.Systemmenue.ViewModels
                 DatensatzAktuell = erstelleNeueInstanz();
                 if (DatensatzAktuell != null)
                 {
-                    rufeModulArztbriefvorlagenAuf(DatensatzAktuell, AuflistungenEingabemasken.modusBearbeitung.neuanlegen);
+                    rufeModulArztbriefvorlagenAuf(DatensatzAktuell, AuflistungenEingabemasken.modusBearbeitung.neu);
                 }
                 else
                 {
-                    BenachrichtigungFehler.meldungZeichenkette(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerNeuAnlegenFeminin", LadeSpracheDatei.ladeZeichenKetten("wbArztbriefVorlageGenitiv")));
+                    BenachrichtigungFehler.meldungZeichenkette(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerNeuAnlegenFeminin", ladeZeichenKetten("wbArztbriefVorlageGenitiv")));
                 }
             }
             catch (Exception ex)
             {
-                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", LadeSpracheDatei.ladeZeichenKetten("wbHinzufuegenSubstantiv")));
+                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", ladeZeichenKetten("wbHinzufuegenSubstantiv")));
                 Fehlermeldungen.meldungNormal(ex);
             }
         }
@@ -263,7 +263,7 @@ namespace LandeNix.Client.Systemmenue.ViewModels
             }
             catch (Exception ex)
             {
-                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", LadeSpracheDatei.ladeZeichenKetten("wbBearbeitenSubstantiv")));
+                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", ladeZeichenKetten("wbBearbeitenSubstantiv")));
                 Fehlermeldungen.meldungNormal(ex);
             }
         }
@@ -293,10 +293,10 @@ namespace LandeNix.Client.Systemmenue.ViewModels
                     {
                         nachricht += Environment.NewLine + Environment.NewLine +
                             ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungLoeschenDateiFestplatte", DatensatzAktuell.WorddokumentServerClient.DateiServerOriginal.Dateiname) +
-                            Environment.NewLine + LadeSpracheDatei.ladeZeichenKetten("wbMeldungDateiGeloeschtNichtWiederherstellbar");
+                            Environment.NewLine + ladeZeichenKetten("wbMeldungDateiGeloeschtNichtWiederherstellbar");
                     }
 
-                    if (!MeldungFrage.meldungFrage(nachricht, LadeSpracheDatei.ladeZeichenKetten("wbArztbriefVorlageLoeschen"), MessageBoxResult.No).Equals(MessageBoxResult.Yes))
+                    if (!MeldungFrage.meldungFrage(nachricht, ladeZeichenKetten("wbArztbriefVorlageLoeschen"), MessageBoxResult.No).Equals(MessageBoxResult.Yes))
                     {
                         return;
                     }
@@ -319,7 +319,7 @@ namespace LandeNix.Client.Systemmenue.ViewModels
             }
             catch (Exception ex)
             {
-                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", LadeSpracheDatei.ladeZeichenKetten("wbLoeschenSubstantiv")));
+                MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", ladeZeichenKetten("wbLoeschenSubstantiv")));
                 Fehlermeldungen.meldungNormal(ex);
             }
         }
@@ -350,7 +350,7 @@ namespace LandeNix.Client.Systemmenue.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", LadeSpracheDatei.ladeZeichenKetten("wbDuplizierenSubstantiv")));
+                    MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerArztbriefvorlage", ladeZeichenKetten("wbDuplizierenSubstantiv")));
                     Fehlermeldungen.meldungNormal(ex);
                 }
                 // Resets the cursor after both success and a caught error.
@@ -373,7 +373,7 @@ namespace LandeNix.Client.Systemmenue.ViewModels
                 {
                     neueArztbriefvorlage.ErstelleKopieAusTemplate(vorlageAusgewaehlt);
                     DatensatzAktuell = neueArztbriefvorlage;
-                    rufeModulArztbriefvorlagenAuf(DatensatzAktuell, AuflistungenEingabemasken.modusBearbeitung.neuanlegen, true);
+                    rufeModulArztbriefvorlagenAuf(DatensatzAktuell, AuflistungenEingabemasken.modusBearbeitung.neu, true);
                 }
             }
         }
@@ -501,7 +501,7 @@ namespace LandeNix.Client.Systemmenue.ViewModels
             int neueId = Wordvorlagen.holeNeueID();
             if (neueId == -1)
             {
-                BenachrichtigungFehler.meldungZeichenkette(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerNeuAnlegenFeminin", LadeSpracheDatei.ladeZeichenKetten("wbArztbriefVorlageGenitiv")));
+                BenachrichtigungFehler.meldungZeichenkette(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerNeuAnlegenFeminin", ladeZeichenKetten("wbArztbriefVorlageGenitiv")));
                 return null;
             }
 
