@@ -1,29 +1,77 @@
-using System.IO;
-using System.Text;
-using QuaroVio.Allgemein.Funktionen;
+using System.Linq;
+using System.Xml.Linq;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
+using QuaroVio.Daten.Datenzugriff;
 using Xunit;
 
 namespace QuaroVio.Tests
 {
     /// <summary>
-    /// Teil 016, Datenzugriff: die Antwort des Servers wird vor dem Lesen von Steuerzeichen bereinigt
-    /// (DatenbehaelterDBF.bereinigeXmlErgebnis über Datenstrom).
+    /// Teil 016: DatenbehaelterDBF schreibt den Aufgabentext und den Datenteil für den Server und liest die Datensätze
+    /// einer Antwort zurück in die Datenklassen.
     /// </summary>
     public class Teil016DatenzugriffTests
     {
-        [Fact]
-        public void SteuerzeichenWerdenAusDerAntwortEntferntUndDerStromStehtAmAnfang()
+        private static DatenbehaelterDBF<JahresListe, Jahr> erstelleBehaelter()
         {
-            string antwort = "<VFPData><termin><text>A&#x3;B&#x1e;C&#x03;\u0001D&amp;E&#xE4;</text></termin></VFPData>";
-            MemoryStream ziel = new MemoryStream();
+            // ohne Verbindung: der Aufgabentext und das Lesen der Antwort brauchen den Client nicht
+            return new DatenbehaelterDBF<JahresListe, Jahr>((QuaroVioServerDiensteClient)null);
+        }
 
-            using (MemoryStream quelle = new MemoryStream(Encoding.UTF8.GetBytes(antwort)))
-            {
-                new Datenstrom().entferneSonderzeichenAusStrom(quelle, ziel);
-            }
+        [Fact]
+        public void AntwortWirdInDieDatenklassenGelesen()
+        {
+            DatenbehaelterDBF<JahresListe, Jahr> behaelter = erstelleBehaelter();
+            behaelter.xmlErgebnis = "<VFPData><termin><jahr>2024</jahr></termin><termin><jahr>2023</jahr></termin></VFPData>";
 
-            Assert.Equal(0, ziel.Position);
-            Assert.Equal("<VFPData><termin><text>ABCD&amp;E&#xE4;</text></termin></VFPData>", new StreamReader(ziel, Encoding.UTF8).ReadToEnd());
+            JahresListe jahre = behaelter.ladeListeDirekt();
+
+            Assert.Equal(new[] { 2024, 2023 }, jahre.Select(x => x.jahresZahl).ToArray());
+            Assert.Equal(366, jahre[0].tageGesamt);
+        }
+
+        [Fact]
+        public void SteuerzeichenInDerAntwortWerdenEntfernt()
+        {
+            DatenbehaelterDBF<JahresListe, Jahr> behaelter = erstelleBehaelter();
+            behaelter.xmlErgebnis = "<VFPData><termin><jahr>20&#x3;24</jahr></termin></VFPData>";
+
+            JahresListe jahre = behaelter.ladeListeDirekt();
+
+            Assert.Equal(2024, Assert.Single(jahre).jahresZahl);
+        }
+
+        [Fact]
+        public void DatenteilWirdAlsVfpDataGeschrieben()
+        {
+            DatenbehaelterDBF<JahresListe, Jahr> behaelter = erstelleBehaelter();
+
+            XDocument daten = XDocument.Parse(behaelter.konvertiereListeZuXml(new JahresListe { new Jahr(2022) }));
+
+            Assert.Equal("VFPData", daten.Root.Name.LocalName);
+            XElement datensatz = Assert.Single(daten.Root.Elements());
+            Assert.Equal("termin", datensatz.Name.LocalName);
+            Assert.Equal("2022", (string)datensatz.Element("jahr"));
+        }
+
+        [Fact]
+        public void AufgabentextNenntTabellePatientKriteriumUndDatum()
+        {
+            DatenbehaelterDBF<JahresListe, Jahr> behaelter = erstelleBehaelter();
+            behaelter.vfpFunktion = "datenzugriff";
+            behaelter.tabelle = "verlauf";
+            behaelter.patient = 4711;
+            behaelter.kriterium = "art = 'A'";
+            behaelter.termin = new System.DateTime(2024, 3, 1);
+
+            XDocument aufgabe = XDocument.Parse(behaelter.erstelleFoxProAufgabenText());
+            string wert(string name) => aufgabe.Descendants().Single(x => x.Name.LocalName == name).Value;
+
+            Assert.Equal("datenzugriff", wert("vfpFunktion"));
+            Assert.Equal("verlauf", wert("tabelle"));
+            Assert.Equal("4711", wert("patient"));
+            Assert.Equal("art = 'A'", wert("kriterium"));
+            Assert.Equal("01.03.2024", wert("termin"));
         }
     }
 }

@@ -88,5 +88,20 @@ namespace QuaroVio.Tests
         {
             Assert.Equal(140, Berechnungen.berechneHbA1cMOMProzent(7.0, 5.0), 6);
         }
+
+        /// <summary>
+        /// Die Gesamtbasalrate ist die Summe der 48 Halbstundenwerte; die Angaben bisher/empfohlen
+        /// zählen nicht mit.
+        /// </summary>
+        [Fact]
+        public void GesamtbasalrateSummiertDieHalbstundenwerte()
+        {
+            var basalrate = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Basalrate();
+            basalrate.basalrate0000 = 0.5;
+            basalrate.basalrate0030 = 0.25;
+            basalrate.basalrate2330 = 1.0;
+
+            Assert.Equal(1.75, basalrate.gesamtBasalrate, 3);
+        }
     }
 }

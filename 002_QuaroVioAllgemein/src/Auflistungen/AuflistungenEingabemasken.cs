@@ -37,7 +37,8 @@ namespace QuaroVio.Allgemein.Auflistungen
 			vorwaerts = 1,
 			rueckwaerts = -1,
 			ganzvor = 2,
-			ganzzurueck = -2
+			ganzzurueck = -2,
+			Unveraendert = 0
 		}
 
 		/// <summary>

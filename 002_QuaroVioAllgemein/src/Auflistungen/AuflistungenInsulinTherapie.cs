@@ -270,7 +270,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             aenderungUnter1 = 8,
             aenderungUnter1_NoBasalrate = 9,
             artPumpe = 10,
-            artPatient = 11
+            artPatient = 11,
+            Platzhalter = 12
         }
 
         public enum artEinlesenPumpe

@@ -52,7 +52,8 @@ namespace QuaroVio.Allgemein.Auflistungen
             keine,
             alle,
             ambStat,
-            kommtAnUndBleibtGespeichert
+            kommtAnUndBleibtGespeichert,
+            Verwandte
         }
 
         /// <summary>

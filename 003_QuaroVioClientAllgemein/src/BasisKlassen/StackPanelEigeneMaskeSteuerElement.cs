@@ -1,5 +1,9 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+
+using QuaroVio.Allgemein.BasisKlassen;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken.EigeneMaskenSteuerelemente;
 
 namespace QuaroVio.Client.Allgemein.BasisKlassen
 {
@@ -15,6 +19,18 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         {
             get { return (bool)GetValue(KontextMenueAufgerufenEigenschaft); }
             set { SetValue(KontextMenueAufgerufenEigenschaft, value); }
+        }
+
+        /// <summary>
+        /// Setzt die neue Beschriftung auf das Steuerelement der eigenen Maske, an dessen Stelle dieses
+        /// StackPanel steht (sein DataContext ist der Eintrag Position/Steuerelement des Reiters).
+        /// </summary>
+        public void fuegeBeschriftungHinzu(string beschriftung)
+        {
+            if (DataContext is KeyValuePair<GridPosition, EigeneMaskeSteuerelement> element)
+            {
+                element.Value.beschriftungSteuerelement = beschriftung;
+            }
         }
     }
 }

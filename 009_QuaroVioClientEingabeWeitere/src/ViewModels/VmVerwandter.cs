@@ -1,5 +1,5 @@
 using QuaroVio.Allgemein.Auflistungen;
-using QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Allgemein.Funktionen.Meldungen;
@@ -195,7 +195,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             verwandterStamm.validierungErlaubt = true;
             // Primes the view-switch command with the master-data form, so the plain
             // ansichtWechseln call below opens that form first.
-            kommandoAnsichtWechseln.uebergabeParameter = new AnsichtWechseln(SprachDateien.ladeZeichenKetten("frmVerwandterStamm"), SprachDateien.ladeZeichenKetten("wbVerwandteStammdaten"), "", SprachDateien.ladeZeichenKetten("dtstrktStammdaten"), "VmVerwandterStamm", AuflistungenEingabemasken.artAufruf.maske, 0, "", AuflistungenInsulinTherapie.bisherEmpfohlen.keineAngabe);
+            kommandoAnsichtWechseln.uebergabeParameter = new AnsichtWechseln(SprachDateien.ladeZeichenKetten("frmVerwandterStamm"), SprachDateien.ladeZeichenKetten("wbVerwandteStammdaten"), "", SprachDateien.ladeZeichenKetten("dtstrktStammdaten"), "VmVerwandterStamm", AuflistungenEingabemasken.artAufruf.Stamm, 0, "", AuflistungenInsulinTherapie.bisherEmpfohlen.keine);
             _lstDatenVerwandterVerlauf = VerwandteVerlauf.ladeAlleTermineZeitstrahl(verwandterStamm.verwandtenNummer);
             // Every entry loaded here already exists in the database; the flag survives the reload
             // in rufeVerlaufAuf, which replaces the object but copies this value.
@@ -205,8 +205,8 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             }
             ansichtWechseln();
             // The patient list is refreshed only when the module was opened from a form
-            // (ausMaske); other callers keep the list as built by VmVerwandterStamm.
-            if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.ausMaske)) vmVerwandterStamm.aktualisierePatientenliste(verwandterAuswahl.patientBeziehung);
+            // (modusAufruf.neu); other callers keep the list as built by VmVerwandterStamm.
+            if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu)) vmVerwandterStamm.aktualisierePatientenliste(verwandterAuswahl.patientBeziehung);
         }
         public void beimAuswaehlenUntersuchung(AuswahlUntersuchungVerwandte auswahlUntersuchung)
         {
@@ -217,7 +217,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 // Only a call from a form adds a new, empty examination to the list; it is marked
                 // as already loaded, so rufeVerlaufAuf does not try to fetch it from the database,
                 // and datenInDatenbank stays false.
-                if (auswahlUntersuchung.modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.ausMaske))
+                if (auswahlUntersuchung.modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu))
                 {
                     VerwandteVerlauf verwandterVerlauf = new VerwandteVerlauf { verwandtenNummer = verwandterStamm.verwandtenNummer, signatur = auswahlUntersuchung.signatur, untersuchungsdatum = auswahlUntersuchung.ausgewaehltesDatum };
                     verwandterVerlauf.datumOriginal = auswahlUntersuchung.ausgewaehltesDatum;
@@ -265,10 +265,10 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 var regionMasken = PrismObjekte.regionManager.Regions["FormularBereichVerwandte"];
                 switch (_aufrufEingabemaske.artAufruf)
                 {
-                    // artAufruf.maske opens master data and artAufruf.zeitstrahl opens an
+                    // artAufruf.Stamm opens master data and artAufruf.Verlauf opens an
                     // examination; any other value creates the form but shows nothing.
-                    case AuflistungenEingabemasken.artAufruf.maske: rufeStammdatenAuf(regionMasken, formular, formularName); break;
-                    case AuflistungenEingabemasken.artAufruf.zeitstrahl: rufeVerlaufAuf(regionMasken, formular, formularName); break;
+                    case AuflistungenEingabemasken.artAufruf.Stamm: rufeStammdatenAuf(regionMasken, formular, formularName); break;
+                    case AuflistungenEingabemasken.artAufruf.Verlauf: rufeVerlaufAuf(regionMasken, formular, formularName); break;
                 }
             }
             catch (Exception ex)
@@ -288,7 +288,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 // The timeline opens only when the request names a table.
                 if (!String.IsNullOrEmpty(_aufrufEingabemaske.tabelle))
                 {
-                    rufeZeitstrahlFuerVerwandteAuf(true, AuflistungenAusgaben.artAusgaben.automatisch);
+                    rufeZeitstrahlFuerVerwandteAuf(true, AuflistungenAusgaben.artAusgaben.keine);
                 }
             }
             catch (Exception ex)
@@ -446,7 +446,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 // A relative created from a form gives back its reserved ID on cancel; existing
                 // relatives keep theirs.
-                if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.ausMaske))
+                if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu))
                 {
                     VerwandteStamm.setzeIDZurueck(verwandterStamm.verwandtenNummer);
                 }

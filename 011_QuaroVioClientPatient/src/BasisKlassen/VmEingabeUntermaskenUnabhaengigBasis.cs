@@ -1,6 +1,9 @@
 using QuaroVio.Client.Patient.ViewModels;
 using System;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Allgemein.Auflistungen;
+using System.Windows;
 using QuaroVio.Allgemein.Funktionen;
 
 namespace QuaroVio.Client.Patient.BasisKlassen
@@ -16,6 +19,19 @@ namespace QuaroVio.Client.Patient.BasisKlassen
     
     public abstract class VmEingabeUntermaskenUnabhaengigBasis : VmEingabeUntermaskenBasis
     {
+        /// <summary>
+        /// Spracheinstellung der Anwendung (z.B. "de-DE").
+        /// </summary>
+        protected string eingestellteSprache
+        {
+            get { return (string)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.spracheinstellung]; }
+        }
+
+        protected bool istEingestellteSpracheDeutsch
+        {
+            get { return SprachAbhaengigeFunktionen.istEingestellteSpracheDeutsch(eingestellteSprache); }
+        }
+
         /// <summary>
         /// True only when the datasheet has no current Verlauf and the selected examination date is
         /// already in the Verlauf list; see setzeValidierungVerlaufsdatum.

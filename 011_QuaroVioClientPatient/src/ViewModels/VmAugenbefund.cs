@@ -262,7 +262,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // blindness date, e.g. of records from 2019 and 2021 the 2021 one wins.
             if (lstDatenUebernahme.pruefeEnthaeltDaten(false))
             {
-                lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.rueckwaerts);
+                lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
                 datumErblindungZuletztBefuelltWert = lstDatenUebernahme[0].augenbefund.datumErblindung;
                 datumErblindungZuletztBefuelltDatum = (DateTime?)lstDatenUebernahme[0].augenbefund.untersuchungsdatum;
             }

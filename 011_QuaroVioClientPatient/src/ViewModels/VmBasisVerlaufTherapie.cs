@@ -100,7 +100,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             }
             else
             {
-                lstDatenUebernahme.sortiereListeDatum();
+                lstDatenUebernahme.sortiereListeDatum(QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.richtungSortierung.Absteigend);
                 uebernehmeUntersuchung();
             }
         }

@@ -92,7 +92,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // the view then switches to the form stored by the preceding date selection.
                 if (auswahlUntersuchung.modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.viewModel))
                 {
-                    if (auswahlUntersuchung.artUntersuchung == AuflistungenVerlauf.artUntersuchung.Terminuntersuchung)
+                    if (auswahlUntersuchung.artUntersuchung == AuflistungenVerlauf.artUntersuchung.untermaske)
                     {
                         BasisUntersuchungsdatenPatient untersuchungsdaten;
 
@@ -265,13 +265,13 @@ namespace QuaroVio.Client.Patient.ViewModels
                         // The medication-change entry is taken out of the visit list and kept
                         // separately; when several exist, the one with the lowest index is
                         // assigned last and stays.
-                        case AuflistungenVerlauf.artUntersuchung.Medikamentenaenderung:
+                        case AuflistungenVerlauf.artUntersuchung.medikamente:
                             this.verlaufMedikationBisher = (Verlauf)this._lstDatenVerlauf[i];
                             this._lstDatenVerlauf.RemoveAt(i);
                             break;
                         // Examination entries move into the sub-form list, so after this loop the
                         // visit list holds only the remaining kinds of entry.
-                        case AuflistungenVerlauf.artUntersuchung.Untersuchung:
+                        case AuflistungenVerlauf.artUntersuchung.untermaske:
                             this.lstDatenUntermasken.Add((BasisUntersuchungsdatenPatient)this._lstDatenVerlauf[i]);
                             this._lstDatenVerlauf.RemoveAt(i);
                             break;
@@ -279,7 +279,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
             }
 
-            this.wechsleAnsicht("anwStammdaten");
+            this.wechsleAnsicht(new AnsichtWechseln("anwStammdaten"));
 
             // The watchdog window opens only when the sheet was reached by switching patient from
             // outside.
@@ -352,7 +352,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // without one nothing else happens here.
                 if (!string.IsNullOrEmpty(this._aufrufEingabemaske.tabelle))
                 {
-                    this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.keineAngabe, this._aufrufEingabemaske);
+                    this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.keine, this._aufrufEingabemaske);
                 }
 
             }
@@ -384,7 +384,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // open.
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.arztbrief, "anwVerlauf");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.arztbrief, new AnsichtWechseln("anwVerlauf"));
             }
             else
             {
@@ -458,7 +458,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.behandlungsplan, "anwVerlauf");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.behandlungsplan, new AnsichtWechseln("anwVerlauf"));
             }
             else
             {
@@ -550,7 +550,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fussdokuDDG, "anwFussdokuDDG");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fussdokuDDG, new AnsichtWechseln("anwFussdokuDDG"));
             }
             else
             {
@@ -582,7 +582,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
             {
-                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fotodokumentation, "anwMakroangiopathie");
+                this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fotodokumentation, new AnsichtWechseln("anwMakroangiopathie"));
             }
             else
             {

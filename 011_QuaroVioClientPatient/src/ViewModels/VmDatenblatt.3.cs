@@ -229,7 +229,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 && vmVerlauf != null
                 && verlauf.untersuchungsdatum == ausgewaehltesUntersuchungsdatum
                 && vmEingabeBasis is not VmSWEET
-                && !verlauf.art.Equals(AuflistungenVerlauf.artUntersuchung.entlassung)
+                && !verlauf.art.Equals(AuflistungenVerlauf.artUntersuchung.Entlassung)
                 )
             {
                 //Bestehendes ViewModel mit den Daten des Verlaufs bestücken
@@ -379,7 +379,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // use.
                 if (!verlauf.datenGeladen)
                 {
-                    verlauf = Verlauf.ladeDatensatz(stamm, ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.LaborAllgemein, signatur);
+                    verlauf = Verlauf.ladeDatensatz(stamm, ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.labor, signatur);
                 }
 
                 // ladeDatensatz can return null, in which case it is not re-registered; the
@@ -414,7 +414,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             }
             else if (!verlaufMedikationBisher.datenGeladen)
             {
-                verlaufMedikationBisher = Verlauf.ladeDatensatz(stamm, verlaufMedikationBisher.untersuchungsdatum, AuflistungenVerlauf.artUntersuchung.medikationBisher, Signatur.Extern);
+                verlaufMedikationBisher = Verlauf.ladeDatensatz(stamm, verlaufMedikationBisher.untersuchungsdatum, AuflistungenVerlauf.artUntersuchung.medikamente, Signatur.Extern);
             }
 
             if (medikationBisher == null)
@@ -604,7 +604,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // when none exists yet.
             if (datenUntermaske.istVonVerlaufAbhaenging && verlauf == null)
             {
-                verlauf = new Verlauf(ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.KeineAngabe, datenUntermaske.signatur);
+                verlauf = new Verlauf(ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.Undefiniert, datenUntermaske.signatur);
                 lstDatenVerlauf.Add(verlauf);
             }
 
@@ -652,7 +652,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             
             if (datenUntermaske.istVonVerlaufAbhaenging && verlauf == null)
             {
-                verlauf = new Verlauf(datumUntermaske, AuflistungenVerlauf.artUntersuchung.KeineAngabe, datenUntermaske.signatur);
+                verlauf = new Verlauf(datumUntermaske, AuflistungenVerlauf.artUntersuchung.Undefiniert, datenUntermaske.signatur);
                 lstDatenVerlauf.Add(verlauf);
             }
 

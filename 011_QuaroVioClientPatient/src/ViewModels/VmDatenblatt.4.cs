@@ -416,7 +416,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
         private void rufeMedikationBisherAuf(IRegion regionMasken, Eingabemaske formular)
         {
-            vmVerlauf = new VmVerlauf(this, AuflistungenVerlauf.artUntersuchung.AktuelleMedikation);
+            vmVerlauf = new VmVerlauf(this, AuflistungenVerlauf.artUntersuchung.medikamente);
             // The current medication is not tied to an examination, so the date is reset to the
             // default DateTime and the signature is set to external.
             ausgewaehltesUntersuchungsdatum = new DateTime();
@@ -485,7 +485,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         chk.fuegeHinzu(krankheit);
                     }
                 }
-                vmZeitstrahl = new VmZeitstrahl(patnum, chk, stammdaten, drucke, AuflistungenVerlauf.artUntersuchung.AndereMasken, typeUntersuchung, bezeichnung)
+                vmZeitstrahl = new VmZeitstrahl(patnum, chk, stammdaten, drucke, AuflistungenVerlauf.artUntersuchung.untermaske, typeUntersuchung, bezeichnung)
                 {
                     artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.AndereMasken,
                 };

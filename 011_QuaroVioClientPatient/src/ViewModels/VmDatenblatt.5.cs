@@ -458,7 +458,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 tmpVerlauf.datumOriginal = tmpVerlauf.untersuchungsdatum;
                 // Inpatient stays have no appointment with sub-forms, so their sub-form dates are
                 // not reset.
-                if (tmpVerlauf.art != AuflistungenVerlauf.artUntersuchung.stationaereBehandlung)
+                if (tmpVerlauf.art != AuflistungenVerlauf.artUntersuchung.stationaer)
                 {
                     _lstBefuellteUntermasken.holeTermin(tmpVerlauf.untersuchungsdatum).SetzeDatumOriginalNeuUntermasken();
                 }
@@ -491,7 +491,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     if (lstVerlauf.istWaehrendStationaer(termin.untersuchungsDatum))
                     {
-                        termin.art = AuflistungenVerlauf.artUntersuchung.stationaereBehandlung;
+                        termin.art = AuflistungenVerlauf.artUntersuchung.stationaer;
                     }
 
                     if (termin.existiertNichtGeloeschteUntersuchung())

@@ -105,7 +105,7 @@ namespace QuaroVio.Client.Patient.ViewModels {
             }
             // Only an onset visit hands its medication over; afterwards a fresh visit view model
             // replaces it so later edits do not change the kept onset data.
-            if (this.vmVerlauf.verlauf.art == QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.manifest) {
+            if (this.vmVerlauf.verlauf.art == QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.manifestation) {
                 verlaufMedikationBisher = this.vmVerlauf.verlauf;
                 medikationBisher = this.vmVerlauf.medikation;
                 // A minimum date means no visit date was chosen yet, as when a doctor's letter is
@@ -202,7 +202,7 @@ namespace QuaroVio.Client.Patient.ViewModels {
         /// <returns>Vorgehensweise als ArtVorgehenManifestationsdatensatz</returns>
         private QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz StelleFrageManifestationsdatensatz() {
 
-            QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz vorgehen = QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.keinVorgehen;
+            QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz vorgehen = QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.nichts;
             string auswahlHinweis = QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFrageManifestationsdatensatzVorgehen",
                                                                                     QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten("wbManifestationDetails"));
 
@@ -218,11 +218,11 @@ namespace QuaroVio.Client.Patient.ViewModels {
             List<Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>> listeVorgehenManifestationsdatensatz
                 = new List<Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>>() {
                     new Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>(wbTerminInManifestationUwSrl,
-                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.umgewandeltInManifestation),
+                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.ändernZuStationär),
                     new Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>(wbTerminInManifestationUwAmb,
-                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.umgewandeltInKontrolle),
+                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.ändernZuAmbulant),
                     new Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>(terminLoeschen,
-                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.entferntAusVerlaufsliste),
+                                                                                                                        QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.löschen),
                 };
             Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz> ausgewaehlt =
                 Mediator.Kommandos.AufrufAuswahlliste.RufeAuswahllisteAuf<Tuple<string, QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz>,
@@ -252,13 +252,13 @@ namespace QuaroVio.Client.Patient.ViewModels {
 
             // Any other value, including "no action", leaves the list unchanged.
             switch (artVorgehenManifestationsdatensatz) {
-                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.umgewandeltInManifestation:
-                    lstDatenVerlauf.AendereArtManifestation(QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.aufnahme);
+                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.ändernZuStationär:
+                    lstDatenVerlauf.AendereArtManifestation(QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.stationaer);
                     break;
-                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.umgewandeltInKontrolle:
-                    lstDatenVerlauf.AendereArtManifestation(QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.kontrolle);
+                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.ändernZuAmbulant:
+                    lstDatenVerlauf.AendereArtManifestation(QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.ambulant);
                     break;
-                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.entferntAusVerlaufsliste:
+                case QuaroVio.Allgemein.Auflistungen.AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.löschen:
                     lstDatenVerlauf.SetzeManifestationAlsGeloescht();
                     break;
             }
@@ -542,7 +542,7 @@ namespace QuaroVio.Client.Patient.ViewModels {
             DateTime datum = ausgewaehltesUntersuchungsdatum;
             // For an onset visit the visit's own date is used; a failure is reported and the
             // selected date is kept.
-            if (artUntersuchung == QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.manifest) {
+            if (artUntersuchung == QuaroVio.Allgemein.Auflistungen.AuflistungenVerlauf.artUntersuchung.manifestation) {
                 try {
                     datum = verlauf.untersuchungsdatum;
                 }

@@ -178,7 +178,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 // For a new entry the patient number reserved for this sheet is handed back, and
                 // the application-wide reference to it is cleared first.
-                if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.Neueingabe))
+                if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu))
                 {
                     Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.DatenBlattPatnum] = null;
                     Daten.Datenstrukturen.Patientendaten.Stamm.setzePatientennummerZurueck(patnum);

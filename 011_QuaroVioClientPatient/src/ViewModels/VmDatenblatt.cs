@@ -589,7 +589,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         // The value dialog is never stored as such: it is replaced by the answer of
         // StelleFrageManifestationsdatensatz, and only in that case aendereManifestationsdatensatz
         // runs with the chosen way. Any other value is stored as given and changes no data.
-        if (value == AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.dialog)
+        if (value == AuflistungenStammdaten.ArtVorgehenManifestationsdatensatz.nachfrage)
         {
           _artVorgehenManifestationsdatensatz = StelleFrageManifestationsdatensatz();
           aendereManifestationsdatensatz(_artVorgehenManifestationsdatensatz);

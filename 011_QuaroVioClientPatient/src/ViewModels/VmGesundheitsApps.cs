@@ -98,7 +98,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     return;
                 }
-                lstDatenUebernahme.sortiereListeDatum();
+                lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
                 uebernehmeUntersuchung();
             }
         }

@@ -90,7 +90,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             if (!lstDatenUebernahme.pruefeEnthaeltDaten(true)) return;
 
             // Newest visits come first in the pick window.
-            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.SORTIERUNG_ABSTEIGEND);
+            lstDatenUebernahme.sortiereListeDatum(AuflistungenAllgemein.richtungSortierung.Absteigend);
             uebernehmeUntersuchung();
         }
 

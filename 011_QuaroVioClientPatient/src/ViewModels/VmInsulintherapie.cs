@@ -575,10 +575,10 @@ namespace QuaroVio.Client.Patient.ViewModels
                 switch (artInsulin)
                 {
                     case artInsulinTherapie.ct:
-                        anzeigeModus = artDarstellungInsulinpraeparat.Normal;
+                        anzeigeModus = artDarstellungInsulinpraeparat.anzeigeStandard;
                         break;
                     case artInsulinTherapie.mischinsulin:
-                        anzeigeModus = artDarstellungInsulinpraeparat.Normal;
+                        anzeigeModus = artDarstellungInsulinpraeparat.anzeigeStandard;
                         break;
                     case artInsulinTherapie.ict:
                         anzeigeModus = artDarstellungInsulinpraeparat.Platzhalter;
@@ -587,16 +587,16 @@ namespace QuaroVio.Client.Patient.ViewModels
                         anzeigeModus = artDarstellungInsulinpraeparat.Platzhalter;
                         break;
                     case artInsulinTherapie.pumpe:
-                        anzeigeModus = artDarstellungInsulinpraeparat.Bolusinsulin;
+                        anzeigeModus = artDarstellungInsulinpraeparat.anzeigePumpeTherapie;
                         break;
                     case artInsulinTherapie.minimal:
                         switch (bishEmpf)
                         {
                             case bisherEmpfohlen.bisher:
-                                anzeigeModus = minimaldokumentation.pumpeBisher ? artDarstellungInsulinpraeparat.Bolusinsulin : artDarstellungInsulinpraeparat.Platzhalter;
+                                anzeigeModus = minimaldokumentation.pumpeBisher ? artDarstellungInsulinpraeparat.anzeigePumpeTherapie : artDarstellungInsulinpraeparat.Platzhalter;
                                 break;
                             case bisherEmpfohlen.empfohlen:
-                                anzeigeModus = minimaldokumentation.pumpeEmpfohlen ? artDarstellungInsulinpraeparat.Bolusinsulin : artDarstellungInsulinpraeparat.Platzhalter;
+                                anzeigeModus = minimaldokumentation.pumpeEmpfohlen ? artDarstellungInsulinpraeparat.anzeigePumpeTherapie : artDarstellungInsulinpraeparat.Platzhalter;
                                 break;
                         }
                         break;
@@ -610,7 +610,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             /// </summary>
             private void pumpeEinlesen()
             {
-                _vmDatenblattUebergeordnet.vmVerlauf.aufrufImportCGM(ArtAufrufSensordatenImport.ViewmodelDatenblattPumpe);
+                _vmDatenblattUebergeordnet.vmVerlauf.aufrufImportCGM(ArtAufrufSensordatenImport.basalrate);
 
                 uebernehmePumpendatenImport();
             }
@@ -1412,10 +1412,10 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 switch (bisherEmpfohlen)
                 {
-                    case bisherEmpfohlen.therapieBisher:
+                    case bisherEmpfohlen.bisher:
                         artInsulintherapieBisher = insulinTherapie.artInsulintherapie;
                         break;
-                    case bisherEmpfohlen.therapieEmpfohlen:
+                    case bisherEmpfohlen.empfohlen:
                         artInsulintherapieEmpfohlen = insulinTherapie.artInsulintherapie;
                         break;
                 }

@@ -138,7 +138,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // no data is available and nothing changes.
             if (lstDatenUebernahme == null || lstDatenUebernahme.Count == 0)
             {
-                Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeAmputationen"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeAmputationen"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
                 return;
             }
 

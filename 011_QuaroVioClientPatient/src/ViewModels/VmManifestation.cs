@@ -52,11 +52,11 @@ namespace QuaroVio.Client.Patient.ViewModels
                 AuflistungenTermin.terminExtern herkunft = default(AuflistungenTermin.terminExtern);
                 if (value)
                 {
-                    herkunft = AuflistungenTermin.terminExtern.TerminExtern;
+                    herkunft = AuflistungenTermin.terminExtern.istextern;
                 }
                 else
                 {
-                    herkunft = AuflistungenTermin.terminExtern.TerminIn;
+                    herkunft = AuflistungenTermin.terminExtern.nichtextern;
                 }
                 // The setter writes to verlauf, so verlauf must be assigned before this property
                 // is first set.

@@ -74,7 +74,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             filtereDialysedatumBefuellt();
             if (lstDatenUebernahme == null|| lstDatenUebernahme.Count == 0)
             {
-                Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeNephropathieDatum"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeNephropathieDatum"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
                 return;
             }
 
@@ -91,7 +91,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             filtereTransplantationsdatumBefuellt();
             if (lstDatenUebernahme == null || lstDatenUebernahme.Count == 0)
             {
-                Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeNephropathieDatum"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
+                QuaroVio.Allgemein.Funktionen.Meldungen.MeldungInformation.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUebernahmeNephropathieDatum"), SprachDateien.ladeZeichenKetten("wbDatenKeineVerfuegbar"));
                 return;
             }
 

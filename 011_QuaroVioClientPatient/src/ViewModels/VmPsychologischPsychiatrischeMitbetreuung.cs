@@ -105,25 +105,25 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 switch (artTherapieUebernahme)
                     {
-                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.Mitbetreuung:
+                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.team:
                         if (t.psychologischPsychiatrischeMitbetreuung.mitbetreuungTeamSeit != null)
                             {
                             return true;
                             }
                         return false;
-                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.Richtlinie:
+                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.richtlinientherapie:
                         if (t.psychologischPsychiatrischeMitbetreuung.richtlinienTherapieSeit != null)
                             {
                             return true;
                             }
                         return false;
-                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.Psychologe:
+                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.psychiatrischeBehandlung:
                         if (t.psychologischPsychiatrischeMitbetreuung.psychologischeBetreeungSeit != null)
                             {
                             return true;
                             }
                         return false;
-                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.Sonstige:
+                    case AuflistungenPsychosozialeMitbetreuung.uebernahmeArtTherapie.sonstige:
                         if (t.psychologischPsychiatrischeMitbetreuung.sonstigeTherapieSeit != null)
                             {
                             return true;

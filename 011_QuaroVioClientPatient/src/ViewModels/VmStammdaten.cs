@@ -583,7 +583,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 PrismObjekte.eventAggregator.GetEvent<Prism.Events.PubSubEvent<MemofeldAktualisierung>>().Subscribe(aktualisiereAdressNotiz);
                 // Hands over the current notes and the address text-block category. The result
                 // arrives later through aktualisiereAdressNotiz.
-                _vmDatenblattUebergeordnet.RufeModulMemofeldBearbeitenAuf(new MemofeldBearbeiten(stamm.AdressNotizen, TextbausteineKategorie.ADRESSE), "FrmDatenblatt", "MnDatenblatt");
+                _vmDatenblattUebergeordnet.RufeModulMemofeldBearbeitenAuf(new MemofeldBearbeiten(stamm.AdressNotizen, TextbausteineKategorie.AdressNotizen), "FrmDatenblatt", "MnDatenblatt");
             }
             catch (Exception ex)
             {
@@ -690,7 +690,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // aktualisiereEmpfaenger handles.
                 RufeAnderesModulAufGenerisch(new CmdZeigeModulEingabeWeitere("MdlEmpfaenger", "FrmArztbriefempfaenger", "MnEmpfaenger"),
                             new EmpfaengerAuswahlBearbeitung(
-                                empfaengerAktualisiert, modusBearbeitung.veraendern),
+                                empfaengerAktualisiert, modusBearbeitung.bearbeiten),
                             "FrmDatenblatt",
                             "MnDatenblatt", _vmUebergeordnet);
             }
@@ -787,7 +787,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 RufeAnderesModulAufGenerisch(new CmdZeigeModulEingabeWeitere("MdlKostentraeger", "FrmKostentraeger", "MnKostentraeger"),
                            new KostentraegerAuswahlBearbeitung(
-                               kostentraegerAktualisiert, modusBearbeitung.veraendern),
+                               kostentraegerAktualisiert, modusBearbeitung.bearbeiten),
                            "FrmDatenblatt",
                            "MnDatenblatt", _vmUebergeordnet);
             }

@@ -191,11 +191,11 @@ namespace QuaroVio.Client.Patient.ViewModels
             int index = 1;
             switch (wechselZielTag)
             {
-                case PfeilRichtung.ZumErstenTag:
+                case PfeilRichtung.ganzzurueck:
                     index = 1;
                     break;
 
-                case PfeilRichtung.TagZurueck:
+                case PfeilRichtung.rueckwaerts:
                     index = stationaereTage.stationaererBehandlungstag - 1;
                     // Clamped so stepping back from day 1 stays on day 1.
                     if (index < 1)
@@ -209,7 +209,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 default:
                     break;
 
-                case PfeilRichtung.TagVor:
+                case PfeilRichtung.vorwaerts:
                     index = stationaereTage.stationaererBehandlungstag + 1;
                     // Stepping past the last day, e.g. from day 3 of 3, asks whether to add a
                     // fourth day; declining stays on day 3.
@@ -233,7 +233,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                     break;
 
-                case PfeilRichtung.ZumLetztenTag:
+                case PfeilRichtung.ganzvor:
                     index = anzahlTage;
                     break;
             }

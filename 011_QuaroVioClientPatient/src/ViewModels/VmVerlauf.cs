@@ -281,7 +281,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 // Screens for further lab values only mirror the date to the parent sheet. The
                 // visit's own date is handled by datumWeitereLaborwerteNullable instead.
-                if (verlauf.art == AuflistungenVerlauf.artUntersuchung.Laborwerte)
+                if (verlauf.art == AuflistungenVerlauf.artUntersuchung.labor)
                 {
                     _untersuchungsdatumNullable = value;
                     _vmDatenblattUebergeordnet.ausgewaehltesUntersuchungsdatum =
@@ -320,7 +320,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                             _untersuchungsdatumNullable = value;
                             // The stay length is worked out from the new admission date and the
                             // current discharge date before the visit's own date changes.
-                            verlauf.berechneDauerAufenthalt(value, entlassdatumNullable);
+                            verlauf.BerechneUndSetzeDauerAufenthalt(value, entlassdatumNullable);
                             verlauf.aendereUntersuchungsdatum(Umrechner.datetimeNullableToDatetime(value));
                             _vmDatenblattUebergeordnet.AendereUntersuchungsdatumVerlauf(Umrechner
                                         .datetimeNullableToDatetime(altesDatum), Umrechner.datetimeNullableToDatetime(value));
@@ -355,7 +355,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                     }
 
                     // LaborZusatz gibt es nicht bei der Medikation
-                    if (!verlauf.art.Equals(AuflistungenVerlauf.artUntersuchung.Medikation))
+                    if (!verlauf.art.Equals(AuflistungenVerlauf.artUntersuchung.medikamente))
                     {
                         laborZusatz.berechneUntersuchungsdatumabhaengigeEigenschaften();
                     }
@@ -400,12 +400,12 @@ namespace QuaroVio.Client.Patient.ViewModels
                                 _entlassdatumNullable = untersuchungsdatumNullable;
                             }
 
-                            verlauf.berechneDauerAufenthalt(untersuchungsdatumNullable, _entlassdatumNullable);
+                            verlauf.BerechneUndSetzeDauerAufenthalt(untersuchungsdatumNullable, _entlassdatumNullable);
                         }
                         else if (validiereEntlassdatum(_entlassdatumNullable, value))
                         {
                             _entlassdatumNullable = value;
-                            verlauf.berechneDauerAufenthalt(untersuchungsdatumNullable, value);
+                            verlauf.BerechneUndSetzeDauerAufenthalt(untersuchungsdatumNullable, value);
 
                             // Lab values after the new discharge date fall outside the stay and
                             // become outpatient visits.
@@ -416,7 +416,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         HinweisEigenschaftGeaendert(nameof(entlassdatumNullable));
 
                         break;
-                    case AuflistungenVerlauf.artUntersuchung.Laborwerte:
+                    case AuflistungenVerlauf.artUntersuchung.labor:
                         _entlassdatumNullable = value;
                         HinweisEigenschaftGeaendert(nameof(entlassdatumNullable));
                         break;
@@ -435,7 +435,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 // Outside the lab-value screen this date is always null, whatever value is passed
                 // in.
-                if (verlauf.art != AuflistungenVerlauf.artUntersuchung.Laborwerte)
+                if (verlauf.art != AuflistungenVerlauf.artUntersuchung.labor)
                 {
                     _datumWeitereLaborwerteNullable = null;
 
@@ -451,7 +451,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                     // the lab date changes. The recalculation of the lab fields depends on it and
                     // must come afterwards.
                     verlauf.einheitendefinition =
-                            ((EinheitendefinitionListe)Application.Current.Properties[ParameterKonstanten.EigAppEinheitenDefinition])
+                            ((EinheitendefinitionListe)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition])
                             .passendeEinheitendefinition(verlauf.untersuchungsdatum);
                     laborZusatz.berechneUntersuchungsdatumabhaengigeEigenschaften();
                     passeDatumUntermaskenLaborwerteAn();
@@ -794,7 +794,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             // Only the Medikation kind fills this instance. Any other kind leaves every field
             // unset.
-            if (art == AuflistungenVerlauf.artUntersuchung.Medikation)
+            if (art == AuflistungenVerlauf.artUntersuchung.medikamente)
             {
                 _vmUebergeordnet = vmDatenblattUebergeordnet;
                 _vmDatenblattUebergeordnet = vmDatenblattUebergeordnet;
@@ -829,7 +829,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             verlauf = _vmDatenblattUebergeordnet.verlauf;
             holeAbhaengigeUntermasken();
 
-            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.Laborwerte)
+            if (verlauf.art == AuflistungenVerlauf.artUntersuchung.labor)
             {
                 // A sub-record already marked as deleted is not reused. It is removed from the
                 // shared list and replaced by a fresh record for the same visit, so that entering
@@ -898,7 +898,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return;
             }
 
-            _vmDatenblattUebergeordnet.wechsleAnsicht("anwMedikationBisher");
+            _vmDatenblattUebergeordnet.wechsleAnsicht(new AnsichtWechseln("anwMedikationBisher"));
 
         }
 
@@ -1098,7 +1098,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
 		    private string erstelleBenennungDateiSensorImport(string dateiEndung)
         {
-          var meinSignatur = (Signatur) Application.Current.Properties[ParameterKonstanten.EigAppSignatur];
+          var meinSignatur = (Signatur) Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
           var zeitpunktAktuell = DatumsFunktionen.ZeitpunktSpeicherung (true, "_");
 
           // The name is built as signature_patientnumber_timestamp plus the original extension.
@@ -1140,7 +1140,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                   string dateiNameImportText = openFileDialog.FileName;
                   var dateiExtensionImport = Path.GetExtension(dateiNameImportText);
 
-                  var meinSignatur = (Signatur) Application.Current.Properties[ParameterKonstanten.EigAppSignatur];
+                  var meinSignatur = (Signatur) Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
 
 
                   // The chosen file, plus the matching .dia file for .scj input, is packed into an
@@ -1210,21 +1210,21 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
           // Combines the two "no insulin therapy" flags into one value: both set gives
           // bisherUndEmpfohlen, only one set gives that one, and neither set gives undefiniert.
-          artKeineInsulintherapie artKeineInsulintherapie = artKeineInsulintherapie.undefiniert;
+          artKeineInsulintherapie artKeineInsulintherapie = QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieNichtGesetzt;
           if (KeineInsulintherapieBisher)
           {
             if (KeineInsulintherapieEmpfohlen)
             {
-              artKeineInsulintherapie = artKeineInsulintherapie.bisherUndEmpfohlen;
+              artKeineInsulintherapie = QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieBisherEmpfohlen;
             }
             else
             {
-              artKeineInsulintherapie = artKeineInsulintherapie.bisher;
+              artKeineInsulintherapie = QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieBisher;
             }
           }
           else if (KeineInsulintherapieEmpfohlen)
           {
-            artKeineInsulintherapie = artKeineInsulintherapie.empfohlen;
+            artKeineInsulintherapie = QuaroVio.Allgemein.Auflistungen.AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieEmpfohlen;
           }
 
           return artKeineInsulintherapie;
@@ -1249,7 +1249,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // The previous import result is cleared first, so that a failed load cannot leave
             // older basal-rate data that would then be taken over.
             _vmDatenblattUebergeordnet.basalratendatenUebernahme  = null;
-            _vmDatenblattUebergeordnet.basalratendatenUebernahme  = Basalrate.ladeDaten (memStream, (Signatur) Application.Current.Properties[ParameterKonstanten.EigAppSignatur]);
+            _vmDatenblattUebergeordnet.basalratendatenUebernahme  = Basalrate.ladeDaten (memStream, (Signatur) Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
             // The take-over dialog opens only when at least one basal rate was read.
             if (_vmDatenblattUebergeordnet.basalratendatenUebernahme != null && _vmDatenblattUebergeordnet.basalratendatenUebernahme.Value.listeBasalrate.Count > 0)
             {
@@ -1277,7 +1277,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // The previous pump data is cleared for the same reason as the basal rate, and the
             // take-over runs only when at least one entry was read.
             _vmDatenblattUebergeordnet.datenPumpeUebernahme = null;
-            _vmDatenblattUebergeordnet.datenPumpeUebernahme = Pumpe.ladeDaten (memStream, (Signatur) Application.Current.Properties[ParameterKonstanten.EigAppSignatur]);
+            _vmDatenblattUebergeordnet.datenPumpeUebernahme = Pumpe.ladeDaten (memStream, (Signatur) Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung]);
             if (_vmDatenblattUebergeordnet.datenPumpeUebernahme != null && _vmDatenblattUebergeordnet.datenPumpeUebernahme.Count > 0)
             {
               _vmDatenblattUebergeordnet.UebernahmeInsulindaten.AufrufBeimImport (keineInsulintherapieArt, artAufrufSensorImport);
@@ -1310,7 +1310,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 listeMesswerte =
                                 CGMEinzelmessung.ladeDaten(memStream,
                                         (Signatur)Application.Current.Properties[
-                                                ParameterKonstanten.EigAppSignatur],
+                                                QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung],
                                         verlauf.patnummer, verlauf.untersuchungsdatum),
                 datenInDatenbank = false,
                 datenGeladen = true
@@ -1498,7 +1498,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return false;
             }
 
-            if (!verlauf.abgleichEntlassdatum(udatNeu, datumEntlassung))
+            if (!Verlauf.abgleichEntlassdatum(udatNeu, datumEntlassung))
             {
                 return false;
             }
@@ -1661,17 +1661,17 @@ namespace QuaroVio.Client.Patient.ViewModels
             switch (modus)
             {
                 case modusAufruf.neu:
-                    var datum = AufrufTerminAnlegen.rufeFensterTerminAnlegenLaborwerteAuf(null, artUntersuchung.Laborwerte,
+                    var datum = AufrufTerminAnlegen.rufeFensterTerminAnlegenLaborwerteAuf(null, artUntersuchung.labor,
                             verlauf.strktStammdaten, verlauf.untersuchungsdatum, verlauf.entlassDatum, _lstLaborwerteVerlauf, verlauf.lstTermine);
                     // DateTime.MinValue from the dialog means no appointment was created.
                     if (datum != DateTime.MinValue)
                     {
-                        _vmDatenblattUebergeordnet.wechsleAnsicht(AUSWAHLWEITERELABORWERTE, datum, verlauf.signatur);
+                        _vmDatenblattUebergeordnet.wechsleAnsicht(new AnsichtWechseln(AUSWAHLWEITERELABORWERTE), datum, verlauf.signatur);
                     }
 
                     break;
                 case modusAufruf.bearbeiten:
-                    _vmDatenblattUebergeordnet.wechsleAnsicht(AUSWAHLWEITERELABORWERTE,
+                    _vmDatenblattUebergeordnet.wechsleAnsicht(new AnsichtWechseln(AUSWAHLWEITERELABORWERTE),
                             typDatenLetztesVerlauf.untersuchungsdatum, typDatenLetztesVerlauf.signatur);
 
                     break;
@@ -1733,7 +1733,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return true;
             }
 
-            if (verlauf.art != AuflistungenVerlauf.artUntersuchung.Laborwerte)
+            if (verlauf.art != AuflistungenVerlauf.artUntersuchung.labor)
             {
                 return true;
             }
@@ -2190,7 +2190,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             switch (modus)
             {
                 case modusAufruf.neu:
-                    var datumUntersuchungNeu = AufrufTerminAnlegen.rufeFensterTerminAnlegenNephropathieAuf(null, artUntersuchung.Nephropathie,
+                    var datumUntersuchungNeu = AufrufTerminAnlegen.rufeFensterTerminAnlegenNephropathieAuf(null, artUntersuchung.untermaske,
                             verlauf.strktStammdaten, datumVon, datumBis, _lstNephropathie, verlauf.lstTermine);
                     // DateTime.MinValue in the first item means the user created no appointment.
                     // The second and third items carry the external kind and the signature for the
@@ -2200,17 +2200,17 @@ namespace QuaroVio.Client.Patient.ViewModels
                         var ausgewaehltesDatum = new AuswahlUntersuchungPatient
                                                  {
                                                          ausgewaehltesDatum = datumUntersuchungNeu.Item1,
-                                                         artUntersuchung    = artUntersuchung.Nephropathie,
+                                                         artUntersuchung    = artUntersuchung.untermaske,
                                                          modusAufruf        = modus,
 											                                   artExtern = datumUntersuchungNeu.Item2,
 											                                   signatur = datumUntersuchungNeu.Item3
 										                                   };
-                        _vmDatenblattUebergeordnet.rufeAuswahlUntersuchungAuf(ausgewaehltesDatum, AUSWAHLNEPHROPATHIE);
+                        _vmDatenblattUebergeordnet.rufeAuswahlUntersuchungAuf(ausgewaehltesDatum, new AnsichtWechseln(AUSWAHLNEPHROPATHIE));
                     }
 
                     break;
                 case modusAufruf.bearbeiten:
-                    _vmDatenblattUebergeordnet.wechsleAnsicht(AUSWAHLNEPHROPATHIE, untermaskeWeitereWerte.untersuchungsdatum, verlauf.signatur);
+                    _vmDatenblattUebergeordnet.wechsleAnsicht(new AnsichtWechseln(AUSWAHLNEPHROPATHIE), untermaskeWeitereWerte.untersuchungsdatum, verlauf.signatur);
 
                     break;
                 case modusAufruf.loeschen:
@@ -2226,7 +2226,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             BasisUntersuchungsdatenPatient._handlerLadeDatenUebernahme = Nephropathie.ladeDaten;
 
             lstTermineUntermaske = ladeTerminListeAllerUntersuchungen(_vmDatenblattUebergeordnet, typeof(Nephropathie), nephropathie.patnummer);
-            _vmDatenblattUebergeordnet.ladeTermineUntermaske(typeof(Nephropathie), AUSWAHLNEPHROPATHIE);
+            _vmDatenblattUebergeordnet.ladeTermineUntermaske(typeof(Nephropathie), new AnsichtWechseln(AUSWAHLNEPHROPATHIE));
 
             _lstNephropathie = setzeListeWerteWeitere(_vmDatenblattUebergeordnet.lstDatenUntermasken, typeof(Nephropathie), untersuchungsdatumNullable, datumVon, datumBis);
         }
@@ -2405,7 +2405,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return true;
             }
 
-            artInsulinTherapie artInsulintherapie = artInsulinTherapie.undefiniert;
+            artInsulinTherapie artInsulintherapie = artInsulinTherapie.leer;
             var strMeldung = string.Empty;
 
             switch (bisherEmpfohlen)
@@ -2427,9 +2427,9 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 switch (x.AufrufSetzenKeineInsulintherapie(bisherEmpfohlen, artInsulintherapie, this))
                 {
-                    case artVerarbeitungKeineInsulintherapieSetzen.wertZurueckgeben:
+                    case artVerarbeitungKeineInsulintherapieSetzen.keineInsulintherapieSetzen:
                         return true;
-                    case artVerarbeitungKeineInsulintherapieSetzen.wertNichtZurueckgeben:
+                    case artVerarbeitungKeineInsulintherapieSetzen.keineInsulintherapieNichtSetzen:
                         return false;
                 }
             }
@@ -2443,7 +2443,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 return true;
             }
 
-            if (artInsulintherapie.Equals(artInsulinTherapie.undefiniert))
+            if (artInsulintherapie.Equals(artInsulinTherapie.leer))
             {
                 setzeKeineInsulintherapie(bisherEmpfohlen, artInsulinTherapie.keine);
                 return true;
@@ -2492,7 +2492,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             typErnaehrung.bisherEmpfohlen = bisherEmpfohlen;
             // Only a multiple or quadruple therapy passes its standard insulin values into the
             // nutrition entry. Other therapy types start it empty.
-            if (artTherapie.Equals(artInsulinTherapie.multiple) || artTherapie.Equals(artInsulinTherapie.quadruple))
+            if (artTherapie.Equals(artInsulinTherapie.ct) || artTherapie.Equals(artInsulinTherapie.quadruple))
             {
                 typErnaehrung.setzeErnaehrung(verlauf.insulinStandard, bisherEmpfohlen);
             }
@@ -2535,14 +2535,14 @@ namespace QuaroVio.Client.Patient.ViewModels
 		    // multiple. Lookups by type rely on this mapping.
 		    var typErnaehrung = (Ernaehrung)verlauf.lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.keine);
 
-		    var art = artInsulinTherapie.undefiniert;
+		    var art = artInsulinTherapie.leer;
 		    BasisInsulinTherapie typCT = null;
 
 		    // Only a nutrition entry that holds data is converted into a CT therapy. Otherwise the
 		    // type falls back to undefiniert and no therapy object is assigned.
 		    if (typErnaehrung != null && typErnaehrung.pruefeObDatenEingetragen())
 		    {
-              var typCTalt = (CT)verlauf.lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.multiple);
+              var typCTalt = (CT)verlauf.lstDatenInsulintherapie.holeInsulintherapie(artInsulinTherapie.ct);
 
               typCT = typErnaehrung.uebertrageErnaehrungNachCT(typCTalt, bisherEmpfohlen);
 
@@ -2552,7 +2552,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
         verlauf.insulinStandard = typCT.uebertrageNachCT(verlauf.insulinStandard, bisherEmpfohlen);
 			      verlauf.lstDatenInsulintherapie.fuegeHinzu(typCT);
-			      art = artInsulinTherapie.multiple;
+			      art = artInsulinTherapie.ct;
 
 		    }
 
@@ -2589,7 +2589,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// <returns></returns>
         private bool istLandDeutschland()
         {
-            return Land.IstDeutschland((Land)Application.Current.Properties[ParameterKonstanten.EigPatLand]);
+            return Land.IstDeutschland((Land)Application.Current.Properties[QuaroVio.Allgemein.Auflistungen.AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung]);
         }
         #endregion class methods
 

@@ -164,7 +164,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             // Only the add mode appends to the list; in edit mode the entry is already in the list
             // and only the selection is set.
-            if (verwandterAuswahl.modusAufruf == QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.Hinzufuegen)
+            if (verwandterAuswahl.modusAufruf == QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.neu)
             {
                 lstZugehoerigeVerwandte.Add(verwandterAuswahl.verwandterBeziehung);
 
@@ -266,7 +266,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 // The relative's number and signature come from the new master record, linking
                 // both before the input mask opens.
-                rufeVerwandtenAuf(verwandtePatient, verwandteStamm, QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.Hinzufuegen);
+                rufeVerwandtenAuf(verwandtePatient, verwandteStamm, QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.neu);
             }
         }
 
@@ -303,7 +303,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                     return;
                 }
 
-                rufeVerwandtenAuf(ausgewaehlterVerwandter, verwandterStamm, QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.Bearbeiten);
+                rufeVerwandtenAuf(ausgewaehlterVerwandter, verwandterStamm, QuaroVio.Allgemein.Auflistungen.AuflistungenEingabemasken.modusAufruf.bearbeiten);
             }
             catch (Exception ex)
             {

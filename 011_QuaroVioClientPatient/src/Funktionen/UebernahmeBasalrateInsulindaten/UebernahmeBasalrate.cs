@@ -110,7 +110,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                 return SetzeKeineInsulintherapieMitLoeschen(parameterImportBisherigeTherapie);
             }
             // Any other kind of processing does not need a question here.
-            return AuflistungenInsulinTherapie.artVerarbeitungKeineInsulintherapieSetzen.keinNachfragerendesSetzen;
+            return AuflistungenInsulinTherapie.artVerarbeitungKeineInsulintherapieSetzen.nichtGesetzt;
         }
 
         protected override void ImportKeineInsulintherapieBisher()

@@ -97,7 +97,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
         {
             // The information message is shown only when the import was started from the pump
             // screen; the outcome is set either way.
-            if (artAufrufImport == ArtAufrufSensordatenImport.sensordatenImportPumpenmaske)
+            if (artAufrufImport == ArtAufrufSensordatenImport.basalrate)
             {
                 ErstelleMeldungUebernahmeDaten(SprachDateien.ladeZeichenKetten("wbImportPumpendatenAufbereitetImportPumpenmaske"));
             }
@@ -130,12 +130,12 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                         case var _ when bisherEmpfohlen == bisherEmpfohlen.empfohlen:
                             return SetzeKeineInsulintherapieEmpfohlen(artTherapie, vmVerlauf);
                         default:
-                            return artVerarbeitungKeineInsulintherapieSetzen.keineAktivierung;
+                            return artVerarbeitungKeineInsulintherapieSetzen.nichtGesetzt;
                     }
                 case var _ when ArtVerarbeitung is TArtKeinImport:
-                    return artVerarbeitungKeineInsulintherapieSetzen.keineAktivierung;
+                    return artVerarbeitungKeineInsulintherapieSetzen.nichtGesetzt;
                 default:
-                    return artVerarbeitungKeineInsulintherapieSetzen.keineAktivierung;
+                    return artVerarbeitungKeineInsulintherapieSetzen.nichtGesetzt;
             }
         }
 
@@ -232,10 +232,10 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                     uebergabeparameter.UebergabeParameter.Vmverlauf.setzeKeineInsulintherapie(uebergabeparameter.UebergabeParameter.BisherEmpfohlen, uebergabeparameter.UebergabeParameter.ArtTherapie);
                 }
 
-                return artVerarbeitungKeineInsulintherapieSetzen.aktivierungKeineInsulintherapie;
+                return artVerarbeitungKeineInsulintherapieSetzen.keineInsulintherapieSetzen;
             }
 
-            return artVerarbeitungKeineInsulintherapieSetzen.abbruch;
+            return artVerarbeitungKeineInsulintherapieSetzen.keineInsulintherapieNichtSetzen;
         }
 
         /// <summary>
@@ -291,8 +291,8 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             ArtVerarbeitung = default(TArtRueckgabe);
             switch (keineInsulintherapieArt)
             {
-                case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieNichtGesetz
-                    || keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisherGesetz:
+                case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieNichtGesetzt
+                    || keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisher:
                     ImportKeineInsulintherapieNichtGesetzt(artAufrufImport);
                     break;
                 case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisherKeineGesetz:

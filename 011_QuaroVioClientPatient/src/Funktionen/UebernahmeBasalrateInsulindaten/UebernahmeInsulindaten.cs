@@ -38,7 +38,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
         {
             // Never asks, so choosing a recommended therapy never changes the outcome for insulin
             // doses.
-            return artVerarbeitungKeineInsulintherapieSetzen.keineAktivierung;
+            return artVerarbeitungKeineInsulintherapieSetzen.nichtGesetzt;
         }
 
         protected override void RuecknahmeKeineInsulintherapieEmpfohlen(artKeineInsulintherapie keineInsulintherpieArt)
