@@ -69,43 +69,37 @@ namespace QuaroVio.Tests
         /// <summary>
         /// startet die ServerDienste wie der ServerDienst in einem eigenen Anwendungsbereich mit der
         /// Konfiguration (DirectoryPath), meldet einen Client an (starteServer, setzePfadSignatur),
-        /// führt die Aufrufe aus, meldet ihn ab und beendet den Server
+        /// führt die Aufrufe aus, meldet ihn ab und beendet den Server; der Bereich wird nicht entladen,
+        /// denn Mono stürzt ab, wenn ein Bereich mit laufender WCF-Horchschleife entladen wird
         /// </summary>
         private static void mitServer(string dateiKonfiguration, Action<IServerDienste> aufrufe)
         {
             string adresse = "net.tcp://127.0.0.1:" + freierPort() + "/QuaroVioServerDienste";
             AppDomain bereichServer = AppDomain.CreateDomain("DatenzugriffServer", null,
                                                              new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = dateiKonfiguration });
+            DatenzugriffServerLauf lauf = (DatenzugriffServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(DatenzugriffServerLauf).Assembly.FullName, typeof(DatenzugriffServerLauf).FullName);
+            lauf.starte(adresse);
             try
             {
-                DatenzugriffServerLauf lauf = (DatenzugriffServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(DatenzugriffServerLauf).Assembly.FullName, typeof(DatenzugriffServerLauf).FullName);
-                lauf.starte(adresse);
+                DuplexChannelFactory<IServerDienste> fabrik = new DuplexChannelFactory<IServerDienste>(
+                    new InstanceContext(new Rueckruf()), new NetTcpBinding(SecurityMode.None), adresse);
+                IServerDienste server = fabrik.CreateChannel();
                 try
                 {
-                    DuplexChannelFactory<IServerDienste> fabrik = new DuplexChannelFactory<IServerDienste>(
-                        new InstanceContext(new Rueckruf()), new NetTcpBinding(SecurityMode.None), adresse);
-                    IServerDienste server = fabrik.CreateChannel();
-                    try
-                    {
-                        server.starteServer(Guid.NewGuid());
-                        server.setzePfadSignatur(new Signatur("TEST1"));
-                        aufrufe(server);
-                        server.beendeServer();
-                    }
-                    finally
-                    {
-                        ((IClientChannel)server).Abort();
-                        fabrik.Abort();
-                    }
+                    server.starteServer(Guid.NewGuid());
+                    server.setzePfadSignatur(new Signatur("TEST1"));
+                    aufrufe(server);
+                    server.beendeServer();
                 }
                 finally
                 {
-                    lauf.beende();
+                    ((IClientChannel)server).Abort();
+                    fabrik.Abort();
                 }
             }
             finally
             {
-                AppDomain.Unload(bereichServer);
+                lauf.beende();
             }
         }
 

@@ -120,55 +120,48 @@ namespace QuaroVio.Tests
                 int port = holeFreienPort();
                 AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioImportdienstServer", null,
                                                                  new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = erstelleKonfigurationServer(ordnerProgramm) });
-                try
+                ImportdienstServerLauf lauf = (ImportdienstServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ImportdienstServerLauf).Assembly.FullName, typeof(ImportdienstServerLauf).FullName);
+                lauf.starte("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
+                string[] aufrufe;
+                // der Dienst, wie die README ihn unter Mono startet: seine exe mit eigener Konfiguration, die Bibliotheken aus dem Testordner
+                string ordnerDienst = Path.Combine(ordnerProgramm, "ImportDienst");
+                Directory.CreateDirectory(ordnerDienst);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.ImportDienst.exe"), Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe"));
+                erstelleKonfigurationDienst(Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe.config"), ordnerProgramm, port);
+                ProcessStartInfo start = new ProcessStartInfo
                 {
-                    ImportdienstServerLauf lauf = (ImportdienstServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ImportdienstServerLauf).Assembly.FullName, typeof(ImportdienstServerLauf).FullName);
-                    lauf.starte("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
-                    string[] aufrufe;
-                    // der Dienst, wie die README ihn unter Mono startet: seine exe mit eigener Konfiguration, die Bibliotheken aus dem Testordner
-                    string ordnerDienst = Path.Combine(ordnerProgramm, "ImportDienst");
-                    Directory.CreateDirectory(ordnerDienst);
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.ImportDienst.exe"), Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe"));
-                    erstelleKonfigurationDienst(Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe.config"), ordnerProgramm, port);
-                    ProcessStartInfo start = new ProcessStartInfo
+                    FileName = "mono-service",
+                    Arguments = "--debug -l:\"" + Path.Combine(ordnerDienst, "dienst.lock") + "\" QuaroVio.Server.ImportDienst.exe",
+                    UseShellExecute = false,
+                    WorkingDirectory = ordnerDienst
+                };
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                start.EnvironmentVariables["MONO_MANAGED_WATCHER"] = "1";
+                start.EnvironmentVariables["MONO_PATH"] = AppDomain.CurrentDomain.BaseDirectory;
+                using (Process dienst = Process.Start(start))
+                {
+                    try
                     {
-                        FileName = "mono-service",
-                        Arguments = "--debug -l:\"" + Path.Combine(ordnerDienst, "dienst.lock") + "\" QuaroVio.Server.ImportDienst.exe",
-                        UseShellExecute = false,
-                        WorkingDirectory = ordnerDienst
-                    };
-                    start.EnvironmentVariables["MONO_IOMAP"] = "all";
-                    start.EnvironmentVariables["MONO_MANAGED_WATCHER"] = "1";
-                    start.EnvironmentVariables["MONO_PATH"] = AppDomain.CurrentDomain.BaseDirectory;
-                    using (Process dienst = Process.Start(start))
-                    {
-                        try
-                        {
-                            aufrufe = lauf.warteAufImportaufruf(TimeSpan.FromSeconds(60));
-                        }
-                        finally
-                        {
-                            dienst.Kill();
-                            dienst.WaitForExit(10000);
-                        }
+                        aufrufe = lauf.warteAufImportaufruf(TimeSpan.FromSeconds(60));
                     }
+                    finally
+                    {
+                        dienst.Kill();
+                        dienst.WaitForExit(10000);
+                    }
+                }
 
-                    XElement aufruf = Assert.Single(aufrufe.Select(XElement.Parse).Where(x => x.Elements().Any(e => e.Value.StartsWith("starteimport"))));
-                    string[] werte = aufruf.Elements().Select(x => x.Value).ToArray();
-                    Assert.Equal(new[] { "starteimport", "starteimportxml" }, werte.Take(2));
-                    XElement umgewandelt = XElement.Parse(werte[2]);
-                    Assert.Equal("vfplabor", umgewandelt.Elements().Single().Name.LocalName);
-                    Assert.Equal("4711", (string)umgewandelt.Element("vfplabor").Element("patient"));
-                    Assert.Equal("7.2", (string)umgewandelt.Element("vfplabor").Element("wert"));
-                    Assert.Equal(importdatei, werte[3]);
-                    // Zeitraum 9 = alle Daten: vom 01.01.1900 bis heute
-                    Assert.Equal("01.01.1900", werte[4]);
-                    Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), werte[5]);
-                }
-                finally
-                {
-                    AppDomain.Unload(bereichServer);
-                }
+                XElement aufruf = Assert.Single(aufrufe.Select(XElement.Parse).Where(x => x.Elements().Any(e => e.Value.StartsWith("starteimport"))));
+                string[] werte = aufruf.Elements().Select(x => x.Value).ToArray();
+                Assert.Equal(new[] { "starteimport", "starteimportxml" }, werte.Take(2));
+                XElement umgewandelt = XElement.Parse(werte[2]);
+                Assert.Equal("vfplabor", umgewandelt.Elements().Single().Name.LocalName);
+                Assert.Equal("4711", (string)umgewandelt.Element("vfplabor").Element("patient"));
+                Assert.Equal("7.2", (string)umgewandelt.Element("vfplabor").Element("wert"));
+                Assert.Equal(importdatei, werte[3]);
+                // Zeitraum 9 = alle Daten: vom 01.01.1900 bis heute
+                Assert.Equal("01.01.1900", werte[4]);
+                Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), werte[5]);
             }
             finally
             {

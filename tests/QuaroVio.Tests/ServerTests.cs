@@ -50,7 +50,6 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                AppDomain.Unload(bereichServer);
                 Directory.Delete(ordnerDaten, true);
             }
         }
