@@ -23,7 +23,7 @@ namespace QuaroVio.Client.Patient
             try
             {
                 IRegionManager regionManager = containerProvider.Resolve<IRegionManager>();
-                regionManager.RegisterViewWithRegion("FormularBereich", typeof(Datenblatt));
+                regionManager.RegisterViewWithRegion("FormularBereich", typeof(object));
                 IUnityContainer ic = containerProvider.Resolve<IUnityContainer>();
                 // The registration names are the keys that string-based lookups resolve with, so
                 // renaming one breaks resolving that type by name.

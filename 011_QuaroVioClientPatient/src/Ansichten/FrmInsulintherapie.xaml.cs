@@ -14,5 +14,13 @@ namespace QuaroVio.Client.Patient.Ansichten
 			// Loads the XAML; txtblckInfo and the tab fields are null before this.
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// Meldet dem ViewModel, dass die Maske geladen ist; erst danach nimmt es Reiterwechsel an.
+		/// </summary>
+		private void beimLaden(object sender, System.Windows.RoutedEventArgs e)
+		{
+			(DataContext as ViewModels.VmInsulintherapie)?.kommandoFormularGeladen.Execute(null);
+		}
 	}
 }

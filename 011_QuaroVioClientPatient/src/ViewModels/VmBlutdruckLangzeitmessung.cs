@@ -42,7 +42,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             {
                 // The new date goes through setzeDatumUnabhaengig together with the record, not
                 // straight into messdatum.
-                blutdruckLangzeitmessung.messdatum = setzeDatumUnabhaengig(blutdruckLangzeitmessung.messdatum, value, blutdruckLangzeitmessung);
+                blutdruckLangzeitmessung.messdatum = setzeDatumUnabhaengig(blutdruckLangzeitmessung.messdatum, value, blutdruckLangzeitmessung, 100);
                 // Raises the change notification after the date is stored, so the view shows the
                 // resulting value.
                 HinweisEigenschaftGeaendert();

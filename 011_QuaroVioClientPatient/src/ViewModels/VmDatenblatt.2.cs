@@ -90,7 +90,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 // New data is created only when the call comes from a view model; in every case
                 // the view then switches to the form stored by the preceding date selection.
-                if (auswahlUntersuchung.modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.viewModel))
+                if (auswahlUntersuchung.modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu))
                 {
                     if (auswahlUntersuchung.artUntersuchung == AuflistungenVerlauf.artUntersuchung.untermaske)
                     {
@@ -281,9 +281,8 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             this.wechsleAnsicht(new AnsichtWechseln("anwStammdaten"));
 
-            // The watchdog window opens only when the sheet was reached by switching patient from
-            // outside.
-            if(this._modusAufruf == AuflistungenEingabemasken.modusAufruf.ext_aufruf_wechselPatient)
+            // The watchdog window opens when the sheet is opened for an existing patient.
+            if(this._modusAufruf == AuflistungenEingabemasken.modusAufruf.bearbeiten)
             {
                 AufrufWatchdog.rufeFensterWatchdogAuf(this.stamm);
             }
@@ -382,7 +381,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // From the overview, letters, plans, foot and photo printouts first ask for a date on
             // the time line of the given form; otherwise they use the visit or date currently
             // open.
-            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
+            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Stamm))
             {
                 this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.arztbrief, new AnsichtWechseln("anwVerlauf"));
             }
@@ -456,7 +455,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             if (!this.speichernDerDaten(false)) { return; }
 
-            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
+            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Stamm))
             {
                 this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.behandlungsplan, new AnsichtWechseln("anwVerlauf"));
             }
@@ -548,7 +547,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             if (!this.speichernDerDaten(false)) { return; }
 
-            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
+            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Stamm))
             {
                 this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fussdokuDDG, new AnsichtWechseln("anwFussdokuDDG"));
             }
@@ -580,7 +579,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             if (!this.speichernDerDaten(false)) { return; }
 
-            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Ubersicht))
+            if (this._artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Stamm))
             {
                 this.rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.fotodokumentation, new AnsichtWechseln("anwMakroangiopathie"));
             }

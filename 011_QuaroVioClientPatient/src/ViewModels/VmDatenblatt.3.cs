@@ -55,9 +55,9 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             // Opened from the entry point, there is no single visit selected, so the timeline is
             // shown for choosing one instead of printing directly.
-            if (_artAufruf.Equals(AuflistungenEingabemasken.artAufruf.einstieg))
+            if (_artAufruf.Equals(AuflistungenEingabemasken.artAufruf.Stamm))
             {
-                rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.hba1cZielvereinbarung, new AnsichtWechseln("anwVerlauf"));
+                rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben.patientenanschreiben, new AnsichtWechseln("anwVerlauf"));
             }
             else
             {

@@ -434,7 +434,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// <param name="ansichtWechseln">Masken-Klasse</param>
         private void rufeZeitstrahlAuf(AuflistungenAusgaben.artAusgaben artAusgabe, AnsichtWechseln ansichtWechseln)
         {
-            Boolean drucke = artAusgabe.Equals(AuflistungenAusgaben.artAusgaben.BeleuchterZeitstahl);
+            Boolean drucke = artAusgabe.Equals(AuflistungenAusgaben.artAusgaben.keine);
             vmZeitstrahl = null;
 
             struktStammdaten stammdaten = stamm.erstelleStrukturStammdaten();
@@ -454,7 +454,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
                 vmZeitstrahl = new VmZeitstrahl(patnum, verlaufListeZeitstrahl, stammdaten, drucke)
                 {
-                    artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.Verlaufsdaten
+                    artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.alle
                 };
             }
             else
@@ -487,7 +487,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
                 vmZeitstrahl = new VmZeitstrahl(patnum, chk, stammdaten, drucke, AuflistungenVerlauf.artUntersuchung.untermaske, typeUntersuchung, bezeichnung)
                 {
-                    artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.AndereMasken,
+                    artUntersuchungNeuAnlegen = AuflistungenZeitstrahl.ArtUntersuchungNeuAnlegen.keine,
                 };
             }
             vmZeitstrahl.ausgabeArt = artAusgabe;

@@ -180,7 +180,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 // the application-wide reference to it is cleared first.
                 if (_modusAufruf.Equals(AuflistungenEingabemasken.modusAufruf.neu))
                 {
-                    Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.DatenBlattPatnum] = null;
+                    Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] = null;
                     Daten.Datenstrukturen.Patientendaten.Stamm.setzePatientennummerZurueck(patnum);
                 }
 

@@ -537,7 +537,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                                 ict.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
                             case artInsulinTherapie.pumpe:
-                                pumpe.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparate);
+                                pumpe.setzeInsulinpraeparat(therapieBisherEmpfohlen, praeparateText);
                                 break;
                             case artInsulinTherapie.frei:
                                 switch (therapieBisherEmpfohlen)
@@ -732,14 +732,14 @@ namespace QuaroVio.Client.Patient.ViewModels
                                 case bisherEmpfohlen.bisher:
                                     if (artInsulintherapieBisher != artInsulinTherapie.keine)
                                     {
-                                        artInsulintherapieBisher = artInsulinTherapie.vorhanden;
+                                        artInsulintherapieBisher = artInsulinTherapie.leer;
                                         insulintherapieBisher = null;
                                     }
                                     break;
                                 case bisherEmpfohlen.empfohlen:
                                     if (artInsulintherapieEmpfohlen != artInsulinTherapie.keine)
                                     {
-                                        artInsulintherapieEmpfohlen = artInsulinTherapie.vorhanden;
+                                        artInsulintherapieEmpfohlen = artInsulinTherapie.leer;
                                         insulintherapieEmpfohlen = null;
                                     }
                                     break;
@@ -956,7 +956,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         }
                         else if (artInsulintherapie != artInsulinTherapie.keine)
                         {
-                            artInsulintherapieBisher = artInsulinTherapie.vorhanden;
+                            artInsulintherapieBisher = artInsulinTherapie.leer;
                         }
                     }
                     if (artInsulintherapieEmpfohlen.Equals(artInsulintherapie))
@@ -967,7 +967,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         }
                         else if (artInsulintherapie != artInsulinTherapie.keine)
                         {
-                            artInsulintherapieEmpfohlen = artInsulinTherapie.vorhanden;
+                            artInsulintherapieEmpfohlen = artInsulinTherapie.leer;
                         }
                     }
 

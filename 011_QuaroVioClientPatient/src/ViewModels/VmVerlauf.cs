@@ -2490,9 +2490,9 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             typErnaehrung.artInsulintherapie = artInsulinTherapie.keine;
             typErnaehrung.bisherEmpfohlen = bisherEmpfohlen;
-            // Only a multiple or quadruple therapy passes its standard insulin values into the
+            // Only CT and Mischinsulin (fixed meal distribution) pass their standard insulin values into the
             // nutrition entry. Other therapy types start it empty.
-            if (artTherapie.Equals(artInsulinTherapie.ct) || artTherapie.Equals(artInsulinTherapie.quadruple))
+            if (artTherapie.Equals(artInsulinTherapie.ct) || artTherapie.Equals(artInsulinTherapie.mischinsulin))
             {
                 typErnaehrung.setzeErnaehrung(verlauf.insulinStandard, bisherEmpfohlen);
             }

@@ -1,4 +1,5 @@
 using QuaroVio.Allgemein.AttributKlassen;
+using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
@@ -27,6 +28,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         private double _gesamttagesdosisAusgelesen;
         private double _gesamtErnaehrungAusgelesen;
         private double _gesamtBasalrateBisher;
+        private double _gesamtBasalrateEmpfohlen;
+        private int _boli;
+        private bool _aufrufBasalrateBisher;
+        private bool _aufrufBasalrateEmpfohlen;
 
         public Pumpe() : base() { }
 
@@ -63,6 +68,57 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             get => _gesamtBasalrateBisher;
             set { _gesamtBasalrateBisher = value; HinweisEigenschaftGeaendert(nameof(gesamtBasalrateBisher)); }
+        }
+
+        /// <summary>
+        /// Gesamtmenge der empfohlenen Basalrate pro Tag
+        /// </summary>
+        [DataMember(Name = "basal_e")]
+        public double gesamtBasalrateEmpfohlen
+        {
+            get => _gesamtBasalrateEmpfohlen;
+            set { _gesamtBasalrateEmpfohlen = value; HinweisEigenschaftGeaendert(nameof(gesamtBasalrateEmpfohlen)); }
+        }
+
+        /// <summary>
+        /// Boli pro Tag (aus den eingelesenen Basalratendaten, Attribut boli_tag)
+        /// </summary>
+        [DataMember(Name = "boli_tag")]
+        public int boli
+        {
+            get => _boli;
+            set { _boli = value; HinweisEigenschaftGeaendert(nameof(boli)); }
+        }
+
+        /// <summary>
+        /// wahr, solange die bisherige Therapie aus der Basalraten-Maske heraus geprüft wird
+        /// </summary>
+        [KopierenNichtErlaubt]
+        public bool aufrufBasalrateBisher => _aufrufBasalrateBisher;
+
+        /// <summary>
+        /// wahr, solange die empfohlene Therapie aus der Basalraten-Maske heraus geprüft wird
+        /// </summary>
+        [KopierenNichtErlaubt]
+        public bool aufrufBasalrateEmpfohlen => _aufrufBasalrateEmpfohlen;
+
+        /// <summary>
+        /// Setzt die Markierung Aufruf aus der Basalrate für bisher oder empfohlen;
+        /// bei anderen Werten von bishEmpf bleibt alles unverändert.
+        /// </summary>
+        /// <param name="bishEmpf">bisher oder empfohlen</param>
+        /// <param name="aufrufBasalrate">wahr: Aufruf aus der Basalraten-Maske</param>
+        public void setzeAufrufBasalrate(AuflistungenInsulinTherapie.bisherEmpfohlen bishEmpf, bool aufrufBasalrate)
+        {
+            switch (bishEmpf)
+            {
+                case AuflistungenInsulinTherapie.bisherEmpfohlen.bisher:
+                    _aufrufBasalrateBisher = aufrufBasalrate;
+                    break;
+                case AuflistungenInsulinTherapie.bisherEmpfohlen.empfohlen:
+                    _aufrufBasalrateEmpfohlen = aufrufBasalrate;
+                    break;
+            }
         }
 
         /// <summary>

@@ -94,14 +94,14 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             {
                 string woerterbuchMeldung = "wbImportPumpendatenAufbereitetMeldungImportBisherigeTherapieNichtMoeglich";
                 string woerterbuchNachfrage = "wbImportPumpendatenAufbereitetNachfrageKeineInsulintherapieAktivierenImportEmpfohlen";
-                AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup artNachfrage = AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.JaNeinImportEmpfohlen;
+                AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup artNachfrage = AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.NachfrageUebernahmeInsulinBasaralteBisherigeTherapie;
                 // If no insulin therapy is also recommended, the recommended import is not offered
                 // either, so the texts and radio group switch to the no-import variant.
                 if (vmVerlauf.KeineInsulintherapieEmpfohlen)
                 {
                     woerterbuchMeldung = "wbImportPumpendatenAufbereitetMeldungImportNichtMoeglich";
                     woerterbuchNachfrage = "wbImportPumpendatenAufbereitetNachfrageKeineInsulintherapieAktivierenKeinImport";
-                    artNachfrage = AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.JaNeinImportKeinImport;
+                    artNachfrage = AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.NachfrageUebernahmeInsulinBasaralteBisherigeTherapie;
                 }
 
                 // SetzeArtImportEmpfohlen is passed as the callback, so accepting the alternative
@@ -119,7 +119,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             // is basal rates, and the question about the recommended import.
             string woerterbuchMeldung = QuaroVio.Allgemein.Funktionen.Zeichenketten.ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbImportPumpendatenAufbereitet", QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(WoerterbuchArtDaten), QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten("wbImportPumpendatenAufbereitetNachfrageBasalratenImportEmpfohlen"));
             // Any answer other than Yes, including closing the dialog, means no import.
-            if (RadioGroupAufruf(woerterbuchMeldung, AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.ImportJaNein) == MessageBoxResult.Yes)
+            if (RadioGroupAufruf(woerterbuchMeldung, AuflistungenNachrfageRadioGroup.artNachfrageRadioGroup.NachfrageUebernahmeInsulinBasalrateKeineTherapie) == MessageBoxResult.Yes)
             {
                 ArtVerarbeitung = ArtImportEmpfohleneTherapie;
             }
@@ -138,9 +138,9 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                 return;
             }
 
-            // Only the Lumen and Spritzen kinds lead to the question about the recommended import;
+            // Only the kinds with no recommended insulin therapy lead to the question about the recommended import;
             // other kinds leave ArtVerarbeitung unchanged.
-            if (keineInsulintherpieArt == AuflistungenInsulinTherapie.artKeineInsulintherapie.Lumen || keineInsulintherpieArt == AuflistungenInsulinTherapie.artKeineInsulintherapie.Spritzen)
+            if (keineInsulintherpieArt == AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieEmpfohlen || keineInsulintherpieArt == AuflistungenInsulinTherapie.artKeineInsulintherapie.keineInsulintherapieBisherEmpfohlen)
             {
                 ImportKeineInsulintherapieBisher();
             }

@@ -157,7 +157,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                 bisherEmpfohlen,
                 artTherapie,
                 vmVerlauf,
-                artNachfrageRadioGroup.kombiImportUndKeineInsulintherapieBisher,
+                artNachfrageRadioGroup.NachfrageUebernahmeInsulinInsulindosenKeineTherapie,
                 SetzeArtImportKeinImport);
 
             return SetzeKeineInsulintherapieMitLoeschen(uebergabeParameter);
@@ -165,7 +165,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
 
         /// <summary>
         /// Builds the prompt text and its option replacements from the current therapy. For
-        /// keineInsulintherapie and keineWochenende no therapy name is added; for the listed active
+        /// keine and leer no therapy name is added; for the listed active
         /// therapies the name is added and a third replacement offers deleting the existing
         /// therapy. Any other therapy leaves the supplement empty.
         /// </summary>
@@ -179,16 +179,16 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
 
             switch (uebergabeParameter.ArtTherapie)
             {
-                case artInsulinTherapie.keineInsulintherapie:
-                case artInsulinTherapie.keineWochenende:
+                case artInsulinTherapie.keine:
+                case artInsulinTherapie.leer:
                     meldungErgaenzung = ErstelleMeldungNachfrageKeineInsulintherapieBisher(uebergabeParameter.WoerterbuchMeldung, string.Empty, uebergabeParameter.BisherEmpfohlen);
                     break;
-                case artInsulinTherapie.grundAufdosis:
-                case artInsulinTherapie.intRapidEasy:
-                case artInsulinTherapie.intRapidIndividuell:
-                case artInsulinTherapie.flexRapidEasy:
-                case artInsulinTherapie.flexRapidIndividuell:
-                case artInsulinTherapie.flexMealEasy:
+                case artInsulinTherapie.ct:
+                case artInsulinTherapie.mischinsulin:
+                case artInsulinTherapie.ict:
+                case artInsulinTherapie.pumpe:
+                case artInsulinTherapie.frei:
+                case artInsulinTherapie.minimal:
                     meldungErgaenzung = ErstelleMeldungNachfrageKeineInsulintherapieBisher(
                         uebergabeParameter.WoerterbuchMeldung,
                         ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(
@@ -224,9 +224,9 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
                     SetzeArtImportKeinImport();
                 }
 
-                // When the therapy is already keineInsulintherapie there is nothing to set in the
+                // When the therapy is already keine there is nothing to set in the
                 // course view.
-                if (uebergabeparameter.UebergabeParameter.ArtTherapie != artInsulinTherapie.keineInsulintherapie)
+                if (uebergabeparameter.UebergabeParameter.ArtTherapie != artInsulinTherapie.keine)
                 {
                     // keine Inulintherapie muss gesetzt werden
                     uebergabeparameter.UebergabeParameter.Vmverlauf.setzeKeineInsulintherapie(uebergabeparameter.UebergabeParameter.BisherEmpfohlen, uebergabeparameter.UebergabeParameter.ArtTherapie);
@@ -266,7 +266,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
         /// </summary>
         private void RuecknahmeKeineInsulintherapieBisher(artKeineInsulintherapie keineInsulintherpieArt)
         {
-            if (keineInsulintherpieArt == artKeineInsulintherapie.keineInsulintherapieBisherKeineGesetz
+            if (keineInsulintherpieArt == artKeineInsulintherapie.keineInsulintherapieBisher
             || keineInsulintherpieArt == artKeineInsulintherapie.keineInsulintherapieBisherEmpfohlen)
             {
                 ArtVerarbeitung = (TArtRueckgabe)ArtImportBisherigeTherapie;
@@ -292,10 +292,10 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             switch (keineInsulintherapieArt)
             {
                 case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieNichtGesetzt
-                    || keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisher:
+                    || keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieEmpfohlen:
                     ImportKeineInsulintherapieNichtGesetzt(artAufrufImport);
                     break;
-                case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisherKeineGesetz:
+                case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisher:
                     ImportKeineInsulintherapieBisher();
                     break;
                 case var _ when keineInsulintherapieArt == artKeineInsulintherapie.keineInsulintherapieBisherEmpfohlen:
