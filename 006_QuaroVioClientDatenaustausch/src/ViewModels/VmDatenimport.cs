@@ -313,10 +313,10 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             ImportAbgleichPatientGesamtBasis tmpDatenImport;
             switch (artDesImports)
             {
-                case artImport.KisPvs:
+                case artImport.kisPvs:
                     tmpDatenImport = new ImportAbgleichKISPVS();
                     break;
-                case artImport.Patiententransfer:
+                case artImport.patiententransfer:
                     tmpDatenImport = new ImportAbgleichPatiententransfer();
                     break;
                 default:
@@ -334,7 +334,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
                     "wbMeldungImportAbgeschlossenProtokoll"),
                     SprachDateien.ladeZeichenKetten("wbImportBeendet")) == MessageBoxResult.Yes)
                 {
-                    AufrufProtokollEinsicht.RufeProtokollEinsichtAuf(tmpDatenImport.holeProtokoll());
+                    AufrufProtokollEinsicht.RufeProtokollEinsichtAuf(tmpDatenImport.holeProtokoll(), AuflistungenProtokoll.artProtokoll.import);
                 }
             }
             // Import files are deleted and the screen is closed whether the import succeeded or
@@ -353,7 +353,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
         /// <returns></returns>
         private bool pruefeAnzeigeImportProtokoll(ImportEinstellungen einstellungenImport)
         {
-            if (artDesImports != artImport.KisPvs)
+            if (artDesImports != artImport.kisPvs)
             {
                 return true;
             }
@@ -444,7 +444,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
                 // The server returns a subdirectory name. It is appended to pfadMitDaten, so later
                 // loads and deletes address the prepared data.
                 string tmpVerzeichnisZipSource = funktionenClient.aufbereitungImportdaten(
-                    streamZip, (Signatur)Application.Current.Properties[eigenschaftenApplication.SignaturExtend],
+                    streamZip, (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung],
                     zeitraumFilterImportGewaehlt.zeitpunktFilterVon,
                     zeitraumFilterImportGewaehlt.zeitpunktFilterBis);
 
@@ -559,9 +559,10 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             aufrufManuelleAufbereitungProgrammstart(importAuswahl);
 
             // The manual preparation button is shown only for KIS/PVS imports whose configured
-            // type includes the ADT flag. The test is a bitwise flag check, not equality.
-            if(artDesImports == artImport.KisPvs
-                && (_importEinstellungen.artImport.artImport & QuaroVio.Allgemein.Auflistungen.AuflistungenImport.artImport.ADT) != 0)
+            // type includes the HL7 flag (ADT is an HL7 message kind). The test is a bitwise flag
+            // check, not equality.
+            if(artDesImports == artImport.kisPvs
+                && (_importEinstellungen.artImport.artImport & QuaroVio.Allgemein.Auflistungen.AuflistungenImport.artImport.hl7) != 0)
             {
                 sichtbarkeitButtonAufbereitungManuell = Visibility.Visible;
             }
@@ -583,7 +584,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             //Prüfung, ob Anzahl an Patienten schon erreicht wurde?
             if ((istDemo || IstTestSignatur))
             {
-                if (Application.Current.Properties[eigenschaftenApplication.ArtInstallation]
+                if (Application.Current.Properties[eigenschaftenApplication.artInstallation]
                     is ArtInstallation artInstallation)
                 {
                     var tmpAttribut =
@@ -629,8 +630,8 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
         /// <returns></returns>
         public bool sollenNurPatientenMitADTDatenAngezeigtWerden()
         {
-            return artDesImports == artImport.KisPvs
-                && (_importEinstellungen.artImport.artImport == QuaroVio.Allgemein.Auflistungen.AuflistungenImport.artImport.ADT_ORU
+            return artDesImports == artImport.kisPvs
+                && (_importEinstellungen.artImport.artImport == QuaroVio.Allgemein.Auflistungen.AuflistungenImport.artImport.hl7
                 && _importEinstellungen.anzeigePatientenNurAusOru);
         }
 
@@ -641,7 +642,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
         {
             var tmpListe = new VmTreeViewPatientListe(this);
 
-            var tmpSignatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.SignaturExtend];
+            var tmpSignatur = (Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung];
             // Existence is checked under Datenbank\Daten, below the signature's folder. Both the
             // .dbf and its .fpt memo file must be present, otherwise the list stays empty.
             var tmpPfadAexternaesVerzeichnis = Path.Combine("Datenbank\\Daten", tmpSignatur.HoleOrdnerSignatur());
@@ -650,7 +651,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             var tmpDatei = Path.Combine(tmpPfadAexternaesVerzeichnis, pfadMitDaten, tmpDateiSkelett);
             var tmpDateiMemo = Path.Combine(tmpPfadAexternaesVerzeichnis, pfadMitDaten, tmpDateiSkelettMemo);
             // Appointments are loaded lazily as tree children only for KIS/PVS imports.
-            var tmpKinderNachladen= artDesImports == artImport.KisPvs;
+            var tmpKinderNachladen= artDesImports == artImport.kisPvs;
             if (funktionenClient.dateiVorhanden(tmpDatei) && funktionenClient.dateiVorhanden(tmpDateiMemo))
             {
                 var tmpPatientenStamm = Stamm.ladeStammdatenImport(pfadMitDaten);
@@ -684,7 +685,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
                 if (!_wurdenDatenImportiert)
                 {
                     //Wenn Daten extern aufbereitet oder manuell gesucht wurden, diese Daten löschen.
-                    if (artDesImports == artImport.Patiententransfer || aufbereitungDatenIndividuell)
+                    if (artDesImports == artImport.patiententransfer || aufbereitungDatenIndividuell)
                     {
                         importLoescheImportdateien();
                     }
