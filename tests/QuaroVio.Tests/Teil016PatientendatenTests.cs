@@ -103,5 +103,20 @@ namespace QuaroVio.Tests
 
             Assert.Equal(1.75, basalrate.gesamtBasalrate, 3);
         }
+
+        /// <summary>
+        /// Der Patiententransfer nennt der Datenkomponente je Tabelle die Felder, deren Einheiten
+        /// umzurechnen sind; die Datenklassen lädt er dazu aus ihrer Assembly nach dem Klassennamen.
+        /// </summary>
+        [Fact]
+        public void PatiententransferNenntTabelleUndFeldDerUmrechnung()
+        {
+            var liste = new QuaroVio.Daten.Datenstrukturen.SystemDateien.Kontextmenue.KontextmenueListe
+            {
+                new QuaroVio.Daten.Datenstrukturen.SystemDateien.Kontextmenue.Kontextmenue { klasse = "CGMS", feld = "geraetSrl" }
+            };
+
+            Assert.Equal("§tblCGMS#geraet", liste.erstelleListeFelderUmrechnungPatiententransfer());
+        }
     }
 }

@@ -145,7 +145,7 @@ namespace QuaroVio.Client.Allgemein.Umrechner
 
             AnsichtWechseln anwechseln = new AnsichtWechseln((string)objAnsichtWechseln);
 
-            var assembly = Assembly.Load("QuaroVio.Daten");
+            var assembly = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
             string namensraum = "QuaroVio.Daten.Datenstrukturen.Patientendaten";
             // The name lookup ignores case and throws when the type does not exist.
             elementTyp = assembly.GetType(namensraum + "." + anwechseln.datenstruktur, true, true);
@@ -213,7 +213,7 @@ namespace QuaroVio.Client.Allgemein.Umrechner
             string anwechseln = (string)values[1];
             AnsichtWechseln ansicht = new AnsichtWechseln(anwechseln);
 
-            var assembly = Assembly.Load("QuaroVio.Daten");
+            var assembly = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
             string namensraum = "QuaroVio.Daten.Datenstrukturen.Patientendaten";
             Type typElement = assembly.GetType(namensraum + "." + ansicht.datenstruktur, true, true);
 

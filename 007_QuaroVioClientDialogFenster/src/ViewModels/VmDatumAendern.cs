@@ -358,7 +358,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
 							if (att != null)
 							{
 								String strTyp = "QuaroVio.Daten.Datenstrukturen.Patientendaten." + att.BezeichnungDatentyp;
-								Assembly assembly = Assembly.Load("QuaroVio.Daten");
+								Assembly assembly = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
 								// throwOnError is true, so an unknown type name throws and is
 								// reported by the catch below. The name match ignores case.
 								Type typ = assembly.GetType(strTyp, true, true);

@@ -28,7 +28,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         /// Loaded once per instance so that group classes can be created by name in
         /// erstelleListeFelder.
         /// </summary>
-        private Assembly _assemblyDaten = Assembly.Load("QuaroVio.Daten");
+        private Assembly _assemblyDaten = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
 
         private Dictionary<string, KontextmenueListe> _lstFelder;
         #endregion // private Felder

@@ -170,7 +170,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         }
         public VmVerwandter()
         {
-            _assemblyDaten = Assembly.Load("QuaroVio.Daten");
+            _assemblyDaten = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
             _assemblyEingabeWeitere = Assembly.Load("QuaroVio.Client.EingabeWeitere");
             _aktuelleMaske = "";
             _lstDatenVerwandterVerlauf = new VerwandterVerlaufListe();

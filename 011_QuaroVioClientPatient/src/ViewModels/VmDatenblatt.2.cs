@@ -26,7 +26,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         #region Konstruktor
         public VmDatenblatt() : base()
         {
-            this._assemblyDaten = Assembly.Load("QuaroVio.Daten");
+            this._assemblyDaten = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
             this._assemblyPatient = Assembly.Load("QuaroVio.Client.Patient");
             this._lstBefuellteUntermasken = new TerminListe();
             this._listeTypGeladenFuerZeitstrahl = new List<Type>();
@@ -97,7 +97,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         BasisUntersuchungsdatenPatient untersuchungsdaten;
 
                         // Own forms are built from the loaded own-form definitions by class name;
-                        // all other forms are created by reflection from the QuaroVio.Daten assembly.
+                        // all other forms are created by reflection from the QuaroVio.Daten.Datenstrukturen assembly.
                         if (this._aufrufEingabemaske.artAufruf == AuflistungenEingabemasken.artAufruf.EigeneMaske)
                         {
                             untersuchungsdaten = this.listeEigeneMasken.Where(x => x.NameKlasse == this._aufrufEingabemaske.datenstruktur).FirstOrDefault()?.erstelleInstanzEigeneMaske();

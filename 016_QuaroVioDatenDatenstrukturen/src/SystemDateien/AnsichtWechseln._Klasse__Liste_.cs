@@ -331,7 +331,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                 {
                     // An entry with an empty data structure gives null without any error.
                     if (!string.IsNullOrEmpty(lstStrukturen[0]))
-                        harkunft = System.Reflection.Assembly.Load("QuaroVio.Daten").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." + lstStrukturen[0], true, true);
+                        harkunft = System.Reflection.Assembly.Load("QuaroVio.Daten.Datenstrukturen").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." + lstStrukturen[0], true, true);
                 }
                 else
                 {

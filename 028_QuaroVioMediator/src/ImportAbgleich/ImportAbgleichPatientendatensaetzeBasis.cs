@@ -197,7 +197,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                         if (datentypAttribut != null)
                         {
                             // Lösche dann ggf. angelegte Therapie
-                            Type tDaten = Assembly.Load("QuaroVio.Daten").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." + datentypAttribut.BezeichnungDatentyp, true, true);
+                            Type tDaten = Assembly.Load("QuaroVio.Daten.Datenstrukturen").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." + datentypAttribut.BezeichnungDatentyp, true, true);
                             MethodInfo methodInfo = tDaten.GetMethod("loescheDatensatz", new Type[] { typeof(int), typeof(DateTime) });
                             // Invoked as a static method with patient number and visit date, so
                             // the whole record of that day is removed, not just one IST or SOLL

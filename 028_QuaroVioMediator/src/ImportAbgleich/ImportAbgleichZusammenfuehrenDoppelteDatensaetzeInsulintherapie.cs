@@ -32,7 +32,7 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 DatentypAttribute attribut = Allgemein.Funktionen.SprachDateien.ladeAttribut<AuflistungenInsulinTherapie.artInsulinTherapie, DatentypAttribute>(art);
                 if (attribut != null)
                 {
-                    Type tInsulintherapie = Assembly.Load("QuaroVio.Daten").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." +
+                    Type tInsulintherapie = Assembly.Load("QuaroVio.Daten.Datenstrukturen").GetType("QuaroVio.Daten.Datenstrukturen.Patientendaten." +
                             attribut.BezeichnungDatentyp, true, true);
                     if(tInsulintherapie == insulintherapie.GetType())
                     {

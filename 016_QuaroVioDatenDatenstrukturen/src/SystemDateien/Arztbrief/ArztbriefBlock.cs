@@ -321,7 +321,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief
                     // overridden methods take effect.
                     if (!string.IsNullOrEmpty(block.artBlock))
                     {
-                        ArztbriefBlock instanceArztbrief = (ArztbriefBlock)Assembly.Load("QuaroVio.Daten").CreateInstance("QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief." + block.artBlock, true);
+                        ArztbriefBlock instanceArztbrief = (ArztbriefBlock)Assembly.Load("QuaroVio.Daten.Datenstrukturen").CreateInstance("QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief." + block.artBlock, true);
                         ArztbriefBlock blockFinal = BasisDatenKopierer.erstelleKopie<ArztbriefBlock>(block, instanceArztbrief);
                         lstBloeckeFinal.Add(blockFinal);
                     }

@@ -60,9 +60,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
         
         private void setzeInterface() {
             // The type name from the XML is appended to the namespace QuaroVio.Daten.Funktionen
-            // and created from the QuaroVio.Daten assembly; if no such type exists, CreateInstance
+            // and created from the QuaroVio.Daten.Datenstrukturen assembly; if no such type exists, CreateInstance
             // returns null and the next line throws.
-            this.cgmsGrafikInterface = ((ICGMSGrafik)(System.Reflection.Assembly.Load("QuaroVio.Daten").CreateInstance(("QuaroVio.Daten.Funktionen." + this.grafikInterface))));
+            this.cgmsGrafikInterface = ((ICGMSGrafik)(System.Reflection.Assembly.Load("QuaroVio.Daten.Datenstrukturen").CreateInstance(("QuaroVio.Daten.Funktionen." + this.grafikInterface))));
             // The chart caption comes from the option's long label, so the interface is set up
             // only after the option's own data has been loaded.
             this.cgmsGrafikInterface.beschriftungGrafik = this.bezeichnungLang;

@@ -63,7 +63,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Kontextmenue
             // Groups are visited in the order each klasse first appears in the list.
             IEnumerable<IGrouping<string, Kontextmenue>> query = from s in this
                                                                  group s by s.klasse;
-            System.Reflection.Assembly projectAssembly = System.Reflection.Assembly.Load("QuaroVio.Daten");
+            System.Reflection.Assembly projectAssembly = System.Reflection.Assembly.Load("QuaroVio.Daten.Datenstrukturen");
 
             System.Text.StringBuilder eintraege = new System.Text.StringBuilder();
             foreach (IGrouping<string, Kontextmenue> gruppierung in query)

@@ -25,7 +25,7 @@ namespace QuaroVio.Daten.Funktionen
         /// <summary>
         /// Every instance loads the data assembly by name; the type lookup depends on it.
         /// </summary>
-        private Assembly _assemblyDaten = Assembly.Load("QuaroVio.Daten");
+        private Assembly _assemblyDaten = Assembly.Load("QuaroVio.Daten.Datenstrukturen");
         private string _einheitErnaehrung = string.Empty;
         private Stamm _stamm;
         private DateTime? _untersuchungsdatum;
