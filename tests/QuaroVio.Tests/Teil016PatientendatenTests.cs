@@ -118,5 +118,38 @@ namespace QuaroVio.Tests
 
             Assert.Equal("§tblCGMS#geraet", liste.erstelleListeFelderUmrechnungPatiententransfer());
         }
+
+        /// <summary>
+        /// Die Zahl der Stents gilt nur bei einer Stent-Therapie (Auswahlliste KHK.Therapie): jede
+        /// andere Therapie setzt sie auf 0.
+        /// </summary>
+        [Fact]
+        public void StentanzahlGiltNurBeiStentTherapie()
+        {
+            var herz = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Herz();
+            herz.therapieKHKSrl = "Stent beschichtet";
+            herz.anzahlStentsGesamt = 2;
+            herz.therapieKHKSrl = "Stent unbeschichtet";
+            Assert.Equal(2, herz.anzahlStentsGesamt);
+
+            herz.therapieKHKSrl = "PTCA";
+            Assert.Equal(0, herz.anzahlStentsGesamt);
+        }
+
+        /// <summary>
+        /// Der gespeicherte CVI-Grad folgt der gewählten Klassifikation: nach Hach gibt es Grad IV,
+        /// nach Widmer nicht (dann gilt er als nicht gewählt, -1).
+        /// </summary>
+        [Fact]
+        public void CviGradFolgtDerGewaehltenKlassifikation()
+        {
+            var fussdoku = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Fussdoku();
+            fussdoku.cviArtSrl = 2;
+            fussdoku.cviRechtsSrl = 4;
+            Assert.Equal(4, fussdoku.cviRechtsSrl);
+
+            fussdoku.cviArtSrl = 1;
+            Assert.Equal(-1, fussdoku.cviRechtsSrl);
+        }
     }
 }
