@@ -308,7 +308,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             
             VmEingabePatientendatenBasis.selektierteReiternummer = _aufrufEingabemaske.reiter;
 
-            popupDataContext = vmEingabeBasis;
+            popupDataContext = VmEingabePatientendatenBasis;
 
             registriereAktiviereRegion(regionMasken, formular, bezFormular);
 
@@ -489,7 +489,7 @@ namespace QuaroVio.Client.Patient.ViewModels
 
 
             vmStationaereTage.aktualisiereViewModel(this);
-            popupDataContext = vmEingabeBasis;
+            popupDataContext = vmStationaereTage;
             registriereAktiviereRegion(regionMasken, formular);
         }
 
