@@ -252,7 +252,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             get { return this._fussLaesionen; }
             set {
                 this._fussLaesionen = value;
-                this.HinweisEigenschaftGeaendert(this.fussLaesionen);
+                this.HinweisEigenschaftGeaendert("fussLaesionen");
             }
         }
 
@@ -268,7 +268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             set
             {
                 this._fussLaesionenMakroangiopathie = value;
-                this.HinweisEigenschaftGeaendert(this.fussLaesionenMakroangiopathie);
+                this.HinweisEigenschaftGeaendert("fussLaesionenMakroangiopathie");
             }
         }
 
