@@ -326,7 +326,9 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// legt die Datensätze aus LCXMLERGEBNIS unter ihrem Schlüssel ab und ersetzt dort frühere;
-        /// ohne Schlüssel (kein Patient/ID, kein Termin) ist die Tabelle danach das Gesendete
+        /// ohne Schlüssel (kein Patient/ID, kein Termin) ist die Tabelle danach das Gesendete.
+        /// Ersetzt ein Datensatz genau einen bisherigen, behält er dessen Felder, die er nicht mitbringt:
+        /// mehrere Datenklassen teilen sich eine Zeile (verlauf: Verlauf, Ernaehrung, BlutdruckSelbstmessung …)
         /// </summary>
         private void speichereDatensaetze(Aufgabe aufgabe)
         {
@@ -338,6 +340,12 @@ namespace dpvdatenzugriff
                 List<XElement> bestand = Tabellenablage.lade(datei);
                 if (mitSchluessel)
                 {
+                    List<XElement> bisher = bestand.Where(x => passtSchluessel(x, aufgabe, true)).ToList();
+                    if (neue.Count == 1 && bisher.Count == 1)
+                    {
+                        neue[0] = ergaenzeFelder(bisher[0], neue[0]);
+                    }
+
                     bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true));
                 }
                 else
@@ -348,6 +356,37 @@ namespace dpvdatenzugriff
                 bestand.AddRange(neue);
                 Tabellenablage.speichere(datei, bestand);
             }
+        }
+
+        /// <summary>
+        /// die Felder des bisherigen Datensatzes mit den Werten des neuen; Felder, die nur der neue hat, stehen
+        /// hinter seinem vorigen Feld, so behält jede Datenklasse die Reihenfolge ihrer Felder
+        /// </summary>
+        private static XElement ergaenzeFelder(XElement bisher, XElement neu)
+        {
+            XElement ergebnis = new XElement(neu.Name, neu.Attributes(), bisher.Elements().Select(x => new XElement(x)));
+            XElement voriges = null;
+            foreach (XElement feld in neu.Elements())
+            {
+                XElement vorhanden = ergebnis.Element(feld.Name);
+                if (vorhanden != null)
+                {
+                    vorhanden.ReplaceWith(new XElement(feld));
+                    voriges = ergebnis.Element(feld.Name);
+                }
+                else if (voriges == null)
+                {
+                    ergebnis.AddFirst(new XElement(feld));
+                    voriges = ergebnis.Elements().First();
+                }
+                else
+                {
+                    voriges.AddAfterSelf(new XElement(feld));
+                    voriges = (XElement)voriges.NextNode;
+                }
+            }
+
+            return ergebnis;
         }
 
         /// <summary>
