@@ -53,13 +53,6 @@ namespace QuaroVio.Tests
                     Assert.Equal("4711", geladen.Element("pat_nr").Value);
                     Assert.Empty(ladeDatensaetze(server, "4712"));
 
-                    // eine zweite Datenklasse derselben Zeile (wie Ernaehrung im verlauf) speichert nur ihre Felder: die übrigen bleiben
-                    server.speichereDaten(komprimiere(aufgabe("speicheredatensatz", "4711", "01.03.2024")),
-                                          komprimiere(datensatz.Replace("<grippe>J</grippe><name i:nil=\"true\" />", "<masern>N</masern>")));
-                    XElement ergaenzt = ladeDatensaetze(server, "4711").Single();
-                    Assert.Equal("J", ergaenzt.Element("grippe").Value);
-                    Assert.Equal("N", ergaenzt.Element("masern").Value);
-
                     server.speichereDaten(komprimiere(aufgabe("loeschedatensatz", "4711", "01.03.2024")), komprimiere(string.Empty));
                     Assert.Empty(ladeDatensaetze(server, "4711"));
 

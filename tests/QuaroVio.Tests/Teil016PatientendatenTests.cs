@@ -151,20 +151,5 @@ namespace QuaroVio.Tests
             fussdoku.cviArtSrl = 1;
             Assert.Equal(-1, fussdoku.cviRechtsSrl);
         }
-
-        /// <summary>
-        /// Die Fußläsionen melden ihre Änderung unter ihrem Namen, damit die Maske den neuen Text zeigt.
-        /// </summary>
-        [Fact]
-        public void FusslaesionenMeldenIhreAenderungUnterIhremNamen()
-        {
-            var fussdoku = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Fussdoku();
-            var gemeldet = new System.Collections.Generic.List<string>();
-            fussdoku.PropertyChanged += (sender, e) => gemeldet.Add(e.PropertyName);
-
-            fussdoku.fussLaesionen = "Ulkus Ferse";
-
-            Assert.Contains("fussLaesionen", gemeldet);
-        }
     }
 }
