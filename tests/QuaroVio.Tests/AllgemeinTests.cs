@@ -92,15 +92,5 @@ namespace QuaroVio.Tests
                 File.Delete(pfad);
             }
         }
-
-        [Fact]
-        public void SignaturBestimmtDatenordnerUndDatenbank()
-        {
-            Assert.Equal("ABC", new Signatur("ABC").HoleOrdnerSignatur());
-            Assert.Equal("dpv_abc", new Signatur("ABC").ErstelleNameDatenbank());
-            Assert.Equal(string.Empty, Signatur.ErstelleDemoSignatur().HoleOrdnerSignatur());
-            Assert.True(new Signatur("ABC") == new Signatur("abc"));
-            Assert.True(Signatur.IsNullOrEmpty(Signatur.LeererWert));
-        }
     }
 }

@@ -21,7 +21,7 @@ namespace QuaroVio.Tests
         {
             string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-servertest-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Path.Combine(ordnerDaten, "Datenbank", "Daten"));
-            int port = holeFreienPort();
+            int port = Testumgebung.holeFreienPort();
             string dateiKonfiguration = erstelleKonfiguration(ordnerDaten, port);
 
             AppDomainSetup einrichtung = new AppDomainSetup
@@ -52,15 +52,6 @@ namespace QuaroVio.Tests
             {
                 Directory.Delete(ordnerDaten, true);
             }
-        }
-
-        private static int holeFreienPort()
-        {
-            TcpListener horcher = new TcpListener(IPAddress.Loopback, 0);
-            horcher.Start();
-            int port = ((IPEndPoint)horcher.LocalEndpoint).Port;
-            horcher.Stop();
-            return port;
         }
 
         /// <summary>

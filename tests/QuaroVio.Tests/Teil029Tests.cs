@@ -62,7 +62,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void SpeicherDateiKommtMitPfadUndInhaltBeimServerAn()
         {
-            string adresse = $"net.tcp://127.0.0.1:{FreierPort()}/QuaroVioServerDienste";
+            string adresse = $"net.tcp://127.0.0.1:{Testumgebung.holeFreienPort()}/QuaroVioServerDienste";
             NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None);
             DateiDienst dienst = new DateiDienst();
 
@@ -90,15 +90,6 @@ namespace QuaroVio.Tests
                 .Concat(nachricht.Body.Parts.Select(x => x.Namespace + " " + x.Name + " " + x.Type))
                 .Concat(nachricht.Body.ReturnValue == null ? new string[0] : new[] { "rueckgabe " + nachricht.Body.ReturnValue.Type })
                 .ToArray();
-        }
-
-        private static int FreierPort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         /// <summary>
