@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace QuaroVio.Client.Zeitstrahl
@@ -8,9 +9,16 @@ namespace QuaroVio.Client.Zeitstrahl
     /// </summary>
     public class ZeitstrahlRechteck : Border
     {
+        public static readonly DependencyProperty untersuchungsdatumProperty =
+            DependencyProperty.Register(nameof(untersuchungsdatum), typeof(DateTime), typeof(ZeitstrahlRechteck), new PropertyMetadata(default(DateTime)));
+
         /// <summary>
-        /// Untersuchungsdatum des dargestellten Termins
+        /// Untersuchungsdatum des dargestellten Termins (in der Vorlage VlgZeitstrahl gebunden)
         /// </summary>
-        public DateTime untersuchungsdatum { get; set; }
+        public DateTime untersuchungsdatum
+        {
+            get { return (DateTime)GetValue(untersuchungsdatumProperty); }
+            set { SetValue(untersuchungsdatumProperty, value); }
+        }
     }
 }

@@ -14,6 +14,7 @@ using QuaroVio.Client.DialogFenster.ViewModels.Eingabe;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Mediator.Kommandos;
 using QuaroVio.Proxy;
+using QuaroVio.Konstanten;
 using System;
 using System.ComponentModel;
 using System.ServiceModel;
@@ -41,6 +42,10 @@ namespace QuaroVio.Client.Ansichten
             _kontextHauptfenster = new InstanceContext(this);
 
             InitializeComponent();
+
+            // Popup des Zeitstrahls: Vorlage VlgZeitstrahl aus Styles/Vorlagen/Zeitstrahl.xaml der Assembly des Zeitstrahls
+            cntntcntrlPopup.Template = SprachDateien.ladeRessource<ControlTemplate>(Sonstige.SCHLUESSELCONTROLTEMPLATEZEITSTRAHL,
+                new Uri("/" + AssemblyNamen.NAMEASSEMBLYZEITSTRAHL + Namensraeume.NAMESPACEVORLAGEN + Sonstige.BEZEICHNUNGDATEIZEITSTRAHL, UriKind.Relative));
 
             _verschluesselungArbeiter = new BackgroundWorker
             {

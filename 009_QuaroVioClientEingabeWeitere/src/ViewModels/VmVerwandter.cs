@@ -67,7 +67,11 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         public VmZeitstrahl vmZeitstrahl
         {
             get => _vmZeitstrahl;
-            set => _vmZeitstrahl = value;
+            set
+            {
+                _vmZeitstrahl = value;
+                HinweisEigenschaftGeaendert(nameof(vmZeitstrahl));
+            }
         }
         private string _aktuelleMaske;
         public string nachname

@@ -126,6 +126,20 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 		{
 			RufeAnderesModulAuf(new CmdZeigeModulSuche());
 		}
+		/// <summary>
+		/// Neuer Patient: ein leerer Stamm mit einer neuen Nummer vom Server öffnet das Datenblatt wie ein
+		/// gefundener Patient (modusAufruf.neu); gespeichert wird er mit dem Datenblatt, beim Abbrechen gibt
+		/// das Datenblatt die Nummer zurück. Scheitert die Nummernvergabe (-1), bleibt es beim Hauptfenster.
+		/// </summary>
+		private void legePatientNeuAn()
+		{
+			int patnummer = Stamm.holeNeuePatientennummer();
+			if (patnummer == -1) return;
+
+			Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] = patnummer;
+			RufeAnderesModulAufGenerisch(new CmdZeigeModulPatient(),
+				new PatientAuswahl { patientenAuswahl = new Stamm(patnummer), modusAufruf = AuflistungenEingabemasken.modusAufruf.neu });
+		}
 		private void loeschePatient()
 		{
 			RufeAnderesModulAuf(new CmdZeigeModulSuche(modulePatientLoeschen, "FrmPatientSucheTermin", "MnPatientSuche"));
@@ -1055,6 +1069,10 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 				return _patientBearbeitenKommando;
 			}
 		}
+		public RelayCommand kommandoPatientNeu
+		{
+			get { return _kommandoPatientNeu ?? (_kommandoPatientNeu = new RelayCommand(legePatientNeuAn)); }
+		}
 		public RelayCommand kommandoLoeschePatient
 		{
 			get
@@ -1753,6 +1771,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 		private RelayCommand _patientBearbeitenKommando;
 		private RelayCommand _kommandoLoeschePatient;
+		private RelayCommand _kommandoPatientNeu;
 
 		private RelayCommand _umwandlungAmbulantStationaerKommando;
 		private RelayCommand _patientenZusammenspielenKommando;

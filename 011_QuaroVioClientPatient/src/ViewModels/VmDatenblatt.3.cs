@@ -209,6 +209,8 @@ namespace QuaroVio.Client.Patient.ViewModels
                 aktuelleMaske = SprachDateien.ladeZeichenKetten("wbSWEETPatientenEbeneDaten");
             }
 
+            popupDataContext = this;
+
             registriereAktiviereRegion(regionMasken, formular, bezFormular);
         }
 
@@ -507,7 +509,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 }
 
                 vmInsulintherapie.setzeInsulintherapieBearbeitung(verlauf);
-                popupDataContext = vmInsulintherapie;
+                popupDataContext = vmEingabeBasis;
 
                 registriereAktiviereRegion(regionMasken, formular);
             }

@@ -1,7 +1,7 @@
 // Steht zur Laufzeit unter Mono für die WPF-Bibliothek PresentationFramework (nicht bei Mono dabei).
-// Nur was die Serverwege (Importdienst, Tests) berühren: Application.Current ist wie in einem
-// Dienstprozess ohne WPF-Anwendung null; Properties und Resources werden nur hinter dieser Prüfung
-// gelesen. Beim Übersetzen gilt die echte Bibliothek.
+// Nur was die Serverwege (Importdienst, Tests) berühren: wie in WPF ist Application.Current die erzeugte
+// Anwendung und null, solange keine erzeugt ist (ein Dienstprozess wie der Server erzeugt keine);
+// Properties und Resources werden nur hinter dieser Prüfung gelesen. Beim Übersetzen gilt die echte Bibliothek.
 using System.Collections;
 using System.Reflection;
 
@@ -12,12 +12,17 @@ namespace System.Windows
     public class Application
     {
         /// <summary>
-        /// in einem Prozess ohne WPF-Anwendung gibt es keine laufende Anwendung
+        /// wie in WPF: der Konstruktor macht die Anwendung zur laufenden
         /// </summary>
-        public static Application Current
+        public Application()
         {
-            get { return null; }
+            Current = this;
         }
+
+        /// <summary>
+        /// die laufende Anwendung; in einem Prozess ohne WPF-Anwendung null
+        /// </summary>
+        public static Application Current { get; private set; }
 
         public IDictionary Properties { get; } = new Hashtable();
 
