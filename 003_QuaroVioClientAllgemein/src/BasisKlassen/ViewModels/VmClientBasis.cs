@@ -85,6 +85,13 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
             System.Diagnostics.Process.Start("mailto:" + adresse);
         }
 
+        private RelayCommand _kommandoAbbrechen;
+
+        /// <summary>
+        /// Bricht die Eingabe ab bzw. schließt das Modul (Knopf im Menü des Moduls)
+        /// </summary>
+        public RelayCommand kommandoAbbrechen => _kommandoAbbrechen ?? (_kommandoAbbrechen = new RelayCommand(eingabeAbbrechen));
+
         /// <summary>
         /// Bricht die Eingabe ab
         /// </summary>

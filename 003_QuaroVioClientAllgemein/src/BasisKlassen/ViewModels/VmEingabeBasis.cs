@@ -76,6 +76,13 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
             popupDataContextKontextMenue = kontextmenue;
         }
 
+        private RelayCommand _kommandoSpeichereDaten;
+
+        /// <summary>
+        /// Speichert die Eingaben (Knopf im Menü des Moduls)
+        /// </summary>
+        public RelayCommand kommandoSpeichereDaten => _kommandoSpeichereDaten ?? (_kommandoSpeichereDaten = new RelayCommand(datenSpeichern));
+
         /// <summary>
         /// Speichert die Eingaben
         /// </summary>

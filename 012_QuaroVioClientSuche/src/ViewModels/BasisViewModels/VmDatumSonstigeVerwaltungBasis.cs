@@ -3,6 +3,9 @@ using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
 using QuaroVio.Client.Allgemein.Befehle;
+using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
+using QuaroVio.Client.Allgemein.PrismBibliothek;
+using Prism.Events;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung.AuswahlEingabeWeitere;
 using QuaroVio.Daten.Allgemein.BasisKlassen;
 using System.Collections.Generic;
@@ -22,7 +25,6 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         private RelayCommand _kommandoNeu;
         private RelayCommand _kommandoBearbeiten;
         private RelayCommand _kommandoLoeschen;
-        private RelayCommand _kommandoAbbrechen;
 
         /// <summary>Schlüssel der Vektorgrafik des Menüs</summary>
         protected abstract string quelleVektorMenue { get; }
@@ -67,10 +69,9 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
 
         public RelayCommand kommandoLoeschen => _kommandoLoeschen ?? (_kommandoLoeschen = new RelayCommand(DatensatzLoeschen, KannDatensatzGeaendertWerden));
 
-        public RelayCommand kommandoAbbrechen => _kommandoAbbrechen ?? (_kommandoAbbrechen = new RelayCommand(eingabeAbbrechen));
-
         public VmDatumSonstigeVerwaltungBasis()
         {
+            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Subscribe(merkeVorherigesViewModel);
             eigenesMenue = "MnAuswahlDatumSonstiges";
             eigenerArbeitsbereich = "FrmAuswahlDatumSonstiges";
             listeAuswahlSonstige = ladeListeElemente();

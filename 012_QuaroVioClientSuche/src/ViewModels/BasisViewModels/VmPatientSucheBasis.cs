@@ -5,6 +5,9 @@ using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
+using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
+using QuaroVio.Client.Allgemein.PrismBibliothek;
+using Prism.Events;
 using QuaroVio.Client.DialogFenster.Fenster;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
@@ -306,6 +309,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         protected VmPatientSucheBasis(suchmaske suche)
         {
             artSuche = suche;
+            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Subscribe(merkeVorherigesViewModel);
             eigenesMenue = BezeichnungMenue;
             eigenerArbeitsbereich = BezeichnungArbeitsbereich;
 

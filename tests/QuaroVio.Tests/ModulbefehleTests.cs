@@ -1,0 +1,170 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Prism.Events;
+using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Client.Allgemein.BasisKlassen;
+using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
+using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
+using QuaroVio.Client.Allgemein.PrismBibliothek;
+using QuaroVio.Client.Suche.ViewModels;
+using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
+using QuaroVio.Proxy;
+using Xunit;
+
+namespace QuaroVio.Tests
+{
+    /// <summary>
+    /// Die Knöpfe der Modulmenüs (Speichern, Abbrechen, Schließen) und die Rückkehr zum aufrufenden Modul,
+    /// so wie der Client sie verbindet: das Menü nennt den Befehl des ViewModels, das Modul merkt sich beim
+    /// Öffnen seinen Aufrufer (RufeAnderesModulAuf veröffentlicht ihn). Ohne WPF lassen sich nur ViewModels
+    /// ohne WPF-Felder erzeugen; die Eingabemodule (VmEingabeBasis) werden über ihr Menü und ihren Typ geprüft.
+    /// </summary>
+    public class ModulbefehleTests
+    {
+        /// <summary>
+        /// Benchmarking ohne SWEET wartet auf das Abbrechen der Strukturqualitätsauswahl: deren Menü schließt
+        /// sie über kommandoAbbrechen, das den Export anstößt; vorher lädt sie ihre Liste über den Server und
+        /// merkt sich das Hauptfenster als Aufrufer.
+        /// </summary>
+        [Fact]
+        public void SchliessenDerStrukturqualitaetsauswahlStoesstDenExportAn()
+        {
+            mitServer(() =>
+            {
+                Strukturqualitaet.speichereStrukturqualitaet(new Strukturqualitaet { datumStrukturqualitaet = new DateTime(2025, 3, 1), signatur = Signatur.ErstelleDemoSignatur() },
+                                                             AuflistungenEingabemasken.modusBearbeitung.neu);
+                bool exportAngestossen = false;
+                PrismObjekte.eventAggregator.GetEvent<PubSubEvent<AufrufStrukturqualitaetExportBenchmarking>>().Subscribe(x => exportAngestossen = true, ThreadOption.PublisherThread, true, null);
+
+                VmAuswahlStrukturqualitaet auswahl = new VmAuswahlStrukturqualitaet();
+                Aufrufer hauptfenster = oeffneAus(auswahl);
+
+                Assert.Equal(new DateTime(2025, 3, 1), auswahl.listeAuswahlSonstige.Single().datumAuswahl);
+                auswahl.entferneDatensatzSperre();
+                Assert.True(hauptfenster.sperreEntfernt);
+
+                fuehreKnopfAus("012_QuaroVioClientSuche/src/Menues/MnAuswahlDatumSonstiges.xaml", "rbnbtnSchliessen", auswahl);
+                Assert.True(exportAngestossen);
+            });
+        }
+
+        /// <summary>
+        /// Eine Patientensuche (hier die des Hauptfensters) lädt die Patienten über den Server und merkt sich
+        /// ihren Aufrufer, zu dem Schließen zurückkehrt und bis zu dem das Entsperren beim Beenden reicht.
+        /// </summary>
+        [Fact]
+        public void PatientensucheMerktSichIhrenAufrufer()
+        {
+            mitServer(() =>
+            {
+                VmPatientSuche suche = new VmPatientSuche();
+                Aufrufer hauptfenster = oeffneAus(suche);
+
+                Assert.Empty(suche.listePatienten);
+                suche.entferneDatensatzSperre();
+                Assert.True(hauptfenster.sperreEntfernt);
+            });
+        }
+
+        /// <summary>
+        /// Das Menü des Datenblatts speichert über den Befehl, den VmEingabeBasis an datenSpeichern gibt, und
+        /// bricht über den Befehl ab, den VmClientBasis an eingabeAbbrechen gibt. Ohne WPF lässt sich
+        /// VmEingabeBasis (Feld vom Typ TextBox) nur über ihren Namen nachschlagen, nicht laden.
+        /// </summary>
+        [Fact]
+        public void DatenblattmenueSpeichertUndBrichtUeberDieBefehleDerEingabebasisAb()
+        {
+            Type eingabeBasis = typeof(VmClientBasis).Assembly.GetType("QuaroVio.Client.Allgemein.BasisKlassen.ViewModels.VmEingabeBasis");
+            Assert.Equal("VmEingabeBasis", eingabeBasis.GetProperty(befehlDesKnopfes("011_QuaroVioClientPatient/src/Menues/MnDatenblatt.xaml", "rbnbtnSpeichern"))?.DeclaringType.Name);
+            Assert.Equal("VmClientBasis", eingabeBasis.GetProperty(befehlDesKnopfes("011_QuaroVioClientPatient/src/Menues/MnDatenblatt.xaml", "rbnbtnAbbrechen"))?.DeclaringType.Name);
+        }
+
+        /// <summary>
+        /// das aufrufende Modul, das RufeAnderesModulAuf nach dem Öffnen veröffentlicht
+        /// </summary>
+        private class Aufrufer : VmModulBasis
+        {
+            public bool sperreEntfernt;
+
+            public override void entferneDatensatzSperre()
+            {
+                sperreEntfernt = true;
+            }
+        }
+
+        private static Aufrufer oeffneAus(VmModulBasis geoeffnet)
+        {
+            Aufrufer aufrufer = new Aufrufer();
+            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Publish(new EreignisAnhaeufungViewModel(aufrufer, "FrmHauptfenster", "MnHauptfenster"));
+            return aufrufer;
+        }
+
+        /// <summary>
+        /// führt den Befehl aus, an den der Knopf des Menüs gebunden ist, wie WPF ihn am DataContext findet
+        /// </summary>
+        private static void fuehreKnopfAus(string menue, string knopf, object dataContext)
+        {
+            RelayCommand befehl = (RelayCommand)dataContext.GetType().GetProperty(befehlDesKnopfes(menue, knopf)).GetValue(dataContext);
+            befehl.Execute(null);
+        }
+
+        private static string befehlDesKnopfes(string menue, string knopf)
+        {
+            string ordner = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(ordner, "QuaroVio.sln")))
+            {
+                ordner = Path.GetDirectoryName(ordner.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
+            XElement element = XDocument.Load(Path.Combine(ordner, menue)).Descendants().Single(e => (string)e.Attribute(x + "Name") == knopf);
+            return Regex.Match((string)element.Attribute("Command"), @"^\{Binding (\w+)\}$").Groups[1].Value;
+        }
+
+        /// <summary>
+        /// startet die Dienste wie ServerTests und verbindet den Client wie ServerStatisch.starteServer
+        /// </summary>
+        private static void mitServer(Action aufruf)
+        {
+            string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-modultest-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Path.Combine(ordnerDaten, "Datenbank", "Daten"));
+            int port = Testumgebung.holeFreienPort();
+            string dateiKonfiguration = ServerTests.erstelleKonfiguration(ordnerDaten, port);
+            // auch die übrigen sieben Dienste auf freien Ports, damit gleichzeitige Läufe sich nicht stören
+            XDocument konfiguration = XDocument.Load(dateiKonfiguration);
+            foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
+            {
+                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9]", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
+            }
+            konfiguration.Save(dateiKonfiguration);
+            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioModultest", null, new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = dateiKonfiguration
+            });
+            ServerLauf lauf = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
+            lauf.starteHosts();
+            try
+            {
+                ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()),
+                    new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
+                ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
+                ServerStatisch.funktionenClient.setzePfadSignatur(Signatur.ErstelleDemoSignatur());
+                PrismObjekte.eventAggregator = new EventAggregator();
+                aufruf();
+            }
+            finally
+            {
+                ServerStatisch.funktionenClient?.Abort();
+                ServerStatisch.funktionenClient = null;
+                PrismObjekte.eventAggregator = null;
+                lauf.beendeHosts();
+                Directory.Delete(ordnerDaten, true);
+            }
+        }
+    }
+}
