@@ -207,6 +207,8 @@ namespace QuaroVio.Client.Ansichten
         /// </summary>
         private void waehleSignatur(Dictionary<string, string> parameter)
         {
+            // Die Einrichtungen liegen unter dem Datenpfad: erst mit der leeren Signatur kennt der Server ihn (wie der Importdienst)
+            ServerStatisch.funktionenClient.setzePfadSignatur(Signatur.LeererWert);
             DictionListe einrichtungen = Diction.ladeKliniken();
             Signatur signatur;
 
@@ -216,7 +218,7 @@ namespace QuaroVio.Client.Ansichten
             }
             else
             {
-                signatur = einrichtungen?.FirstOrDefault()?.signatur ?? Signatur.ErstelleDemoSignatur();
+                signatur = einrichtungen?.FirstOrDefault(x => x.signatur != null && !x.signatur.IstDemo())?.signatur ?? Signatur.ErstelleDemoSignatur();
             }
 
             Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = signatur;
@@ -224,7 +226,8 @@ namespace QuaroVio.Client.Ansichten
         }
 
         /// <summary>
-        /// Der Lizenzvertrag muss angenommen sein; eine Demo-Installation läuft nur in ihrer Testzeit.
+        /// Ohne angenommenen Lizenzvertrag zeigt der Start den Lizenzdialog; wer ihn nicht annimmt
+        /// (testen) und jede Demo-Installation läuft nur in der Testzeit ab der Installation.
         /// </summary>
         private bool pruefeLizenz()
         {
@@ -236,16 +239,17 @@ namespace QuaroVio.Client.Ansichten
                 {
                     return false;
                 }
-                // Im Lizenzdialog wurde eine Signatur eingespielt: die Einrichtung neu bestimmen
+                // Im Lizenzdialog wurde eine Signatur eingespielt: die Einrichtung neu bestimmen, deren Lizenzvertrag gilt
                 if (ergebnis.Item2)
                 {
                     waehleSignatur((Dictionary<string, string>)Properties[AuflistungenAllgemein.eigenschaftenApplication.parameterUebergabe]);
+                    return pruefeLizenz();
                 }
                 lizenz = Lizenzvertrag.holeLizenzvertrag();
             }
 
             Signatur signatur = (Signatur)Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
-            if (signatur.IstDemo())
+            if (!lizenz.zustimmung || signatur.IstDemo())
             {
                 return lizenz.pruefeAblaufLizenzvertrag();
             }
@@ -281,14 +285,12 @@ namespace QuaroVio.Client.Ansichten
         /// </summary>
         private void setzeEigenschaftenEinrichtung(Diction diction)
         {
-            Signatur signatur = (Signatur)Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung];
-
             Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = diction.landEinrichtungFaul?.holeLand();
             Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum] = diction.istSWEETZentrum;
-            Properties[AuflistungenAllgemein.eigenschaftenApplication.artInstallation] =
-                signatur.IstDemo() ? AuflistungenAllgemein.ArtInstallation.Demo
-                : diction.IstTestsignatur ? AuflistungenAllgemein.ArtInstallation.Test
-                : AuflistungenAllgemein.ArtInstallation.Vollversion;
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.artInstallation] = diction.ErmittleArtInstallation();
+            // Länderliste der Systemeinstellungen (VmSystemeinstellungen.ladeLandliste): dieses Programm ist die
+            // DPV-Anwendung, das Land der Einrichtung kommt aus den Ländern des DPV, nicht aus der Anschriftenliste
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.Anschrift] = false;
             Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition] = Einheitendefinition.ladeEinheitendefinitionen();
             Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c] = HbA1cNormalbereich.ladeDaten();
             // Felder, die der Anwender in den Hintergrund gestellt hat (ControlVerhalten, Systemeinstellungen)

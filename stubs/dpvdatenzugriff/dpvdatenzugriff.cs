@@ -103,7 +103,7 @@ namespace dpvdatenzugriff
         {
             _datenwurzel = Tabellenablage.pfad(datenPfad);
             _datenordner = string.IsNullOrEmpty(ordnerSignatur) ? _datenwurzel : Path.Combine(_datenwurzel, Tabellenablage.pfad(ordnerSignatur));
-            Directory.CreateDirectory(_datenordner);
+            legeDatenordnerAn(_datenordner);
         }
 
         #endregion
@@ -687,6 +687,7 @@ namespace dpvdatenzugriff
             if (signatur.Length > 0)
             {
                 string ziel = Tabellenablage.dateiTabelle(Path.Combine(_datenwurzel, signatur), @"system\diction");
+                legeDatenordnerAn(Path.Combine(_datenwurzel, signatur));
                 Directory.CreateDirectory(Path.GetDirectoryName(ziel));
                 File.Copy(Tabellenablage.pfad(LCSICHERUNGSDATEI), ziel, true);
             }

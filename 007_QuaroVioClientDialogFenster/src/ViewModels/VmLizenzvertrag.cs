@@ -99,7 +99,8 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         }
 
         /// <summary>
-        /// Angenommen: Zustimmung mit Datum speichern. Testen und Ablehnen speichern nichts.
+        /// Angenommen: Zustimmung mit Datum speichern. Testen und Ablehnen speichern nichts; ohne
+        /// Zustimmung prüft der Start danach die Testzeit (App.pruefeLizenz, pruefeAblaufLizenzvertrag).
         /// </summary>
         protected override bool ErmittleDialogErgebnis()
         {

@@ -1,8 +1,18 @@
 // Steht zur Laufzeit unter Mono für die WPF-Bibliothek PresentationFramework (nicht bei Mono dabei).
-// Nur die Aufzählungen, die in den Signaturen der Meldungsfunktionen (002 Meldungen) stehen, damit
-// Serverwege, die diese Funktionen nur aufrufen könnten, unter Mono übersetzt werden. Werte wie in WPF.
+// Die Aufzählungen, die in den Signaturen der Meldungsfunktionen (002 Meldungen) stehen, Werte wie in
+// WPF, und MessageBox.Show, wie MeldungBasis sie ruft: ohne Oberfläche antwortet niemand, die Meldung
+// geht in die Ablaufverfolgung und die vorgegebene Antwort zurück.
 namespace System.Windows
 {
+    public sealed class MessageBox
+    {
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon, MessageBoxResult defaultResult)
+        {
+            Diagnostics.Trace.WriteLine(caption + ": " + messageBoxText);
+            return defaultResult;
+        }
+    }
+
     public enum MessageBoxResult
     {
         None = 0,

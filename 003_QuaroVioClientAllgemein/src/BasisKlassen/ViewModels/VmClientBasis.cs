@@ -53,10 +53,12 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen.ViewModels
             get { return holeArtInstallation() == AuflistungenAllgemein.ArtInstallation.Test; }
         }
 
+        /// <summary>
+        /// Art der Installation, wie der Start sie aus der Einrichtung ermittelt hat (Diction.ErmittleArtInstallation)
+        /// </summary>
         private static AuflistungenAllgemein.ArtInstallation holeArtInstallation()
         {
-            object wert = Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.artInstallation];
-            return wert is AuflistungenAllgemein.ArtInstallation ? (AuflistungenAllgemein.ArtInstallation)wert : AuflistungenAllgemein.ArtInstallation.Vollversion;
+            return (AuflistungenAllgemein.ArtInstallation)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.artInstallation];
         }
 
         /// <summary>

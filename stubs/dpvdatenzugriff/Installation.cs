@@ -1,0 +1,61 @@
+// Steht für die FoxPro-Datenkomponente dpvdatenzugriff.dpvdatenzugriff (COM, nicht im Repo):
+// was eine Installation in den Datenordner einer Signatur legt, wenn die Komponente ihn anlegt.
+// Kein Teil des Projekts schreibt das Installationsdatum des Lizenzvertrags (system\licence,
+// Feld installdat), aus dem Lizenzvertrag.pruefeAblaufLizenzvertrag die Testzeit rechnet; es
+// entsteht hier, einmal mit dem neuen Ordner, und ändert sich danach nicht mehr.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace dpvdatenzugriff
+{
+    public partial class dpvdatenzugriff
+    {
+        /// <summary>
+        /// Lizenzvertrag der Signatur (Lizenzvertrag, Wörterbuch tblSystemLizenz)
+        /// </summary>
+        private const string TABELLELIZENZ = @"system\licence";
+
+        /// <summary>
+        /// Einrichtung der Signatur (Diction, Tabelle system\diction)
+        /// </summary>
+        private const string TABELLEDICTION = @"system\diction";
+
+        /// <summary>
+        /// Signatur der Demo-Installation, deren Daten in der Datenwurzel liegen (Signatur.ErstelleDemoSignatur)
+        /// </summary>
+        private const string SIGNATURDEMO = "DEMO";
+
+        /// <summary>
+        /// Namensraum des Datenvertrags Signatur, wie Diction das Feld signatur liest
+        /// </summary>
+        private static readonly XNamespace NAMENSRAUMSIGNATUR = "http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen";
+
+        /// <summary>
+        /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält den Lizenzvertrag ohne Zustimmung mit
+        /// dem heutigen Tag als Installationsdatum; die Datenwurzel, der Ordner der Demo-Signatur, zudem deren
+        /// Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
+        /// </summary>
+        private void legeDatenordnerAn(string ordner)
+        {
+            lock (Tabellenablage.Sperre)
+            {
+                foreach (string neu in new[] { _datenwurzel, ordner }.Where(x => x.Length > 0 && !Directory.Exists(x)).Distinct().ToList())
+                {
+                    Directory.CreateDirectory(neu);
+                    Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLELIZENZ),
+                                             new[] { new XElement("lizenzvertrag",
+                                                                  new XElement("agreement", "false"),
+                                                                  new XElement("installdat", DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture))) });
+                    if (neu == _datenwurzel)
+                    {
+                        Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION),
+                                                 new[] { new XElement("vfpdiction", new XElement("signatur", new XElement(NAMENSRAUMSIGNATUR + "_signatur", SIGNATURDEMO))) });
+                    }
+                }
+            }
+        }
+    }
+}
