@@ -965,8 +965,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                // The getter dereferences the profile, so serializing needs every profile to be
-                // set first.
+                // Fehlt das Feld im Datensatz, liest der Getter das Profil als nicht aktiv.
                 return eingabeprofilQSDPVErw.istAktiv;
             }
             set
@@ -981,7 +980,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                return _eingabeprofilQSDPVErw;
+                // ohne Angabe im Datensatz das Profil, nicht aktiv
+                return _eingabeprofilQSDPVErw ?? (_eingabeprofilQSDPVErw = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilRENLENIXErw, false));
             }
             set
             {
@@ -1013,7 +1013,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                return _eingabeprofilQSDPVPaed;
+                // ohne Angabe im Datensatz das Profil, nicht aktiv
+                return _eingabeprofilQSDPVPaed ?? (_eingabeprofilQSDPVPaed = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilRENLENIXPaed, false));
             }
             set
             {
@@ -1045,7 +1046,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                return _eingabeprofilDMP;
+                // ohne Angabe im Datensatz das Profil, nicht aktiv
+                return _eingabeprofilDMP ?? (_eingabeprofilDMP = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilDMP, false));
             }
             set
             {
@@ -1077,7 +1079,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                return _eingabeprofilSWEET;
+                // ohne Angabe im Datensatz das Profil, nicht aktiv
+                return _eingabeprofilSWEET ?? (_eingabeprofilSWEET = ProfileHintergrund.ladeProfil(AuflistungenHintergrund.Profile.profilSWEET, false));
             }
             set
             {

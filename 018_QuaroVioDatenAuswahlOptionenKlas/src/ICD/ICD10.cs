@@ -112,11 +112,11 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.ICD
 		}
 
 		/// <summary>
-		/// Xml-Datei für die jeweilige Sprache holen
+		/// Xml-Datei für die jeweilige Sprache holen (ohne Endung, die hängt der Datenbehälter an)
 		/// </summary>
 		private static string ermittleXMLDateiname(string sprache)
 		{
-			return SprachAbhaengigeFunktionen.holeNameRessourceSprachabhaengig(sprache, "QuaroVio.Allgemein", "QuaroVio.Allgemein.Ressourcen.SystemXML", "ICD.ICD10_#<?>#", ".xml");
+			return System.IO.Path.GetFileNameWithoutExtension(SprachAbhaengigeFunktionen.holeNameRessourceSprachabhaengig(sprache, "QuaroVio.Allgemein", "QuaroVio.Allgemein.Ressourcen.SystemXML", "ICD.ICD10_#<?>#", ".xml"));
 		}
 	}
 
