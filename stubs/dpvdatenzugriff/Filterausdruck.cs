@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace dpvdatenzugriff
 {
-    internal class Filterausdruck
+    internal partial class Filterausdruck
     {
         private class NichtAuswertbar : Exception { }
 
@@ -312,7 +312,7 @@ namespace dpvdatenzugriff
                     if (argumente.Count != 3) throw new NichtAuswertbar();
                     return (bool)vergleiche(erstes, ">=", argumente[1]) && (bool)vergleiche(erstes, "<=", argumente[2]);
                 default:
-                    throw new NichtAuswertbar();
+                    return rufeFunktionAusgabe(name, argumente);
             }
         }
 

@@ -63,6 +63,10 @@ namespace dpvdatenzugriff
                     }
 
                     return true;
+                case "arztbrief/ladezuletztverwendetebriefversion":
+                    return ladeZuletztVerwendeteBriefVersion();
+                case "diabetespass/zeitraumpass":
+                    return ladeZeitraumPass(Convert.ToString(p2));
                 case "maskfunc/ladeverschluesselung":
                     // die Tabellen dieser Ablage sind nicht mit dbfenc verschlüsselt
                     return false;

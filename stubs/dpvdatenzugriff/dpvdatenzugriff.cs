@@ -30,15 +30,12 @@ namespace dpvdatenzugriff
         private const string TABELLEIDZAEHLER = @"system\idzaehler";
 
         /// <summary>
-        /// Ladeprozeduren, deren Regel in der Komponente selbst liegt (Zusammenfassungen, Auswertungen,
-        /// Briefe); sie antworten mit "nichts gefunden"
+        /// Ladeprozeduren, deren Regel in der Komponente selbst liegt (Auswertungen); sie antworten mit
+        /// "nichts gefunden"
         /// </summary>
         private static readonly HashSet<string> _prozedurenEigeneRegel = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "zusfasualb", "zusfasrrlang", "zusfasmessgeraet", "zusfasauge", "startediabpass", "startearztbrief",
-            "watchdogpruefung", "watchdogpruefung_alle", "ladestatistikergebnis", "ladedatensatzumgebung",
-            "ladeverlauf_aktuellsteinsulintherapie", "ladewertecgmsaktuell", "ladeListePatientenMitGedrucktemBrief",
-            "ladeListeBriefeAnzeige"
+            "watchdogpruefung", "watchdogpruefung_alle", "ladestatistikergebnis"
         };
 
         /// <summary>
@@ -117,6 +114,10 @@ namespace dpvdatenzugriff
         {
             Aufgabe aufgabe = Aufgabe.lese(LCXMLAUFGABEN);
             string funktion = aufgabe.vfpFunktion.ToLowerInvariant();
+            if (fuehreAusgabeAus(funktion, aufgabe))
+            {
+                return;
+            }
 
             switch (funktion)
             {

@@ -57,7 +57,7 @@ namespace QuaroVio.Tests
         /// <summary>
         /// Kopie der Serverkonfiguration mit Testport und Testordner
         /// </summary>
-        private static string erstelleKonfiguration(string ordnerDaten, int port)
+        internal static string erstelleKonfiguration(string ordnerDaten, int port)
         {
             string vorlage = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config");
             XDocument konfiguration = XDocument.Load(vorlage);
