@@ -328,7 +328,8 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// ladeListeBriefeAnzeige: die gedruckten Briefe des Patienten, jeder mit der Art (art) des
-        /// Verlaufs an seinem Untersuchungsdatum ("keine", wenn es keinen gibt)
+        /// Verlaufs an seinem Untersuchungsdatum; ohne Verlauf fehlt sie (der Datenvertrag kennt für
+        /// "keine" keinen Wert)
         /// </summary>
         private List<XElement> ladeBriefeAnzeige(Aufgabe aufgabe)
         {
@@ -343,7 +344,11 @@ namespace dpvdatenzugriff
                                     .FirstOrDefault(x => !string.IsNullOrEmpty(x));
                 XElement kopie = new XElement(brief);
                 kopie.Elements().Where(x => x.Name.LocalName == "art").Remove();
-                kopie.Add(new XElement("art", art ?? "keine"));
+                if (art != null)
+                {
+                    kopie.Add(new XElement("art", art));
+                }
+
                 briefe.Add(kopie);
             }
 
