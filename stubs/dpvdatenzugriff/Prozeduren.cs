@@ -25,7 +25,7 @@ namespace dpvdatenzugriff
         {
             "maskfunc/ladeVerschluesselung", "indexreorganisation/indexreorganisation", "indexreorganisation/indexreorganisationOhneSensordaten",
             "umwandlungtermin/umwandlungtermin", "umwandlungtermin/umwandlungterminSignatur", "umwandlungtermin/aenderungdatum",
-            "umwandlungtermin/AenderungArtLaborZuAmbulant", "transfer/sindnotizenvorhanden", "loginproto/protokollierefehlanmeldung"
+            "umwandlungtermin/AenderungArtLaborZuAmbulant", "loginproto/protokollierefehlanmeldung"
         };
 
         /// <summary>
@@ -66,6 +66,11 @@ namespace dpvdatenzugriff
                 case "maskfunc/ladeverschluesselung":
                     // die Tabellen dieser Ablage sind nicht mit dbfenc verschlüsselt
                     return false;
+            }
+
+            if (rufeTransferAuf(name.ToLowerInvariant(), p2, p3, p4, p5, out object ergebnisTransfer))
+            {
+                return ergebnisTransfer;
             }
 
             if (_prozedurenWahrheitswert.Contains(name))

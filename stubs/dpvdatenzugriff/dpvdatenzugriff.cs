@@ -116,6 +116,7 @@ namespace dpvdatenzugriff
         public void zugriffvfp()
         {
             Aufgabe aufgabe = Aufgabe.lese(LCXMLAUFGABEN);
+            ergaenzeTabelle(aufgabe);
             string funktion = aufgabe.vfpFunktion.ToLowerInvariant();
 
             switch (funktion)
@@ -160,6 +161,9 @@ namespace dpvdatenzugriff
                 case "loeschepatient":
                     loeschePatient(aufgabe);
                     return;
+                case "speicherezuordnung":
+                    speichereZuordnung(aufgabe);
+                    return;
             }
 
             if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
@@ -185,9 +189,16 @@ namespace dpvdatenzugriff
         /// </summary>
         private string ordnerAufgabe(Aufgabe aufgabe)
         {
-            return aufgabe.verzeichnis.Length > 0 && Path.IsPathRooted(Tabellenablage.pfad(aufgabe.verzeichnis))
-                ? Tabellenablage.pfad(aufgabe.verzeichnis)
-                : _datenordner;
+            return ordnerVerzeichnis(aufgabe.verzeichnis);
+        }
+
+        /// <summary>
+        /// ein Verzeichnis absolut oder relativ zum Datenordner der Signatur (import\, patiententransfer\&lt;Ordner&gt;\); leer: der Datenordner
+        /// </summary>
+        private string ordnerVerzeichnis(string verzeichnis)
+        {
+            string pfad = Tabellenablage.pfad((verzeichnis ?? string.Empty).Trim());
+            return pfad.Length > 0 ? Path.Combine(_datenordner, pfad) : _datenordner;
         }
 
         private string dateiAufgabe(Aufgabe aufgabe)

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Text;
+using System.Xml.Linq;
+using ICSharpCode.SharpZipLib.Zip;
+using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Daten.Datenzugriff;
+using QuaroVio.Mediator.ImportAbgleich;
+using QuaroVio.Proxy;
+using QuaroVio.Proxy.Funktionen;
+using QuaroVio.Server;
+using Xunit;
+
+namespace QuaroVio.Tests
+{
+    /// <summary>
+    /// Patiententransfer, Zusammenführen von Patienten und Ärzten über den Server (ServerDienste im eigenen
+    /// Anwendungsbereich), gerufen über die Datenklassen (016), AufrufProzedur (029) und den Abgleich (028), wie der
+    /// Client sie ruft; eine Klinik mit zwei Patienten, einem Arzt und einem Kostenträger.
+    /// </summary>
+    public class TransferZusammenfuehrenTests : IDisposable
+    {
+        private static readonly Signatur Klinik = new Signatur("KLINIK1");
+        private static readonly DateTime BesuchA = new DateTime(2025, 3, 10), BesuchB = new DateTime(2025, 6, 2);
+
+        private readonly string _ordnerDaten;
+        private readonly ServerDiensteLauf _lauf;
+        private readonly Stamm _patientA, _patientB;
+        private readonly Kostentraeger _kasse;
+        private readonly EmpfaengerArzt _arzt;
+
+        public TransferZusammenfuehrenTests()
+        {
+            _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-transfer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString()));
+            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Temp"));
+            int port = Testumgebung.holeFreienPort();
+            XDocument konfiguration = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config"));
+            konfiguration.Descendants("add").Single(x => (string)x.Attribute("key") == "DirectoryPath").SetAttributeValue("value", _ordnerDaten);
+            XElement endpunkt = konfiguration.Descendants("endpoint").Single(x => ((string)x.Attribute("address")).EndsWith("/QuaroVioServerDienste"));
+            endpunkt.SetAttributeValue("address", "net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
+            string dateiKonfiguration = Path.Combine(_ordnerDaten, "QuaroVio.Server.exe.config");
+            konfiguration.Save(dateiKonfiguration);
+
+            AppDomain bereich = AppDomain.CreateDomain("QuaroVioTransferTest", null,
+                                                       new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = dateiKonfiguration });
+            _lauf = (ServerDiensteLauf)bereich.CreateInstanceAndUnwrap(typeof(ServerDiensteLauf).Assembly.FullName, typeof(ServerDiensteLauf).FullName);
+            _lauf.starte();
+            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
+            bindung.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()), bindung,
+                                                                              new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
+            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
+            ServerStatisch.funktionenClient.setzePfadSignatur(Klinik);
+
+            _kasse = new Kostentraeger { kostentraegerId = Kostentraeger.holeNeueKostentraegerID(), kostentraegerName = "Kasse Nord", kostentraegerOrt = "Kiel" };
+            Kostentraeger.speichereKostentraeger(_kasse);
+            _arzt = speichereArzt(EmpfaengerArzt.holeNeueArztID(), "Hausarzt");
+            _patientA = speicherePatient("Muster", "Anna", BesuchA, 82.5);
+            _patientB = speicherePatient("Beispiel", "Bernd", BesuchB, 71);
+            EmpfaengerPatient.speichereEmpfaengerZuordnung(new EmpfaengerPatientListe
+            {
+                new EmpfaengerPatient { patnummer = _patientA.patnummer, arztID = _arzt.arztID },
+                new EmpfaengerPatient { patnummer = _patientB.patnummer, arztID = _arzt.arztID }
+            });
+        }
+
+        public void Dispose()
+        {
+            ((ICommunicationObject)ServerStatisch.funktionenClient).Abort();
+            _lauf.beende();
+            Directory.Delete(_ordnerDaten, true);
+        }
+
+        private Stamm speicherePatient(string nachname, string vorname, DateTime besuch, double gewicht)
+        {
+            Stamm stamm = lese<StammListe, Stamm>("<stamm><geb_dat>1970-05-12</geb_dat><k_id>" + _kasse.kostentraegerId + "</k_id><kstatus2></kstatus2><landkurz>D</landkurz><name>" + nachname
+                                                  + "</name><pat_nr>" + Stamm.holeNeuePatientennummer() + "</pat_nr><vorname>" + vorname + "</vorname></stamm>");
+            speichereStamm(stamm);
+            Verlauf verlauf = Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(stamm, besuch, besuch, AuflistungenVerlauf.artUntersuchung.ambulant, Klinik);
+            verlauf.gewicht = gewicht;
+            Verlauf.speichereVerlauf(verlauf, null);
+            return stamm;
+        }
+
+        /// <summary>
+        /// speichert den Stammdatensatz wie Stamm.speicherePatient, ohne dessen Prüfsummen (sie verlangen das Land der
+        /// laufenden WPF-Anwendung)
+        /// </summary>
+        private static void speichereStamm(Stamm stamm)
+        {
+            stamm.signatur = Klinik;
+            new DatenbehaelterDBF<StammListe, Stamm> { xmlDatenVertrag = "stamm", tabelle = Stamm._bezeichnungTabelle, vfpFunktion = "speicheredatensatz", patient = stamm.patnummer }
+                .speichereDatensatz(new StammListe { stamm });
+        }
+
+        private static EmpfaengerArzt speichereArzt(int id, string nachname)
+        {
+            EmpfaengerArzt arzt = lese<EmpfaengerArztListe, EmpfaengerArzt>("<arztbriefempfaenger><a_id>" + id + "</a_id><a_nname>" + nachname + "</a_nname><a_ort>Kiel</a_ort></arztbriefempfaenger>");
+            EmpfaengerArzt.speichereEmpfaenger(arzt);
+            return arzt;
+        }
+
+        /// <summary>
+        /// ein Datensatz, wie der Client ihn aus einer Antwort des Servers liest (die Konstruktoren von Stamm und
+        /// EmpfaengerArzt verlangen das Land der laufenden WPF-Anwendung)
+        /// </summary>
+        private static U lese<T, U>(string datensatz) where T : List<U>
+        {
+            return new DatenbehaelterDBF<T, U> { xmlErgebnis = "<VFPData>" + datensatz + "</VFPData>" }.ladeListeDirekt().Single();
+        }
+
+        /// <summary>
+        /// Export (VmPatientenTransferExport) und Import eines Patienten, den die Datenbank nicht zuordnet: die Datei
+        /// enthält A mit Besuch, Arzt und Kostenträger, nicht B; der Import (VmDatenimport, ImportAbgleichPatiententransfer)
+        /// liest sie und bringt A's Besuch unter einer neuen Nummer zurück.
+        /// </summary>
+        [Fact]
+        public void PatiententransferBringtDenPatientenUnterNeuerNummerZurueck()
+        {
+            MemoryStream export = ServerStatisch.funktionenClient.erstellePatiententransfer(
+                new PatientListe { new Patient { stamm = _patientA } }.erstelleListePatientennummern(),
+                AuflistungenPatiententransfer.artVerarbeitungInterneNotizen.notizenNichtExportieren);
+
+            // entpackt wie Server.speicherePatiententransfer in patiententransfer\<Ordner> der Klinik
+            string pfad = @"patiententransfer\rueck\";
+            new FastZip { Password = Encoding.UTF8.GetString(QuaroVio.Konstanten.Sonstige.KODIERUNGTRANSFERNEU) }
+                .ExtractZip(export, Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck"),
+                            FastZip.Overwrite.Always, null, string.Empty, string.Empty, true, false, false);
+            // VmDatenimport zeigt die Patienten nur, wenn die Stammtabelle mit ihrer Memodatei da ist
+            Assert.True(ServerStatisch.funktionenClient.dateiVorhanden(Path.Combine(@"Datenbank\Daten", Klinik.ToString(), pfad, Stamm._bezeichnungTabelle + ".fpt")));
+
+            AufrufProzedur.rufeProzedurAuf("import_routinen", "import_vorbereitung", _patientA.patnummer.ToString(), pfad);
+            Assert.Equal(_arzt.arztID, Assert.Single(EmpfaengerArztListe.ladeListeArztbriefempfaengerAbgleich(pfad)).arztID);
+            // ein Kostenträger, den die Datenbank nicht kennt, bekommt in der Datei eine neue Nummer (ImportAbgleichPatientGesamtBasis)
+            int neueKasse = Kostentraeger.holeNeueKostentraegerID();
+            AufrufProzedur.rufeProzedurAuf("import_routinen", "import_anpassungkostentraeger", _kasse.kostentraegerId, neueKasse, true, pfad);
+            Assert.Equal(neueKasse, Assert.Single(Kostentraeger.ladeListeKostentraeger(pfad)).kostentraegerId);
+            Stamm stamm = Assert.Single(Stamm.ladeStammdatenImport(pfad));
+            Assert.Equal(neueKasse, stamm.kostentraegerSrl);
+            // neuer Patient: die Nummer der Datei geht in neuePatientennummer, patnummer wird neu vergeben
+            stamm.neuePatientennummer = stamm.patnummer;
+            stamm.patnummer = Stamm.holeNeuePatientennummer();
+            speichereStamm(stamm);
+            foreach (Verlauf verlauf in DatenbehaelterUntersuchungsdaten.untersuchungsdatenLaden<VerlaufListe, Verlauf>(stamm, pfad).Cast<Verlauf>())
+            {
+                verlauf.patnummer = stamm.patnummer;
+                Verlauf.speichereVerlauf(verlauf, null);
+            }
+            AufrufProzedur.rufeProzedurAuf("import_routinen", "loescheImportdateien", pfad, false);
+
+            Assert.NotEqual(_patientA.patnummer, stamm.patnummer);
+            Assert.Equal("Muster", Stamm.ladePatient(stamm.patnummer).nachname);
+            Verlauf zurueck = Assert.Single(Verlauf.ladeAlleTermine(stamm.patnummer, string.Empty));
+            Assert.Equal(BesuchA, zurueck.untersuchungsdatum);
+            Assert.Equal(82.5, zurueck.gewicht);
+            Assert.Empty(Directory.GetFiles(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck")));
+        }
+
+        /// <summary>
+        /// Zusammenführen von Patienten (ZusammenfuehrenPatient): B geht in A auf; A hat beide Besuche, B ist fort,
+        /// und der Ordner, den ImportAbgleichZusammenfuehrenPatient liest, hält B's Daten unter A (neupat = A).
+        /// </summary>
+        [Fact]
+        public void ZusammenfuehrenLaesstEinenPatientenMitBeidenBesuchen()
+        {
+            string pfad = (string)AufrufProzedur.rufeProzedurAuf("transfer", "zusammenfuehren", _patientA.patnummer, _patientB.patnummer, "test", "1.0");
+
+            Assert.False(Stamm.istDatensatzVorhanden(_patientB.patnummer));
+            Assert.Equal(new[] { BesuchA, BesuchB }, Verlauf.ladeAlleTermine(_patientA.patnummer, string.Empty).Select(x => x.untersuchungsdatum).OrderBy(x => x));
+            Stamm stammB = Assert.Single(Stamm.ladeStammdatenImport(pfad));
+            Assert.Equal("Beispiel", stammB.nachname);
+            Assert.Equal(_patientA.patnummer, stammB.neuePatientennummer);
+            Assert.Equal(BesuchB, Assert.Single(DatenbehaelterUntersuchungsdaten.untersuchungsdatenLaden<VerlaufListe, Verlauf>(stammB, pfad)).untersuchungsdatum);
+
+            ServerStatisch.funktionenClient.rufeProzedurAuf("transfer", "loescheTempVerzeichnis", pfad, null, null, null, null, null, null, null, null);
+            Assert.False(Directory.Exists(pfad));
+        }
+
+        /// <summary>
+        /// Zusammenführen von Ärzten (ImportAbgleichZusammenfuehrenArztbriefempfaenger): der zweite Arzt geht im ersten
+        /// auf; danach verweist keine Zuordnung mehr auf ihn, und er ist gelöscht.
+        /// </summary>
+        [Fact]
+        public void ArztZusammenfuehrenLaesstKeinenVerweisAufDenEntferntenArzt()
+        {
+            EmpfaengerArzt zweiter = speichereArzt(EmpfaengerArzt.holeNeueArztID(), "Hausarzt");
+            EmpfaengerPatient.speichereEmpfaengerZuordnung(new EmpfaengerPatientListe
+            {
+                new EmpfaengerPatient { patnummer = _patientA.patnummer, arztID = _arzt.arztID },
+                new EmpfaengerPatient { patnummer = _patientB.patnummer, arztID = zweiter.arztID }
+            });
+
+            // der Abgleich liest die Importeinstellungen der Klinik (Tabelle system\import_einstell)
+            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "system"));
+            File.WriteAllText(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "system", "import_einstell.dbf"), "<VFPData><vfpimporteinstell /></VFPData>");
+            new ImportAbgleichZusammenfuehrenArztbriefempfaenger().aerzteZusammenspielen(_arzt, zweiter);
+
+            Assert.Equal(new[] { _arzt.arztID }, EmpfaengerArztListe.ladeListeArztbriefempfaenger().Select(x => x.arztID));
+            Assert.Equal(_arzt.arztID, Assert.Single(EmpfaengerPatient.ladeEmpfaengerZuordnung(_patientB.patnummer, string.Empty)).arztID);
+        }
+    }
+
+    /// <summary>
+    /// die ServerDienste im Anwendungsbereich mit der Serverkonfiguration des Tests
+    /// </summary>
+    public class ServerDiensteLauf : MarshalByRefObject
+    {
+        private ServiceHost _host;
+
+        public void starte()
+        {
+            _host = new ServiceHost(typeof(QuaroVio.DatenDienst.Server));
+            ServerDienst.registriereDienstHost(_host);
+        }
+
+        public void beende()
+        {
+            _host.Abort();
+        }
+    }
+}
