@@ -121,6 +121,9 @@ namespace dpvdatenzugriff
 
             switch (funktion)
             {
+                case "speicherezuordnung":
+                    speichereZuordnung(aufgabe);
+                    return;
                 case "pruefedatensatzvorhanden":
                     LCERGEBNIS = ladeDatensaetze(aufgabe, true).Any();
                     LCXMLERGEBNIS = LCERGEBNIS ? bool.TrueString : bool.FalseString;
@@ -160,9 +163,6 @@ namespace dpvdatenzugriff
                     return;
                 case "loeschepatient":
                     loeschePatient(aufgabe);
-                    return;
-                case "speicherezuordnung":
-                    speichereZuordnung(aufgabe);
                     return;
             }
 
