@@ -406,7 +406,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 _aktulleSprache = value;
                 artDerInstallation = SprachDateien.ladeWoerterbuchEintragAusEnum(_installationsArt);
                 HinweisEigenschaftGeaendert("aktuelleSprache");
-                var uriWoerterbuchInstallationsProgramm = "QuaroVioProgrammlader;component/Ressourcen/Sprachdateien/installation_#<?>#.xaml".Replace("#<?>#", value.sprachdatei);
+                var uriWoerterbuchInstallationsProgramm = "QuaroVioProgrammLader.ViewModels;component/Ressourcen/Sprachdateien/installation_#<?>#.xaml".Replace("#<?>#", value.sprachdatei);
                 lstOptionenInstallation = OptionenInstallation.ladeListe();
                 _woerterbuchInstallation = new ResourceDictionary();
                 Uri uriOriginal = null;
@@ -417,7 +417,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 }
                 catch (Exception)
                 {
-                    uriWoerterbuchInstallationsProgramm = "QuaroVioProgrammlader;component/Ressourcen/Sprachdateien/installation_#<?>#.xaml".Replace("#<?>#", "en-GB");
+                    uriWoerterbuchInstallationsProgramm = "QuaroVioProgrammLader.ViewModels;component/Ressourcen/Sprachdateien/installation_#<?>#.xaml".Replace("#<?>#", "en-GB");
                     uriOriginal = new Uri(uriWoerterbuchInstallationsProgramm, UriKind.RelativeOrAbsolute);
                     _woerterbuchInstallation.Source = uriOriginal;
                 }
@@ -777,6 +777,7 @@ namespace QuaroVioProgrammLader.ViewModels
         /// <param name="ladeprogramm">Objekt für Access zur Ladesequenz.</param>
         public LadeProgrammViewModel(QuaroVioLadeProgramm ladeprogramm)
         {
+            this.Ladeprogramm = ladeprogramm;
             this._lstProtokollDateien = new List<string>();
             this._sprachen = Sprache.ladeSprachen();
             this._meldungenDatenbankupdateAnzeigen = true;
@@ -810,7 +811,6 @@ namespace QuaroVioProgrammLader.ViewModels
 
                 this.einstellKomm = new EinstellungenKommunikation();
                 this.denktGerade = Visibility.Collapsed;
-                this.Ladeprogramm = ladeprogramm;
                 this.Ladeprogramm.ApplyComplete += this.BeimApplyComplete;
                 this.Ladeprogramm.DetectPackageComplete += this.BeimPruefenPaketVollstaendig;
                 this.Ladeprogramm.DetectRelatedMsiPackage += this.HandleExistingPackageDetected;
