@@ -15,8 +15,6 @@ namespace dpvdatenzugriff
 {
     public partial class dpvdatenzugriff
     {
-        private const string FELDPATIENT = "pat_nr";
-
         /// <summary>
         /// Feld des Stammdatensatzes (Stamm.neuePatientennummer): die Nummer, unter die ein importierter Patient kommt
         /// </summary>
@@ -34,7 +32,6 @@ namespace dpvdatenzugriff
         private const string TABELLENOTIZEN = "patmemo";
         private const string TABELLEVERWANDTE = "diab_verw";
         private const string TABELLESENSORDATEN = "cgmsmesswert";
-        private const string TABELLESTAMM = "diabetik";
 
         /// <summary>
         /// ruft die Prozeduren des Transfers und des Imports auf; false, wenn name keine davon ist
