@@ -267,7 +267,8 @@ namespace dpvdatenzugriff
                     return rufeFunktion(z, argumente);
                 }
 
-                // Feldname, wahlweise mit Alias davor (v.art)
+                // Feldname, wahlweise mit Alias davor (v.art); ein Datensatz aus mehreren Tabellen nennt seine Felder auch mit Alias
+                if (_datensatz.TryGetValue(z, out string mitAlias)) return mitAlias;
                 string feld = z.Contains('.') ? z.Substring(z.LastIndexOf('.') + 1) : z;
                 return _datensatz.TryGetValue(feld, out string wert) ? wert : string.Empty;
             }

@@ -35,7 +35,7 @@ namespace dpvdatenzugriff
         /// </summary>
         private static readonly HashSet<string> _prozedurenEigeneRegel = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "watchdogpruefung", "watchdogpruefung_alle", "ladestatistikergebnis"
+            "watchdogpruefung", "watchdogpruefung_alle"
         };
 
         /// <summary>
@@ -116,6 +116,11 @@ namespace dpvdatenzugriff
             ergaenzeTabelle(aufgabe);
             string funktion = aufgabe.vfpFunktion.ToLowerInvariant();
             if (fuehreAusgabeAus(funktion, aufgabe))
+            {
+                return;
+            }
+
+            if (fuehreLadungOhneTabelleAus(funktion, aufgabe))
             {
                 return;
             }
@@ -357,6 +362,8 @@ namespace dpvdatenzugriff
                     {
                         neue[0] = ergaenzeFelder(bisher[0], neue[0]);
                     }
+
+                    protokolliereAenderungen(aufgabe, bisher, neue);
 
                     bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true));
                 }

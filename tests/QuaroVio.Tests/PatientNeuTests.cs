@@ -57,7 +57,7 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                AppDomain.Unload(bereichClient);
+                // der Bereich des Clients bleibt: Mono stürzt später in einem anderen Clientbereich ab, wenn einer entladen wurde
                 AppDomain.Unload(bereichServer);
                 Directory.Delete(ordnerDaten, true);
             }
