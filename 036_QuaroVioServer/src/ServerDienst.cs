@@ -127,6 +127,19 @@ namespace QuaroVio.Server
         dienstHost.Close();
       }
 
+      starteHosts();
+      // Trennung des PIPE Kommunikation, da der Import der Datendaten von Festspeicher 
+      // unter Umständen sehr lange dauern kann. Kein Grund andere Anfragen während
+      // dieser Zeit zurückzuweisen
+      _threadPipe = new Thread(startePipe);
+      _threadPipe.Start();
+    }
+
+    ///<summary>
+    /// Erzeugt die WCF Hosts der Dienste und öffnet sie (Endpunkte aus der Konfiguration)
+    ///</summary>
+    public static ServiceHost[] starteHosts()
+    {
       // WCF Hosts zur Kommunikation initialisieren
       Hosts = new ServiceHost[]{ new ServiceHost(typeof(QuaroVio.DatenDienst.Server)),
                                  new ServiceHost(typeof(QuaroVio.DatenDienst.Statistik)),
@@ -140,11 +153,7 @@ namespace QuaroVio.Server
       {
         registriereDienstHost(host);
       }
-      // Trennung des PIPE Kommunikation, da der Import der Datendaten von Festspeicher 
-      // unter Umständen sehr lange dauern kann. Kein Grund andere Anfragen während
-      // dieser Zeit zurückzuweisen
-      _threadPipe = new Thread(startePipe);
-      _threadPipe.Start();
+      return Hosts;
     }
 
     ///<summary>

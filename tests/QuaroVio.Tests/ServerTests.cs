@@ -1,18 +1,19 @@
 using QuaroVio.Server;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
 namespace QuaroVio.Tests
 {
     /// <summary>
-    /// Startet die acht Dienste wie ServerDienst.OnStart (Konfiguration aus QuaroVio.Server.exe.config,
-    /// eigener Port auf 127.0.0.1) und ruft info() und serverVersion() über QuaroVioServerDiensteClient auf.
+    /// Startet die Dienste über ServerDienst.starteHosts, wie ServerDienst.OnStart (Konfiguration aus
+    /// QuaroVio.Server.exe.config, jeder Endpunkt auf einem freien Port auf 127.0.0.1): je Dienst der Konfiguration
+    /// ein geöffneter Host; dann info() und serverVersion() über QuaroVioServerDiensteClient.
     /// </summary>
     public class ServerTests
     {
@@ -36,8 +37,8 @@ namespace QuaroVio.Tests
                 string[] zustaende = lauf.starteHosts();
                 try
                 {
-                    Assert.Equal(8, zustaende.Length);
-                    Assert.All(zustaende, z => Assert.Equal(CommunicationState.Opened.ToString(), z));
+                    string[] dienste = XDocument.Load(dateiKonfiguration).Descendants("service").Select(x => (string)x.Attribute("name")).ToArray();
+                    Assert.Equal(dienste.OrderBy(x => x).Select(x => x + "=" + CommunicationState.Opened), zustaende.OrderBy(x => x));
 
                     string[] antworten = lauf.rufeServerDiensteAuf(port);
                     Assert.StartsWith("DPVServerdienste - ", antworten[0]);
@@ -55,16 +56,25 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Kopie der Serverkonfiguration mit Testport und Testordner
+        /// Kopie der Serverkonfiguration mit Testordner; der Endpunkt der ServerDienste (3782) auf dem Testport,
+        /// jeder andere auf einem eigenen freien Port
         /// </summary>
         internal static string erstelleKonfiguration(string ordnerDaten, int port)
         {
             string vorlage = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config");
             XDocument konfiguration = XDocument.Load(vorlage);
             konfiguration.Descendants("add").Single(x => (string)x.Attribute("key") == "DirectoryPath").SetAttributeValue("value", ordnerDaten);
+            HashSet<int> vergeben = new HashSet<int> { port };
             foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
             {
-                endpunkt.SetAttributeValue("address", ((string)endpunkt.Attribute("address")).Replace("127.0.0.1:3782", "127.0.0.1:" + port));
+                string adresse = (string)endpunkt.Attribute("address");
+                int portEndpunkt = port;
+                if (!adresse.Contains("127.0.0.1:3782/"))
+                {
+                    // ein freier Port, den noch kein Endpunkt dieser Konfiguration hat
+                    do { portEndpunkt = Testumgebung.holeFreienPort(); } while (!vergeben.Add(portEndpunkt));
+                }
+                endpunkt.SetAttributeValue("address", Regex.Replace(adresse, @"127\.0\.0\.1:\d+", "127.0.0.1:" + portEndpunkt));
             }
             string datei = Path.Combine(ordnerDaten, "QuaroVio.Server.exe.config");
             konfiguration.Save(datei);
@@ -81,20 +91,9 @@ namespace QuaroVio.Tests
 
         public string[] starteHosts()
         {
-            // wie ServerDienst.OnStart
-            _hosts = new ServiceHost[]{ new ServiceHost(typeof(QuaroVio.DatenDienst.Server)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.Statistik)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.ImportDienst)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.DDGAnerkennung)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.WordArztbriefVerwaltung)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.AnmeldeDienst)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.WatchdogDienst)),
-                                        new ServiceHost(typeof(QuaroVio.DatenDienst.DatensicherungTransferDienst))};
-            foreach (ServiceHost host in _hosts)
-            {
-                ServerDienst.registriereDienstHost(host);
-            }
-            return _hosts.Select(x => x.State.ToString()).ToArray();
+            // die Hosts, die ServerDienst.OnStart startet (ohne die Leitung zum Importdienst)
+            _hosts = ServerDienst.starteHosts();
+            return _hosts.Select(x => x.Description.ServiceType.FullName + "=" + x.State).ToArray();
         }
 
         public string[] rufeServerDiensteAuf(int port)

@@ -9,8 +9,7 @@ namespace QuaroVio.Client.Patient.Ansichten
   {
     public FrmNeuropathie()
     {
-      // Loads the XAML; DataContext comes from the Locator resource's Neuropathie, so Locator must
-      // resolve.
+      // Lädt FrmNeuropathie.schlicht.xaml; den DataContext (VmNeuropathie, Eintrag anwNeuropathie) setzt VmDatenblatt.rufeUntermaskeAuf als popupDataContext.
       InitializeComponent();
     }
   }

@@ -9,8 +9,9 @@ namespace QuaroVio.Client.Patient.Ansichten
   {
     public FrmPsychologischPsychiatrischeMitbetreuung()
     {
-      // Loads the XAML; DataContext is Locator's PsychologischPsychiatrischeMitbetreuung, so
-      // Locator must be resolvable here.
+      // Lädt FrmPsychologischPsychiatrischeMitbetreuung.schlicht.xaml; den DataContext
+      // (VmPsychologischPsychiatrischeMitbetreuung, Eintrag anwPsychologischPsychiatrischeMitbetreuung)
+      // setzt VmDatenblatt.rufeUntermaskeAuf als popupDataContext.
       InitializeComponent();
     }
   }

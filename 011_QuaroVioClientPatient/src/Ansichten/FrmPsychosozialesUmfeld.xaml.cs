@@ -9,8 +9,7 @@ namespace QuaroVio.Client.Patient.Ansichten
     {
         public FrmPsychosozialesUmfeld()
         {
-            // Loads the XAML; DataContext comes from Locator's PsychosozialesUmfeld, so Locator
-            // must resolve.
+            // Lädt FrmPsychosozialesUmfeld.schlicht.xaml; den DataContext (VmPsychosozialesUmfeld, Eintrag anwPsychosozialesUmfeld) setzt VmDatenblatt.rufeUntermaskeAuf als popupDataContext.
             InitializeComponent();
         }
     }

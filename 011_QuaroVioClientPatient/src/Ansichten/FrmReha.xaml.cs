@@ -9,7 +9,7 @@ namespace QuaroVio.Client.Patient.Ansichten
     {
         public FrmReha()
         {
-            // Loads the XAML; DataContext is Locator's Folgeleistungen, not a Reha-named entry.
+            // Lädt FrmReha.schlicht.xaml; den DataContext (VmReha, Eintrag anwReha) setzt VmDatenblatt.rufeUntermaskeAuf als popupDataContext.
             InitializeComponent();
         }
     }

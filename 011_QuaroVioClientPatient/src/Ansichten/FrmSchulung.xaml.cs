@@ -9,8 +9,7 @@ namespace QuaroVio.Client.Patient.Ansichten
   {
     public FrmSchulung()
     {
-      // Loads the XAML; both DataContext (Schulungen) and Background come from the Locator
-      // resource.
+      // Lädt FrmSchulung.schlicht.xaml; den DataContext (VmSchulung, Eintrag anwSchulung) setzt VmDatenblatt.rufeUntermaskeAuf als popupDataContext.
       InitializeComponent();
     }
   }

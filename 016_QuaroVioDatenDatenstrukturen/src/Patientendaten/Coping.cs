@@ -76,7 +76,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 HinweisEigenschaftGeaendert("ampelfarben");
                 switch (value)
                 {
-                    // unaufgeklaert still shows an interpretation text. The other texts and the
+                    // keine (no colour) still shows an interpretation text. The other texts and the
                     // formula stay empty.
                     case AuflistungenAllgemein.Ampelfarben.keine:
                         definition = string.Empty;
@@ -1744,7 +1744,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         /// <summary>
         /// Derives the traffic-light rating from the PHQ-9 total, the GAD-7 total and the value of
-        /// PHQ-9 item 9. The rating is first reset to unaufgeklaert and the three display values
+        /// PHQ-9 item 9. The rating is first reset to keine and the three display values
         /// are cleared, so a rating only stands while both questionnaires are completely filled in.
         /// </summary>
         private void setzeAmpelfarbeCOACH()
@@ -1760,7 +1760,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             wertSuizidalitaet = string.Empty;
 
             // Each Srl item of GAD-7 and PHQ-9 must be non-empty. If any is missing, the rating
-            // stays unaufgeklaert and the display values stay empty.
+            // stays keine and the display values stay empty.
             if (pruefeEinzelwerteAlleEingetragen(AuflistungenCoping.Fragebogen.GAD7) &&
                 pruefeEinzelwerteAlleEingetragen(AuflistungenCoping.Fragebogen.PHQ9))
             {
