@@ -147,11 +147,11 @@ namespace QuaroVio.Client.Suche.ViewModels
                 _listeFilterArztA = value;
                 if (value.Count > 0)
                 {
-                    datensatzVorhanden = Visibility.Collapsed;
+                    datensatzVorhandenA = Visibility.Collapsed;
                 }
                 else
                 {
-                    datensatzVorhanden = Visibility.Visible;
+                    datensatzVorhandenA = Visibility.Visible;
                 }
 
                 HinweisEigenschaftGeaendert("listeFilterArztA");

@@ -360,6 +360,11 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
 
             listePatientenFilter = lstFilter;
             patientenGefunden();
+
+            // Wie in VmKostentraegerUebersicht: der Befehlsparameter der Suche nennt die Liste, die das
+            // Ergebnis außerdem bekommt (beim Zusammenführen listeFilterPatientA oder listeFilterPatientB)
+            if (kommandoSuche.uebergabeParameter is string nameListe)
+                GetType().GetProperty(nameListe).SetValue(this, lstFilter);
         }
 
         protected void suchKriterienZuruecksetzen()
