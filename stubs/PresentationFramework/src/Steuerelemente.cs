@@ -1,0 +1,22 @@
+// Steht zur Laufzeit unter Mono für Typen der WPF-Bibliothek PresentationFramework, von denen Klassen der Teile
+// QuaroVio.Allgemein (002) und QuaroVio.Daten.Datenstrukturen (016) erben: nur damit ein Durchlauf aller Typen
+// (AllgemeineFunktionen.ladeKlassen → Assembly.GetTypes, etwa im Abgleich des Zusammenführens, 028) diese
+// Assemblies laden kann. Ohne Mitglieder; beim Übersetzen gilt die echte Bibliothek.
+namespace System.Windows.Controls
+{
+    public class ContentControl
+    {
+    }
+
+    public class UserControl : ContentControl
+    {
+    }
+
+    public class TabItem : ContentControl
+    {
+    }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+    }
+}
