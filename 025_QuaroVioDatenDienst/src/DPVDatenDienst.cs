@@ -267,7 +267,7 @@ namespace QuaroVio.DatenDienst
             }
             // zunächst die Datei schreiben
 
-            string pfadZielDaten = Path.Combine(pfadBasis, "daten");
+            string pfadZielDaten = Path.Combine(pfadBasis, "Daten");
 
             FileStream speicherstromDatei = File.Create(dateiSicherung);
             speicherstromSicherung.Seek(0, SeekOrigin.Begin);

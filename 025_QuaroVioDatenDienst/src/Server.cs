@@ -231,7 +231,7 @@ namespace QuaroVio.DatenDienst {
             string ablageverzeichnis = ladeEinstellung("DirectoryPath") + @"Datenbank\Temp\";
             string pfadProtokolldatei = Path.Combine(ablageverzeichnis, nameProtokollDatei);
             try {
-                string pfadPython = Path.Combine(ladeEinstellung("DirectoryPath"), @"AufrufPython\", "AufrufPython.exe");
+                string pfadPython = Path.Combine(ladeEinstellung("DirectoryPath"), "AufrufPython", "AufrufPython.exe");
                 List<string> aufrufArgumente = new() {
                     pfadDatei.fuegeAnfuehrungszeichenAn(),
                     nameProtokollDatei,
@@ -244,10 +244,10 @@ namespace QuaroVio.DatenDienst {
                     $"{false}"
                 };
                 ProcessStartInfo proInfos = new() {
-                    FileName = pfadPython.fuegeAnfuehrungszeichenAn(),
+                    FileName = pfadPython,
                     Arguments = ZeichenkettenErsetzung.verbindeZeichenketten(" ", aufrufArgumente.ToArray()),
                     UseShellExecute = true,
-                    WorkingDirectory = ladeEinstellung("DirectoryPath") + @"\QuaroVioServer\Datenbank",
+                    WorkingDirectory = ladeEinstellung("DirectoryPath") + @"Datenbank",
                     CreateNoWindow = true
                 };
                 Process pro = new() {
@@ -986,7 +986,7 @@ namespace QuaroVio.DatenDienst {
                     FuegeDateiLesendZuArchivHinzu(zip, pPfadAllgemein, "fehler.txt");
                 }
 
-                string pfadFehlerPatientendateien = Path.Combine(ladeEinstellung("DirectoryPath"), "Datenbank", "daten");
+                string pfadFehlerPatientendateien = Path.Combine(ladeEinstellung("DirectoryPath"), "Datenbank", "Daten");
                 foreach (string dateiFehler in Directory.GetFiles(pfadFehlerPatientendateien, "fehler_*.txt")) {
                     FuegeDateiLesendZuArchivHinzu(zip, dateiFehler, Path.GetFileName(dateiFehler));
                 }

@@ -160,6 +160,9 @@ namespace dpvdatenzugriff
                 case "loeschepatient":
                     loeschePatient(aufgabe);
                     return;
+                case "speicherecgmmesswert":
+                    speichereCGMMesswerte(aufgabe);
+                    return;
             }
 
             if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
@@ -303,6 +306,7 @@ namespace dpvdatenzugriff
             foreach (XElement datensatz in datensaetze)
             {
                 XElement kopie = new XElement(datensatz);
+                leereNieGesetzteFelder(kopie);
                 if (!string.IsNullOrEmpty(datenvertrag))
                 {
                     kopie.Name = datenvertrag;
@@ -689,6 +693,7 @@ namespace dpvdatenzugriff
                 string ziel = Tabellenablage.dateiTabelle(Path.Combine(_datenwurzel, signatur), @"system\diction");
                 Directory.CreateDirectory(Path.GetDirectoryName(ziel));
                 File.Copy(Tabellenablage.pfad(LCSICHERUNGSDATEI), ziel, true);
+                legeUnterordnerSignaturAn(Path.Combine(_datenwurzel, signatur));
             }
 
             return signatur;

@@ -110,7 +110,7 @@ namespace QuaroVio.Tests
         /// <summary>
         /// Konfiguration des Servers im Test: die des Testlaufs mit DirectoryPath
         /// </summary>
-        private static string erstelleKonfigurationServer(string ordnerProgramm)
+        internal static string erstelleKonfigurationServer(string ordnerProgramm)
         {
             XDocument konfiguration = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             konfiguration.Root.Elements("appSettings").Remove();

@@ -217,7 +217,8 @@ namespace CgmsSkript
                 foreach (Messwert messwert in messwerte)
                 {
                     schreiber.WriteStartElement("vfpbasisuntersuchungsdaten");
-                    schreiber.WriteElementString("datum", messwert.zeitpunkt.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture));
+                    // datum so, wie DatumsFunktionen.setzeZeitpunkt es liest (yyyy-MM-dd)
+                    schreiber.WriteElementString("datum", messwert.zeitpunkt.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                     if (!string.IsNullOrEmpty(messwert.geraet))
                     {
                         schreiber.WriteElementString("geraet", messwert.geraet);

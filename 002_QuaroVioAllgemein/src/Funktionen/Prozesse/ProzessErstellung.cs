@@ -21,7 +21,7 @@ namespace QuaroVio.Allgemein.Funktionen.Prozesse
             pfadArbeitsverzeichnis += "\\";
 
             ProcessStartInfo startInfo = new ProcessStartInfo();
-            startInfo.FileName = dpvaktualisierungExecutable.fuegeAnfuehrungszeichenAn();
+            startInfo.FileName = dpvaktualisierungExecutable;
             // Arguments are joined with spaces and not quoted, so values containing spaces split
             // into several arguments; an empty language leaves a trailing space.
             startInfo.Arguments = artUpdate + " " + nachrichtenSchlange + " " + sprache;
