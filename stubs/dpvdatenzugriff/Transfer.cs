@@ -26,8 +26,8 @@ namespace dpvdatenzugriff
         private static readonly string[] _felderVerweis = { "a_id", "ba_id", "k_id" };
 
         /// <summary>
-        /// Tabellen (Wörterbuch tblNotizen, tblVerwandteKett, tblCGMSWerte) und die Stammtabelle, die der
-        /// Datenimport (006) im Importordner sucht
+        /// Tabellen des Transfers (Wörterbuch tblNotizen, tblVerwandteKett, tblCGMSWerte); die Stammtabelle (TABELLESTAMM)
+        /// sucht der Datenimport (006) im Importordner
         /// </summary>
         private const string TABELLENOTIZEN = "patmemo";
         private const string TABELLEVERWANDTE = "diab_verw";

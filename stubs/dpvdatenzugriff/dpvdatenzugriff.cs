@@ -170,6 +170,9 @@ namespace dpvdatenzugriff
                 case "loeschepatient":
                     loeschePatient(aufgabe);
                     return;
+                case "speicherecgmmesswert":
+                    speichereCGMMesswerte(aufgabe);
+                    return;
             }
 
             if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
@@ -320,6 +323,7 @@ namespace dpvdatenzugriff
             foreach (XElement datensatz in datensaetze)
             {
                 XElement kopie = new XElement(datensatz);
+                leereNieGesetzteFelder(kopie);
                 if (!string.IsNullOrEmpty(datenvertrag))
                 {
                     kopie.Name = datenvertrag;
@@ -709,6 +713,7 @@ namespace dpvdatenzugriff
                 legeDatenordnerAn(Path.Combine(_datenwurzel, signatur));
                 Directory.CreateDirectory(Path.GetDirectoryName(ziel));
                 File.Copy(Tabellenablage.pfad(LCSICHERUNGSDATEI), ziel, true);
+                legeUnterordnerSignaturAn(Path.Combine(_datenwurzel, signatur));
             }
 
             return signatur;
