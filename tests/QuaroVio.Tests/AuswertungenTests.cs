@@ -52,7 +52,7 @@ namespace QuaroVio.Tests
             XDocument konfiguration = XDocument.Load(dateiKonfiguration);
             foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
             {
-                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9]", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
+                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9](?!\d)", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
             }
             konfiguration.Save(dateiKonfiguration);
 
@@ -190,8 +190,8 @@ namespace QuaroVio.Tests
                                                 + "<a:_signatur>DEMO</a:_signatur></signatur></vfpdiction>");
 
             // Stammdaten (Felder nach Namen wie der Datenvertrag Stamm) und Besuche
-            speichere("diabetik", 1, null, "<stamm><diab_typ>1</diab_typ><geschl>W</geschl><name>Muster</name><pat_nr>1</pat_nr><vorname>Anna</vorname></stamm>");
-            speichere("diabetik", 2, null, "<stamm><diab_typ>2</diab_typ><geschl>M</geschl><name>Beispiel</name><pat_nr>2</pat_nr><vorname>Bernd</vorname></stamm>");
+            speichere("diabetik", 1, null, "<stamm><diab_typ>I</diab_typ><geschl>W</geschl><name>Muster</name><pat_nr>1</pat_nr><vorname>Anna</vorname></stamm>");
+            speichere("diabetik", 2, null, "<stamm><diab_typ>II</diab_typ><geschl>M</geschl><name>Beispiel</name><pat_nr>2</pat_nr><vorname>Bernd</vorname></stamm>");
             speichereBesuch(1, new DateTime(2023, 6, 1), "8.8");
             speichereBesuch(1, new DateTime(2024, 1, 15), "7.9");
             speichereBesuch(1, new DateTime(2024, 5, 6), "7.1");

@@ -138,7 +138,7 @@ namespace QuaroVio.Tests
             XDocument konfiguration = XDocument.Load(dateiKonfiguration);
             foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
             {
-                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9]", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
+                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9](?!\d)", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
             }
             konfiguration.Save(dateiKonfiguration);
             AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioModultest", null, new AppDomainSetup

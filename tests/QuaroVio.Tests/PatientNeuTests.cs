@@ -57,8 +57,7 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                // der Bereich des Clients bleibt: Mono stürzt später in einem anderen Clientbereich ab, wenn einer entladen wurde
-                AppDomain.Unload(bereichServer);
+                // die Bereiche bleiben geladen: das Entladen eines Bereichs mit WCF-Kanälen bringt Mono zum Absturz
                 Directory.Delete(ordnerDaten, true);
             }
         }
