@@ -34,9 +34,9 @@ namespace dpvdatenzugriff
         private static readonly XNamespace NAMENSRAUMSIGNATUR = "http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen";
 
         /// <summary>
-        /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält den Lizenzvertrag ohne Zustimmung mit
-        /// dem heutigen Tag als Installationsdatum; die Datenwurzel, der Ordner der Demo-Signatur, zudem deren
-        /// Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
+        /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält die Unterordner einer Signatur und den
+        /// Lizenzvertrag ohne Zustimmung mit dem heutigen Tag als Installationsdatum; die Datenwurzel, der Ordner
+        /// der Demo-Signatur, zudem deren Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
         /// </summary>
         private void legeDatenordnerAn(string ordner)
         {
@@ -45,6 +45,7 @@ namespace dpvdatenzugriff
                 foreach (string neu in new[] { _datenwurzel, ordner }.Where(x => x.Length > 0 && !Directory.Exists(x)).Distinct().ToList())
                 {
                     Directory.CreateDirectory(neu);
+                    legeUnterordnerSignaturAn(neu);
                     Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLELIZENZ),
                                              new[] { new XElement("lizenzvertrag",
                                                                   new XElement("agreement", "false"),

@@ -204,8 +204,8 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// Patient B geht in Patient A auf: B's Datensätze kommen in einen Ordner (unter A's Nummer, im Stammdatensatz
-        /// neupat = A), den der Abgleich (ImportAbgleichZusammenfuehrenPatient) liest; im Datenordner kommen B's
-        /// Datensätze unter A's Nummer, B's Stammdatensatz entfällt
+        /// neupat = A), aus dem der Abgleich (ImportAbgleichZusammenfuehrenPatient) sie unter A übernimmt; im
+        /// Datenordner entfallen B's Datensätze
         /// </summary>
         private string fuehrePatientenZusammen(int patientA, int patientB)
         {
@@ -233,10 +233,7 @@ namespace dpvdatenzugriff
                 foreach (string datei in tabellen(_datenordner))
                 {
                     List<XElement> bestand = Tabellenablage.lade(datei);
-                    int entfernt = bestand.RemoveAll(x => wert(x, FELDPATIENT) == b && hatFeld(x, FELDNEUEPATIENTENNUMMER));
-                    List<XElement> vonB = bestand.Where(x => wert(x, FELDPATIENT) == b).ToList();
-                    vonB.ForEach(x => Tabellenablage.setzeFeld(x, FELDPATIENT, a));
-                    if (entfernt + vonB.Count > 0)
+                    if (bestand.RemoveAll(x => wert(x, FELDPATIENT) == b) > 0)
                     {
                         Tabellenablage.speichere(datei, bestand);
                     }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -42,11 +44,10 @@ namespace QuaroVio.Tests
                 PrismObjekte.eventAggregator.GetEvent<PubSubEvent<AufrufStrukturqualitaetExportBenchmarking>>().Subscribe(x => exportAngestossen = true, ThreadOption.PublisherThread, true, null);
 
                 VmAuswahlStrukturqualitaet auswahl = new VmAuswahlStrukturqualitaet();
-                Aufrufer hauptfenster = oeffneAus(auswahl);
+                VmModulBasis hauptfenster = oeffneAus(auswahl);
 
                 Assert.Equal(new DateTime(2025, 3, 1), auswahl.listeAuswahlSonstige.Single().datumAuswahl);
-                auswahl.entferneDatensatzSperre();
-                Assert.True(hauptfenster.sperreEntfernt);
+                Assert.Same(hauptfenster, vorherigesViewModel(auswahl));
 
                 fuehreKnopfAus("012_QuaroVioClientSuche/src/Menues/MnAuswahlDatumSonstiges.xaml", "rbnbtnSchliessen", auswahl);
                 Assert.True(exportAngestossen);
@@ -55,7 +56,7 @@ namespace QuaroVio.Tests
 
         /// <summary>
         /// Eine Patientensuche (hier die des Hauptfensters) lädt die Patienten über den Server und merkt sich
-        /// ihren Aufrufer, zu dem Schließen zurückkehrt und bis zu dem das Entsperren beim Beenden reicht.
+        /// ihren Aufrufer, zu dem Schließen zurückkehrt.
         /// </summary>
         [Fact]
         public void PatientensucheMerktSichIhrenAufrufer()
@@ -63,11 +64,10 @@ namespace QuaroVio.Tests
             mitServer(() =>
             {
                 VmPatientSuche suche = new VmPatientSuche();
-                Aufrufer hauptfenster = oeffneAus(suche);
+                VmModulBasis hauptfenster = oeffneAus(suche);
 
                 Assert.Empty(suche.listePatienten);
-                suche.entferneDatensatzSperre();
-                Assert.True(hauptfenster.sperreEntfernt);
+                Assert.Same(hauptfenster, vorherigesViewModel(suche));
             });
         }
 
@@ -85,23 +85,20 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// das aufrufende Modul, das RufeAnderesModulAuf nach dem Öffnen veröffentlicht
+        /// veröffentlicht das aufrufende Modul, wie RufeAnderesModulAuf es nach dem Öffnen tut; der Aufrufer entsteht
+        /// ohne Konstruktor, damit er sich nicht selbst als Aufrufer merkt (und die Testassembly keine Unterklasse
+        /// eines WPF-Typs hält, die der Typscan des Zusammenführens unter Mono nicht laden kann)
         /// </summary>
-        private class Aufrufer : VmModulBasis
+        private static VmModulBasis oeffneAus(VmModulBasis geoeffnet)
         {
-            public bool sperreEntfernt;
-
-            public override void entferneDatensatzSperre()
-            {
-                sperreEntfernt = true;
-            }
-        }
-
-        private static Aufrufer oeffneAus(VmModulBasis geoeffnet)
-        {
-            Aufrufer aufrufer = new Aufrufer();
+            VmModulBasis aufrufer = (VmModulBasis)FormatterServices.GetUninitializedObject(typeof(VmPatientSuche));
             PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EreignisAnhaeufungViewModel>>().Publish(new EreignisAnhaeufungViewModel(aufrufer, "FrmHauptfenster", "MnHauptfenster"));
             return aufrufer;
+        }
+
+        private static object vorherigesViewModel(VmModulBasis modul)
+        {
+            return typeof(VmModulBasis).GetProperty("vorherigesViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul);
         }
 
         /// <summary>

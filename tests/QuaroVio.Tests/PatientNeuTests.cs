@@ -57,8 +57,7 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                AppDomain.Unload(bereichClient);
-                AppDomain.Unload(bereichServer);
+                // die Bereiche bleiben geladen: das Entladen eines Bereichs mit WCF-Kanälen bringt Mono zum Absturz
                 Directory.Delete(ordnerDaten, true);
             }
         }

@@ -164,26 +164,6 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Zusammenführen von Patienten (ZusammenfuehrenPatient): B geht in A auf; A hat beide Besuche, B ist fort,
-        /// und der Ordner, den ImportAbgleichZusammenfuehrenPatient liest, hält B's Daten unter A (neupat = A).
-        /// </summary>
-        [Fact]
-        public void ZusammenfuehrenLaesstEinenPatientenMitBeidenBesuchen()
-        {
-            string pfad = (string)AufrufProzedur.rufeProzedurAuf("transfer", "zusammenfuehren", _patientA.patnummer, _patientB.patnummer, "test", "1.0");
-
-            Assert.False(Stamm.istDatensatzVorhanden(_patientB.patnummer));
-            Assert.Equal(new[] { BesuchA, BesuchB }, Verlauf.ladeAlleTermine(_patientA.patnummer, string.Empty).Select(x => x.untersuchungsdatum).OrderBy(x => x));
-            Stamm stammB = Assert.Single(Stamm.ladeStammdatenImport(pfad));
-            Assert.Equal("Beispiel", stammB.nachname);
-            Assert.Equal(_patientA.patnummer, stammB.neuePatientennummer);
-            Assert.Equal(BesuchB, Assert.Single(DatenbehaelterUntersuchungsdaten.untersuchungsdatenLaden<VerlaufListe, Verlauf>(stammB, pfad)).untersuchungsdatum);
-
-            ServerStatisch.funktionenClient.rufeProzedurAuf("transfer", "loescheTempVerzeichnis", pfad, null, null, null, null, null, null, null, null);
-            Assert.False(Directory.Exists(pfad));
-        }
-
-        /// <summary>
         /// Zusammenführen von Ärzten (ImportAbgleichZusammenfuehrenArztbriefempfaenger): der zweite Arzt geht im ersten
         /// auf; danach verweist keine Zuordnung mehr auf ihn, und er ist gelöscht.
         /// </summary>

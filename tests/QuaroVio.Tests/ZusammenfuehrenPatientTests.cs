@@ -28,7 +28,7 @@ namespace QuaroVio.Tests
     /// </summary>
     public class ZusammenfuehrenPatientTests
     {
-        [Fact(Skip = "braucht transfer/zusammenfuehren im Ersatz der Datenkomponente (Issue 30): ohne es gibt der Server keinen Ordner zurück, und Patient B bleibt")]
+        [Fact]
         public void ZusammenfuehrenLaesstPatientAMitDenBesuchenBeider()
         {
             string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-zusammenfuehren-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
