@@ -15,8 +15,6 @@ namespace dpvdatenzugriff
 {
     public partial class dpvdatenzugriff
     {
-        private const string FELDPATIENT = "pat_nr";
-
         /// <summary>
         /// Feld des Stammdatensatzes (Stamm.neuePatientennummer): die Nummer, unter die ein importierter Patient kommt
         /// </summary>
@@ -28,13 +26,12 @@ namespace dpvdatenzugriff
         private static readonly string[] _felderVerweis = { "a_id", "ba_id", "k_id" };
 
         /// <summary>
-        /// Tabellen (Wörterbuch tblNotizen, tblVerwandteKett, tblCGMSWerte) und die Stammtabelle, die der
-        /// Datenimport (006) im Importordner sucht
+        /// Tabellen (Wörterbuch tblNotizen, tblVerwandteKett, tblCGMSWerte), die der Datenimport (006) im
+        /// Importordner sucht; die Stammtabelle ist TABELLESTAMM (Ausgaben.cs)
         /// </summary>
         private const string TABELLENOTIZEN = "patmemo";
         private const string TABELLEVERWANDTE = "diab_verw";
         private const string TABELLESENSORDATEN = "cgmsmesswert";
-        private const string TABELLESTAMM = "diabetik";
 
         /// <summary>
         /// ruft die Prozeduren des Transfers und des Imports auf; false, wenn name keine davon ist
