@@ -862,7 +862,7 @@ namespace QuaroVio.DatenDienst {
             ExportDatenbankListe verarbeitungsListe = new();
 
             string dateien = (string)rufeProzedurAuf("statistik", "ladeStatistikDateien", null, null, null, null, null, null, null, null, null);
-            verarbeitungsListe.AddRange(dateien.Split(',').Select(x => new ExportDatenbankStatistik {
+            verarbeitungsListe.AddRange(dateien.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => new ExportDatenbankStatistik {
                                                                                                         nameDatei = x
                                                                                                     }));
             return verarbeitungsListe;

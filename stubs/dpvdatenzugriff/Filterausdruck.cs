@@ -2,7 +2,9 @@
 // wertet die Bedingungen aus, die die Aufrufer in kriterium/datenfilter mitgeben (FoxPro-Ausdrücke
 // wie "!v.art=='W'" oder "(!empty(alltrim(uhrzeit)) OR !empty(alltrim(kontart)))") auf einem
 // gespeicherten Datensatz. Ein Ausdruck, der nicht gelesen werden kann oder keinen Wahrheitswert
-// ergibt (z.B. ein Schlüsselwort wie "patgruppe"), filtert nicht.
+// ergibt (z.B. ein Schlüsselwort wie "patgruppe"), filtert beim Laden nicht und trifft beim Löschen
+// und Speichern keinen Datensatz. Ein bloßes Kürzel der Terminart (TerminArt.holeSpeicherwert: "A",
+// "S", FILTERSUCHE "AST") meint die Datensätze dieser Arten (Feld art).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +15,11 @@ namespace dpvdatenzugriff
     internal partial class Filterausdruck
     {
         private class NichtAuswertbar : Exception { }
+
+        /// <summary>
+        /// die Speicherwerte der Terminarten (AuflistungenVerlauf.artUntersuchung, TerminArt)
+        /// </summary>
+        private const string KUERZELTERMINARTEN = "ASTWMLI";
 
         private readonly List<string> _zeichen;
         private int _position;
@@ -35,7 +42,7 @@ namespace dpvdatenzugriff
 
             try
             {
-                return new Filterausdruck(zerlege(ausdruck));
+                return new Filterausdruck(zerlege(leseKuerzelTerminart(ausdruck.Trim())));
             }
             catch (NichtAuswertbar)
             {
@@ -44,9 +51,32 @@ namespace dpvdatenzugriff
         }
 
         /// <summary>
+        /// ein bloßes Kürzel der Terminart wird zur Bedingung auf das Feld art; ein Datensatz ohne Art (z.B. die
+        /// Insulintherapie, die mit dem Verlauf gespeichert wird) bleibt darin eingeschlossen
+        /// </summary>
+        private static string leseKuerzelTerminart(string ausdruck)
+        {
+            if (ausdruck.Length == 0 || !ausdruck.All(x => KUERZELTERMINARTEN.IndexOf(x) >= 0))
+            {
+                return ausdruck;
+            }
+
+            return "empty(art) or inlist(art, " + string.Join(", ", ausdruck.Select(x => "'" + x + "'")) + ")";
+        }
+
+        /// <summary>
         /// true, wenn der Datensatz die Bedingung erfüllt oder die Bedingung nicht ausgewertet werden kann
         /// </summary>
         public bool erfuellt(IDictionary<string, string> datensatz)
+        {
+            return pruefe(datensatz) ?? true;
+        }
+
+        /// <summary>
+        /// ob der Datensatz die Bedingung erfüllt; null, wenn sie nicht ausgewertet werden kann oder keinen
+        /// Wahrheitswert ergibt
+        /// </summary>
+        public bool? pruefe(IDictionary<string, string> datensatz)
         {
             try
             {
@@ -55,14 +85,14 @@ namespace dpvdatenzugriff
                 object wert = oder();
                 if (_position != _zeichen.Count || !(wert is bool))
                 {
-                    return true;
+                    return null;
                 }
 
                 return (bool)wert;
             }
             catch (NichtAuswertbar)
             {
-                return true;
+                return null;
             }
         }
 

@@ -23,9 +23,7 @@ namespace dpvdatenzugriff
         /// </summary>
         private static readonly HashSet<string> _prozedurenWahrheitswert = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "maskfunc/ladeVerschluesselung", "indexreorganisation/indexreorganisation", "indexreorganisation/indexreorganisationOhneSensordaten",
-            "umwandlungtermin/umwandlungtermin", "umwandlungtermin/umwandlungterminSignatur", "umwandlungtermin/aenderungdatum",
-            "umwandlungtermin/AenderungArtLaborZuAmbulant", "loginproto/protokollierefehlanmeldung"
+            "maskfunc/ladeVerschluesselung", "indexreorganisation/indexreorganisation", "indexreorganisation/indexreorganisationOhneSensordaten"
         };
 
         /// <summary>
@@ -49,8 +47,6 @@ namespace dpvdatenzugriff
             {
                 case "registry/registry":
                     return registry(Convert.ToString(p2), Convert.ToString(p3), Convert.ToString(p4));
-                case "umwandlungtermin/aenderungdatum":
-                    return aendereDatumPatient(Convert.ToString(p2), p3, p4);
                 case "indexreorganisation/indexreorganisation":
                     return schreibeTabellenNeu(false);
                 case "indexreorganisation/indexreorganisationohnesensordaten":
@@ -75,6 +71,13 @@ namespace dpvdatenzugriff
             if (rufeTransferAuf(name.ToLowerInvariant(), p2, p3, p4, p5, out object ergebnisTransfer))
             {
                 return ergebnisTransfer;
+            }
+
+            object[] parameter = { p2, p3, p4, p5, p6, p7, p8, p9, p10 };
+            if (rufePruefungAuf(name.ToLowerInvariant(), parameter, out object ergebnis) || rufeTerminumwandlungAuf(name.ToLowerInvariant(), parameter, out ergebnis)
+                || rufeAnmeldeprotokollAuf(name.ToLowerInvariant(), parameter, out ergebnis) || rufeDatenexportAuf(name.ToLowerInvariant(), parameter, out ergebnis))
+            {
+                return ergebnis;
             }
 
             if (_prozedurenWahrheitswert.Contains(name))
@@ -115,40 +118,6 @@ namespace dpvdatenzugriff
 
                 return eintrag == null ? string.Empty : Tabellenablage.feld(eintrag, "wert");
             }
-        }
-
-        /// <summary>
-        /// verlegt die Untersuchungen des Patienten vom bisherigen auf das neue Datum, in allen Patiententabellen
-        /// </summary>
-        private bool aendereDatumPatient(string patient, object datumBisher, object datumNeu)
-        {
-            DateTime? neu = datumNeu is DateTime n ? n : Tabellenablage.leseDatum(Convert.ToString(datumNeu));
-            string bisher = datumBisher is DateTime b ? b.ToString("yyyy-MM-dd") : Convert.ToString(datumBisher);
-            if (neu == null || string.IsNullOrEmpty(patient) || string.IsNullOrEmpty(bisher))
-            {
-                return false;
-            }
-
-            Aufgabe aufgabe = new Aufgabe { patient = patient, bezid = string.Empty, bezdatum = string.Empty, termin = bisher };
-            lock (Tabellenablage.Sperre)
-            {
-                foreach (string datei in Directory.GetFiles(_datenordner, "*" + Tabellenablage.DATEIENDUNG))
-                {
-                    List<XElement> bestand = Tabellenablage.lade(datei);
-                    List<XElement> treffer = bestand.Where(x => passtSchluessel(x, aufgabe, true)).ToList();
-                    foreach (XElement datensatz in treffer)
-                    {
-                        Tabellenablage.setzeFeld(datensatz, aufgabe.feldDatum, Tabellenablage.schreibeDatumWie(Tabellenablage.feld(datensatz, aufgabe.feldDatum), neu.Value));
-                    }
-
-                    if (treffer.Count > 0)
-                    {
-                        Tabellenablage.speichere(datei, bestand);
-                    }
-                }
-            }
-
-            return true;
         }
 
         /// <summary>

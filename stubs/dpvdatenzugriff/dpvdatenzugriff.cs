@@ -234,15 +234,15 @@ namespace dpvdatenzugriff
         }
 
         /// <summary>
-        /// ob der Datensatz die Bedingungen kriterium, datenfilter und filterjahr erfüllt
+        /// ob der Datensatz die Bedingungen kriterium, datenfilter und filterjahr erfüllt; eine Bedingung, die nicht
+        /// ausgewertet werden kann, filtert beim Laden nicht und trifft beim Ändern (aendern: Löschen, Speichern) nichts
         /// </summary>
-        private static bool passtBedingungen(XElement datensatz, Aufgabe aufgabe)
+        private static bool passtBedingungen(XElement datensatz, Aufgabe aufgabe, bool aendern = false)
         {
             Dictionary<string, string> felder = Tabellenablage.felder(datensatz);
-            foreach (string bedingung in new[] { aufgabe.kriterium, aufgabe.datenfilter })
+            foreach (string bedingung in new[] { aufgabe.kriterium, aufgabe.datenfilter }.Where(x => !string.IsNullOrWhiteSpace(x)))
             {
-                Filterausdruck ausdruck = Filterausdruck.lese(bedingung);
-                if (ausdruck != null && !ausdruck.erfuellt(felder))
+                if (!(Filterausdruck.lese(bedingung)?.pruefe(felder) ?? !aendern))
                 {
                     return false;
                 }
@@ -337,8 +337,9 @@ namespace dpvdatenzugriff
         }
 
         /// <summary>
-        /// legt die Datensätze aus LCXMLERGEBNIS unter ihrem Schlüssel ab und ersetzt dort frühere;
-        /// ohne Schlüssel (kein Patient/ID, kein Termin) ist die Tabelle danach das Gesendete.
+        /// legt die Datensätze aus LCXMLERGEBNIS unter ihrem Schlüssel ab und ersetzt dort frühere, die die
+        /// Bedingungen erfüllen (datenfilter "A": die des ambulanten Termins); ohne Schlüssel (kein Patient/ID,
+        /// kein Termin) und ohne Bedingung ist die Tabelle danach das Gesendete.
         /// Ersetzt ein Datensatz genau einen bisherigen, behält er dessen Felder, die er nicht mitbringt:
         /// mehrere Datenklassen teilen sich eine Zeile (verlauf: Verlauf, Ernaehrung, BlutdruckSelbstmessung …)
         /// </summary>
@@ -352,17 +353,17 @@ namespace dpvdatenzugriff
                 List<XElement> bestand = Tabellenablage.lade(datei);
                 if (mitSchluessel)
                 {
-                    List<XElement> bisher = bestand.Where(x => passtSchluessel(x, aufgabe, true)).ToList();
+                    List<XElement> bisher = bestand.Where(x => passtSchluessel(x, aufgabe, true) && passtBedingungen(x, aufgabe, true)).ToList();
                     if (neue.Count == 1 && bisher.Count == 1)
                     {
                         neue[0] = ergaenzeFelder(bisher[0], neue[0]);
                     }
 
-                    bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true));
+                    bestand.RemoveAll(x => bisher.Contains(x));
                 }
                 else
                 {
-                    bestand.Clear();
+                    bestand.RemoveAll(x => passtBedingungen(x, aufgabe, true));
                 }
 
                 bestand.AddRange(neue);
@@ -415,7 +416,7 @@ namespace dpvdatenzugriff
             lock (Tabellenablage.Sperre)
             {
                 List<XElement> bestand = Tabellenablage.lade(datei);
-                if (bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true) && passtBedingungen(x, aufgabe)) > 0)
+                if (bestand.RemoveAll(x => passtSchluessel(x, aufgabe, true) && passtBedingungen(x, aufgabe, true)) > 0)
                 {
                     Tabellenablage.speichere(datei, bestand);
                 }
