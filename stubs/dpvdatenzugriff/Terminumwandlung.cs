@@ -79,7 +79,8 @@ namespace dpvdatenzugriff
         private bool aendereFeldTermin(string patient, object datum, string feld, string bisher, string neu, object benutzer, object version)
         {
             string tag = datumTermin(datum);
-            if (patient == "0" || string.IsNullOrEmpty(tag) || string.IsNullOrWhiteSpace(bisher) || string.IsNullOrWhiteSpace(neu) || Tabellenablage.werteGleich(bisher, neu))
+            DateTime? tagDatum = Tabellenablage.leseDatum(tag);
+            if (patient == "0" || tagDatum == null || string.IsNullOrWhiteSpace(bisher) || string.IsNullOrWhiteSpace(neu) || Tabellenablage.werteGleich(bisher, neu))
             {
                 return false;
             }
@@ -105,7 +106,7 @@ namespace dpvdatenzugriff
                     }
                 }
 
-                schreibeHistorie(patient, Tabellenablage.leseDatum(tag).Value, geaendert, feld, bisher, benutzer, version);
+                schreibeHistorie(patient, tagDatum.Value, geaendert, feld, bisher, benutzer, version);
             }
 
             return geaendert.Count > 0;
@@ -120,7 +121,8 @@ namespace dpvdatenzugriff
         {
             DateTime? neu = datumNeu is DateTime n ? n : Tabellenablage.leseDatum(Convert.ToString(datumNeu));
             string bisher = datumTermin(datumBisher);
-            if (neu == null || patient == "0" || string.IsNullOrEmpty(bisher))
+            DateTime? bisherDatum = Tabellenablage.leseDatum(bisher);
+            if (neu == null || patient == "0" || bisherDatum == null)
             {
                 return false;
             }
@@ -145,7 +147,7 @@ namespace dpvdatenzugriff
                     }
                 }
 
-                schreibeHistorie(patient, neu.Value, geaendert, FELDDATUM, Tabellenablage.leseDatum(bisher).Value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture), benutzer, version);
+                schreibeHistorie(patient, neu.Value, geaendert, FELDDATUM, bisherDatum.Value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture), benutzer, version);
             }
 
             return geaendert.Count > 0;

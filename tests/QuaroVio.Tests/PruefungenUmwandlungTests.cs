@@ -6,6 +6,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using System.Xml;
+using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
@@ -108,8 +109,8 @@ namespace QuaroVio.Tests
 
         /// <summary>
         /// Datenintegrität (VmDatenintegritaet): ein stationärer Aufenthalt ohne stationäre Tage wird mit Patient und Datum
-        /// gemeldet, die Namen dazu kommen aus den Stammdaten; eine Untersuchung vor der Geburt meldet die Prüfung der Tabelle verlauf so,
-        /// wie PruefungTabellenBasis sie ruft und DatenintegritaetDatensatzGeburtsdatum sie liest (die Liste der Tabellen
+        /// gemeldet, die Namen dazu kommen aus den Stammdaten; eine Untersuchung vor der Geburt meldet die Prüfung der
+        /// Tabelle verlauf so, wie PruefungTabellenBasis sie ruft und DatenintegritaetDatensatzGeburtsdatum sie liest (die Liste der Tabellen
         /// holt PruefungTabellenBasis über Datenklassen mit WPF-Feldern, die unter Mono nicht laden)
         /// </summary>
         [Fact]
@@ -129,11 +130,11 @@ namespace QuaroVio.Tests
             Assert.Equal(aufnahme, Assert.IsType<DatenintegritaetDatensatzFehlendeStationaereTage>(Assert.Single(patient.ListeDatensaetze)).Datum);
 
             // die Namen, die PruefungBasis.ErmittlePatienteninfo liest (ihr new Stamm verlangt das Land der laufenden WPF-Anwendung)
-            System.Xml.Linq.XElement info = System.Xml.Linq.XDocument.Parse((string)AufrufProzedur.rufeProzedurAuf("datenintegritaet", "ermittlepatienteninfo", _patientA.patnummer + "," + _patientB.patnummer)).Root;
+            XElement info = XDocument.Parse((string)AufrufProzedur.rufeProzedurAuf("datenintegritaet", "ermittlepatienteninfo", _patientA.patnummer + "," + _patientB.patnummer)).Root;
             Assert.Equal(new[] { "Muster", "Beispiel" }, info.Elements().Select(x => x.Element("name").Value));
 
             string xml = (string)AufrufProzedur.rufeProzedurAuf("datenintegritaet", "ermittleUntersuchungVorGeburt", Verlauf._bezeichnungTabelle);
-            DatenintegritaetDatensatzGeburtsdatum fund = new DatenintegritaetDatensatzGeburtsdatum("verlauf", System.Xml.Linq.XDocument.Parse(xml).Root.Elements().Single());
+            DatenintegritaetDatensatzGeburtsdatum fund = new DatenintegritaetDatensatzGeburtsdatum("verlauf", XDocument.Parse(xml).Root.Elements().Single());
             Assert.Equal((_patientA.patnummer, vorGeburt, new DateTime(1970, 5, 12)), (fund.Patientennummer, fund.Datum, fund.DatumVergleich));
         }
 
