@@ -165,6 +165,9 @@ namespace dpvdatenzugriff
                 case "loeschepatient":
                     loeschePatient(aufgabe);
                     return;
+                case "speicherecgmmesswert":
+                    speichereCGMMesswerte(aufgabe);
+                    return;
             }
 
             if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
@@ -315,6 +318,7 @@ namespace dpvdatenzugriff
             foreach (XElement datensatz in datensaetze)
             {
                 XElement kopie = new XElement(datensatz);
+                leereNieGesetzteFelder(kopie);
                 if (!string.IsNullOrEmpty(datenvertrag))
                 {
                     kopie.Name = datenvertrag;
@@ -703,6 +707,7 @@ namespace dpvdatenzugriff
                 legeDatenordnerAn(Path.Combine(_datenwurzel, signatur));
                 Directory.CreateDirectory(Path.GetDirectoryName(ziel));
                 File.Copy(Tabellenablage.pfad(LCSICHERUNGSDATEI), ziel, true);
+                legeUnterordnerSignaturAn(Path.Combine(_datenwurzel, signatur));
             }
 
             return signatur;

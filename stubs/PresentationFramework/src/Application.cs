@@ -1,7 +1,8 @@
 // Steht zur Laufzeit unter Mono für die WPF-Bibliothek PresentationFramework (nicht bei Mono dabei).
 // Nur was die Serverwege (Importdienst, Tests) berühren: wie in WPF ist Application.Current die erzeugte
-// Anwendung und null, solange keine erzeugt ist (ein Dienstprozess wie der Server erzeugt keine);
-// Properties und Resources werden nur hinter dieser Prüfung gelesen. Beim Übersetzen gilt die echte Bibliothek.
+// Anwendung und null, solange keine erzeugt ist (ein Dienstprozess wie der Server erzeugt keine; Tests, die
+// Clientwege gehen, erzeugen eine). Properties und Resources werden nur hinter dieser Prüfung gelesen.
+// Beim Übersetzen gilt die echte Bibliothek.
 using System.Collections;
 using System.Reflection;
 
