@@ -52,7 +52,8 @@ namespace dpvdatenzugriff
                 string dateiProtokoll = Tabellenablage.dateiTabelle(_datenordner, TABELLEANMELDEFEHLER);
                 Tabellenablage.speichere(dateiProtokoll, Tabellenablage.lade(dateiProtokoll).Concat(new[]
                 {
-                    new XElement("loginerr", new XElement("dpv_ben", benutzer), new XElement("win_ben", benutzerWindows), new XElement("pc_name", rechner),
+                    // die Felder in der Reihenfolge des Datenvertrags (LoginFehler, nach Namen)
+                    new XElement("loginerr", new XElement("dpv_ben", benutzer), new XElement("pc_name", rechner), new XElement("win_ben", benutzerWindows),
                                  new XElement("zeitpnkt", zeitpunkt.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)))
                 }));
 

@@ -154,22 +154,23 @@ namespace dpvdatenzugriff
         }
 
         /// <summary>
-        /// je geänderter Tabelle eine Zeile der Änderungshistorie mit dem bisherigen Wert des Feldes
+        /// je geänderter Tabelle eine Zeile der Änderungshistorie mit dem bisherigen Wert des Feldes, die Felder in der
+        /// Reihenfolge des Datenvertrags (AenderungsHistorie, nach Namen)
         /// </summary>
         private void schreibeHistorie(string patient, DateTime datum, IEnumerable<string> dateien, string feld, string alterWert, object benutzer, object version)
         {
             List<XElement> zeilen = dateien.Select(x => Path.GetFileNameWithoutExtension(x))
                                            .Where(x => !x.Equals(TABELLEHISTORIE, StringComparison.OrdinalIgnoreCase))
                                            .Select(x => new XElement("aendhist",
-                                                                     new XElement(FELDDATUM, datum.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)),
-                                                                     new XElement(FELDPATIENT, patient),
                                                                      new XElement("aenddate", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
-                                                                     new XElement("anwender", Convert.ToString(benutzer) ?? string.Empty),
-                                                                     new XElement("version", Convert.ToString(version) ?? string.Empty),
                                                                      new XElement("alterwert", alterWert),
-                                                                     new XElement("wertlang", string.Empty),
+                                                                     new XElement("anwender", Convert.ToString(benutzer) ?? string.Empty),
+                                                                     new XElement(FELDDATUM, datum.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)),
                                                                      new XElement("datei", x),
-                                                                     new XElement("feldname", feld)))
+                                                                     new XElement("feldname", feld),
+                                                                     new XElement(FELDPATIENT, patient),
+                                                                     new XElement("version", Convert.ToString(version) ?? string.Empty),
+                                                                     new XElement("wertlang", string.Empty)))
                                            .ToList();
             if (zeilen.Count > 0)
             {

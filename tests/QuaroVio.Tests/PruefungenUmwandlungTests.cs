@@ -111,7 +111,7 @@ namespace QuaroVio.Tests
         /// Datenintegrität (VmDatenintegritaet): ein stationärer Aufenthalt ohne stationäre Tage wird mit Patient und Datum
         /// gemeldet, die Namen dazu kommen aus den Stammdaten; eine Untersuchung vor der Geburt meldet die Prüfung der
         /// Tabelle verlauf so, wie PruefungTabellenBasis sie ruft und DatenintegritaetDatensatzGeburtsdatum sie liest (die Liste der Tabellen
-        /// holt PruefungTabellenBasis über Datenklassen mit WPF-Feldern, die unter Mono nicht laden)
+        /// holt PruefungTabellenBasis per Reflexion über alle Datenklassen, von denen unter Mono nicht jede lädt)
         /// </summary>
         [Fact]
         public void DatenintegritaetMeldetDieGeplantenFehler()
@@ -156,9 +156,9 @@ namespace QuaroVio.Tests
             Assert.Contains("2025-03-17", File.ReadAllText(Path.Combine(_ordnerKlinik, "em", "fragebogen.dbf")));
             Assert.False(AufrufProzedur.RufeUmwandlungDatumAuf(_patientA.patnummer, Besuch, BesuchNeu, "arzt", "1.0"));
 
-            // die Änderungshistorie, wie AenderungsHistorie sie lädt (ihr Datenvertrag verlangt WPF, daher als Felder)
-            List<string> historie = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "datenzugriff", xmlDatenVertrag = "aendhist", tabelle = "aenderng", patient = _patientA.patnummer }
-                .ladeDynamischeListe().Select(x => string.Join("|", x["datei"], x["feldname"], x["alterwert"], x["auf_dat"], x["anwender"])).ToList();
+            // die Änderungshistorie (Tabelle aenderng), gelesen mit dem Datenvertrag von AenderungsHistorie
+            List<string> historie = new DatenbehaelterDBF<AenderungsHistorieListe, AenderungsHistorie> { vfpFunktion = "datenzugriff", xmlDatenVertrag = "aendhist", tabelle = "aenderng", patient = _patientA.patnummer }
+                .ladeListe().Select(x => string.Join("|", x.datei, x.feldname, x.alterWert, x.untersuchungsdatumSrl, x.benutzername)).ToList();
             Assert.Contains("verlauf|art|A|2025-03-17|arzt", historie);
             Assert.Contains("fragebogen|auf_dat|10.03.2025|2025-03-17|arzt", historie);
         }
@@ -257,7 +257,7 @@ namespace QuaroVio.Tests
             Anwender anwender = Assert.Single(new DatenbehaelterDBF<AnwenderListe, Anwender> { vfpFunktion = "datenzugriff", xmlDatenVertrag = "vfpanwender", tabelle = @"system\login" }.ladeListe());
             Assert.True(anwender.IstAnwenderGesperrt);
             Assert.Equal(5, new DatenbehaelterDBF<LoginFehlerListe, LoginFehler> { vfpFunktion = "datenzugriff", xmlDatenVertrag = LoginFehler.BEZEICHNUNGXMLALIAS, tabelle = @"system\loginerr" }
-                                .ladeListe().Count(x => x.NameBenutzerDPV == "arzt"));
+                                .ladeListe().Count(x => x.NameBenutzerDPV == "arzt" && x.PCName == Environment.MachineName));
         }
     }
 }
