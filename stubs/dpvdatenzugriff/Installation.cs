@@ -24,6 +24,14 @@ namespace dpvdatenzugriff
         private const string TABELLEDICTION = @"system\diction";
 
         /// <summary>
+        /// Importeinstellungen der Signatur (ImportEinstellungen, Wörterbuch tblSystemImportEinstell); die Installation
+        /// legt den Datensatz an, den 031 IntialisierungInhaltImportEinstellungen nennt: HL7, Datei belassen, alle Daten
+        /// (dort art "HL7", verarbeit 0, zeitraum 9), hier mit den Speicherwerten der Auswahllisten Import/ImportArt.xml
+        /// und Import/ArtVerarbeitungPost.xml, die ImportEinstellungen beim Lesen nachschlägt
+        /// </summary>
+        private const string TABELLEIMPORTEINSTELLUNGEN = @"system\import_einstell";
+
+        /// <summary>
         /// Signatur der Demo-Installation, deren Daten in der Datenwurzel liegen (Signatur.ErstelleDemoSignatur)
         /// </summary>
         private const string SIGNATURDEMO = "DEMO";
@@ -35,8 +43,8 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält den Lizenzvertrag ohne Zustimmung mit
-        /// dem heutigen Tag als Installationsdatum; die Datenwurzel, der Ordner der Demo-Signatur, zudem deren
-        /// Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
+        /// dem heutigen Tag als Installationsdatum und die Importeinstellungen; die Datenwurzel, der Ordner der
+        /// Demo-Signatur, zudem deren Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
         /// </summary>
         private void legeDatenordnerAn(string ordner)
         {
@@ -49,6 +57,8 @@ namespace dpvdatenzugriff
                                              new[] { new XElement("lizenzvertrag",
                                                                   new XElement("agreement", "false"),
                                                                   new XElement("installdat", DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture))) });
+                    Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEIMPORTEINSTELLUNGEN),
+                                             new[] { new XElement("vfpimporteinstell", new XElement("art", "hl7"), new XElement("verarbeit", 1), new XElement("zeitraum", 9)) });
                     if (neu == _datenwurzel)
                     {
                         Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION),

@@ -125,6 +125,12 @@ namespace dpvdatenzugriff
                 case "speicherezuordnung":
                     speichereZuordnung(aufgabe);
                     return;
+                case "importspeicherearztkett":
+                    speichereZuordnungImport(aufgabe);
+                    return;
+                case "ladearztbriefempfaengerliste":
+                    LCXMLERGEBNIS = erstelleAntwort(ladeArztbriefempfaenger(aufgabe), aufgabe.datenvertrag);
+                    return;
                 case "pruefedatensatzvorhanden":
                     LCERGEBNIS = ladeDatensaetze(aufgabe, true).Any();
                     LCXMLERGEBNIS = LCERGEBNIS ? bool.TrueString : bool.FalseString;

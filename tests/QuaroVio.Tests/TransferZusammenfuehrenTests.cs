@@ -38,7 +38,6 @@ namespace QuaroVio.Tests
         public TransferZusammenfuehrenTests()
         {
             _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-transfer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString()));
             Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Temp"));
             int port = Testumgebung.holeFreienPort();
             XDocument konfiguration = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config"));
@@ -197,9 +196,7 @@ namespace QuaroVio.Tests
                 new EmpfaengerPatient { patnummer = _patientB.patnummer, arztID = zweiter.arztID }
             });
 
-            // der Abgleich liest die Importeinstellungen der Klinik (Tabelle system\import_einstell)
-            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "system"));
-            File.WriteAllText(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "system", "import_einstell.dbf"), "<VFPData><vfpimporteinstell /></VFPData>");
+            // der Abgleich liest die Importeinstellungen, die die Installation der neuen Klinik angelegt hat
             new ImportAbgleichZusammenfuehrenArztbriefempfaenger().aerzteZusammenspielen(_arzt, zweiter);
 
             Assert.Equal(new[] { _arzt.arztID }, EmpfaengerArztListe.ladeListeArztbriefempfaenger().Select(x => x.arztID));
