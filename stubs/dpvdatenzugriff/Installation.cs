@@ -24,6 +24,14 @@ namespace dpvdatenzugriff
         private const string TABELLEDICTION = @"system\diction";
 
         /// <summary>
+        /// Importeinstellungen der Signatur (ImportEinstellungen, Wörterbuch tblSystemImportEinstell); die Installation
+        /// legt den Datensatz an, den 031 IntialisierungInhaltImportEinstellungen nennt: HL7, Datei belassen, alle Daten
+        /// (dort art "HL7", verarbeit 0, zeitraum 9), hier mit den Speicherwerten der Auswahllisten Import/ImportArt.xml
+        /// und Import/ArtVerarbeitungPost.xml, die ImportEinstellungen beim Lesen nachschlägt
+        /// </summary>
+        private const string TABELLEIMPORTEINSTELLUNGEN = @"system\import_einstell";
+
+        /// <summary>
         /// Signatur der Demo-Installation, deren Daten in der Datenwurzel liegen (Signatur.ErstelleDemoSignatur)
         /// </summary>
         private const string SIGNATURDEMO = "DEMO";
@@ -34,9 +42,9 @@ namespace dpvdatenzugriff
         private static readonly XNamespace NAMENSRAUMSIGNATUR = "http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen";
 
         /// <summary>
-        /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält den Lizenzvertrag ohne Zustimmung mit
-        /// dem heutigen Tag als Installationsdatum; die Datenwurzel, der Ordner der Demo-Signatur, zudem deren
-        /// Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
+        /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält die Unterordner einer Signatur, den
+        /// Lizenzvertrag ohne Zustimmung mit dem heutigen Tag als Installationsdatum und die Importeinstellungen;
+        /// die Datenwurzel, der Ordner der Demo-Signatur, zudem deren Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
         /// </summary>
         private void legeDatenordnerAn(string ordner)
         {
@@ -45,10 +53,13 @@ namespace dpvdatenzugriff
                 foreach (string neu in new[] { _datenwurzel, ordner }.Where(x => x.Length > 0 && !Directory.Exists(x)).Distinct().ToList())
                 {
                     Directory.CreateDirectory(neu);
+                    legeUnterordnerSignaturAn(neu);
                     Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLELIZENZ),
                                              new[] { new XElement("lizenzvertrag",
                                                                   new XElement("agreement", "false"),
                                                                   new XElement("installdat", DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture))) });
+                    Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEIMPORTEINSTELLUNGEN),
+                                             new[] { new XElement("vfpimporteinstell", new XElement("art", "hl7"), new XElement("verarbeit", 1), new XElement("zeitraum", 9)) });
                     if (neu == _datenwurzel)
                     {
                         Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION),

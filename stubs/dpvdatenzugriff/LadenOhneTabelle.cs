@@ -57,6 +57,7 @@ namespace dpvdatenzugriff
                     // ein Tag kann mehrere Fotos haben: ersetzt wird das mit der foto_id aus datenfilter
                     aufgabe.bezid = "foto_id";
                     aufgabe.patient = aufgabe.datenfilter;
+                    aufgabe.datenfilter = string.Empty;
                     aufgabe.termin = string.Empty;
                     speichereDatensaetze(aufgabe);
                     return true;

@@ -255,7 +255,7 @@ namespace QuaroVio.Tests
 
         public string[] ladeStatistik()
         {
-            speichere(@"statistik\patientenzahlen", 0, null,
+            speichere(@"statist\patientenzahlen", 0, null,
                       "<statdaten><diab_typ>Typ 1</diab_typ><patienten>12</patienten><untersuchungen>30</untersuchungen><alter>41.5</alter></statdaten>"
                       + "<statdaten><diab_typ>Typ 2</diab_typ><patienten>7</patienten><untersuchungen>9</untersuchungen><alter>63</alter></statdaten>");
 
