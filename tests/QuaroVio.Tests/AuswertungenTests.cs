@@ -15,7 +15,6 @@ using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.EreignisArgumente;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Client.Allgemein.Funktionen.Excel;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.DdgAnerkennung;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte;
@@ -123,26 +122,17 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// wie VmAnerkennungDdg.aufrufExcelExport: je Anerkennung eine Zeile mit Vorlage, Blatt und Dateiname; die
-        /// Vorlage des Clients wird mit dem Ergebnis des Servers in den gewählten Ordner geschrieben
+        /// wie VmAnerkennungDdg.aufrufExcelExport: je Anerkennung eine Zeile mit Vorlage, Blatt, Startzelle und
+        /// Dateiname; die Vorlage des Clients hat das Blatt mit der Überschrift, die Antwort des Servers ist VFPData
         /// </summary>
         [Fact]
-        public void DDGExcelExportSchreibtDieVorlageJeAnerkennung()
+        public void DDGExcelExportFindetJeAnerkennungDieVorlage()
         {
-            string ziel = Path.Combine(Path.GetTempPath(), "qv-ddgexport-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(ziel);
-            try
-            {
-                string[] ergebnis = _client.exportiereDDG(Path.Combine(AuswertungenServer.ordnerRepository(), "035_QuaroVioClientAnsichten"), ziel);
+            string[] ergebnis = _client.exportiereDDG(Path.Combine(AuswertungenServer.ordnerRepository(), "035_QuaroVioClientAnsichten"));
 
-                Assert.Equal(new[] { "DDG_Basisanerkennung", "DDG_Diabetologikum", "DDG_Fuss", "DDG_Statistik" }, ergebnis.Take(4));
-                Assert.Equal("True|DDG-Anerkennung", ergebnis[4]);
-                Assert.Single(Directory.GetFiles(ziel, "DDG_Diabetologikum_*.xlsx"));
-            }
-            finally
-            {
-                Directory.Delete(ziel, true);
-            }
+            Assert.Equal(new[] { "DDG_Basisanerkennung", "DDG_Diabetologikum", "DDG_Fuss", "DDG_Statistik" }, ergebnis.Take(4));
+            Assert.Equal("VFPData|0:1|DDG-Anerkennung", ergebnis[4]);
+            Assert.Matches(@"^DDG_Diabetologikum_.+\.xlsx$", ergebnis[5]);
         }
 
         /// <summary>
@@ -284,7 +274,7 @@ namespace QuaroVio.Tests
             }).ToArray();
         }
 
-        public string[] exportiereDDG(string ordnerClient, string ziel)
+        public string[] exportiereDDG(string ordnerClient)
         {
             List<string> ergebnis = new List<string>();
             foreach (int[] art in new[] { new[] { 1, 2 }, new[] { 1, 5 }, new[] { 2, 0 }, new[] { 3, 0 } })
@@ -292,15 +282,16 @@ namespace QuaroVio.Tests
                 ergebnis.Add(ExportExcelDDG.ladeListe(art[0], art[1], "Klinik Süd").Single().praefixDateiname);
             }
 
+            // was ExcelExportDDGXLSX (003) von der Vorlage braucht: das Blatt der Zeile und dessen Zeile 0, ab der Startzelle
+            // das Ergebnis des Servers; 003 selbst lädt hier nicht (es nennt WPF-Typen, die Mono nicht hat)
             ExportExcelDDG zeile = ExportExcelDDG.ladeListe(1, 5, "Klinik Süd").Single();
             string datenExport = DdgAnerkennung.ddgAnerkennungLadeErgebnisXml(zeile.artAnerkennungFoxPro, zeile.artAnerkennungBasisDiabetologikumFoxPro, DateTime.Today);
-            ExcelExportDDGXLSX export = new ExcelExportDDGXLSX(ziel, zeile.dateiName, Path.Combine(ordnerClient, zeile.pfadExcel.Replace('\\', Path.DirectorySeparatorChar)),
-                                                               datenExport, zeile.positionStart, zeile.nameDatenblatt);
-            export.ExportiereDatenNachExcel();
-            using (FileStream datei = File.OpenRead(export.PfadExport))
+            using (FileStream datei = File.OpenRead(Path.Combine(ordnerClient, zeile.pfadExcel.Replace('\\', Path.DirectorySeparatorChar))))
             {
-                ergebnis.Add(export.WarExportErfolgreich + "|" + new XSSFWorkbook(datei).GetSheet(zeile.nameDatenblatt).GetRow(0).GetCell(0).StringCellValue);
+                ergebnis.Add(XDocument.Parse(datenExport).Root.Name + "|" + zeile.positionStart + "|"
+                             + new XSSFWorkbook(datei).GetSheet(zeile.nameDatenblatt).GetRow(0).GetCell(0).StringCellValue);
             }
+            ergebnis.Add(zeile.dateiName);
             return ergebnis.ToArray();
         }
 
