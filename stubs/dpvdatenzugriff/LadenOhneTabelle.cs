@@ -1,6 +1,6 @@
 // Steht für die FoxPro-Datenkomponente dpvdatenzugriff.dpvdatenzugriff (COM, nicht im Repo):
 // die Ladeaufgaben, die keine Tabelle senden, weil die Komponente sie kennt; Tabelle und Filter folgen
-// aus dem Aufrufer. ladefotodokumentation (ein Foto nach foto_id aus fotos), die Änderungshistorie
+// aus dem Aufrufer. ladefotodokumentation (ein Foto nach foto_id aus fotos; loeschefotodokumentation löscht es), die Änderungshistorie
 // (ladeaenderungshistorie/-labor aus aendhist, die das Speichern einer Untersuchung schreibt: anwender und
 // dpvversion der Aufgabe, der bisherige Wert je geändertem Feld, "Neu angelegt" beim ersten Speichern),
 // ladeimportwerte (impwert im Importordner), ladefehlendedatenddg (ddgfehlend), die Verwandten
@@ -60,6 +60,15 @@ namespace dpvdatenzugriff
                     aufgabe.datenfilter = string.Empty;
                     aufgabe.termin = string.Empty;
                     speichereDatensaetze(aufgabe);
+                    return true;
+                case "loeschefotodokumentation":
+                    // datenfilter nennt die foto_id des Fotos; leer löscht alle Fotos des Patienten am Untersuchungstag
+                    if (aufgabe.datenfilter.Length > 0)
+                    {
+                        aufgabe.datenfilter = "foto_id = " + aufgabe.datenfilter;
+                    }
+
+                    loescheDatensaetze(aufgabe);
                     return true;
                 case "ladeaenderungshistorie":
                 case "ladeaenderungshistorielabor":

@@ -136,7 +136,7 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Ladeaufgaben ohne Tabelle: ein Foto nach seiner Nummer (zwei Fotos eines Tages bleiben beide), die
+        /// Ladeaufgaben ohne Tabelle: ein Foto nach seiner Nummer (zwei Fotos eines Tages bleiben beide; gelöscht wird nur das eine), die
         /// Verwandten eines Patienten und die Patienten eines Verwandten mit den Namen aus den Stammdaten, die
         /// Importwerte eines Besuchs im Importordner und die Patienten mit fehlenden Daten der DDG-Anerkennung
         /// </summary>
@@ -145,7 +145,7 @@ namespace QuaroVio.Tests
         {
             string[] ergebnis = _client.ladeOhneTabelle();
 
-            Assert.Equal("fuss_rechts.jpg|2", ergebnis[0]);
+            Assert.Equal("fuss_rechts.jpg|2|fuss_links.jpg", ergebnis[0]);
             Assert.Equal("Beispiel, Bernd (intern); Muster, Max (extern)", ergebnis[1]);
             Assert.Equal("1 Muster, Anna", ergebnis[2]);
             Assert.Equal("HbA1c=7.9", ergebnis[3]);
@@ -308,6 +308,8 @@ namespace QuaroVio.Tests
             }
             int idRechts = Fotodokumentation.LadeListeFotodokumentation(1, besuch).Single(x => x.FotoName == "fuss_rechts.jpg").IDFoto;
             ergebnis.Add(Fotodokumentation.ladeDatensatz(idRechts).FotoName + "|" + Fotodokumentation.LadeListeFotodokumentation(1, besuch).Count);
+            Fotodokumentation.ladeDatensatz(idRechts).loescheFotodokumentation();
+            ergebnis[0] += "|" + string.Join(",", Fotodokumentation.LadeListeFotodokumentation(1, besuch).Select(x => x.FotoName));
 
             // ein interner (Patient 2) und ein externer Verwandter (verw_stamm 10) der Patientin 1
             speichere("verw_stamm", 0, null, "<verw_st><verw_nr>10</verw_nr><ver_name>Muster</ver_name><ver_vornam>Max</ver_vornam><geschl>M</geschl></verw_st>");
