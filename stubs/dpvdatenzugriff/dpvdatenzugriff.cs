@@ -125,6 +125,11 @@ namespace dpvdatenzugriff
                 return;
             }
 
+            if (fuehreAufgabeOhneTabelleAus(funktion, aufgabe))
+            {
+                return;
+            }
+
             switch (funktion)
             {
                 case "speicherezuordnung":
@@ -181,17 +186,18 @@ namespace dpvdatenzugriff
                     return;
             }
 
-            if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
+            if (_prozedurenEigeneRegel.Contains(funktion) || aufgabe.tabelle.Length == 0)
+            {
+                // eine Aufgabe ohne Tabelle, die hier nicht bekannt ist, findet nichts und schreibt und löscht nichts
+                LCXMLERGEBNIS = ANTWORTLEER;
+            }
+            else if (funktion.StartsWith("speich") || funktion.StartsWith("importspeich"))
             {
                 speichereDatensaetze(aufgabe);
             }
             else if (funktion.StartsWith("loesche") || funktion == "datensatzloeschen")
             {
                 loescheDatensaetze(aufgabe);
-            }
-            else if (_prozedurenEigeneRegel.Contains(funktion) || aufgabe.tabelle.Length == 0)
-            {
-                LCXMLERGEBNIS = ANTWORTLEER;
             }
             else
             {

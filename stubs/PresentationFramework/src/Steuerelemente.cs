@@ -1,7 +1,9 @@
 // Steht zur Laufzeit unter Mono für Typen der WPF-Bibliothek PresentationFramework, von denen Klassen der Teile
 // QuaroVio.Allgemein (002) und QuaroVio.Daten.Datenstrukturen (016) erben: nur damit ein Durchlauf aller Typen
 // (AllgemeineFunktionen.ladeKlassen → Assembly.GetTypes, etwa im Abgleich des Zusammenführens, 028) diese
-// Assemblies laden kann. Ohne Mitglieder; beim Übersetzen gilt die echte Bibliothek.
+// Assemblies laden kann, und TabControl aus der Signatur einer Methode von EigeneMaskeReiter (016), den der
+// Datenvertragsserialisierer beim Speichern einer eigenen Maske durchgeht. Ohne Mitglieder; beim Übersetzen gilt
+// die echte Bibliothek.
 namespace System.Windows.Controls
 {
     public class ContentControl
@@ -13,6 +15,10 @@ namespace System.Windows.Controls
     }
 
     public class TabItem : ContentControl
+    {
+    }
+
+    public class TabControl
     {
     }
 
