@@ -1,16 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.ServiceModel;
-using System.Windows;
-using System.Xml.Linq;
-using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -30,35 +24,14 @@ namespace QuaroVio.Tests
         [Fact]
         public void DatenblattLaedtDieGespeichertenEmpfaengerDesPatienten()
         {
-            string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-empfaenger-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(ordnerDaten);
-            int port = Testumgebung.holeFreienPort();
-            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioServerEmpfaenger", null,
-                                                             new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ServerTests.erstelleKonfiguration(ordnerDaten, port) });
-            AppDomain bereichClient = AppDomain.CreateDomain("QuaroVioClientEmpfaenger", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            ServerLauf server = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
-            server.starteHosts();
-            try
+            using (Testserver server = new Testserver())
             {
-                ClientArztbriefempfaenger client = (ClientArztbriefempfaenger)bereichClient.CreateInstanceAndUnwrap(typeof(ClientArztbriefempfaenger).Assembly.FullName,
-                                                                                                                   typeof(ClientArztbriefempfaenger).FullName);
-                string[] ergebnis = client.speichereUndLadeEmpfaenger(port, woerterbuch());
+                string[] ergebnis = Testumgebung.erstelleClient<ClientArztbriefempfaenger>().speichereUndLadeEmpfaenger(server.adresse);
 
                 Assert.Equal(new[] { "Berg, Zahn", "Berg, Zahn", "Zahn", "Otto", "Zahn, Berg, Otto" }, ergebnis);
                 // die Zuordnungen liegen in der Tabelle, die das Wörterbuch nennt
-                Assert.True(File.Exists(Path.Combine(ordnerDaten, "Datenbank", "Daten", "KLINIK1", "dpv_arzt_stamm.dbf")));
+                Assert.True(File.Exists(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", "dpv_arzt_stamm.dbf")));
             }
-            finally
-            {
-                // die Bereiche bleiben geladen: AppDomain.Unload bricht unter Mono bisweilen den Testlauf ab
-                server.beendeHosts();
-                Directory.Delete(ordnerDaten, true);
-            }
-        }
-
-        private static string woerterbuch([CallerFilePath] string pfadTest = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(pfadTest), "..", "..", "QuaroVio.Allgemein.Texte", "Ressourcen", "Sprachdateien", "woerterbuch_de-DE.xaml");
         }
     }
 
@@ -66,25 +39,16 @@ namespace QuaroVio.Tests
     /// Client ohne Oberfläche: Anwendung mit Wörterbuch, dann die Aufrufe von Datenblatt, Patientensuche, Import und
     /// Übersicht der Arztbriefempfänger
     /// </summary>
-    public class ClientArztbriefempfaenger : MarshalByRefObject, QuaroVioServerDiensteCallback
+    public class ClientArztbriefempfaenger : MarshalByRefObject
     {
         private const int PATIENT = 12, PATIENTIMPORT = 13;
 
-        public string[] speichereUndLadeEmpfaenger(int port, string woerterbuch)
+        public string[] speichereUndLadeEmpfaenger(string adresse)
         {
-            Application anwendung = new Application();
-            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            foreach (XElement eintrag in XDocument.Load(woerterbuch).Root.Elements().Where(e => e.Attribute(x + "Key") != null))
-            {
-                anwendung.Resources[(string)eintrag.Attribute(x + "Key")] = eintrag.Value;
-            }
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(this), new NetTcpBinding(SecurityMode.None),
-                                                                              new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
+            Testumgebung.starteAnwendung();
+            Testumgebung.verbinde(adresse, new Signatur("KLINIK1"));
             try
             {
-                ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-                ServerStatisch.funktionenClient.setzePfadSignatur(new Signatur("KLINIK1"));
-
                 EmpfaengerArzt zahn = speichereArzt("Zahn"), berg = speichereArzt("Berg"), otto = speichereArzt("Otto");
                 EmpfaengerPatient.speichereListeArztbriefempfaenger(PATIENT, new EmpfaengerArztListe { zahn, berg });
                 string datenblatt = namen(EmpfaengerArztListe.ladeListeArztbriefempfaenger(PATIENT, string.Empty));
@@ -97,7 +61,7 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                ServerStatisch.funktionenClient.Abort();
+                Testumgebung.trenne();
             }
         }
 
@@ -118,10 +82,6 @@ namespace QuaroVio.Tests
         private static string namen(EmpfaengerArztListe liste)
         {
             return string.Join(", ", liste.Select(x => x.nachname));
-        }
-
-        public void meldung(string benachrichtigung)
-        {
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.ServiceModel;
-using System.Xml;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
@@ -32,28 +29,11 @@ namespace QuaroVio.Tests
         public static readonly DateTime BESUCH1 = new DateTime(2024, 1, 15);
         public static readonly DateTime BESUCH2 = new DateTime(2024, 5, 6);
 
-        private readonly string _ordnerDaten;
-        private readonly ServerLauf _lauf;
+        private readonly Testserver _server = new Testserver();
 
         public AusgabenServer()
         {
-            _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-ausgaben-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Daten"));
-            int port = Testumgebung.holeFreienPort();
-            AppDomainSetup einrichtung = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = ServerTests.erstelleKonfiguration(_ordnerDaten, port)
-            };
-            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioAusgabenTest", null, einrichtung);
-            _lauf = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
-            _lauf.starteHosts();
-
-            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()), bindung,
-                new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-            ServerStatisch.funktionenClient.setzePfadSignatur(new Signatur("KLINIK1"));
+            _server.verbinde(new Signatur("KLINIK1"));
 
             ArztbriefGedruckt._bezeichnungTabelle = "arztbrg";
             Verlauf._bezeichnungTabelle = "verlauf";
@@ -83,9 +63,7 @@ namespace QuaroVio.Tests
 
         public void Dispose()
         {
-            ServerStatisch.funktionenClient.Abort();
-            _lauf.beendeHosts();
-            Directory.Delete(_ordnerDaten, true);
+            _server.Dispose();
         }
     }
 

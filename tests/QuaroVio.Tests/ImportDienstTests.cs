@@ -1,19 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
-using System.Text;
 using System.Threading;
 using System.Xml.Linq;
-using QuaroVio.DatenKontrakt;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -34,7 +29,9 @@ namespace QuaroVio.Tests
         [Fact]
         public void ImportdienstUebergibtImportdateiDerKlinikDemServer()
         {
-            string ordnerProgramm = Path.Combine(Path.GetTempPath(), "qv_importdienst_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            // die ServerDienste öffnet ImportdienstServerLauf selbst, um die Aufrufe mitzuschreiben
+            Testserver server = new Testserver(hostsStarten: false);
+            string ordnerProgramm = server.ordnerDaten;
             string ordnerSystem = Path.Combine(ordnerProgramm, "Datenbank", "Daten", "KLINIK1", "system");
             string ordnerEingang = Path.Combine(ordnerProgramm, "eingang");
             Directory.CreateDirectory(ordnerSystem);
@@ -55,17 +52,14 @@ namespace QuaroVio.Tests
                 File.WriteAllText(importdatei, "<befund patient=\"4711\"><wert name=\"HbA1c\">7.2</wert></befund>");
                 File.WriteAllText(Path.Combine(ordnerEingang, "notiz.txt"), "<befund patient=\"1\" />");
 
-                int port = Testumgebung.holeFreienPort();
-                AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioImportdienstServer", null,
-                                                                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = erstelleKonfigurationServer(ordnerProgramm) });
-                ImportdienstServerLauf lauf = (ImportdienstServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ImportdienstServerLauf).Assembly.FullName, typeof(ImportdienstServerLauf).FullName);
-                lauf.starte("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
+                ImportdienstServerLauf lauf = server.erstelle<ImportdienstServerLauf>();
+                lauf.starte();
                 string[] aufrufe;
                 // der Dienst, wie die README ihn unter Mono startet: seine exe mit eigener Konfiguration, die Bibliotheken aus dem Testordner
                 string ordnerDienst = Path.Combine(ordnerProgramm, "ImportDienst");
                 Directory.CreateDirectory(ordnerDienst);
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.ImportDienst.exe"), Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe"));
-                erstelleKonfigurationDienst(Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe.config"), ordnerProgramm, port);
+                erstelleKonfigurationDienst(Path.Combine(ordnerDienst, "QuaroVio.Server.ImportDienst.exe.config"), ordnerProgramm, server.port);
                 ProcessStartInfo start = new ProcessStartInfo
                 {
                     FileName = "mono-service",
@@ -103,22 +97,8 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                Directory.Delete(ordnerProgramm, true);
+                server.Dispose();
             }
-        }
-
-        /// <summary>
-        /// Konfiguration des Servers im Test: die des Testlaufs mit DirectoryPath
-        /// </summary>
-        internal static string erstelleKonfigurationServer(string ordnerProgramm)
-        {
-            XDocument konfiguration = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            konfiguration.Root.Elements("appSettings").Remove();
-            konfiguration.Root.Add(new XElement("appSettings",
-                                                new XElement("add", new XAttribute("key", "DirectoryPath"), new XAttribute("value", ordnerProgramm))));
-            string datei = Path.Combine(ordnerProgramm, "QuaroVio.Server.exe.config");
-            konfiguration.Save(datei);
-            return datei;
         }
 
         /// <summary>
@@ -145,11 +125,13 @@ namespace QuaroVio.Tests
         private readonly List<string> _aufrufe = new List<string>();
         private ServiceHost _host;
 
-        public void starte(string adresse)
+        /// <summary>
+        /// öffnet den Host der ServerDienste wie ServerDienst.starteHosts, mit dem Endpunkt der Konfiguration
+        /// </summary>
+        public void starte()
         {
             _host = new ServiceHost(typeof(QuaroVio.DatenDienst.Server));
-            ServiceEndpoint endpunkt = _host.AddServiceEndpoint(typeof(IServerDienste), new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, adresse);
-            endpunkt.Behaviors.Add(this);
+            _host.Description.Endpoints.Single().Behaviors.Add(this);
             QuaroVio.Server.ServerDienst.registriereDienstHost(_host);
         }
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Prism.Events;
@@ -15,7 +14,6 @@ using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Client.Suche.ViewModels;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -123,44 +121,22 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// startet die Dienste wie ServerTests und verbindet den Client wie ServerStatisch.starteServer
+        /// startet den Testserver und verbindet den Client wie ServerStatisch.starteServer
         /// </summary>
         private static void mitServer(Action aufruf)
         {
-            string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-modultest-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(ordnerDaten, "Datenbank", "Daten"));
-            int port = Testumgebung.holeFreienPort();
-            string dateiKonfiguration = ServerTests.erstelleKonfiguration(ordnerDaten, port);
-            // auch die übrigen sieben Dienste auf freien Ports, damit gleichzeitige Läufe sich nicht stören
-            XDocument konfiguration = XDocument.Load(dateiKonfiguration);
-            foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
+            using (Testserver server = new Testserver())
             {
-                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9]", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
-            }
-            konfiguration.Save(dateiKonfiguration);
-            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioModultest", null, new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = dateiKonfiguration
-            });
-            ServerLauf lauf = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
-            lauf.starteHosts();
-            try
-            {
-                ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()),
-                    new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-                ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-                ServerStatisch.funktionenClient.setzePfadSignatur(Signatur.ErstelleDemoSignatur());
+                server.verbinde(Signatur.ErstelleDemoSignatur());
                 PrismObjekte.eventAggregator = new EventAggregator();
-                aufruf();
-            }
-            finally
-            {
-                ServerStatisch.funktionenClient?.Abort();
-                ServerStatisch.funktionenClient = null;
-                PrismObjekte.eventAggregator = null;
-                lauf.beendeHosts();
-                Directory.Delete(ordnerDaten, true);
+                try
+                {
+                    aufruf();
+                }
+                finally
+                {
+                    PrismObjekte.eventAggregator = null;
+                }
             }
         }
     }

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.ServiceModel;
 using System.Text;
-using System.Xml;
 using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
@@ -35,28 +33,14 @@ namespace QuaroVio.Tests
         private static readonly Signatur Klinik = new Signatur("KLINIK1");
         private static readonly DateTime Besuch = new DateTime(2025, 3, 10), BesuchNeu = new DateTime(2025, 3, 17);
 
-        private readonly string _ordnerDaten, _ordnerKlinik;
-        private readonly ServerDiensteLauf _lauf;
+        private readonly Testserver _server = new Testserver();
+        private readonly string _ordnerKlinik;
         private readonly Stamm _patientA, _patientB;
 
         public PruefungenUmwandlungTests()
         {
-            _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-pruefungen-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            _ordnerKlinik = Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString());
-            Directory.CreateDirectory(_ordnerKlinik);
-            int port = Testumgebung.holeFreienPort();
-            AppDomain bereich = AppDomain.CreateDomain("QuaroVioPruefungenTest", null, new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = ServerTests.erstelleKonfiguration(_ordnerDaten, port)
-            });
-            _lauf = (ServerDiensteLauf)bereich.CreateInstanceAndUnwrap(typeof(ServerDiensteLauf).Assembly.FullName, typeof(ServerDiensteLauf).FullName);
-            _lauf.starte();
-            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()), bindung,
-                                                                              new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-            ServerStatisch.funktionenClient.setzePfadSignatur(Klinik);
+            _ordnerKlinik = Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString());
+            _server.verbinde(Klinik);
 
             Stamm._bezeichnungTabelle = "diabetik";
             Verlauf._bezeichnungTabelle = "verlauf";
@@ -67,9 +51,7 @@ namespace QuaroVio.Tests
 
         public void Dispose()
         {
-            ((ICommunicationObject)ServerStatisch.funktionenClient).Abort();
-            _lauf.beende();
-            Directory.Delete(_ordnerDaten, true);
+            _server.Dispose();
         }
 
         private static Stamm speicherePatient(string nachname, string vorname, string dmpNummer)

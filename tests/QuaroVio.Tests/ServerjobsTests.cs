@@ -6,14 +6,12 @@ using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using System.Xml.Linq;
-using QuaroVio.Allgemein.Austausch;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen.Datum;
 using QuaroVio.Allgemein.Funktionen.Sicherung;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.DatenDienst;
-using QuaroVio.DatenKontrakt;
 using QuaroVio.Proxy;
 using Xunit;
 
@@ -33,25 +31,21 @@ namespace QuaroVio.Tests
         private const string DICTION = "<VFPData><vfpdiction><klinik>Klinik 1</klinik><signatur><_signatur xmlns=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">KLINIK1</_signatur></signatur></vfpdiction></VFPData>";
 
         /// <summary>
-        /// Datenordner wie in der README (Daten, Temp, data_old, Programme) und ein Anwendungsbereich des Servers, dessen
-        /// Konfiguration DirectoryPath darauf zeigen lässt
+        /// der Testserver auf einem Datenordner wie in der README (Daten, Temp, data_old, Programme)
         /// </summary>
-        private static ServerjobsLauf starteBereich(string ordnerDaten)
+        private static Testserver starteServer()
         {
-            foreach (string ordner in new[] { "Datenbank/Daten", "Datenbank/Temp", "Datenbank/data_old", "AufrufPython", "Ressourcen/Python/cgms-script" })
+            Testserver server = new Testserver();
+            foreach (string ordner in new[] { "Datenbank/data_old", "AufrufPython", "Ressourcen/Python/cgms-script" })
             {
-                Directory.CreateDirectory(Path.Combine(ordnerDaten, ordner));
+                Directory.CreateDirectory(Path.Combine(server.ordnerDaten, ordner));
             }
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(bin, "AufrufPython.exe"), Path.Combine(ordnerDaten, "AufrufPython", "AufrufPython.exe"));
-            File.Copy(Path.Combine(bin, "cgms-script.exe"), Path.Combine(ordnerDaten, "Ressourcen", "Python", "cgms-script", "cgms-script.exe"));
-            File.Copy(Path.Combine(bin, "dpvaktualisierung.exe"), Path.Combine(ordnerDaten, "Datenbank", "dpvaktualisierung.exe"));
-            AppDomain bereich = AppDomain.CreateDomain("QuaroVioServerjobs" + Guid.NewGuid().ToString("N"), null,
-                                                       new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = ImportDienstTests.erstelleKonfigurationServer(ordnerDaten) });
-            return (ServerjobsLauf)bereich.CreateInstanceAndUnwrap(typeof(ServerjobsLauf).Assembly.FullName, typeof(ServerjobsLauf).FullName);
+            File.Copy(Path.Combine(bin, "AufrufPython.exe"), Path.Combine(server.ordnerDaten, "AufrufPython", "AufrufPython.exe"));
+            File.Copy(Path.Combine(bin, "cgms-script.exe"), Path.Combine(server.ordnerDaten, "Ressourcen", "Python", "cgms-script", "cgms-script.exe"));
+            File.Copy(Path.Combine(bin, "dpvaktualisierung.exe"), Path.Combine(server.ordnerDaten, "Datenbank", "dpvaktualisierung.exe"));
+            return server;
         }
-
-        private static string neuerOrdner() => Path.Combine(Path.GetTempPath(), "qv_serverjobs_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// Zwei Clients melden sich beim Anmeldeserver an (wie Hauptfenster.anmeldungServer mit einem DPVBenutzer);
@@ -60,33 +54,30 @@ namespace QuaroVio.Tests
         [Fact]
         public void AnmeldungStehtInDerSitzungsliste()
         {
-            string ordnerDaten = neuerOrdner();
-            int port = Testumgebung.holeFreienPort();
-            ServerjobsLauf lauf = starteBereich(ordnerDaten);
-            lauf.starteHost(typeof(AnmeldeDienst), typeof(IAnmeldeDienst), "net.tcp://127.0.0.1:" + port + "/QuaroVioAnmeldeServer");
-            var fabrik = new DuplexChannelFactory<QuaroVioAnmeldeServer>(new InstanceContext(new AnmeldungRueckruf()),
-                                                                        new NetTcpBinding(SecurityMode.None) { SendTimeout = TimeSpan.FromSeconds(30) },
-                                                                        new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioAnmeldeServer"));
-            try
+            using (Testserver server = starteServer())
             {
-                QuaroVioAnmeldeServer clientA = fabrik.CreateChannel(), clientB = fabrik.CreateChannel();
-                var benutzerB = new DPVBenutzer(new Signatur("KLINIK2"), "schwester.b", "station2", "PC-STATION2", Guid.NewGuid());
-                clientA.clientAnmelden(new DPVBenutzer(Klinik, "arzt.a", "arzt", "PC-AMBULANZ", Guid.NewGuid()));
-                clientB.clientAnmelden(benutzerB);
+                var fabrik = new DuplexChannelFactory<QuaroVioAnmeldeServer>(new InstanceContext(new Rueckruf()),
+                                                                            new NetTcpBinding(SecurityMode.None) { SendTimeout = TimeSpan.FromSeconds(30) },
+                                                                            new EndpointAddress(server.adresseDienst("QuaroVioAnmeldeServer")));
+                try
+                {
+                    QuaroVioAnmeldeServer clientA = fabrik.CreateChannel(), clientB = fabrik.CreateChannel();
+                    var benutzerB = new DPVBenutzer(new Signatur("KLINIK2"), "schwester.b", "station2", "PC-STATION2", Guid.NewGuid());
+                    clientA.clientAnmelden(new DPVBenutzer(Klinik, "arzt.a", "arzt", "PC-AMBULANZ", Guid.NewGuid()));
+                    clientB.clientAnmelden(benutzerB);
 
-                List<DPVBenutzer> liste = clientA.erstelleListeAngemeldeterBenutzer().ToList();
-                clientB.clientAbmelden(benutzerB);
-                List<DPVBenutzer> danach = clientA.erstelleListeAngemeldeterBenutzer().ToList();
+                    List<DPVBenutzer> liste = clientA.erstelleListeAngemeldeterBenutzer().ToList();
+                    clientB.clientAbmelden(benutzerB);
+                    List<DPVBenutzer> danach = clientA.erstelleListeAngemeldeterBenutzer().ToList();
 
-                Assert.Equal(new[] { "KLINIK1/arzt.a", "KLINIK2/schwester.b" }, liste.Select(x => x.signatur + "/" + x.dpvBenutzerName).OrderBy(x => x));
-                Assert.Equal("PC-STATION2", liste.Single(x => x.dpvBenutzerName == "schwester.b").namePC);
-                Assert.Equal("arzt.a", Assert.Single(danach).dpvBenutzerName);
-            }
-            finally
-            {
-                fabrik.Abort();
-                lauf.beendeHosts();
-                Directory.Delete(ordnerDaten, true);
+                    Assert.Equal(new[] { "KLINIK1/arzt.a", "KLINIK2/schwester.b" }, liste.Select(x => x.signatur + "/" + x.dpvBenutzerName).OrderBy(x => x));
+                    Assert.Equal("PC-STATION2", liste.Single(x => x.dpvBenutzerName == "schwester.b").namePC);
+                    Assert.Equal("arzt.a", Assert.Single(danach).dpvBenutzerName);
+                }
+                finally
+                {
+                    fabrik.Abort();
+                }
             }
         }
 
@@ -98,11 +89,10 @@ namespace QuaroVio.Tests
         [Fact]
         public void RueckspielenStelltDieTabellenDerKlinikWiederHer()
         {
-            string ordnerDaten = neuerOrdner();
-            try
+            using (Testserver server = starteServer())
             {
-                ServerjobsLauf lauf = starteBereich(ordnerDaten);
-                string ordnerKlinik = Path.Combine(ordnerDaten, "Datenbank", "Daten", "KLINIK1");
+                ServerjobsLauf lauf = server.erstelle<ServerjobsLauf>();
+                string ordnerKlinik = Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1");
                 Directory.CreateDirectory(Path.Combine(ordnerKlinik, "system"));
                 File.WriteAllText(Path.Combine(ordnerKlinik, "system", "diction.dbf"), DICTION);
                 File.WriteAllText(Path.Combine(ordnerKlinik, "diabetik.dbf"), "<VFPData><stamm><pat_nr>2</pat_nr><name>Beispiel</name><ort>Berlin</ort></stamm></VFPData>");
@@ -113,11 +103,7 @@ namespace QuaroVio.Tests
                 Assert.Equal("KLINIK1", signatur);
                 XElement patient = Assert.Single(XDocument.Load(Path.Combine(ordnerKlinik, "diabetik.dbf")).Root.Elements());
                 Assert.Equal("Berlin", (string)patient.Element("ort"));
-                Assert.Equal(new[] { "Daten" }, Directory.GetDirectories(Path.Combine(ordnerDaten, "Datenbank"), "?aten").Select(Path.GetFileName));
-            }
-            finally
-            {
-                Directory.Delete(ordnerDaten, true);
+                Assert.Equal(new[] { "Daten" }, Directory.GetDirectories(Path.Combine(server.ordnerDaten, "Datenbank"), "?aten").Select(Path.GetFileName));
             }
         }
 
@@ -129,22 +115,15 @@ namespace QuaroVio.Tests
         [Fact]
         public void SensordateiUeberSpeichereCGMDatenEndetInGespeichertenMesswerten()
         {
-            string ordnerDaten = neuerOrdner();
-            int port = Testumgebung.holeFreienPort();
-            ServerjobsLauf lauf = starteBereich(ordnerDaten);
-            lauf.starteHost(typeof(QuaroVio.DatenDienst.Server), typeof(IServerDienste), "net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
-            var binding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromSeconds(60) };
-            var client = new QuaroVioServerDiensteClient(new InstanceContext(new AnmeldungRueckruf()), binding, new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            QuaroVioServerDiensteClient vorher = ServerStatisch.funktionenClient;
+            Testserver server = starteServer();
             // AufrufPython, das der Server startet, findet seine Bibliotheken im Testordner (wie der Importdienst in ImportDienstTests)
             string monoPfad = Environment.GetEnvironmentVariable("MONO_PATH");
             Environment.SetEnvironmentVariable("MONO_PATH", AppDomain.CurrentDomain.BaseDirectory);
             try
             {
-                ServerStatisch.funktionenClient = client;
-                client.starteServer(Guid.NewGuid());
                 // wie App.waehleSignatur und der Importdienst: zuerst die leere Signatur, dann die Klinik anmelden
-                client.setzePfadSignatur(Signatur.LeererWert);
+                server.verbinde(Signatur.LeererWert);
+                QuaroVioServerDiensteClient client = ServerStatisch.funktionenClient;
                 client.signaturAnmelden(new MemoryStream(Encoding.UTF8.GetBytes(
                     DICTION)), "de-DE");
                 client.setzePfadSignatur(Klinik);
@@ -182,29 +161,8 @@ namespace QuaroVio.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("MONO_PATH", monoPfad);
-                ServerStatisch.funktionenClient = vorher;
-                client.Abort();
-                lauf.beendeHosts();
-                Directory.Delete(ordnerDaten, true);
+                server.Dispose();
             }
-        }
-    }
-
-    /// <summary>
-    /// Rückrufe der Dienste (ohne Wirkung)
-    /// </summary>
-    public class AnmeldungRueckruf : QuaroVioAnmeldeServerCallback, QuaroVioServerDiensteCallback
-    {
-        public void uebermittleAktuellVerarbeiteteDatei(AustauschAnmeldungBenachrichtigung benachrichtigung)
-        {
-        }
-
-        public void uebermittleNachricht(string dummyNachricht)
-        {
-        }
-
-        public void meldung(string benachrichtigung)
-        {
         }
     }
 
@@ -213,22 +171,6 @@ namespace QuaroVio.Tests
     /// </summary>
     public class ServerjobsLauf : MarshalByRefObject
     {
-        private readonly List<ServiceHost> _hosts = new List<ServiceHost>();
-
-        public void starteHost(Type dienst, Type vertrag, string adresse)
-        {
-            ServiceHost host = new ServiceHost(dienst);
-            host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
-            host.AddServiceEndpoint(vertrag, new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, adresse);
-            QuaroVio.Server.ServerDienst.registriereDienstHost(host);
-            _hosts.Add(host);
-        }
-
-        public void beendeHosts()
-        {
-            _hosts.ForEach(x => x.Abort());
-        }
-
         /// <summary>
         /// sichert die Klinik, überschreibt eine ihrer Tabellen und spielt die Sicherung zurück, wie VmDatensicherung
         /// und DatensicherungVerarbeitung; liefert die Signatur, die der Server in der Sicherung findet

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using System.Text;
-using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
@@ -14,7 +12,6 @@ using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Mediator.ImportAbgleich;
 using QuaroVio.Proxy;
 using QuaroVio.Proxy.Funktionen;
-using QuaroVio.Server;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -29,34 +26,14 @@ namespace QuaroVio.Tests
         private static readonly Signatur Klinik = new Signatur("KLINIK1");
         private static readonly DateTime BesuchA = new DateTime(2025, 3, 10), BesuchB = new DateTime(2025, 6, 2);
 
-        private readonly string _ordnerDaten;
-        private readonly ServerDiensteLauf _lauf;
+        private readonly Testserver _server = new Testserver();
         private readonly Stamm _patientA, _patientB;
         private readonly Kostentraeger _kasse;
         private readonly EmpfaengerArzt _arzt;
 
         public TransferZusammenfuehrenTests()
         {
-            _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-transfer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank", "Temp"));
-            int port = Testumgebung.holeFreienPort();
-            XDocument konfiguration = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config"));
-            konfiguration.Descendants("add").Single(x => (string)x.Attribute("key") == "DirectoryPath").SetAttributeValue("value", _ordnerDaten);
-            XElement endpunkt = konfiguration.Descendants("endpoint").Single(x => ((string)x.Attribute("address")).EndsWith("/QuaroVioServerDienste"));
-            endpunkt.SetAttributeValue("address", "net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste");
-            string dateiKonfiguration = Path.Combine(_ordnerDaten, "QuaroVio.Server.exe.config");
-            konfiguration.Save(dateiKonfiguration);
-
-            AppDomain bereich = AppDomain.CreateDomain("QuaroVioTransferTest", null,
-                                                       new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = dateiKonfiguration });
-            _lauf = (ServerDiensteLauf)bereich.CreateInstanceAndUnwrap(typeof(ServerDiensteLauf).Assembly.FullName, typeof(ServerDiensteLauf).FullName);
-            _lauf.starte();
-            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
-            bindung.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new ServerLauf()), bindung,
-                                                                              new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-            ServerStatisch.funktionenClient.setzePfadSignatur(Klinik);
+            _server.verbinde(Klinik);
 
             _kasse = new Kostentraeger { kostentraegerId = Kostentraeger.holeNeueKostentraegerID(), kostentraegerName = "Kasse Nord", kostentraegerOrt = "Kiel" };
             Kostentraeger.speichereKostentraeger(_kasse);
@@ -72,9 +49,7 @@ namespace QuaroVio.Tests
 
         public void Dispose()
         {
-            ((ICommunicationObject)ServerStatisch.funktionenClient).Abort();
-            _lauf.beende();
-            Directory.Delete(_ordnerDaten, true);
+            _server.Dispose();
         }
 
         private Stamm speicherePatient(string nachname, string vorname, DateTime besuch, double gewicht)
@@ -130,7 +105,7 @@ namespace QuaroVio.Tests
             // entpackt wie Server.speicherePatiententransfer in patiententransfer\<Ordner> der Klinik
             string pfad = @"patiententransfer\rueck\";
             new FastZip { Password = Encoding.UTF8.GetString(QuaroVio.Konstanten.Sonstige.KODIERUNGTRANSFERNEU) }
-                .ExtractZip(export, Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck"),
+                .ExtractZip(export, Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck"),
                             FastZip.Overwrite.Always, null, string.Empty, string.Empty, true, false, false);
             // VmDatenimport zeigt die Patienten nur, wenn die Stammtabelle mit ihrer Memodatei da ist
             Assert.True(ServerStatisch.funktionenClient.dateiVorhanden(Path.Combine(@"Datenbank\Daten", Klinik.ToString(), pfad, Stamm._bezeichnungTabelle + ".fpt")));
@@ -159,7 +134,7 @@ namespace QuaroVio.Tests
             Verlauf zurueck = Assert.Single(Verlauf.ladeAlleTermine(stamm.patnummer, string.Empty));
             Assert.Equal(BesuchA, zurueck.untersuchungsdatum);
             Assert.Equal(82.5, zurueck.gewicht);
-            Assert.Empty(Directory.GetFiles(Path.Combine(_ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck")));
         }
 
         /// <summary>
@@ -181,25 +156,6 @@ namespace QuaroVio.Tests
 
             Assert.Equal(new[] { _arzt.arztID }, EmpfaengerArztListe.ladeListeArztbriefempfaenger().Select(x => x.arztID));
             Assert.Equal(_arzt.arztID, Assert.Single(EmpfaengerPatient.ladeEmpfaengerZuordnung(_patientB.patnummer, string.Empty)).arztID);
-        }
-    }
-
-    /// <summary>
-    /// die ServerDienste im Anwendungsbereich mit der Serverkonfiguration des Tests
-    /// </summary>
-    public class ServerDiensteLauf : MarshalByRefObject
-    {
-        private ServiceHost _host;
-
-        public void starte()
-        {
-            _host = new ServiceHost(typeof(QuaroVio.DatenDienst.Server));
-            ServerDienst.registriereDienstHost(_host);
-        }
-
-        public void beende()
-        {
-            _host.Abort();
         }
     }
 }

@@ -1,11 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.ServiceModel;
 using System.Windows;
-using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
@@ -15,8 +11,6 @@ using QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Mediator.Zusammenfuehren;
-using QuaroVio.Proxy;
-using QuaroVio.Server;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -31,69 +25,15 @@ namespace QuaroVio.Tests
         [Fact]
         public void ZusammenfuehrenLaesstPatientAMitDenBesuchenBeider()
         {
-            string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-zusammenfuehren-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(ordnerDaten, "Datenbank", "Daten", ZusammenfuehrenClient.Klinik.ToString()));
-            Directory.CreateDirectory(Path.Combine(ordnerDaten, "Datenbank", "Temp"));
-            int port = Testumgebung.holeFreienPort();
-            string adresse = "net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste";
-
-            XDocument konfiguration = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaroVio.Server.exe.config"));
-            konfiguration.Descendants("add").Single(x => (string)x.Attribute("key") == "DirectoryPath").SetAttributeValue("value", ordnerDaten);
-            konfiguration.Descendants("endpoint").Single(x => ((string)x.Attribute("address")).EndsWith("/QuaroVioServerDienste")).SetAttributeValue("address", adresse);
-            string dateiKonfiguration = Path.Combine(ordnerDaten, "QuaroVio.Server.exe.config");
-            konfiguration.Save(dateiKonfiguration);
-
-            // die Bereiche werden nicht entladen (Mono-Absturz der WCF-Horchschleife, siehe ServerTests)
-            ServerDiensteHost server = erstelleIn<ServerDiensteHost>("QuaroVioZusammenfuehrenServer", dateiKonfiguration);
-            server.starte();
-            try
+            using (Testserver server = new Testserver())
             {
-                ZusammenfuehrenClient client = erstelleIn<ZusammenfuehrenClient>("QuaroVioZusammenfuehrenClient", AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-                ZusammenfuehrenClient.Ergebnis ergebnis = client.fuehreDoppeltePatientenZusammen(adresse, dateiWoerterbuch());
+                ZusammenfuehrenClient.Ergebnis ergebnis = Testumgebung.erstelleClient<ZusammenfuehrenClient>().fuehreDoppeltePatientenZusammen(server.adresse);
 
                 Assert.True(ergebnis.patientAVorhanden);
                 Assert.False(ergebnis.patientBVorhanden);
                 Assert.Equal(new[] { ZusammenfuehrenClient.BesuchA, ZusammenfuehrenClient.BesuchB }, ergebnis.besucheA.OrderBy(x => x));
                 Assert.Empty(ergebnis.besucheB);
             }
-            finally
-            {
-                server.beende();
-                Directory.Delete(ordnerDaten, true);
-            }
-        }
-
-        private static T erstelleIn<T>(string name, string dateiKonfiguration)
-        {
-            AppDomain bereich = AppDomain.CreateDomain(name, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = dateiKonfiguration });
-            return (T)bereich.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
-        }
-
-        /// <summary>
-        /// das deutsche Wörterbuch des Clients (App.xaml führt es zusammen), neben dieser Datei im Projekt
-        /// </summary>
-        private static string dateiWoerterbuch([CallerFilePath] string dateiTest = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(dateiTest), "..", "..", "QuaroVio.Allgemein.Texte", "Ressourcen", "Sprachdateien", "woerterbuch_de-DE.xaml");
-        }
-    }
-
-    /// <summary>
-    /// die ServerDienste im Anwendungsbereich mit der Serverkonfiguration des Tests
-    /// </summary>
-    public class ServerDiensteHost : MarshalByRefObject
-    {
-        private ServiceHost _host;
-
-        public void starte()
-        {
-            _host = new ServiceHost(typeof(QuaroVio.DatenDienst.Server));
-            ServerDienst.registriereDienstHost(_host);
-        }
-
-        public void beende()
-        {
-            _host.Abort();
         }
     }
 
@@ -101,7 +41,7 @@ namespace QuaroVio.Tests
     /// der Client im eigenen Anwendungsbereich: Anwendung, Sitzung der ServerDienste, zwei gleiche Patienten mit je
     /// einem Besuch, dann ZusammenfuehrenPatient
     /// </summary>
-    public class ZusammenfuehrenClient : MarshalByRefObject, QuaroVioServerDiensteCallback
+    public class ZusammenfuehrenClient : MarshalByRefObject
     {
         public static readonly Signatur Klinik = new Signatur("KLINIK1");
         public static readonly DateTime BesuchA = new DateTime(2025, 3, 10), BesuchB = new DateTime(2025, 6, 2);
@@ -113,16 +53,12 @@ namespace QuaroVio.Tests
             public DateTime[] besucheA, besucheB;
         }
 
-        public Ergebnis fuehreDoppeltePatientenZusammen(string adresse, string dateiWoerterbuch)
+        public Ergebnis fuehreDoppeltePatientenZusammen(string adresse)
         {
-            starteAnwendung(dateiWoerterbuch);
-            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
-            bindung.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(this), bindung, new EndpointAddress(adresse));
+            starteAnwendung();
+            Testumgebung.verbinde(adresse, Klinik, (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung]);
             try
             {
-                ServerStatisch.funktionenClient.starteServer((Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung]);
-                ServerStatisch.funktionenClient.setzePfadSignatur(Klinik);
                 // der Abgleich liest die Importeinstellungen der Klinik; gespeichert wie in den Systemeinstellungen
                 ImportEinstellungen.speichereDaten(new ImportEinstellungen { importArtSrl = "hl7", artVerarbeitungPostSrl = 1, zeitraumImportFilterSrl = 9, dateiEndung = "" });
 
@@ -141,21 +77,16 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                ServerStatisch.funktionenClient.Abort();
+                Testumgebung.trenne();
             }
         }
 
         /// <summary>
         /// die Anwendung mit dem Wörterbuch als Ressourcen und den Eigenschaften, die App.beimStart setzt
         /// </summary>
-        private static void starteAnwendung(string dateiWoerterbuch)
+        private static void starteAnwendung()
         {
-            Application anwendung = new Application();
-            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            foreach (XElement eintrag in XDocument.Load(dateiWoerterbuch).Root.Elements().Where(e => e.Attribute(x + "Key") != null))
-            {
-                anwendung.Resources[(string)eintrag.Attribute(x + "Key")] = eintrag.Value;
-            }
+            Application anwendung = Testumgebung.starteAnwendung();
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung] = Guid.NewGuid();
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = Klinik;
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
@@ -181,10 +112,6 @@ namespace QuaroVio.Tests
             verlauf.gewicht = 80;
             Verlauf.speichereVerlauf(verlauf, null);
             return stamm;
-        }
-
-        public void meldung(string benachrichtigung)
-        {
         }
     }
 }
