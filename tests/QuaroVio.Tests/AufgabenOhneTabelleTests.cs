@@ -2,10 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.ServiceModel;
 using System.Windows;
-using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
@@ -13,7 +10,6 @@ using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.EigeneMasken.EigeneMaskenSteuerelemente;
 using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -31,7 +27,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void FreiesSchemaLaedtBeideListenDesTages()
         {
-            string[] ergebnis = fuehreAus("FreiesSchema", (c, port, wb) => c.speichereUndLadeFreiesSchema(port, wb));
+            string[] ergebnis = fuehreAus((c, adresse) => c.speichereUndLadeFreiesSchema(adresse));
 
             Assert.Equal(new[] { "b 07:30 2.5 | e 07:30 3, e 18:00 1.5", "b 12:00 4 | " }, ergebnis);
         }
@@ -43,7 +39,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void EigeneMaskeLaedtReiterUndSteuerelemente()
         {
-            string[] ergebnis = fuehreAus("EigeneMaske", (c, port, wb) => c.speichereUndLadeEigeneMaske(port, wb));
+            string[] ergebnis = fuehreAus((c, adresse) => c.speichereUndLadeEigeneMaske(adresse));
 
             Assert.Equal(new[] { "Befund: Vorne[gewicht], Hinten[farbe]", "Befund: Vorne[gewicht]", "0" }, ergebnis);
         }
@@ -55,7 +51,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void NamensanpassungAendertDieDatensaetzeDesPatienten()
         {
-            string[] ergebnis = fuehreAus("Namen", (c, port, wb) => c.passeNamenAn(port, wb));
+            string[] ergebnis = fuehreAus((c, adresse) => c.passeNamenAn(adresse));
 
             Assert.Equal(new[] { "Neu, Nina", "Alt, Anna" }, ergebnis);
         }
@@ -63,49 +59,28 @@ namespace QuaroVio.Tests
         /// <summary>
         /// startet Server und Client je im eigenen Anwendungsbereich und ruft den Client auf
         /// </summary>
-        private static string[] fuehreAus(string name, Func<ClientAufgabenOhneTabelle, int, string, string[]> aufruf)
+        private static string[] fuehreAus(Func<ClientAufgabenOhneTabelle, string, string[]> aufruf)
         {
-            string ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-ohnetabelle-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(ordnerDaten);
-            int port = Testumgebung.holeFreienPort();
-            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioServer" + name, null,
-                                                             new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ServerTests.erstelleKonfiguration(ordnerDaten, port) });
-            AppDomain bereichClient = AppDomain.CreateDomain("QuaroVioClient" + name, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            ServerLauf server = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
-            server.starteHosts();
-            try
+            using (Testserver server = new Testserver())
             {
-                ClientAufgabenOhneTabelle client = (ClientAufgabenOhneTabelle)bereichClient.CreateInstanceAndUnwrap(typeof(ClientAufgabenOhneTabelle).Assembly.FullName,
-                                                                                                                   typeof(ClientAufgabenOhneTabelle).FullName);
-                string[] ergebnis = aufruf(client, port, woerterbuch());
-                Assert.False(File.Exists(Path.Combine(ordnerDaten, "Datenbank", "Daten", "KLINIK1", ".dbf")));
+                string[] ergebnis = aufruf(Testumgebung.erstelleClient<ClientAufgabenOhneTabelle>(), server.adresse);
+                Assert.False(File.Exists(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", ".dbf")));
                 return ergebnis;
             }
-            finally
-            {
-                // die Bereiche bleiben geladen: AppDomain.Unload bricht unter Mono bisweilen den Testlauf ab
-                server.beendeHosts();
-                Directory.Delete(ordnerDaten, true);
-            }
-        }
-
-        private static string woerterbuch([CallerFilePath] string pfadTest = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(pfadTest), "..", "..", "QuaroVio.Allgemein.Texte", "Ressourcen", "Sprachdateien", "woerterbuch_de-DE.xaml");
         }
     }
 
     /// <summary>
     /// Client ohne Oberfläche: Anwendung mit Wörterbuch und Signatur der Einrichtung, dann die Aufrufe der Datenklassen
     /// </summary>
-    public class ClientAufgabenOhneTabelle : MarshalByRefObject, QuaroVioServerDiensteCallback
+    public class ClientAufgabenOhneTabelle : MarshalByRefObject
     {
         private const int PATIENT = 21, PATIENTANDERER = 22;
         private static readonly DateTime Tag = new DateTime(2025, 3, 4), TagAnderer = new DateTime(2025, 4, 1);
 
-        public string[] speichereUndLadeFreiesSchema(int port, string woerterbuch)
+        public string[] speichereUndLadeFreiesSchema(string adresse)
         {
-            verbinde(port, woerterbuch);
+            verbinde(adresse);
             try
             {
                 FreiesSchema.speichereDatensatz(erstelleFreiesSchema(PATIENT, Tag, "Alt", ("b", "07:30", 2.5), ("e", "07:30", 3), ("e", "18:00", 1.5)), string.Empty);
@@ -114,13 +89,13 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                ServerStatisch.funktionenClient.Abort();
+                Testumgebung.trenne();
             }
         }
 
-        public string[] speichereUndLadeEigeneMaske(int port, string woerterbuch)
+        public string[] speichereUndLadeEigeneMaske(string adresse)
         {
-            verbinde(port, woerterbuch);
+            verbinde(adresse);
             try
             {
                 // wie VmEigeneMaskeBearbeiten: neue Maske mit erstem Reiter, ein weiterer Reiter, je ein Feld
@@ -142,13 +117,13 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                ServerStatisch.funktionenClient.Abort();
+                Testumgebung.trenne();
             }
         }
 
-        public string[] passeNamenAn(int port, string woerterbuch)
+        public string[] passeNamenAn(string adresse)
         {
-            verbinde(port, woerterbuch);
+            verbinde(adresse);
             try
             {
                 FreiesSchema.speichereDatensatz(erstelleFreiesSchema(PATIENT, Tag, "Alt", ("e", "07:30", 3)), string.Empty);
@@ -168,24 +143,15 @@ namespace QuaroVio.Tests
             }
             finally
             {
-                ServerStatisch.funktionenClient.Abort();
+                Testumgebung.trenne();
             }
         }
 
-        private void verbinde(int port, string woerterbuch)
+        private static void verbinde(string adresse)
         {
-            Application anwendung = new Application();
-            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            foreach (XElement eintrag in XDocument.Load(woerterbuch).Root.Elements().Where(e => e.Attribute(x + "Key") != null))
-            {
-                anwendung.Resources[(string)eintrag.Attribute(x + "Key")] = eintrag.Value;
-            }
             Signatur klinik = new Signatur("KLINIK1");
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(this), new NetTcpBinding(SecurityMode.None),
-                                                                              new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-            ServerStatisch.funktionenClient.setzePfadSignatur(klinik);
+            Testumgebung.starteAnwendung().Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
+            Testumgebung.verbinde(adresse, klinik);
         }
 
         /// <summary>
@@ -221,10 +187,6 @@ namespace QuaroVio.Tests
             maske.entsperreEigeneMaske();
             return maske.beschriftungMaske + ": " + string.Join(", ", maske.listeReiter.OrderBy(x => x.reihenfolgeReiter)
                                                                                       .Select(x => x.beschriftungReiter + "[" + string.Join(", ", x.elementListe.holeSteuerelemente().Select(y => y.feldnameDatenbank)) + "]"));
-        }
-
-        public void meldung(string benachrichtigung)
-        {
         }
     }
 }

@@ -5,10 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.ServiceModel;
-using System.Text.RegularExpressions;
 using System.Windows;
-using System.Xml;
 using System.Xml.Linq;
 using NPOI.XSSF.UserModel;
 using QuaroVio.Allgemein.Auflistungen;
@@ -37,32 +34,14 @@ namespace QuaroVio.Tests
     /// </summary>
     public class AuswertungenServer : IDisposable
     {
-        private readonly string _ordnerDaten;
-        private readonly ServerLauf _lauf;
+        private readonly Testserver _server = new Testserver();
 
         public readonly AuswertungenClient client;
 
         public AuswertungenServer()
         {
-            _ordnerDaten = Path.Combine(Path.GetTempPath(), "qv-auswertungen-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Path.Combine(_ordnerDaten, "Datenbank"));
-            int port = Testumgebung.holeFreienPort();
-            string dateiKonfiguration = ServerTests.erstelleKonfiguration(_ordnerDaten, port);
-            XDocument konfiguration = XDocument.Load(dateiKonfiguration);
-            foreach (XElement endpunkt in konfiguration.Descendants("endpoint"))
-            {
-                endpunkt.SetAttributeValue("address", Regex.Replace((string)endpunkt.Attribute("address"), @"127\.0\.0\.1:378[3-9](?!\d)", m => "127.0.0.1:" + Testumgebung.holeFreienPort()));
-            }
-            konfiguration.Save(dateiKonfiguration);
-
-            AppDomain bereichServer = AppDomain.CreateDomain("QuaroVioAuswertungenServer", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = dateiKonfiguration });
-            _lauf = (ServerLauf)bereichServer.CreateInstanceAndUnwrap(typeof(ServerLauf).Assembly.FullName, typeof(ServerLauf).FullName);
-            _lauf.starteHosts();
-
-            AppDomain bereichClient = AppDomain.CreateDomain("QuaroVioAuswertungenClient", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            client = (AuswertungenClient)bereichClient.CreateInstanceAndUnwrap(typeof(AuswertungenClient).Assembly.FullName, typeof(AuswertungenClient).FullName);
-            client.starte(port, Path.Combine(ordnerRepository(), "QuaroVio.Allgemein.Texte", "Ressourcen", "Sprachdateien", "woerterbuch_de-DE.xaml"));
+            client = Testumgebung.erstelleClient<AuswertungenClient>();
+            client.starte(_server.adresse);
         }
 
         public static string ordnerRepository([CallerFilePath] string pfadTest = "")
@@ -72,10 +51,8 @@ namespace QuaroVio.Tests
 
         public void Dispose()
         {
-            // die Bereiche bleiben geladen: Mono stürzt später in einem anderen Clientbereich ab, wenn einer entladen wurde
             client.beende();
-            _lauf.beendeHosts();
-            Directory.Delete(_ordnerDaten, true);
+            _server.Dispose();
         }
     }
 
@@ -157,23 +134,14 @@ namespace QuaroVio.Tests
     /// Client ohne Oberfläche im eigenen Anwendungsbereich: Anwendung mit Wörterbuch und den Eigenschaften des Starts,
     /// Verbindung wie ServerStatisch.starteServer; legt die Datensätze über den Server ab und ruft die Datenklassen auf
     /// </summary>
-    public class AuswertungenClient : MarshalByRefObject, QuaroVioServerDiensteCallback
+    public class AuswertungenClient : MarshalByRefObject
     {
-        public void starte(int port, string woerterbuch)
+        public void starte(string adresse)
         {
-            Application anwendung = new Application();
-            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            foreach (XElement eintrag in XDocument.Load(woerterbuch).Root.Elements().Where(e => e.Attribute(x + "Key") != null))
-            {
-                anwendung.Resources[(string)eintrag.Attribute(x + "Key")] = eintrag.Value;
-            }
+            Application anwendung = Testumgebung.starteAnwendung();
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = Signatur.ErstelleDemoSignatur();
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum] = false;
-
-            NetTcpBinding bindung = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
-            ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(this), bindung, new EndpointAddress("net.tcp://127.0.0.1:" + port + "/QuaroVioServerDienste"));
-            ServerStatisch.funktionenClient.starteServer(Guid.NewGuid());
-            ServerStatisch.funktionenClient.setzePfadSignatur(Signatur.ErstelleDemoSignatur());
+            Testumgebung.verbinde(adresse, Signatur.ErstelleDemoSignatur());
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
             // die Einrichtung der Demo liegt in Deutschland (Diction: Felder nach Namen)
             speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
@@ -190,11 +158,7 @@ namespace QuaroVio.Tests
 
         public void beende()
         {
-            ServerStatisch.funktionenClient.Abort();
-        }
-
-        public void meldung(string benachrichtigung)
-        {
+            Testumgebung.trenne();
         }
 
         private static void speichereBesuch(int patient, DateTime datum, string hba1c)
