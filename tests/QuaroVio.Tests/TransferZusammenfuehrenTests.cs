@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
-using ICSharpCode.SharpZipLib.Zip;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
@@ -102,11 +100,9 @@ namespace QuaroVio.Tests
                 new PatientListe { new Patient { stamm = _patientA } }.erstelleListePatientennummern(),
                 AuflistungenPatiententransfer.artVerarbeitungInterneNotizen.notizenNichtExportieren);
 
-            // entpackt wie Server.speicherePatiententransfer in patiententransfer\<Ordner> der Klinik
-            string pfad = @"patiententransfer\rueck\";
-            new FastZip { Password = Encoding.UTF8.GetString(QuaroVio.Konstanten.Sonstige.KODIERUNGTRANSFERNEU) }
-                .ExtractZip(export, Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck"),
-                            FastZip.Overwrite.Always, null, string.Empty, string.Empty, true, false, false);
+            // der Import (AufrufPatiententransferImport) legt die Datei über den Server in patiententransfer\<Ordner> der Klinik ab
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dpvaktualisierung.exe"), Path.Combine(_server.ordnerDaten, "Datenbank", "dpvaktualisierung.exe"));
+            string pfad = ServerStatisch.funktionenClient.speicherePatiententransfer(export, Klinik) + @"\";
             // VmDatenimport zeigt die Patienten nur, wenn die Stammtabelle mit ihrer Memodatei da ist
             Assert.True(ServerStatisch.funktionenClient.dateiVorhanden(Path.Combine(@"Datenbank\Daten", Klinik.ToString(), pfad, Stamm._bezeichnungTabelle + ".fpt")));
 
@@ -134,7 +130,7 @@ namespace QuaroVio.Tests
             Verlauf zurueck = Assert.Single(Verlauf.ladeAlleTermine(stamm.patnummer, string.Empty));
             Assert.Equal(BesuchA, zurueck.untersuchungsdatum);
             Assert.Equal(82.5, zurueck.gewicht);
-            Assert.Empty(Directory.GetFiles(Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), "patiententransfer", "rueck")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), pfad.Replace('\\', Path.DirectorySeparatorChar))));
         }
 
         /// <summary>
