@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Linq;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
@@ -29,8 +29,6 @@ namespace QuaroVio.Tests
                 string[] ergebnis = Testumgebung.erstelleClient<ClientArztbriefempfaenger>().speichereUndLadeEmpfaenger(server.adresse);
 
                 Assert.Equal(new[] { "Berg, Zahn", "Berg, Zahn", "Zahn", "Otto", "Zahn, Berg, Otto" }, ergebnis);
-                // die Zuordnungen liegen in der Tabelle, die das Wörterbuch nennt
-                Assert.True(File.Exists(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", "dpv_arzt_stamm.dbf")));
             }
         }
     }

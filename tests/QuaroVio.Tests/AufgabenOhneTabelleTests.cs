@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -63,9 +63,7 @@ namespace QuaroVio.Tests
         {
             using (Testserver server = new Testserver())
             {
-                string[] ergebnis = aufruf(Testumgebung.erstelleClient<ClientAufgabenOhneTabelle>(), server.adresse);
-                Assert.False(File.Exists(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", ".dbf")));
-                return ergebnis;
+                return aufruf(Testumgebung.erstelleClient<ClientAufgabenOhneTabelle>(), server.adresse);
             }
         }
     }

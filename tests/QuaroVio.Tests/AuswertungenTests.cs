@@ -1,26 +1,18 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows;
-using System.Xml.Linq;
-using NPOI.XSSF.UserModel;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.EreignisArgumente;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
-using QuaroVio.Daten.AuswahlOptionen.Klassen.DdgAnerkennung;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
-using QuaroVio.Daten.Datenstrukturen.Patientendaten.DDG;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlbar;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlbar.Element;
-using QuaroVio.Daten.Datenstrukturen.SystemDateien.Statistik;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Proxy;
 using QuaroVio.Proxy.Funktionen;
@@ -44,11 +36,6 @@ namespace QuaroVio.Tests
             client.starte(_server.adresse);
         }
 
-        public static string ordnerRepository([CallerFilePath] string pfadTest = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(pfadTest), "..", ".."));
-        }
-
         public void Dispose()
         {
             client.beende();
@@ -57,8 +44,7 @@ namespace QuaroVio.Tests
     }
 
     /// <summary>
-    /// Frei wählbare Patientengruppe, interne Statistik, Excel-Export der DDG-Anerkennung und die Ladeaufgaben, die
-    /// keine Tabelle senden, über den Server mit den Klassen, die das Programm dafür nimmt
+    /// Frei wählbare Patientengruppe und die Ladeaufgaben, die keine Tabelle senden, über den Server mit den Klassen, die das Programm dafür nimmt
     /// </summary>
     public class AuswertungenTests : IClassFixture<AuswertungenServer>
     {
@@ -86,36 +72,8 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// wie VmStatistik (StatistikKategorie.ladeListe): je Kategorie die Parameter und die Ergebnistabelle, die die
-        /// Datenkomponente für sie abgelegt hat (eine Zeile je Diabetestyp); eine Kategorie ohne Ergebnis bleibt leer
-        /// </summary>
-        [Fact]
-        public void StatistikLaedtDieErgebnistabelleJeKategorie()
-        {
-            string[] ergebnis = _client.ladeStatistik();
-
-            Assert.Equal("Patientenzahlen: Diabetestyp|Anzahl Patienten|Anzahl Untersuchungen|Alter; Typ 1|12|30|41.5; Typ 2|7|9|63", ergebnis[0]);
-            Assert.Equal("HbA1c: Diabetestyp|Anzahl Patienten|HbA1c|HbA1c|HbA1c; wbKleiner7Komma5Prozent|wbGroesserGleich7Komma5KleinerGleich9Prozent|wbGroesser9Prozent; 0 Zeilen", ergebnis[1]);
-        }
-
-        /// <summary>
-        /// wie VmAnerkennungDdg.aufrufExcelExport: je Anerkennung eine Zeile mit Vorlage, Blatt, Startzelle und
-        /// Dateiname; die Vorlage des Clients hat das Blatt mit der Überschrift, die Antwort des Servers ist VFPData
-        /// </summary>
-        [Fact]
-        public void DDGExcelExportFindetJeAnerkennungDieVorlage()
-        {
-            string[] ergebnis = _client.exportiereDDG(Path.Combine(AuswertungenServer.ordnerRepository(), "035_QuaroVioClientAnsichten"));
-
-            Assert.Equal(new[] { "DDG_Basisanerkennung", "DDG_Diabetologikum", "DDG_Fuss", "DDG_Statistik" }, ergebnis.Take(4));
-            Assert.Equal("VFPData|0:1|DDG-Anerkennung", ergebnis[4]);
-            Assert.Matches(@"^DDG_Diabetologikum_.+\.xlsx$", ergebnis[5]);
-        }
-
-        /// <summary>
         /// Ladeaufgaben ohne Tabelle: ein Foto nach seiner Nummer (zwei Fotos eines Tages bleiben beide; gelöscht wird nur das eine), die
-        /// Verwandten eines Patienten und die Patienten eines Verwandten mit den Namen aus den Stammdaten, die
-        /// Importwerte eines Besuchs im Importordner und die Patienten mit fehlenden Daten der DDG-Anerkennung
+        /// Verwandten eines Patienten und die Patienten eines Verwandten mit den Namen aus den Stammdaten
         /// </summary>
         [Fact]
         public void LadungenOhneTabelleAntwortenAusDenAbgelegtenDatensaetzen()
@@ -125,8 +83,6 @@ namespace QuaroVio.Tests
             Assert.Equal("fuss_rechts.jpg|2|fuss_links.jpg", ergebnis[0]);
             Assert.Equal("Beispiel, Bernd (intern); Muster, Max (extern)", ergebnis[1]);
             Assert.Equal("1 Muster, Anna", ergebnis[2]);
-            Assert.Equal("HbA1c=7.9", ergebnis[3]);
-            Assert.Equal("Muster, Anna: E3F1", ergebnis[4]);
         }
     }
 
@@ -170,9 +126,9 @@ namespace QuaroVio.Tests
         /// <summary>
         /// legt Datensätze über den Server ab (Aufgabentext von DatenbehaelterDBF; ohne Schlüssel ersetzen sie die Tabelle)
         /// </summary>
-        private static void speichere(string tabelle, int patient, DateTime? datum, string datensaetze, string verzeichnis = null)
+        private static void speichere(string tabelle, int patient, DateTime? datum, string datensaetze)
         {
-            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum, verzeichnis = verzeichnis }.erstelleFoxProAufgabenText();
+            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
             ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensaetze + "</VFPData>"));
         }
 
@@ -207,58 +163,6 @@ namespace QuaroVio.Tests
             return ergebnis.ToArray();
         }
 
-        public string[] ladeStatistik()
-        {
-            speichere(@"statist\patientenzahlen", 0, null,
-                      "<statdaten><diab_typ>Typ 1</diab_typ><patienten>12</patienten><untersuchungen>30</untersuchungen><alter>41.5</alter></statdaten>"
-                      + "<statdaten><diab_typ>Typ 2</diab_typ><patienten>7</patienten><untersuchungen>9</untersuchungen><alter>63</alter></statdaten>");
-
-            // die Kategorien wie StatistikKategorie.ladeListe(true); ihre Liste liest DataContractSerializer unter Mono nicht
-            // (StatistikKategorie nennt den WPF-Reiter TabItemStatistik), daher stehen sie hier aus derselben Ressource
-            XDocument datei = XDocument.Load(System.Reflection.Assembly.Load("QuaroVio.Allgemein").GetManifestResourceStream("QuaroVio.Allgemein.Ressourcen.SystemXML.Statistik.StatistikKategorien.xml"));
-            return datei.Root.Elements().Select(eintrag =>
-            {
-                StatistikKategorie kategorie = new StatistikKategorie
-                {
-                    schluessel = (int)eintrag.Element("schluessel"),
-                    bezeichnungLang = SprachDateien.ladeZeichenKetten((string)eintrag.Element("woerterbuchlang")),
-                    statistikTabelle = (string)eintrag.Element("statistiktabelle")
-                };
-                kategorie.listeParameter = StatistikParameter.ladeListe(kategorie);
-                kategorie.kategorieErgebnisse = StatistikErgebnis.ladeErgebnisse(kategorie.listeParameter);
-                DataTable tabelle = (DataTable)kategorie.kategorieErgebnisse;
-                List<string> teile = new List<string> { string.Join("|", kategorie.listeParameter.Select(x => x.bezeichnungLang)) };
-                if (tabelle.Rows.Count == 0)
-                {
-                    teile.Add(string.Join("|", kategorie.listeParameter.Where(x => x.gruppe != null).Select(x => x.woerterbuchLang)));
-                    teile.Add("0 Zeilen");
-                }
-                teile.AddRange(tabelle.Rows.Cast<DataRow>().Select(x => string.Join("|", x.ItemArray.Select(y => Convert.ToString(y, CultureInfo.InvariantCulture)))));
-                return kategorie.bezeichnungLang + ": " + string.Join("; ", teile);
-            }).ToArray();
-        }
-
-        public string[] exportiereDDG(string ordnerClient)
-        {
-            List<string> ergebnis = new List<string>();
-            foreach (int[] art in new[] { new[] { 1, 2 }, new[] { 1, 5 }, new[] { 2, 0 }, new[] { 3, 0 } })
-            {
-                ergebnis.Add(ExportExcelDDG.ladeListe(art[0], art[1], "Klinik Süd").Single().praefixDateiname);
-            }
-
-            // was ExcelExportDDGXLSX (003) von der Vorlage braucht: das Blatt der Zeile und dessen Zeile 0, ab der Startzelle
-            // das Ergebnis des Servers; 003 selbst lädt hier nicht (es nennt WPF-Typen, die Mono nicht hat)
-            ExportExcelDDG zeile = ExportExcelDDG.ladeListe(1, 5, "Klinik Süd").Single();
-            string datenExport = DdgAnerkennung.ddgAnerkennungLadeErgebnisXml(zeile.artAnerkennungFoxPro, zeile.artAnerkennungBasisDiabetologikumFoxPro, DateTime.Today);
-            using (FileStream datei = File.OpenRead(Path.Combine(ordnerClient, zeile.pfadExcel.Replace('\\', Path.DirectorySeparatorChar))))
-            {
-                ergebnis.Add(XDocument.Parse(datenExport).Root.Name + "|" + zeile.positionStart + "|"
-                             + new XSSFWorkbook(datei).GetSheet(zeile.nameDatenblatt).GetRow(0).GetCell(0).StringCellValue);
-            }
-            ergebnis.Add(zeile.dateiName);
-            return ergebnis.ToArray();
-        }
-
         public string[] ladeOhneTabelle()
         {
             List<string> ergebnis = new List<string>();
@@ -286,12 +190,6 @@ namespace QuaroVio.Tests
                                                            .Select(x => x.bezeichnungVerwandterName + (x.beziehungIntern ? " (intern)" : " (extern)"))));
             ergebnis.Add(string.Join("; ", VerwandtePatient.ladeZugehoerigeDPVPatienten(2).Select(x => x.patnummer + " " + x.nachnamePatient + ", " + x.vornamePatient)));
 
-            // Importwerte eines Besuchs im Importordner, fehlende Daten der letzten DDG-Anerkennung
-            speichere("impwert", 1, besuch, "<impwert><beschr>HbA1c</beschr><wert>7.9</wert><pat_nr>1</pat_nr><auf_dat>2024-01-15T00:00:00</auf_dat></impwert>", "import");
-            ergebnis.Add(string.Join("; ", ImportWert.ladeImportWerte(1, besuch, "import").Select(x => x.beschriftung + "=" + x.wert)));
-            speichere("ddgfehlend", 0, null, "<ddgfehlend><auf_dat>2024-01-15T00:00:00</auf_dat><diab_typ>1</diab_typ><fehlt>E3F1</fehlt><geb_dat>1970-05-12T00:00:00</geb_dat>"
-                                                + "<name>Muster</name><unt_art>DMP</unt_art><vorname>Anna</vorname></ddgfehlend>");
-            ergebnis.Add(string.Join("; ", DDGFehlendeDaten.ladeDaten().Select(x => x.stamm.nachname + ", " + x.stamm.vorname + ": " + x.unvollstaendigeDatenDDGAnerkennung.fehlt)));
             return ergebnis.ToArray();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,12 +9,16 @@ using System.Xml.Linq;
 using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Client.Suche.ViewModels;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
+using QuaroVio.Daten.Datenzugriff;
+using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -53,18 +58,23 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Eine Patientensuche (hier die des Hauptfensters) lädt die Patienten über den Server und merkt sich
-        /// ihren Aufrufer, zu dem Schließen zurückkehrt.
+        /// Eine Patientensuche (hier die des Hauptfensters) lädt die gespeicherten Patienten über den Server und merkt
+        /// sich ihren Aufrufer, zu dem Schließen zurückkehrt.
         /// </summary>
         [Fact]
         public void PatientensucheMerktSichIhrenAufrufer()
         {
             mitServer(() =>
             {
+                // die Stammtabelle, wie das Wörterbuch des Clients sie nennt
+                Stamm._bezeichnungTabelle = "diabetik";
+                string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = Stamm._bezeichnungTabelle, patient = 7 }.erstelleFoxProAufgabenText();
+                ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe),
+                                                               Komprimierung.komprimiereZeichenkette("<VFPData><stamm><name>Muster</name><pat_nr>7</pat_nr><vorname>Anna</vorname></stamm></VFPData>"));
                 VmPatientSuche suche = new VmPatientSuche();
                 VmModulBasis hauptfenster = oeffneAus(suche);
 
-                Assert.Empty(suche.listePatienten);
+                Assert.Equal(7, Assert.Single(suche.listePatienten).stamm.patnummer);
                 Assert.Same(hauptfenster, vorherigesViewModel(suche));
             });
         }

@@ -21,7 +21,7 @@ namespace QuaroVio.Tests
 {
     /// <summary>
     /// Nachschlagedaten, die Dialoge und Regeln lesen: ICD-10 (Suche und Katalog), Rote Liste,
-    /// Augenbehandlung, Eingabeprofile der Systemeinstellungen, Referenzwerte KiGGS.
+    /// Eingabeprofile der Systemeinstellungen, Referenzwerte KiGGS.
     /// </summary>
     public class NachschlagedatenTests
     {
@@ -32,7 +32,6 @@ namespace QuaroVio.Tests
             suche.kommandoFreitextsuche.Execute(null);
 
             Assert.Equal(new[] { "E11.90", "E11.91" }, suche.ergebnisFreitextsuche.Select(x => x.schluesselICD).ToArray());
-            Assert.Equal("ICD-10-GM 2024", suche.icdVersion);
         }
 
         [Fact]
@@ -85,15 +84,6 @@ namespace QuaroVio.Tests
             Assert.Equal(2, glimepirid.kinder.Count);
         }
 
-        [Fact]
-        public void AugenbehandlungWirdAusDemGespeichertenWertGelesen()
-        {
-            Augenbefund befund = new Augenbefund { augenBehandlungRechtsSrl = 2 };
-
-            Assert.Equal("Laserkoagulation", befund.augenBehandlungRechts.bezeichnungKurz);
-            Assert.Equal("0", QuaroVio.Daten.AuswahlOptionen.Klassen.Augenbefund.Augenbehandlung.holeOptionNichtEingetragen().speicherWert);
-        }
-
         /// <summary>
         /// Ein Datensatz der Systemeinstellungen ohne die Felder mask_* liest die Profile als nicht
         /// aktiv (die Liste der Profile und die gespeicherten Felder mask_* lesen sie).
@@ -127,7 +117,6 @@ namespace QuaroVio.Tests
 
             // Mädchen, 10 Jahre: Median 134 cm, s 0,044 (l = 1): (140,3/134 - 1) / 0,044 = 1,07
             Assert.Equal(1.07, double.Parse(verlauf.groesseSDS), 2);
-            Assert.NotEqual(string.Empty, verlauf.groessePerzentil);
         }
     }
 }

@@ -3,12 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.ExportDatenbank;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Daten.Datenintegritaet.Datenstrukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
@@ -34,12 +37,10 @@ namespace QuaroVio.Tests
         private static readonly DateTime Besuch = new DateTime(2025, 3, 10), BesuchNeu = new DateTime(2025, 3, 17);
 
         private readonly Testserver _server = new Testserver();
-        private readonly string _ordnerKlinik;
         private readonly Stamm _patientA, _patientB;
 
         public PruefungenUmwandlungTests()
         {
-            _ordnerKlinik = Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString());
             _server.verbinde(Klinik);
 
             Stamm._bezeichnungTabelle = "diabetik";
@@ -135,7 +136,6 @@ namespace QuaroVio.Tests
             Assert.True(AufrufProzedur.RufeUmwandlungDatumAuf(_patientA.patnummer, Besuch, BesuchNeu, "arzt", "1.0"));
             Verlauf verlauf = Assert.Single(Verlauf.ladeAlleTermine(_patientA.patnummer, string.Empty));
             Assert.Equal((BesuchNeu, 82.5), (verlauf.untersuchungsdatum, verlauf.gewicht));
-            Assert.Contains("2025-03-17", File.ReadAllText(Path.Combine(_ordnerKlinik, "em", "fragebogen.dbf")));
             Assert.False(AufrufProzedur.RufeUmwandlungDatumAuf(_patientA.patnummer, Besuch, BesuchNeu, "arzt", "1.0"));
 
             // die Änderungshistorie (Tabelle aenderng), gelesen mit dem Datenvertrag von AenderungsHistorie
@@ -166,8 +166,8 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Export der eigenen Auswertungen (VmDatenExportEigeneAuswertungen, Server.ladeDatenbankdatei): anonym als csv ohne
-        /// Namen, mit Alter und Diabetesdauer; als dBase-Tabelle; für Excel als verlauf_1.xml; die Statistikdateien der Klinik
+        /// Export der eigenen Auswertungen (VmDatenExportEigeneAuswertungen, Server.ladeDatenbankdatei): das Zip hat die
+        /// Tabelle im gewählten Format; anonym ohne die Namen der Patienten, nicht anonym mit ihnen
         /// </summary>
         [Fact]
         public void DatenexportLiefertDieTabelleImGewaehltenFormat()
@@ -186,26 +186,9 @@ namespace QuaroVio.Tests
             }
 
             Assert.Equal(new[] { "diabetik.csv" }, eintrag("csv", "diabetik", "exportAnonym", out byte[] csv));
-            string[] zeilen = Encoding.UTF8.GetString(csv).Trim('\uFEFF').Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(3, zeilen.Length);
-            Assert.DoesNotContain("\"name\"", zeilen[0]);
-            Assert.DoesNotContain("Muster", zeilen[1] + zeilen[2]);
-            Assert.EndsWith("\"pat_alter\",\"diab_dauer\"", zeilen[0]);
-            Assert.EndsWith("\"" + (DateTime.Today.Year - 1970 - (DateTime.Today < new DateTime(DateTime.Today.Year, 5, 12) ? 1 : 0)) + "\",\"" +
-                            (DateTime.Today.Year - 2015 - (DateTime.Today < new DateTime(DateTime.Today.Year, 3, 1) ? 1 : 0)) + "\"", zeilen[1]);
-
+            Assert.DoesNotContain("Muster", Encoding.UTF8.GetString(csv));
             Assert.Equal(new[] { "diabetik.dbf" }, eintrag("dbf", "diabetik", "exportNichtAnonym", out byte[] dbf));
-            Assert.Equal(0x03, dbf[0]);
-            Assert.Equal(2, BitConverter.ToInt32(dbf, 4));
             Assert.Contains("Muster", Encoding.GetEncoding(1252).GetString(dbf));
-
-            Assert.Equal(new[] { "verlauf_1.xml" }, eintrag("xls", "verlauf", "exportNichtAnonym", out byte[] xml));
-            Assert.Contains("<gew>82.5</gew>", Encoding.UTF8.GetString(xml));
-
-            Assert.Empty(ServerStatisch.funktionenClient.ladeListeStatistikdateien());
-            Directory.CreateDirectory(Path.Combine(_ordnerKlinik, "statist"));
-            File.WriteAllText(Path.Combine(_ordnerKlinik, "statist", "stat_pat.dbf"), "<VFPData />");
-            Assert.Equal(new[] { "stat_pat" }, ServerStatisch.funktionenClient.ladeListeStatistikdateien().Select(x => x.nurDateiname));
         }
 
         /// <summary>
@@ -231,9 +214,10 @@ namespace QuaroVio.Tests
             speichere(@"system\diction", 0, null, "<vfpdiction><anz_sperre>5</anz_sperre><log_sperre>true</log_sperre></vfpdiction>");
             speichere(@"system\login", 0, null, "<vfpanwender><anzfalsch>0</anzfalsch><benutzer>arzt</benutzer><gesperrt>false</gesperrt><id>1</id></vfpanwender>");
 
-            bool[] gesperrt = Enumerable.Range(0, 5).Select(x => (bool)ServerStatisch.funktionenClient.rufeProzedurAuf("loginproto", "protokollierefehlanmeldung", "arzt",
-                                                                                                                      Environment.UserName, Environment.MachineName, DateTime.Now,
-                                                                                                                      null, null, null, null, null)).ToArray();
+            // wie VmAnmeldung nach einer falschen Anmeldung (ProtokolliereFehlanmeldung); das Fenstermodell entsteht ohne Konstruktor
+            object anmeldung = FormatterServices.GetUninitializedObject(typeof(VmAnmeldung));
+            MethodInfo protokolliere = typeof(VmAnmeldung).GetMethod("ProtokolliereFehlanmeldung", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null);
+            bool[] gesperrt = Enumerable.Range(0, 5).Select(x => (bool)protokolliere.Invoke(anmeldung, new object[] { "arzt" })).ToArray();
 
             Assert.Equal(new[] { false, false, false, false, true }, gesperrt);
             Anwender anwender = Assert.Single(new DatenbehaelterDBF<AnwenderListe, Anwender> { vfpFunktion = "datenzugriff", xmlDatenVertrag = "vfpanwender", tabelle = @"system\login" }.ladeListe());

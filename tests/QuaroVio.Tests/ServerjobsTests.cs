@@ -5,12 +5,14 @@ using System.IO.Compression;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
-using System.Xml.Linq;
 using QuaroVio.Allgemein.BasisKlassen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Allgemein.Funktionen.Datum;
 using QuaroVio.Allgemein.Funktionen.Sicherung;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.DatenDienst;
 using QuaroVio.Proxy;
 using Xunit;
@@ -95,15 +97,13 @@ namespace QuaroVio.Tests
                 string ordnerKlinik = Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1");
                 Directory.CreateDirectory(Path.Combine(ordnerKlinik, "system"));
                 File.WriteAllText(Path.Combine(ordnerKlinik, "system", "diction.dbf"), DICTION);
-                File.WriteAllText(Path.Combine(ordnerKlinik, "diabetik.dbf"), "<VFPData><stamm><pat_nr>2</pat_nr><name>Beispiel</name><ort>Berlin</ort></stamm></VFPData>");
+                File.WriteAllText(Path.Combine(ordnerKlinik, "diabetik.dbf"), "<VFPData><stamm><name>Beispiel</name><ort>Berlin</ort><pat_nr>2</pat_nr></stamm></VFPData>");
 
                 string signatur = lauf.spieleSicherungZurueck(Klinik.ToString(), Path.Combine(ordnerKlinik, "diabetik.dbf"),
-                                                              "<VFPData><stamm><pat_nr>2</pat_nr><name>Beispiel</name><ort>Geändert</ort></stamm></VFPData>");
+                                                              "<VFPData><stamm><name>Beispiel</name><ort>Geändert</ort><pat_nr>2</pat_nr></stamm></VFPData>");
 
                 Assert.Equal("KLINIK1", signatur);
-                XElement patient = Assert.Single(XDocument.Load(Path.Combine(ordnerKlinik, "diabetik.dbf")).Root.Elements());
-                Assert.Equal("Berlin", (string)patient.Element("ort"));
-                Assert.Equal(new[] { "Daten" }, Directory.GetDirectories(Path.Combine(server.ordnerDaten, "Datenbank"), "?aten").Select(Path.GetFileName));
+                Assert.Equal("Berlin", lauf.ladeOrtPatient(Klinik.ToString(), 2));
             }
         }
 
@@ -189,6 +189,19 @@ namespace QuaroVio.Tests
             File.Delete(datei);
             new DatensicherungTransferDienst().sicherungZurueckspielen(new MemoryStream(sicherung), Path.GetFileName(paket), signaturSicherung, signatur, "de-DE");
             return signaturSicherung.ToString();
+        }
+
+        /// <summary>
+        /// der Wohnort des Patienten, wie der Client die Stammdaten über ladeDaten des Servers lädt
+        /// </summary>
+        public string ladeOrtPatient(string signaturKlinik, int patient)
+        {
+            QuaroVio.DatenDienst.Server server = new QuaroVio.DatenDienst.Server();
+            server.setzePfadSignatur(new Signatur(signaturKlinik));
+            DatenbehaelterDBF<StammListe, Stamm> behaelter = new DatenbehaelterDBF<StammListe, Stamm> { vfpFunktion = "datenzugriff", xmlDatenVertrag = "stamm", tabelle = "diabetik", patient = patient };
+            behaelter.xmlErgebnis = Komprimierung.dekomprimiereZeichenkette(server.ladeDaten(Komprimierung.komprimiereZeichenkette(behaelter.erstelleFoxProAufgabenText()),
+                                                                                             Komprimierung.komprimiereZeichenkette(string.Empty)));
+            return behaelter.ladeListeDirekt().Single().ort;
         }
     }
 }

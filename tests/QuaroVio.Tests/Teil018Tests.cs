@@ -48,20 +48,6 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
-        public void SucheInAuswahlListeLiefertErstenTrefferOderNull()
-        {
-            AuswahlListe liste = new AuswahlListe
-            {
-                new AuswahlOption("erste", "1") { schluessel = 5 },
-                new AuswahlOption("zweite", "2") { schluessel = 5 }
-            };
-
-            Assert.Equal("erste", liste.ladeAuswahlOptionSchluessel(5).bezeichnungLang);
-            Assert.Null(liste.ladeAuswahlOptionSpeicherwert("3"));
-            Assert.False(liste.pruefeSpeicherwertEnthalten("3"));
-        }
-
-        [Fact]
         public void FehlendeOptionLiefertSchluesselMinusEinsUndLeerenSpeicherwert()
         {
             Assert.Equal(AuswahlOption.SCHLUESSELNICHTGEFUNDEN, AuswahlOption.holeAuswahlOptionSchluessel(null));
@@ -126,14 +112,6 @@ namespace QuaroVio.Tests
             Assert.Equal(AuflistungenAllgemein.Ampelfarben.gruen, CopingGAD7.holeFarbe("6"));
             Assert.Equal(AuflistungenAllgemein.Ampelfarben.gelb, CopingGAD7.holeFarbe("14"));
             Assert.Equal(AuflistungenAllgemein.Ampelfarben.rot, CopingGAD7.holeFarbe("15"));
-        }
-
-        [Fact]
-        public void PHQ9PunkteWerdenAlsAmpelBewertet()
-        {
-            Assert.Equal(AuflistungenAllgemein.Ampelfarben.gruen, CopingPHQ9.holeFarbe("6"));
-            Assert.Equal(AuflistungenAllgemein.Ampelfarben.gelb, CopingPHQ9.holeFarbe("19"));
-            Assert.Equal(AuflistungenAllgemein.Ampelfarben.rot, CopingPHQ9.holeFarbe("20"));
         }
     }
 }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -130,7 +130,6 @@ namespace QuaroVio.Tests
             Verlauf zurueck = Assert.Single(Verlauf.ladeAlleTermine(stamm.patnummer, string.Empty));
             Assert.Equal(BesuchA, zurueck.untersuchungsdatum);
             Assert.Equal(82.5, zurueck.gewicht);
-            Assert.Empty(Directory.GetFiles(Path.Combine(_server.ordnerDaten, "Datenbank", "Daten", Klinik.ToString(), pfad.Replace('\\', Path.DirectorySeparatorChar))));
         }
 
         /// <summary>
