@@ -404,7 +404,7 @@ namespace QuaroVioProgrammLader.ViewModels
             {
                 new Spracheinstellungen().WaehleSprache(value.sprachdatei);
                 _aktulleSprache = value;
-                artDerInstallation = SprachDateien.ladeWoerterbuchEintragAusEnum(_installationsArt);
+                artDerInstallation = SprachDateien.ladeZeichenKetten(SprachDateien.ladeWoerterbuchEintragAusEnum(_installationsArt));
                 HinweisEigenschaftGeaendert("aktuelleSprache");
                 var uriWoerterbuchInstallationsProgramm = "QuaroVioProgrammLader.ViewModels;component/Ressourcen/Sprachdateien/installation_#<?>#.xaml".Replace("#<?>#", value.sprachdatei);
                 lstOptionenInstallation = OptionenInstallation.ladeListe();
@@ -486,7 +486,7 @@ namespace QuaroVioProgrammLader.ViewModels
             {
                 _installationsOption = value;
                 _installationsArt = (artenInstallation)value.schluessel;
-                artDerInstallation = SprachDateien.ladeWoerterbuchEintragAusEnum(_installationsArt);
+                artDerInstallation = SprachDateien.ladeZeichenKetten(SprachDateien.ladeWoerterbuchEintragAusEnum(_installationsArt));
                 HinweisEigenschaftGeaendert("installationsOption");
             }
         }
@@ -756,7 +756,7 @@ namespace QuaroVioProgrammLader.ViewModels
         private readonly List<string> _lstProtokollDateien;
 
         /// <summary>
-        /// Installation bei fehlenden Voraussetzungen abbrechen.
+        /// Umgang mit fehlenden Voraussetzungen: Installation fortführen; abgebrochen wird nur, wenn BurnInstallationPrereq=2 (InstallationAbbruch) übergeben ist.
         /// </summary>
         private readonly umgangVoraussetzungen _umgangInstallationVoraussetzungen = umgangVoraussetzungen.InstallationFortfuehren;
 
@@ -1206,7 +1206,12 @@ namespace QuaroVioProgrammLader.ViewModels
             this.setzeBurnVariablen();
             this.setzeLabelsLetzteSeite(typInstallation.Installation);
             this.denktGerade = Visibility.Visible;
-            QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+
+            // Das Fenster gehört dem Thread des Dispatchers; in stillen Läufen kommt der Aufruf vom Thread der Engine.
+            QuaroVioLadeProgramm.BootstrapperDispatcher.BeginInvoke(new Action(() =>
+            {
+                QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+            }));
             this.fuehreAufrufInstallationAus();
         }
 
@@ -1226,7 +1231,10 @@ namespace QuaroVioProgrammLader.ViewModels
             this.setzeBurnVariablen();
             this.setzeLabelsLetzteSeite(typInstallation.Update);
             this.denktGerade = Visibility.Visible;
-            QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+            QuaroVioLadeProgramm.BootstrapperDispatcher.BeginInvoke(new Action(() =>
+            {
+                QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+            }));
             this.stoppeDienste();
 
             switch (this._installationsArt)
@@ -1267,7 +1275,10 @@ namespace QuaroVioProgrammLader.ViewModels
         {
             if (this.Ladeprogramm.Command.Display == Display.Full)
             {
-                QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+                QuaroVioLadeProgramm.BootstrapperDispatcher.BeginInvoke(new Action(() =>
+                {
+                    QuaroVioLadeProgramm.hauptFenster.Cursor = Cursors.Wait;
+                }));
                 this.setzeLabelsLetzteSeite(typInstallation.Deinstallation);
                 this.denktGerade = Visibility.Visible;
             }

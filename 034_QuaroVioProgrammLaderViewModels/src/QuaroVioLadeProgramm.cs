@@ -28,10 +28,18 @@ namespace QuaroVioProgrammLader
         /// </summary>
         public static FnstrLadeProgramm hauptFenster { get; private set; }
 
+        /// <summary>
+        /// Ergebnis der Ausführung (Status aus ApplyComplete), das Run der Engine beim Beenden übergibt.
+        /// </summary>
+        private int _ergebnis;
+
         protected override void Run()
         {
             Engine.Log(LogLevel.Verbose, "QuaroVioLadeProgramm gestartet");
             BootstrapperDispatcher = Dispatcher.CurrentDispatcher;
+
+            // Vor dem Viewmodel angemeldet, damit der Status gemerkt ist, bevor dessen Handler den Dispatcher beendet
+            ApplyComplete += (s, e) => _ergebnis = e.Status;
 
             // Die Seiten und die Spracheinstellungen gehen über Application.Current
             Application anwendung = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
@@ -56,7 +64,7 @@ namespace QuaroVioProgrammLader
             }
 
             Dispatcher.Run();
-            Engine.Quit(0);
+            Engine.Quit(_ergebnis);
         }
     }
 }

@@ -448,7 +448,7 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             }
             else
             {
-                // With at least one failure, no success means Keiner, otherwise Einige.
+                // With at least one failure, no success means NurFehler, otherwise FehlerUndErfolg.
                 statusUmbenennungA = !hatStatusErfolg ? AuflistungenFehler.AnzahlFehler.NurFehler : AuflistungenFehler.AnzahlFehler.FehlerUndErfolg;
             }
 
