@@ -30,6 +30,10 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             {
                 _richtungBerechnung = value;
                 HinweisEigenschaftGeaendert(nameof(richtungBerechnung));
+                // Die gewählte Richtung geht an den bearbeiteten Datensatz, dessen Berechnung sie liest (speicherwert 2 = aus dem Normalbereich)
+                if (value != null && datensatzBearbeitung is HbA1cNormalbereich normalbereich)
+                    normalbereich.enumRichtungBerechnung = value.speicherWert == HbA1cNormalbereichRichtungBerechnung.RICHTUNGBERECHNUNGAUSNORMALBEREICH
+                        ? AuflistungenEinheitendefinition.richtungBerechnung.berechnungAusNormalbereich : AuflistungenEinheitendefinition.richtungBerechnung.berechnungVonNormalbereich;
             }
         }
 
