@@ -490,9 +490,7 @@ namespace QuaroVio.DatenDienst {
         public MemoryStream ladeBriefkopf(Signatur signatur) {
             MemoryStream briefkopf = new();
             using (ZipArchive archiv = new(briefkopf, ZipArchiveMode.Create, true)) {
-                foreach (string datei in Directory.GetFiles(Path.Combine(
-                                                                ladeEinstellung("DirectoryPath"), @"Datenbank", @"Daten", signatur.HoleOrdnerSignatur(), @"Serienbrief",
-                                                                "Intern"), "*.*")) {
+                foreach (string datei in Directory.GetFiles(Path.Combine(ladeEinstellung("DirectoryPath"), @"Ressourcen\Arztbrief"), "*.*")) {
                     archiv.CreateEntryFromFile(datei, Path.GetFileName(datei));
                 }
             }
