@@ -288,6 +288,8 @@ namespace QuaroVio.Client.Ansichten
             Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = diction.landEinrichtungFaul?.holeLand();
             Properties[AuflistungenAllgemein.eigenschaftenApplication.istSWEETZentrum] = diction.istSWEETZentrum;
             Properties[AuflistungenAllgemein.eigenschaftenApplication.artInstallation] = diction.ErmittleArtInstallation();
+            // die Terminart, die der Dialog eines neuen Termins vorschlägt (VmTerminAnlegenBasis)
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.terminStandard] = diction.standardTerminArt;
             // Länderliste der Systemeinstellungen (VmSystemeinstellungen.ladeLandliste): dieses Programm ist die
             // DPV-Anwendung, das Land der Einrichtung kommt aus den Ländern des DPV, nicht aus der Anschriftenliste
             Properties[AuflistungenAllgemein.eigenschaftenApplication.Anschrift] = false;
