@@ -798,11 +798,11 @@ namespace QuaroVio.Client.Zeitstrahl.ViewModels
                 return false;
             }
 
-            // For progress examinations, creation depends on the given type. A new instance is
+            // For sub-forms, creation depends on the given type. A new instance is
             // built through its parameterless constructor, and its istVonVerlaufAbhaenging flag is
             // read. Creation is allowed only if the property exists and is false. A missing
             // constructor, or a property that is not bool, throws.
-            if (_artUntersuchung.Equals(artUntersuchung.ambulant) && typ != null)
+            if (_artUntersuchung.Equals(artUntersuchung.untermaske) && typ != null)
             {
                 PropertyInfo pi = typ.GetProperty("istVonVerlaufAbhaenging");
                 if (pi != null)

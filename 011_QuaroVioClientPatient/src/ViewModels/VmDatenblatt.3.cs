@@ -261,6 +261,14 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// <param name="bezFormular"></param>
         private void rufeInsulintherapieAuf(IRegion regionMasken, Eingabemaske formular, string bezFormular)
         {
+            // Without a visit opened on the chosen date (call through the time line), the visit of
+            // that date is prepared as for the visit form.
+            if ((vmInsulintherapie == null || verlauf == null || verlauf.untersuchungsdatum != ausgewaehltesUntersuchungsdatum)
+                && !vorbereitungenAufrufVerlauf())
+            {
+                return;
+            }
+
             // Insulin therapies are loaded once; a non-null list is reused on later calls.
             if (vmInsulintherapie.lstDatenInsulintherapie == null)
             {
@@ -354,6 +362,14 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             Type typeWeitereLaborwerte = typeof(Verlauf);
 
+            // Without a visit opened on the chosen date (call through the time line), the visit of
+            // that date is prepared as for the visit form.
+            if ((vmVerlauf == null || verlauf == null || verlauf.untersuchungsdatum != ausgewaehltesUntersuchungsdatum)
+                && !vorbereitungenAufrufVerlauf())
+            {
+                return;
+            }
+
             DateTime? datumUntersuchungZuvor = vmVerlauf.untersuchungsdatumNullable;
             DateTime? datumEntlassungZuvor = vmVerlauf.entlassdatumNullable;
 
@@ -396,6 +412,8 @@ namespace QuaroVio.Client.Patient.ViewModels
             // The dates shown before the switch are passed on so the new view model can compare
             // them with the loaded visit.
             vmVerlauf = new VmVerlauf(this, datumUntersuchungZuvor, datumEntlassungZuvor);
+
+            popupDataContext = vmVerlauf;
 
             registriereAktiviereRegion(regionMasken, formular);
         }
@@ -602,11 +620,11 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             verlauf = lstDatenVerlauf.holeVerlauf(ausgewaehltesUntersuchungsdatum);
 
-            // A sub-mask that depends on a visit gets an empty visit of unknown kind for its date
-            // when none exists yet.
+            // A sub-mask that depends on a visit gets an empty visit of the kind handed with the
+            // chosen date when none exists yet.
             if (datenUntermaske.istVonVerlaufAbhaenging && verlauf == null)
             {
-                verlauf = new Verlauf(ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.Undefiniert, datenUntermaske.signatur);
+                verlauf = new Verlauf(ausgewaehltesUntersuchungsdatum, artUntersuchung, datenUntermaske.signatur);
                 lstDatenVerlauf.Add(verlauf);
             }
 
@@ -654,7 +672,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             
             if (datenUntermaske.istVonVerlaufAbhaenging && verlauf == null)
             {
-                verlauf = new Verlauf(datumUntermaske, AuflistungenVerlauf.artUntersuchung.Undefiniert, datenUntermaske.signatur);
+                verlauf = new Verlauf(datumUntermaske, artUntersuchung, datenUntermaske.signatur);
                 lstDatenVerlauf.Add(verlauf);
             }
 

@@ -173,7 +173,7 @@ namespace QuaroVio.Client.Suche.ViewModels
                         aktuellerTermin.loescheUntermaske(aktuellerPatient.stamm.patnummer, aktuelleUntermaske);
                     }
 
-                    // The input is reset after any successful deletion, so the screen no longer
+                    // The search is closed after any successful deletion, so the screen no longer
                     // holds the removed selection.
                     eingabeAbbrechen();
 

@@ -102,7 +102,7 @@ namespace QuaroVio.Client.Suche.ViewModels
             // listeDruck.
             artVerarbeitungInterneNotizen artUmgang = ErmittleUmgangInterneNotizen();
 
-            // The export object is given the list before eingabeAbbrechen, so resetting the screen
+            // The export object is given the list before eingabeAbbrechen, so closing the search
             // does not affect which patients are exported.
             AufrufPatiententransferExport aufrufExport = new AufrufPatiententransferExport(listeDruck);
             eingabeAbbrechen();

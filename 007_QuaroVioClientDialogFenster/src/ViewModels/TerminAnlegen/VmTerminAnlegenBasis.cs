@@ -279,9 +279,10 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen
         /// </summary>
         private void anlegen()
         {
-            // For registration, admission and discharge, the examination kind is replaced by the
-            // one stored for the chosen appointment type.
-            if (artUntersuchung.Equals(artUntersuchung.Anmeldung) ||
+            // For a kind not yet fixed (patient time line), registration, admission and discharge,
+            // the examination kind is replaced by the one stored for the chosen appointment type.
+            if (artUntersuchung.Equals(artUntersuchung.Undefiniert) ||
+                artUntersuchung.Equals(artUntersuchung.Anmeldung) ||
                 artUntersuchung.Equals(artUntersuchung.stationaer) ||
                 artUntersuchung.Equals(artUntersuchung.Entlassung))
             {

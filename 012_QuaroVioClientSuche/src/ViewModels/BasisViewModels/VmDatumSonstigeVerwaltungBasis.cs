@@ -39,10 +39,6 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         /// <summary>Dürfen nur Administratoren Datensätze anlegen, ändern und löschen</summary>
         public virtual bool SindAdminrechteFuerAenderungenNotwendig => false;
 
-        public object vektorMenue => Application.Current.TryFindResource(quelleVektorMenue);
-
-        public string beschriftungMenue => SprachDateien.ladeZeichenKetten(woerterbuchEintragBeschriftungMenue);
-
         public List<IDatumAuswahlSonstige> listeAuswahlSonstige
         {
             get => _listeAuswahlSonstige;

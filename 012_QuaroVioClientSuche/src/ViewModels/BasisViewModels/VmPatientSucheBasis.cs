@@ -463,6 +463,11 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
                 Fehlermeldungen.meldungNormal(ex);
             }
         }
+
+        protected override void eingabeAbbrechen()
+        {
+            schliesseModul();
+        }
         #endregion Methoden
     }
 
