@@ -26,6 +26,11 @@ namespace dpvdatenzugriff
         public int filterjahr;
         public string computername;
 
+        /// <summary>
+        /// die Verläufe des Patienten, wenn eine Bedingung den Alias v. nennt (der Verlauf am Tag des Datensatzes)
+        /// </summary>
+        public System.Collections.Generic.List<XElement> besuche;
+
         public static Aufgabe lese(string xmlAufgaben)
         {
             XElement austausch = XDocument.Parse(xmlAufgaben).Descendants().First(x => x.Name.LocalName == "austausch");

@@ -2,7 +2,8 @@
 // die Ladeaufgaben und Prozeduren der Ausgaben, deren Regel die Aufrufer zeigen. Arztbrief
 // (startearztbrief füllt die gesendeten Felddefinitionen aus tabelle.feldname, dazu die Insulintherapie,
 // die Schulung nahe dem Datum und die CGM-Werte davor), die Listen der gedruckten Briefe, der
-// Diabetes-Pass (Jahre, Werte je Quartal) und die Zusammenfassung (Profilspalten, weitere Tabellen).
+// Diabetes-Pass (Jahre, Werte je Quartal), die Zusammenfassung (Profilspalten, weitere Tabellen) und die
+// Verlaufsgrafiken (startegrafiken).
 // Gerechnet wird aus den abgelegten Datensätzen, in der Form, in der der Aufrufer die Antwort liest.
 using System;
 using System.Collections.Generic;
@@ -72,6 +73,9 @@ namespace dpvdatenzugriff
                     return true;
                 case "startediabpass":
                     LCXMLERGEBNIS = erstelleAntwort(starteDiabetesPass(aufgabe), aufgabe.datenvertrag);
+                    return true;
+                case "startegrafiken":
+                    LCXMLERGEBNIS = erstelleAntwort(starteGrafiken(aufgabe), aufgabe.datenvertrag);
                     return true;
                 case "zusfassdaten":
                     LCXMLERGEBNIS = erstelleAntwort(ladeZusammenfassungProfil(aufgabe), aufgabe.datenvertrag);
@@ -261,7 +265,9 @@ namespace dpvdatenzugriff
         /// <summary>
         /// ladeverlauf_aktuellsteinsulintherapie: der neueste Verlauf der Untersuchungsart datenfilter bis
         /// sonstige1 (Datum bis, sonst termin), in dem eine Insulintherapie empfohlen ist (art_emp gesetzt);
-        /// ohne einen solchen ein Verlauf des Termins ohne Empfehlung
+        /// ohne einen solchen ein Verlauf des Termins ohne Empfehlung, den ArztbriefBlock.ladeInsulintherapie als
+        /// "keine Insulintherapie" liest; ohne Verlauf bräche dort BasisInsulinTherapie.ladeDatenInsulintherapieFuerAusgabe
+        /// (verl.untersuchungsdatum) ab
         /// </summary>
         private XElement ladeAktuellsteInsulintherapie(Aufgabe aufgabe)
         {
@@ -499,6 +505,35 @@ namespace dpvdatenzugriff
             }
 
             return werte;
+        }
+
+        #endregion
+
+        #region Verlaufsgrafiken
+
+        /// <summary>
+        /// startegrafiken (GrafikElement.ladeDaten): je Datensatz des Patienten in der Tabelle, der datenfilter erfüllt, nach
+        /// Datum ein Punkt mit dem Wert von sonstige1 (a_feld), sonstige2 (foben), sonstige3 (funten), sonstige4 (referenz)
+        /// und sonstige5 (zusatz); ein leerer Ausdruck oder Wert bleibt aus, die Zahlen liest GrafikElement dann als 0
+        /// </summary>
+        private List<XElement> starteGrafiken(Aufgabe aufgabe)
+        {
+            string[] ausdruecke = { aufgabe.sonstige1, aufgabe.sonstige2, wertAufgabe("sonstige3"), wertAufgabe("sonstige4"), wertAufgabe("sonstige5") };
+            string[] spalten = { "a_feld", "foben", "funten", "referenz", "zusatz" };
+            Filterausdruck bedingung = Filterausdruck.lese(aufgabe.datenfilter);
+            return ladeZeilenPatient(ordnerAufgabe(aufgabe), aufgabe.tabelle, aufgabe.patient)
+                   .Where(x => datumZeile(x) != null && (bedingung == null || bedingung.erfuellt(Tabellenablage.felder(x))))
+                   .OrderBy(x => datumZeile(x))
+                   .Select(zeile =>
+                   {
+                       // die Felder in der Reihenfolge des Datenvertrags vfpgrafik (nach Namen)
+                       List<XElement> werte = spalten.Select((spalte, i) => new XElement(spalte, Convert.ToString(berechneAusdruck(zeile, ausdruecke[i]), CultureInfo.InvariantCulture)?.Trim()))
+                                                     .Where(x => x.Value.Length > 0)
+                                                     .ToList();
+                       werte.Insert(werte.Count(x => x.Name.LocalName == "a_feld"), new XElement(FELDDATUM, datumIso(datumZeile(zeile).Value)));
+                       return new XElement("vfpgrafik", werte);
+                   })
+                   .ToList();
         }
 
         #endregion

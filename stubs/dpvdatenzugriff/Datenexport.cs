@@ -34,7 +34,7 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// Felder, die einen Patienten erkennen lassen (Name, Anschrift, Kontakt, Geburt, Versicherten- und Fallnummern);
-        /// der anonyme Export lässt sie aus
+        /// der anonyme Export und die anonyme Datensicherung (schreibeAnonym) lassen sie aus
         /// </summary>
         private static readonly HashSet<string> _felderPersonenbezug = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {

@@ -6,7 +6,8 @@
 // ladeimportwerte (impwert im Importordner), ladefehlendedatenddg (ddgfehlend), die Verwandten
 // (ladezugehoerigeverwandte, ladezuverwandtegehoerigepatienten: Zuordnungen in diab_verw mit den Namen
 // aus diabetik und verw_stamm; speicherezuordnungverwandte legt sie unter der Nummer des Patienten ab),
-// ladeverlauftabellarisch (die Werte eines Feldes über die Untersuchungen) und die Patientengruppe.
+// ladeverlauftabellarisch (die Werte eines Feldes über die Untersuchungen), die Patientengruppe und ladeTermine ohne
+// Tabelle (Termin.ladeAlleTermine(patNum): die Verläufe des Patienten mit den Feldern, die Termin liest).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,6 +32,11 @@ namespace dpvdatenzugriff
         /// der Eintrag der Änderungshistorie für das erste Speichern (AenderungsHistorieListe.setzeNeuangelegt)
         /// </summary>
         private const string EINTRAGNEUANGELEGT = "Neu angelegt";
+
+        /// <summary>
+        /// die Felder, die Termin liest, in der Reihenfolge seines Datenvertrags
+        /// </summary>
+        private static readonly string[] _felderTermin = { "art", FELDDATUM, "auf_grund", "datum_zusatz", "dauer", "signatur", "teilstat" };
 
         /// <summary>
         /// führt die Ladeaufgaben ohne Tabelle aus; false, wenn die Aufgabe keine davon ist
@@ -85,6 +91,11 @@ namespace dpvdatenzugriff
                     return true;
                 case "speicherezuordnungverwandte":
                     speichereZuordnungVerwandte(aufgabe);
+                    return true;
+                case "ladetermine" when aufgabe.tabelle.Length == 0:
+                    aufgabe.tabelle = TABELLEVERLAUF;
+                    LCXMLERGEBNIS = erstelleAntwort(ladeDatensaetze(aufgabe, true).Select(x => new XElement("termin", _felderTermin.Select(f => x.Elements().FirstOrDefault(e => e.Name.LocalName.Equals(f, StringComparison.OrdinalIgnoreCase))))),
+                                                    aufgabe.datenvertrag);
                     return true;
                 case "ladeverlauftabellarisch":
                     LCXMLERGEBNIS = erstelleAntwort(ladeVerlaufTabellarisch(aufgabe), aufgabe.datenvertrag);

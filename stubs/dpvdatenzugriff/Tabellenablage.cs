@@ -37,6 +37,10 @@ namespace dpvdatenzugriff
             return Path.DirectorySeparatorChar == '\\' ? angabe : angabe.Replace('\\', Path.DirectorySeparatorChar);
         }
 
+        /// <summary>
+        /// die Datei der Tabelle im Ordner; FoxPro-Tabellennamen hängen nicht von der Schreibweise ab (GrafikParameter.xml:
+        /// "Verlauf"): eine vorhandene Datei und ihre Unterordner werden in jeder Schreibweise gefunden, eine neue heißt wie angegeben
+        /// </summary>
         public static string dateiTabelle(string ordner, string tabelle)
         {
             string name = pfad(tabelle.Trim());
@@ -45,7 +49,24 @@ namespace dpvdatenzugriff
                 name += DATEIENDUNG;
             }
 
-            return Path.Combine(ordner, name);
+            if (Path.IsPathRooted(name))
+            {
+                return name;
+            }
+
+            string datei = ordner;
+            foreach (string teil in name.Split(Path.DirectorySeparatorChar))
+            {
+                string genau = Path.Combine(datei, teil);
+                if (!File.Exists(genau) && !Directory.Exists(genau) && Directory.Exists(datei))
+                {
+                    genau = Directory.EnumerateFileSystemEntries(datei).FirstOrDefault(x => string.Equals(Path.GetFileName(x), teil, StringComparison.OrdinalIgnoreCase)) ?? genau;
+                }
+
+                datei = genau;
+            }
+
+            return datei;
         }
 
         public static List<XElement> lade(string datei)

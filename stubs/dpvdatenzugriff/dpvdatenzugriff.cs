@@ -12,6 +12,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace dpvdatenzugriff
@@ -114,6 +115,11 @@ namespace dpvdatenzugriff
         {
             Aufgabe aufgabe = Aufgabe.lese(LCXMLAUFGABEN);
             ergaenzeTabelle(aufgabe);
+            if (Regex.IsMatch(aufgabe.kriterium + " " + aufgabe.datenfilter, @"\bv\.", RegexOptions.IgnoreCase)
+                && !aufgabe.tabelle.Equals(TABELLEVERLAUF, StringComparison.OrdinalIgnoreCase))
+            {
+                aufgabe.besuche = ladeZeilenPatient(ordnerAufgabe(aufgabe), TABELLEVERLAUF, aufgabe.patient);
+            }
             string funktion = aufgabe.vfpFunktion.ToLowerInvariant();
             if (fuehreAusgabeAus(funktion, aufgabe))
             {
@@ -171,6 +177,9 @@ namespace dpvdatenzugriff
                 case "aendereuntersuchungsdatum":
                 case "aendereuntersuchungsdatumdatenkorrektur":
                     aendereDatum(aufgabe);
+                    return;
+                case "ladeeinzelwert" when ladeMaximum(aufgabe, out XElement maximum):
+                    LCXMLERGEBNIS = erstelleAntwort(new[] { maximum }, aufgabe.datenvertrag);
                     return;
                 case "ladeeinzelwert":
                     LCXMLERGEBNIS = erstelleAntwort(ladeDatensaetze(aufgabe, true).Select(x => new XElement("vfpeinzelwert",
@@ -255,14 +264,16 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// ob der Datensatz die Bedingungen kriterium, datenfilter und filterjahr erfüllt; eine Bedingung, die nicht
-        /// ausgewertet werden kann, filtert beim Laden nicht und trifft beim Ändern (aendern: Löschen, Speichern) nichts
+        /// ausgewertet werden kann, filtert beim Laden nicht und trifft beim Ändern (aendern: Löschen, Speichern) nichts.
+        /// Der Alias v. meint den Verlauf des Patienten am Untersuchungstag des Datensatzes (aufgabe.besuche): die
+        /// Bedingung gilt, wenn sie mit einem Verlauf des Tages erfüllt ist
         /// </summary>
         private static bool passtBedingungen(XElement datensatz, Aufgabe aufgabe, bool aendern = false)
         {
-            Dictionary<string, string> felder = Tabellenablage.felder(datensatz);
+            List<Dictionary<string, string>> varianten = felderMitBesuch(datensatz, aufgabe);
             foreach (string bedingung in new[] { aufgabe.kriterium, aufgabe.datenfilter }.Where(x => !string.IsNullOrWhiteSpace(x)))
             {
-                if (!(Filterausdruck.lese(bedingung)?.pruefe(felder) ?? !aendern))
+                if (!varianten.Any(felder => Filterausdruck.lese(bedingung)?.pruefe(felder) ?? !aendern))
                 {
                     return false;
                 }
@@ -278,6 +289,30 @@ namespace dpvdatenzugriff
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// die Felder des Datensatzes; mit den Verläufen des Patienten (aufgabe.besuche) je Verlauf an seinem Untersuchungstag
+        /// (auf_dat) einmal, dazu dessen Felder mit dem Alias v. (VmDatenblatt.ladeTermineUntermaske: "v.art=='A'")
+        /// </summary>
+        private static List<Dictionary<string, string>> felderMitBesuch(XElement datensatz, Aufgabe aufgabe)
+        {
+            Dictionary<string, string> felder = Tabellenablage.felder(datensatz);
+            DateTime? tag = datumZeile(datensatz);
+            List<Dictionary<string, string>> varianten = (aufgabe.besuche ?? new List<XElement>())
+                .Where(x => tag != null && datumZeile(x)?.Date == tag.Value.Date)
+                .Select(besuch =>
+                {
+                    Dictionary<string, string> mitBesuch = new Dictionary<string, string>(felder, StringComparer.OrdinalIgnoreCase);
+                    foreach (XElement feld in besuch.Elements())
+                    {
+                        mitBesuch["v." + feld.Name.LocalName] = feld.Value;
+                    }
+
+                    return mitBesuch;
+                })
+                .ToList();
+            return varianten.Count > 0 ? varianten : new List<Dictionary<string, string>> { felder };
         }
 
         private List<XElement> ladeDatensaetze(Aufgabe aufgabe, bool mitTermin)
@@ -304,6 +339,27 @@ namespace dpvdatenzugriff
                        return datum != null && (grenze == null || datum.Value <= grenze.Value);
                    })
                    .ToList();
+        }
+
+        /// <summary>
+        /// ladeeinzelwert mit dem Ausdruck max(feld) in sonstige1 (AufrufNachfrageExportBenchmarkingBasis): eine Zeile mit dem
+        /// größten Wert des Feldes unter den Datensätzen der Aufgabe, ohne Wert (null), wenn es keinen gibt; false, wenn sonstige1 ein Feldname ist
+        /// </summary>
+        private bool ladeMaximum(Aufgabe aufgabe, out XElement maximum)
+        {
+            Match ausdruck = Regex.Match(aufgabe.sonstige1, @"^max\((\w+)\)$", RegexOptions.IgnoreCase);
+            maximum = null;
+            if (!ausdruck.Success)
+            {
+                return false;
+            }
+
+            string feld = ausdruck.Groups[1].Value;
+            string wert = sortiere(ladeDatensaetze(aufgabe, true).Where(x => !string.IsNullOrWhiteSpace(Tabellenablage.feld(x, feld))), feld)
+                          .Select(x => Tabellenablage.feld(x, feld))
+                          .LastOrDefault();
+            maximum = new XElement("vfpeinzelwert", wert == null ? null : new XElement("wert", wert));
+            return true;
         }
 
         private static IEnumerable<XElement> sortiere(IEnumerable<XElement> datensaetze, string sortfeld)
@@ -475,7 +531,7 @@ namespace dpvdatenzugriff
         }
 
         /// <summary>
-        /// entfernt alle Datensätze des Patienten aus den Tabellen des Datenordners
+        /// entfernt alle Datensätze des Patienten aus den Tabellen des Datenordners und seiner Unterordner em\ und cgms\
         /// </summary>
         private void loeschePatient(Aufgabe aufgabe)
         {
@@ -486,7 +542,8 @@ namespace dpvdatenzugriff
 
             lock (Tabellenablage.Sperre)
             {
-                foreach (string datei in Directory.GetFiles(ordnerAufgabe(aufgabe), "*" + Tabellenablage.DATEIENDUNG))
+                string ordner = ordnerAufgabe(aufgabe);
+                foreach (string datei in tabellen(ordner).Concat(_ordnerPatientendaten.SelectMany(x => tabellen(Path.Combine(ordner, x)))))
                 {
                     List<XElement> bestand = Tabellenablage.lade(datei);
                     if (bestand.RemoveAll(x => passtSchluessel(x, aufgabe, false)) > 0)
@@ -587,8 +644,8 @@ namespace dpvdatenzugriff
         #region IDs
 
         /// <summary>
-        /// vergibt die nächste ID für Tabelle LCSPERRTABELLE und Feld LCSPERRFELDBEZ: eins über dem Zähler
-        /// und über der größten vergebenen ID der Tabelle
+        /// vergibt die nächste ID für Tabelle LCSPERRTABELLE und Zähler LCSPERRFELDBEZ (z.B. maxpat): eins über dem
+        /// Zähler und über der größten vergebenen ID der Tabelle im ID-Feld LCSORTFELD (z.B. pat_nr)
         /// </summary>
         public int HoleNeueID()
         {
@@ -601,7 +658,7 @@ namespace dpvdatenzugriff
 
                 foreach (XElement datensatz in Tabellenablage.lade(Tabellenablage.dateiTabelle(_datenordner, LCSPERRTABELLE)))
                 {
-                    if (int.TryParse(Tabellenablage.feld(datensatz, LCSPERRFELDBEZ), NumberStyles.Integer, CultureInfo.InvariantCulture, out int id) && id > bisher)
+                    if (int.TryParse(Tabellenablage.feld(datensatz, LCSORTFELD), NumberStyles.Integer, CultureInfo.InvariantCulture, out int id) && id > bisher)
                     {
                         bisher = id;
                     }
@@ -650,7 +707,7 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// packt den Datenordner der Signatur in ein Zip in zielVerzeichnis und liefert dessen Pfad;
-        /// mit LCANONYM bleiben Name und Vorname der Datensätze leer
+        /// mit LCANONYM fehlen den Datensätzen die Felder mit Personenbezug wie im anonymen Datenexport
         /// </summary>
         public string Datesicherung(string zielVerzeichnis, bool berechnungCOACHKey)
         {
@@ -689,8 +746,7 @@ namespace dpvdatenzugriff
             List<XElement> datensaetze = Tabellenablage.lade(datei);
             foreach (XElement datensatz in datensaetze)
             {
-                Tabellenablage.setzeFeld(datensatz, "name", string.Empty);
-                Tabellenablage.setzeFeld(datensatz, "vorname", string.Empty);
+                datensatz.Elements().Where(x => _felderPersonenbezug.Contains(x.Name.LocalName)).Remove();
             }
 
             XElement wurzel = new XElement("VFPData", new XAttribute(XNamespace.Xmlns + "i", Tabellenablage.NAMENSRAUMINSTANZ.NamespaceName), datensaetze);

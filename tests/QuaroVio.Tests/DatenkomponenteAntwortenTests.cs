@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows;
+using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Daten.AuswahlOptionen.Klassen;
+using QuaroVio.Daten.AuswahlOptionen.Klassen.Grafiken;
+using QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
+using QuaroVio.Daten.Datenzugriff;
+using QuaroVio.Mediator.Kommandos;
+using QuaroVio.Mediator.Kommandos.Basisklassen;
+using QuaroVio.Proxy;
+using QuaroVio.Proxy.Funktionen;
+using Xunit;
+
+namespace QuaroVio.Tests
+{
+    /// <summary>
+    /// ein Server und ein Client (eigener Bereich mit Anwendung, Signatur KLINIK1) für die Antworten der Datenkomponente;
+    /// jeder Test arbeitet mit eigenen Patientennummern
+    /// </summary>
+    public class DatenkomponenteServer : IDisposable
+    {
+        private readonly Testserver _server = new Testserver();
+        public readonly ClientDatenkomponente client = Testumgebung.erstelleClient<ClientDatenkomponente>();
+
+        public DatenkomponenteServer()
+        {
+            client.verbinde(_server.adresse);
+        }
+
+        public void Dispose()
+        {
+            client.trenne();
+            _server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Was Grafiken, Benchmarking, Zeitstrahl der Untermasken, Fotodokumentation und Verwandte von der Datenkomponente lesen,
+    /// über die Klassen von 016 (und 028), den Server und den Ersatz der Datenkomponente.
+    /// </summary>
+    public class DatenkomponenteAntwortenTests : IClassFixture<DatenkomponenteServer>
+    {
+        private readonly ClientDatenkomponente _client;
+
+        public DatenkomponenteAntwortenTests(DatenkomponenteServer server)
+        {
+            _client = server.client;
+        }
+
+        [Fact]
+        public void VerlaufsgrafikDesGewichtsZeigtDieGewichteZweierBesuche()
+        {
+            Assert.Equal(new[] { 82.5, 80.1 }, _client.ladeGrafikGewicht());
+        }
+
+        [Fact]
+        public void BenchmarkingNachfrageLiestDasMaximumLeerUndGefuellt()
+        {
+            // leer: Nachfrage, "nie eingetragen"; danach gefüllt: kein Anlass, der neueste Tag ist der aktuellste Wert
+            Assert.Equal(new[] { "True False", "False True " + DateTime.Today.ToString("yyyy-MM-dd") }, _client.frageBenchmarkingNach());
+        }
+
+        [Fact]
+        public void UntermaskeAmBesuchstagStehtAufIhremZeitstrahl()
+        {
+            Assert.Equal(new[] { new DateTime(2024, 3, 4) }, _client.ladeZeitstrahlUntermaske());
+        }
+
+        [Fact]
+        public void HochgeladenesFotoIstGespeichertUndLaedtWieder()
+        {
+            Assert.Equal("fuss 1,2,3,4", _client.speichereUndLadeFoto());
+        }
+
+        [Fact]
+        public void ZugeordneterVerwandterStehtWiederInDerListe()
+        {
+            Assert.Equal(new[] { "K Sommer, Ben" }, _client.ordneVerwandtenZu());
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche: die Wege der Jobs durch die Datenklassen, wie die View-Models sie gehen
+    /// </summary>
+    public class ClientDatenkomponente : MarshalByRefObject
+    {
+        private readonly Signatur _klinik = new Signatur("KLINIK1");
+
+        public void verbinde(string adresse)
+        {
+            Application anwendung = Testumgebung.starteAnwendung();
+            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = _klinik;
+            Testumgebung.verbinde(adresse, _klinik);
+            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
+        }
+
+        public void trenne()
+        {
+            Testumgebung.trenne();
+        }
+
+        /// <summary>
+        /// legt einen Datensatz über den Server ab (Aufgabentext von DatenbehaelterDBF, Schlüssel Patient und Datum)
+        /// </summary>
+        private static void speichere(string tabelle, int patient, DateTime datum, string datensatz)
+        {
+            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
+            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensatz + "</VFPData>"));
+        }
+
+        private static void speichereBesuch(int patient, DateTime datum, string art, string felder)
+        {
+            speichere(Verlauf._bezeichnungTabelle, patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><art>" + art + "</art>"
+                                                                   + felder + "</verlauf>");
+        }
+
+        /// <summary>
+        /// wie VerlaufsgrafikenAuswahl.ladeDaten: der Parameter Gewicht (GrafikParameter.xml, Tabelle "Verlauf") über GrafikElement.ladeDaten
+        /// </summary>
+        public double[] ladeGrafikGewicht()
+        {
+            const int patient = 101;
+            speichereBesuch(patient, new DateTime(2024, 5, 6), "S", "<gew>80.1</gew>");
+            speichereBesuch(patient, new DateTime(2024, 1, 15), "A", "<gew>82.5</gew>");
+            Stamm stamm = new Stamm(patient) { geburtsdatum = new DateTime(1970, 5, 12) };
+
+            GrafikElementListe grafik = GrafikElement.ladeDaten(stamm, new GrafikParameter { grafikParameterXML = GrafikParameterXML.holeOption(2) });
+            return grafik.Select(x => x.messwert).ToArray();
+        }
+
+        /// <summary>
+        /// die Nachfrage vor dem Benchmarking-Export (AufrufNachfrageExportBenchmarkingBasis.SollNachfrageAngezeigtWerden, die
+        /// max(auf_dat) von struktur lädt) vor und nach dem Speichern einer Strukturqualität; die Meldung danach zeigt die Oberfläche
+        /// </summary>
+        public string[] frageBenchmarkingNach()
+        {
+            MethodInfo sollNachfrage = typeof(AufrufNachfrageExportBenchmarkingBasis<DateTime>).GetMethod("SollNachfrageAngezeigtWerden", BindingFlags.Instance | BindingFlags.NonPublic);
+            string frage()
+            {
+                AufrufNachfrageExportBenchmarkingDPV nachfrage = new AufrufNachfrageExportBenchmarkingDPV(() => { });
+                return sollNachfrage.Invoke(nachfrage, null) + " " + nachfrage.wurdenJeDatenEingetragen
+                       + (nachfrage.wurdenJeDatenEingetragen ? " " + nachfrage.aktuellsterWert.ToString("yyyy-MM-dd") : string.Empty);
+            }
+
+            string leer = frage();
+            Strukturqualitaet.speichereStrukturqualitaet(new Strukturqualitaet { datumStrukturqualitaet = DateTime.Today.AddYears(-2) }, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
+            Strukturqualitaet.speichereStrukturqualitaet(new Strukturqualitaet { datumStrukturqualitaet = DateTime.Today }, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
+            return new[] { leer, frage() };
+        }
+
+        /// <summary>
+        /// die Termine einer Untermaske (Augenbefund) für ihren Zeitstrahl, wie VmDatenblatt.ladeTermineUntermaske sie lädt: ein
+        /// Befund am Tag eines ambulanten Besuchs steht darin, einer am Tag eines Besuchs anderer Art nicht
+        /// </summary>
+        public DateTime[] ladeZeitstrahlUntermaske()
+        {
+            const int patient = 103;
+            DateTime besuchAmbulant = new DateTime(2024, 3, 4), besuchTelefon = new DateTime(2024, 4, 8);
+            speichereBesuch(patient, besuchAmbulant, "A", string.Empty);
+            speichereBesuch(patient, besuchTelefon, "W", string.Empty);
+            foreach (DateTime tag in new[] { besuchAmbulant, besuchTelefon })
+            {
+                speichere(Augenbefund._bezeichnungTabelle, patient, tag, "<augenbefund><pat_nr>" + patient + "</pat_nr><auf_dat>" + tag.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><aug_dat>"
+                                                                        + tag.ToString("yyyy-MM-ddTHH:mm:ss") + "</aug_dat></augenbefund>");
+            }
+
+            string datumZeitstrahl = BasisUntersuchungsdatenPatient.HoleDatumUntersuchungAnzeigeLetzteUntersuchung(typeof(Augenbefund));
+            TerminListe termine = Termin.ladeAlleTermine(patient, Augenbefund._bezeichnungTabelle, datumZeitstrahl, "(v.art=='A' OR v.art=='S')");
+            return termine.Select(x => x.untersuchungsDatum).ToArray();
+        }
+
+        /// <summary>
+        /// ein Foto wie VmFotodokumentationBearbeiten (neue ID, Pfad fotos\&lt;Name&gt;, Serverpfad) über
+        /// Fotodokumentation.speichereDatensatz gespeichert und hochgeladen, dann wie die Übersicht geladen (LadeUndSetzeFoto)
+        /// </summary>
+        public string speichereUndLadeFoto()
+        {
+            const int patient = 104;
+            DateTime tag = new DateTime(2024, 6, 3);
+            string datei = Path.GetTempFileName();
+            File.WriteAllBytes(datei, new byte[] { 1, 2, 3, 4 });
+            int id = Fotodokumentation.HoleNeueFotoID();
+            Fotodokumentation foto = new Fotodokumentation(patient, tag)
+            {
+                datumOriginal = tag, IDFoto = id, signatur = _klinik, FotoArt = AuflistungenFotodokumentation.ArtFoto.Unbekannt, FotoBemerkung = string.Empty,
+                GewaehltesBildPfad = datei, FotoName = "fuss", FotoPfad = Path.Combine("fotos\\", "foto" + id + ".jpg")
+            };
+            foto.PfadFotodateiServer = foto.ermittlePfadFotodateiServer(foto.FotoPfad);
+            Fotodokumentation.speichereDatensatz(foto);
+            File.Delete(datei);
+
+            Fotodokumentation geladen = Fotodokumentation.LadeListeFotodokumentation(patient, tag).Single();
+            geladen.LadeUndSetzeFoto();
+            return geladen.FotoName + " " + string.Join(",", geladen.BildFoto.HoleStreamSource().ToArray());
+        }
+
+        /// <summary>
+        /// ein Patient als Verwandter eines anderen wie VmPatientSucheZuordnungVerwandte und VmVerwandteUebersicht.beiAuswahlDPVPatient
+        /// (Beziehung aus dem Dialog, Nummer und Signatur des Patienten), gespeichert wie VmDatenblatt (speichereListeVerwandte)
+        /// und wieder geladen wie die Übersicht
+        /// </summary>
+        public string[] ordneVerwandtenZu()
+        {
+            Stamm patient = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Sommer", vorname = "Ida", geburtsdatum = new DateTime(1980, 2, 3), versStatus2 = "" };
+            Stamm.speicherePatient(patient);
+            Stamm kind = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Sommer", vorname = "Ben", geburtsdatum = new DateTime(2012, 7, 1), versStatus2 = "" };
+            Stamm.speicherePatient(kind);
+
+            VerwandtePatient verwandter = VerwandtePatient.setzeDPVPatientAlsVerwandten(kind.patnummer, true, kind.nachname, kind.vorname, kind.geschlechtFaul.Wert);
+            verwandter.beziehung = VerwandteBeziehung.holeOption("K");
+            verwandter.patnummer = patient.patnummer;
+            verwandter.signatur = _klinik;
+            VerwandtePatientListe liste = VerwandtePatient.ladeZugehoerigeVerwandten(patient.patnummer);
+            liste.Add(verwandter);
+            VerwandtePatient.speichereListeVerwandte(patient.patnummer, liste);
+
+            return VerwandtePatient.ladeZugehoerigeVerwandten(patient.patnummer)
+                                   .Select(x => x.beziehungSrl + " " + x.nachnameVerwandte + ", " + x.vornameVerwandte)
+                                   .ToArray();
+        }
+    }
+}
