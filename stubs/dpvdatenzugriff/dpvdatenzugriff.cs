@@ -210,7 +210,17 @@ namespace dpvdatenzugriff
             }
             else
             {
-                LCXMLERGEBNIS = erstelleAntwort(ladeDatensaetze(aufgabe, true), aufgabe.datenvertrag);
+                List<XElement> datensaetze = ladeDatensaetze(aufgabe, true);
+                if (datensaetze.Count == 0 && funktion == "ladeverlauf")
+                {
+                    // Verlauf.ladeDatensatzBestehendEingabe liest für einen neuen, noch nicht gespeicherten Termin (datenInDatenbank
+                    // false) einen Datensatz: der leere Verlauf des Patienten an diesem Tag, die Art setzt bereiteBearbeitungVor
+                    DateTime? tag = Tabellenablage.leseDatum(aufgabe.termin);
+                    datensaetze.Add(new XElement(TABELLEVERLAUF, new XElement(aufgabe.feldDatum, tag?.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
+                                                 new XElement(aufgabe.feldId, aufgabe.patient)));
+                }
+
+                LCXMLERGEBNIS = erstelleAntwort(datensaetze, aufgabe.datenvertrag);
             }
         }
 

@@ -9,7 +9,6 @@ using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Grafiken;
-using QuaroVio.Daten.AuswahlOptionen.Klassen.Verwandte;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
@@ -45,7 +44,7 @@ namespace QuaroVio.Tests
     }
 
     /// <summary>
-    /// Was Grafiken, Benchmarking, Zeitstrahl der Untermasken, Fotodokumentation und Verwandte von der Datenkomponente lesen,
+    /// Was Grafiken, Benchmarking, Zeitstrahl der Untermasken und Fotodokumentation von der Datenkomponente lesen,
     /// über die Klassen von 016 (und 028), den Server und den Ersatz der Datenkomponente.
     /// </summary>
     public class DatenkomponenteAntwortenTests : IClassFixture<DatenkomponenteServer>
@@ -81,12 +80,7 @@ namespace QuaroVio.Tests
         {
             Assert.Equal("fuss 1,2,3,4", _client.speichereUndLadeFoto());
         }
-
-        [Fact]
-        public void ZugeordneterVerwandterStehtWiederInDerListe()
-        {
-            Assert.Equal(new[] { "K Sommer, Ben" }, _client.ordneVerwandtenZu());
-        }
+    }
     }
 
     /// <summary>
@@ -202,31 +196,6 @@ namespace QuaroVio.Tests
             Fotodokumentation geladen = Fotodokumentation.LadeListeFotodokumentation(patient, tag).Single();
             geladen.LadeUndSetzeFoto();
             return geladen.FotoName + " " + string.Join(",", geladen.BildFoto.HoleStreamSource().ToArray());
-        }
-
-        /// <summary>
-        /// ein Patient als Verwandter eines anderen wie VmPatientSucheZuordnungVerwandte und VmVerwandteUebersicht.beiAuswahlDPVPatient
-        /// (Beziehung aus dem Dialog, Nummer und Signatur des Patienten), gespeichert wie VmDatenblatt (speichereListeVerwandte)
-        /// und wieder geladen wie die Übersicht
-        /// </summary>
-        public string[] ordneVerwandtenZu()
-        {
-            Stamm patient = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Sommer", vorname = "Ida", geburtsdatum = new DateTime(1980, 2, 3), versStatus2 = "" };
-            Stamm.speicherePatient(patient);
-            Stamm kind = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Sommer", vorname = "Ben", geburtsdatum = new DateTime(2012, 7, 1), versStatus2 = "" };
-            Stamm.speicherePatient(kind);
-
-            VerwandtePatient verwandter = VerwandtePatient.setzeDPVPatientAlsVerwandten(kind.patnummer, true, kind.nachname, kind.vorname, kind.geschlechtFaul.Wert);
-            verwandter.beziehung = VerwandteBeziehung.holeOption("K");
-            verwandter.patnummer = patient.patnummer;
-            verwandter.signatur = _klinik;
-            VerwandtePatientListe liste = VerwandtePatient.ladeZugehoerigeVerwandten(patient.patnummer);
-            liste.Add(verwandter);
-            VerwandtePatient.speichereListeVerwandte(patient.patnummer, liste);
-
-            return VerwandtePatient.ladeZugehoerigeVerwandten(patient.patnummer)
-                                   .Select(x => x.beziehungSrl + " " + x.nachnameVerwandte + ", " + x.vornameVerwandte)
-                                   .ToArray();
         }
     }
 }

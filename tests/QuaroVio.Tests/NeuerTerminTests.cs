@@ -14,8 +14,8 @@ namespace QuaroVio.Tests
     /// <summary>
     /// Neuer Verlauf aus dem Zeitstrahl des Patienten (VmZeitstrahl.terminNeuAnlegen → AufrufTerminAnlegen →
     /// VmTerminAnlegenVerlauf mit der Art Undefiniert): die im Dialog gewählte Terminart wird die Art des Verlaufs, den
-    /// das Datenblatt anlegt und speichert (Verlauf.speichereVerlauf); er kommt mit dieser Art wieder, wie das
-    /// Datenblatt die Verläufe lädt (Verlauf.ladeAlleTermine).
+    /// das Datenblatt anlegt, zur Bearbeitung öffnet und speichert (Verlauf.speichereVerlauf); er kommt mit dieser Art
+    /// wieder, wie das Datenblatt die Verläufe lädt (Verlauf.ladeAlleTermine).
     /// </summary>
     public class NeuerTerminTests
     {
@@ -53,9 +53,10 @@ namespace QuaroVio.Tests
                 dialog.terminArtVerlauf = dialog.lstArtVerlaufsuntersuchung.First(a => a.speicherWert == TerminArt.SPEICHERWERTSTATIONAER);
                 dialog.kommandoAnlegen.Execute(null);
 
-                // das Datenblatt: der neue Verlauf mit der Art aus dem Dialog (fuegeNeuenVerlaufHinzu, hier mit der Nummer des
-                // Patienten), gespeichert wie in speichereVerlaufsdaten
-                Verlauf.speichereVerlauf(new Verlauf(stamm.patnummer, datum, dialog.artUntersuchung, klinik), null);
+                // das Datenblatt: der neue Verlauf mit der Art aus dem Dialog (fuegeNeuenVerlaufHinzu), zur Bearbeitung geöffnet
+                // (vorbereitungenAufrufVerlauf → ladeDatensatzBestehendEingabe) und gespeichert wie in speichereVerlaufsdaten
+                Verlauf neu = new Verlauf(datum, dialog.artUntersuchung, klinik);
+                Verlauf.speichereVerlauf(Verlauf.ladeDatensatzBestehendEingabe(stamm, datum, neu.art, neu), null);
 
                 Verlauf geladen = Verlauf.ladeAlleTermine(stamm.patnummer).holeVerlauf(datum);
                 return new[] { dialog.dialogErgebnis.ToString(), dialog.artUntersuchung.ToString(), geladen == null ? "null" : geladen.art.ToString() };
