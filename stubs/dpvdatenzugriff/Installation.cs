@@ -2,7 +2,8 @@
 // was eine Installation in den Datenordner einer Signatur legt, wenn die Komponente ihn anlegt.
 // Kein Teil des Projekts schreibt das Installationsdatum des Lizenzvertrags (system\licence,
 // Feld installdat), aus dem Lizenzvertrag.pruefeAblaufLizenzvertrag die Testzeit rechnet; es
-// entsteht hier, einmal mit dem neuen Ordner, und ändert sich danach nicht mehr.
+// entsteht hier, einmal mit der Datenwurzel (der Installation), und ändert sich danach nicht mehr.
+// Jede weitere Signatur übernimmt es: die Testzeit läuft ab der Installation.
 using System;
 using System.Globalization;
 using System.IO;
@@ -43,8 +44,9 @@ namespace dpvdatenzugriff
 
         /// <summary>
         /// legt den Datenordner einer Signatur an: ein neuer Ordner erhält die Unterordner einer Signatur, den
-        /// Lizenzvertrag ohne Zustimmung mit dem heutigen Tag als Installationsdatum und die Importeinstellungen;
-        /// die Datenwurzel, der Ordner der Demo-Signatur, zudem deren Einrichtung. Ein vorhandener Ordner bleibt, wie er ist.
+        /// Lizenzvertrag ohne Zustimmung mit dem Installationsdatum der Datenwurzel, die Importeinstellungen und die
+        /// Standardzeilen der Systemtabellen; die Datenwurzel, der Ordner der Demo-Signatur, zudem deren Einrichtung.
+        /// Ein vorhandener Ordner bleibt, wie er ist.
         /// </summary>
         private void legeDatenordnerAn(string ordner)
         {
@@ -55,9 +57,7 @@ namespace dpvdatenzugriff
                     Directory.CreateDirectory(neu);
                     legeUnterordnerSignaturAn(neu);
                     Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLELIZENZ),
-                                             new[] { new XElement("lizenzvertrag",
-                                                                  new XElement("agreement", "false"),
-                                                                  new XElement("installdat", DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture))) });
+                                             new[] { new XElement("lizenzvertrag", new XElement("agreement", "false"), new XElement("installdat", installationsdatum())) });
                     Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEIMPORTEINSTELLUNGEN),
                                              new[] { new XElement("vfpimporteinstell", new XElement("art", "hl7"), new XElement("verarbeit", 1), new XElement("zeitraum", 9)) });
                     if (neu == _datenwurzel)
@@ -65,8 +65,27 @@ namespace dpvdatenzugriff
                         Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION),
                                                  new[] { new XElement("vfpdiction", new XElement("signatur", new XElement(NAMENSRAUMSIGNATUR + "_signatur", SIGNATURDEMO))) });
                     }
+
+                    legeStandardzeilenAn(neu, neu == _datenwurzel ? SIGNATURDEMO : Path.GetFileName(neu.TrimEnd(Path.DirectorySeparatorChar)));
                 }
             }
+        }
+
+        /// <summary>
+        /// das Installationsdatum aus dem Lizenzvertrag der Datenwurzel; hat sie keinen, erhält sie ihn jetzt mit dem
+        /// heutigen Tag (die Installation ist ihre erste Signatur)
+        /// </summary>
+        private string installationsdatum()
+        {
+            string datei = Tabellenablage.dateiTabelle(_datenwurzel, TABELLELIZENZ);
+            string datum = Tabellenablage.lade(datei).Select(x => Tabellenablage.feld(x, "installdat")).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x));
+            if (datum == null)
+            {
+                datum = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                Tabellenablage.speichere(datei, new[] { new XElement("lizenzvertrag", new XElement("agreement", "false"), new XElement("installdat", datum)) });
+            }
+
+            return datum;
         }
     }
 }
