@@ -68,16 +68,26 @@ namespace dpvdatenzugriff
         /// </summary>
         private static void legeStandardzeilenAn(string ordner, string signatur)
         {
-            foreach (var tabelle in _standardzeilen)
+            // ein Text aus der Sprachdatei (SprachDateien.ladeZeichenKettenServer) stellt die Kultur des Threads auf die
+            // eingestellte Sprache und lässt sie dort; der Dienst, der die Signatur setzt, arbeitet danach in seiner Kultur weiter
+            CultureInfo kultur = CultureInfo.CurrentCulture;
+            try
             {
-                IEnumerable<InitialisierungInhaltDatenbankDatensatz> datensaetze = tabelle.inhalt().listeDatensaetzeInitialisierung;
-                if (tabelle.datenvertrag == "vfpeinheitdef")
+                foreach (var tabelle in _standardzeilen)
                 {
-                    datensaetze = datensaetze.Concat(einheitenFreiDefinierbar());
-                }
+                    IEnumerable<InitialisierungInhaltDatenbankDatensatz> datensaetze = tabelle.inhalt().listeDatensaetzeInitialisierung;
+                    if (tabelle.datenvertrag == "vfpeinheitdef")
+                    {
+                        datensaetze = datensaetze.Concat(einheitenFreiDefinierbar());
+                    }
 
-                Tabellenablage.speichere(Tabellenablage.dateiTabelle(ordner, tabelle.tabelle),
-                                         datensaetze.Select(x => new XElement(tabelle.datenvertrag, x.werteDatenbank.Select(wert => feldStandardzeile(wert, signatur)))).ToList());
+                    Tabellenablage.speichere(Tabellenablage.dateiTabelle(ordner, tabelle.tabelle),
+                                             datensaetze.Select(x => new XElement(tabelle.datenvertrag, x.werteDatenbank.Select(wert => feldStandardzeile(wert, signatur)))).ToList());
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = kultur;
             }
         }
 
@@ -93,18 +103,7 @@ namespace dpvdatenzugriff
                 return new XElement("datum", Sonstige.DATUMSTANDARDEINHEIT.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
             }
 
-            string text;
-            try
-            {
-                text = wert.HoleWertSQL();
-            }
-            catch (TypeLoadException)
-            {
-                // ein Text aus der Sprachdatei (SprachDateien.ladeZeichenKettenServer) braucht den XAML-Leser von WPF, den
-                // Mono nicht hat: er bleibt leer (ZusammenfassungProfil zeigt dann "Profil <id>")
-                text = "''";
-            }
-
+            string text = wert.HoleWertSQL();
             if (text.StartsWith("'"))
             {
                 text = text.Substring(1, text.Length - 2).Replace("''", "'");

@@ -81,7 +81,6 @@ namespace QuaroVio.Tests
             Assert.Equal("fuss 1,2,3,4", _client.speichereUndLadeFoto());
         }
     }
-    }
 
     /// <summary>
     /// Client ohne Oberfläche: die Wege der Jobs durch die Datenklassen, wie die View-Models sie gehen
