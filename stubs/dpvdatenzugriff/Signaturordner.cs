@@ -1,15 +1,14 @@
 // Steht für die FoxPro-Datenkomponente dpvdatenzugriff.dpvdatenzugriff (COM, nicht im Repo):
 // die Unterordner, die der Server im Ordner einer Signatur liest und beschreibt, ohne sie anzulegen
 // (Server.speichereCGMDaten und importiereVorhandeneCGMSDaten: cgmsdaten; LadeListeDatenbankdateien:
-// em, cgms; ladeBriefkopf: Serienbrief\Intern; speicherDatei für Fotodokumentation: fotos). Die Komponente
-// legt sie mit der Signatur an.
+// em, cgms; speicherDatei für Fotodokumentation: fotos). Die Komponente legt sie mit der Signatur an.
 using System.IO;
 
 namespace dpvdatenzugriff
 {
     public partial class dpvdatenzugriff
     {
-        private static readonly string[] _unterordnerSignatur = { "cgmsdaten", "em", "cgms", @"Serienbrief\Intern", "fotos" };
+        private static readonly string[] _unterordnerSignatur = { "cgmsdaten", "em", "cgms", "fotos" };
 
         /// <summary>
         /// legt die Unterordner im Ordner einer neuen Signatur an
