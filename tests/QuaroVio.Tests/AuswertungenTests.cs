@@ -100,12 +100,12 @@ namespace QuaroVio.Tests
             Testumgebung.verbinde(adresse, Signatur.ErstelleDemoSignatur());
             anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
             // die Einrichtung der Demo liegt in Deutschland (Diction: Felder nach Namen)
-            speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
+            Testumgebung.speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
                                                 + "<a:_signatur>DEMO</a:_signatur></signatur></vfpdiction>");
 
             // Stammdaten (Felder nach Namen wie der Datenvertrag Stamm) und Besuche
-            speichere("diabetik", 1, null, "<stamm><diab_typ>I</diab_typ><geschl>W</geschl><name>Muster</name><pat_nr>1</pat_nr><vorname>Anna</vorname></stamm>");
-            speichere("diabetik", 2, null, "<stamm><diab_typ>II</diab_typ><geschl>M</geschl><name>Beispiel</name><pat_nr>2</pat_nr><vorname>Bernd</vorname></stamm>");
+            Testumgebung.speichere("diabetik", 1, null, "<stamm><diab_typ>I</diab_typ><geschl>W</geschl><name>Muster</name><pat_nr>1</pat_nr><vorname>Anna</vorname></stamm>");
+            Testumgebung.speichere("diabetik", 2, null, "<stamm><diab_typ>II</diab_typ><geschl>M</geschl><name>Beispiel</name><pat_nr>2</pat_nr><vorname>Bernd</vorname></stamm>");
             speichereBesuch(1, new DateTime(2023, 6, 1), "8.8");
             speichereBesuch(1, new DateTime(2024, 1, 15), "7.9");
             speichereBesuch(1, new DateTime(2024, 5, 6), "7.1");
@@ -119,17 +119,8 @@ namespace QuaroVio.Tests
 
         private static void speichereBesuch(int patient, DateTime datum, string hba1c)
         {
-            speichere("verlauf", patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)
+            Testumgebung.speichere("verlauf", patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)
                                                  + "</auf_dat><hba1c>" + hba1c + "</hba1c></verlauf>");
-        }
-
-        /// <summary>
-        /// legt Datensätze über den Server ab (Aufgabentext von DatenbehaelterDBF; ohne Schlüssel ersetzen sie die Tabelle)
-        /// </summary>
-        private static void speichere(string tabelle, int patient, DateTime? datum, string datensaetze)
-        {
-            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
-            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensaetze + "</VFPData>"));
         }
 
         private static string zeile(PatientengruppeDatensatz datensatz)
@@ -180,7 +171,7 @@ namespace QuaroVio.Tests
             ergebnis[0] += "|" + string.Join(",", Fotodokumentation.LadeListeFotodokumentation(1, besuch).Select(x => x.FotoName));
 
             // ein interner (Patient 2) und ein externer Verwandter (verw_stamm 10) der Patientin 1
-            speichere("verw_stamm", 0, null, "<verw_st><verw_nr>10</verw_nr><ver_name>Muster</ver_name><ver_vornam>Max</ver_vornam><geschl>M</geschl></verw_st>");
+            Testumgebung.speichere("verw_stamm", 0, null, "<verw_st><verw_nr>10</verw_nr><ver_name>Muster</ver_name><ver_vornam>Max</ver_vornam><geschl>M</geschl></verw_st>");
             VerwandtePatient geschwister = VerwandtePatient.setzeDPVPatientAlsVerwandten(2, true, "", "", Geschlecht.holeOption("M"));
             geschwister.beziehung = VerwandteBeziehung.holeOption("G");
             VerwandtePatient vater = VerwandtePatient.setzeDPVPatientAlsVerwandten(10, false, "", "", Geschlecht.holeOption("M"));

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -102,18 +101,9 @@ namespace QuaroVio.Tests
             Testumgebung.trenne();
         }
 
-        /// <summary>
-        /// legt einen Datensatz über den Server ab (Aufgabentext von DatenbehaelterDBF, Schlüssel Patient und Datum)
-        /// </summary>
-        private static void speichere(string tabelle, int patient, DateTime datum, string datensatz)
-        {
-            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
-            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensatz + "</VFPData>"));
-        }
-
         private static void speichereBesuch(int patient, DateTime datum, string art, string felder)
         {
-            speichere(Verlauf._bezeichnungTabelle, patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><art>" + art + "</art>"
+            Testumgebung.speichere(Verlauf._bezeichnungTabelle, patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><art>" + art + "</art>"
                                                                    + felder + "</verlauf>");
         }
 
@@ -163,7 +153,7 @@ namespace QuaroVio.Tests
             speichereBesuch(patient, besuchTelefon, "W", string.Empty);
             foreach (DateTime tag in new[] { besuchAmbulant, besuchTelefon })
             {
-                speichere(Augenbefund._bezeichnungTabelle, patient, tag, "<augenbefund><pat_nr>" + patient + "</pat_nr><auf_dat>" + tag.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><aug_dat>"
+                Testumgebung.speichere(Augenbefund._bezeichnungTabelle, patient, tag, "<augenbefund><pat_nr>" + patient + "</pat_nr><auf_dat>" + tag.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><aug_dat>"
                                                                         + tag.ToString("yyyy-MM-ddTHH:mm:ss") + "</aug_dat></augenbefund>");
             }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,7 +8,6 @@ using System.Xml.Linq;
 using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.BasisKlassen;
 using QuaroVio.Client.Allgemein.BasisKlassen.ViewModels;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung;
@@ -17,8 +15,6 @@ using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Client.Suche.ViewModels;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
-using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -68,9 +64,7 @@ namespace QuaroVio.Tests
             {
                 // die Stammtabelle, wie das Wörterbuch des Clients sie nennt
                 Stamm._bezeichnungTabelle = "diabetik";
-                string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = Stamm._bezeichnungTabelle, patient = 7 }.erstelleFoxProAufgabenText();
-                ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe),
-                                                               Komprimierung.komprimiereZeichenkette("<VFPData><stamm><name>Muster</name><pat_nr>7</pat_nr><vorname>Anna</vorname></stamm></VFPData>"));
+                Testumgebung.speichere(Stamm._bezeichnungTabelle, 7, null, "<stamm><name>Muster</name><pat_nr>7</pat_nr><vorname>Anna</vorname></stamm>");
                 VmPatientSuche suche = new VmPatientSuche();
                 VmModulBasis hauptfenster = oeffneAus(suche);
 

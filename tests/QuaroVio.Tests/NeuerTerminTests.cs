@@ -1,16 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
-using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -47,11 +43,7 @@ namespace QuaroVio.Tests
             try
             {
                 anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
-                // die Einstellungen der Einrichtung (system\diction), aus denen die Bearbeitung des Verlaufs die Referenzwerte wählt
-                string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = @"system\diction" }.erstelleFoxProAufgabenText();
-                ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette(
-                    "<VFPData><vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
-                    + "<a:_signatur>KLINIK1</a:_signatur></signatur></vfpdiction></VFPData>"));
+                Testumgebung.speichereEinrichtungKlinik1();
                 Stamm stamm = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Neumann", vorname = "Nora", geburtsdatum = new DateTime(1980, 2, 3), versStatus2 = "" };
                 Stamm.speicherePatient(stamm);
                 DateTime datum = new DateTime(2025, 3, 10);

@@ -82,15 +82,6 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// legt Datensätze über den Server in einer Tabelle ab (ohne Schlüssel: sie ersetzen die Tabelle)
-        /// </summary>
-        private static void speichere(string tabelle, int patient, DateTime? datum, string datensaetze)
-        {
-            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
-            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensaetze + "</VFPData>"));
-        }
-
-        /// <summary>
         /// Datenintegrität (VmDatenintegritaet): ein stationärer Aufenthalt ohne stationäre Tage wird mit Patient und Datum
         /// gemeldet, die Namen dazu kommen aus den Stammdaten; eine Untersuchung vor der Geburt meldet die Prüfung der
         /// Tabelle verlauf so, wie PruefungTabellenBasis sie ruft und DatenintegritaetDatensatzGeburtsdatum sie liest (die Liste der Tabellen
@@ -128,7 +119,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void TerminumwandlungAendertArtUndDatumDesBesuchs()
         {
-            speichere(@"em\fragebogen", _patientA.patnummer, Besuch, "<em><pat_nr>" + _patientA.patnummer + "</pat_nr><auf_dat>2025-03-10</auf_dat><wert>1</wert></em>");
+            Testumgebung.speichere(@"em\fragebogen", _patientA.patnummer, Besuch, "<em><pat_nr>" + _patientA.patnummer + "</pat_nr><auf_dat>2025-03-10</auf_dat><wert>1</wert></em>");
 
             Assert.True(AufrufProzedur.RufeUmwandlungTerminArtAuf(_patientA.patnummer, Besuch, "A", "Muster", "Anna", "arzt", "1.0", "S"));
             Assert.Equal(AuflistungenVerlauf.artUntersuchung.stationaer, Assert.Single(Verlauf.ladeAlleTermine(_patientA.patnummer, string.Empty)).art);
@@ -211,8 +202,8 @@ namespace QuaroVio.Tests
         [Fact]
         public void FuenfFalscheAnmeldungenSperrenDasKonto()
         {
-            speichere(@"system\diction", 0, null, "<vfpdiction><anz_sperre>5</anz_sperre><log_sperre>true</log_sperre></vfpdiction>");
-            speichere(@"system\login", 0, null, "<vfpanwender><anzfalsch>0</anzfalsch><benutzer>arzt</benutzer><gesperrt>false</gesperrt><id>1</id></vfpanwender>");
+            Testumgebung.speichere(@"system\diction", 0, null, "<vfpdiction><anz_sperre>5</anz_sperre><log_sperre>true</log_sperre></vfpdiction>");
+            Testumgebung.speichere(@"system\login", 0, null, "<vfpanwender><anzfalsch>0</anzfalsch><benutzer>arzt</benutzer><gesperrt>false</gesperrt><id>1</id></vfpanwender>");
 
             // wie VmAnmeldung nach einer falschen Anmeldung (ProtokolliereFehlanmeldung); das Fenstermodell entsteht ohne Konstruktor
             object anmeldung = FormatterServices.GetUninitializedObject(typeof(VmAnmeldung));

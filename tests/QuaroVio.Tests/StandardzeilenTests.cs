@@ -150,8 +150,7 @@ namespace QuaroVio.Tests
 
         private static void speichereBesuch(string datensatz, DateTime datum)
         {
-            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = "verlauf", patient = 4711, termin = datum }.erstelleFoxProAufgabenText();
-            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensatz + "</VFPData>"));
+            Testumgebung.speichere("verlauf", 4711, datum, datensatz);
         }
     }
 }

@@ -12,6 +12,8 @@ using System.Xml;
 using System.Xml.Linq;
 using QuaroVio.Allgemein.Austausch;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Proxy;
 using QuaroVio.Server;
 using Xunit;
@@ -91,6 +93,26 @@ namespace QuaroVio.Tests
             ServerStatisch.funktionenClient = new QuaroVioServerDiensteClient(new InstanceContext(new Rueckruf()), bindung, new EndpointAddress(adresse));
             ServerStatisch.funktionenClient.starteServer(idAnwendung ?? Guid.NewGuid());
             ServerStatisch.funktionenClient.setzePfadSignatur(signatur);
+        }
+
+        /// <summary>
+        /// legt Datensätze über den Server in einer Tabelle ab (Aufgabentext von DatenbehaelterDBF, Schlüssel Patient und
+        /// Datum; ohne Schlüssel ersetzen sie die Tabelle)
+        /// </summary>
+        public static void speichere(string tabelle, int patient, DateTime? datum, string datensaetze)
+        {
+            string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = tabelle, patient = patient, termin = datum }.erstelleFoxProAufgabenText();
+            ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette("<VFPData>" + datensaetze + "</VFPData>"));
+        }
+
+        /// <summary>
+        /// die Einstellungen der Einrichtung KLINIK1 (system\diction), aus denen das Laden eines Verlaufs zur Bearbeitung
+        /// die Referenzwerte wählt
+        /// </summary>
+        public static void speichereEinrichtungKlinik1()
+        {
+            speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
+                                               + "<a:_signatur>KLINIK1</a:_signatur></signatur></vfpdiction>");
         }
 
         /// <summary>

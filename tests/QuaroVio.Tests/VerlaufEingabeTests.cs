@@ -1,13 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Windows;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
-using QuaroVio.Daten.Datenzugriff;
-using QuaroVio.Proxy;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -47,12 +43,7 @@ namespace QuaroVio.Tests
             try
             {
                 anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
-                // die Einstellungen der Einrichtung (system\diction), aus denen das Laden zur Bearbeitung die Referenzwerte wählt,
-                // abgelegt wie in AuswertungenTests
-                string aufgabe = new DatenbehaelterDBF<List<object>, object> { vfpFunktion = "speicheredaten", tabelle = @"system\diction" }.erstelleFoxProAufgabenText();
-                ServerStatisch.funktionenClient.speichereDaten(Komprimierung.komprimiereZeichenkette(aufgabe), Komprimierung.komprimiereZeichenkette(
-                    "<VFPData><vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
-                    + "<a:_signatur>KLINIK1</a:_signatur></signatur></vfpdiction></VFPData>"));
+                Testumgebung.speichereEinrichtungKlinik1();
                 Stamm stamm = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Verlauf", vorname = "Vera", geburtsdatum = new DateTime(1975, 6, 7), versStatus2 = "" };
                 Stamm.speicherePatient(stamm);
 
