@@ -2,11 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Grafiken;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
@@ -90,10 +88,7 @@ namespace QuaroVio.Tests
 
         public void verbinde(string adresse)
         {
-            Application anwendung = Testumgebung.starteAnwendung();
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = _klinik;
-            Testumgebung.verbinde(adresse, _klinik);
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
+            Testumgebung.starteKlinik(adresse, _klinik);
         }
 
         public void trenne()

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Client.DialogFenster.ViewModels.TerminAnlegen;
@@ -35,14 +34,10 @@ namespace QuaroVio.Tests
     {
         public string[] legeVerlaufAnUndLadeIhn(string adresse)
         {
-            Application anwendung = Testumgebung.starteAnwendung();
             Signatur klinik = new Signatur("KLINIK1");
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
-
-            Testumgebung.verbinde(adresse, klinik);
+            Testumgebung.starteKlinik(adresse, klinik);
             try
             {
-                anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
                 Testumgebung.speichereEinrichtungKlinik1();
                 Stamm stamm = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Neumann", vorname = "Nora", geburtsdatum = new DateTime(1980, 2, 3), versStatus2 = "" };
                 Stamm.speicherePatient(stamm);

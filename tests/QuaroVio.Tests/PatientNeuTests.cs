@@ -1,8 +1,5 @@
 using System;
-using System.Windows;
-using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using Xunit;
 
@@ -40,14 +37,10 @@ namespace QuaroVio.Tests
     {
         public string[] legePatientNeuAnUndLadeIhn(string adresse)
         {
-            Application anwendung = Testumgebung.starteAnwendung();
             Signatur klinik = new Signatur("KLINIK1");
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
-
-            Testumgebung.verbinde(adresse, klinik);
+            Testumgebung.starteKlinik(adresse, klinik);
             try
             {
-                anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
 
                 // wie VmHauptfenster.legePatientNeuAn und das Speichern der Stammdaten im Datenblatt
                 int nummer = Stamm.holeNeuePatientennummer();

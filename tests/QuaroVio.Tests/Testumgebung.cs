@@ -10,9 +10,11 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Xml;
 using System.Xml.Linq;
+using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.Austausch;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Proxy;
 using QuaroVio.Server;
@@ -113,6 +115,19 @@ namespace QuaroVio.Tests
         {
             speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/QuaroVio.Allgemein.BasisKlassen.Strukturen\">"
                                                + "<a:_signatur>KLINIK1</a:_signatur></signatur></vfpdiction>");
+        }
+
+        /// <summary>
+        /// ein Client der Einrichtung klinik wie nach dem Start: Anwendung mit Wörterbuch und Signatur, verbunden mit den
+        /// ServerDiensten unter adresse, Land der Einrichtung Deutschland
+        /// </summary>
+        public static Application starteKlinik(string adresse, Signatur klinik)
+        {
+            Application anwendung = starteAnwendung();
+            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
+            verbinde(adresse, klinik);
+            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
+            return anwendung;
         }
 
         /// <summary>

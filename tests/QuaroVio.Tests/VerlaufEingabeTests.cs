@@ -1,8 +1,6 @@
 using System;
-using System.Windows;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using Xunit;
 
@@ -35,14 +33,10 @@ namespace QuaroVio.Tests
     {
         public string speichereBesuchUndLadeIhn(string adresse)
         {
-            Application anwendung = Testumgebung.starteAnwendung();
             Signatur klinik = new Signatur("KLINIK1");
-            anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.signaturEinrichtung] = klinik;
-
-            Testumgebung.verbinde(adresse, klinik);
+            Testumgebung.starteKlinik(adresse, klinik);
             try
             {
-                anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.landEinrichtung] = Land.holeOption(Land.SPEICHERWERTDEUTSCHLAND);
                 Testumgebung.speichereEinrichtungKlinik1();
                 Stamm stamm = new Stamm(Stamm.holeNeuePatientennummer()) { nachname = "Verlauf", vorname = "Vera", geburtsdatum = new DateTime(1975, 6, 7), versStatus2 = "" };
                 Stamm.speicherePatient(stamm);
