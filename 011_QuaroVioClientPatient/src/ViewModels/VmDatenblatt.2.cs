@@ -306,8 +306,6 @@ namespace QuaroVio.Client.Patient.ViewModels
 
                 if (!this.validiereDaten()) { return; }
 
-                this.popupDataContext = this;
-
                 // With a visit already open, the date picker is skipped and the view switches
                 // straight to the requested form, except from the manifestation form or when the
                 // target is the master data form.

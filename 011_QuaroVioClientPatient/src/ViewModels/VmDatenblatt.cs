@@ -91,6 +91,7 @@ namespace QuaroVio.Client.Patient.ViewModels
     readonly JaNeinKeineAngabeListe _jaNeinKeineAngabe;
     readonly JaNeinKontraindikationListe _jaNeinKontraindikation;
     readonly JaNeinUnbekanntListe _jaNeinUnbekannt;
+    Daten.AuswahlOptionen.Klassen.Einheiten.EinheitListe _lstEinheitenKohlenhydrate;
 
     GrafikProfilListe _listeGrafikProfile;
     ZusammenfassungProfilListe _listeZusammenfassungProfile;
@@ -145,6 +146,14 @@ namespace QuaroVio.Client.Patient.ViewModels
     public JaNeinUnbekanntListe jaNeinUnbekannt
     {
       get { return _jaNeinUnbekannt; }
+    }
+
+    /// <summary>
+    /// Einheiten der Kohlenhydrate (Einheiten.Einheit_be), für die Auswahl der Einheit der Ernährung des Verlaufs (einheitErnaehrung)
+    /// </summary>
+    public Daten.AuswahlOptionen.Klassen.Einheiten.EinheitListe lstEinheitenKohlenhydrate
+    {
+      get { return _lstEinheitenKohlenhydrate ??= Daten.AuswahlOptionen.Klassen.Einheiten.Einheit.ladeEinheiten("Einheiten.Einheit_be"); }
     }
 
     /// <summary>
