@@ -127,7 +127,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 			RufeAnderesModulAuf(new CmdZeigeModulSuche());
 		}
 		/// <summary>
-		/// Neuer Patient: ein leerer Stamm mit einer neuen Nummer vom Server öffnet das Datenblatt wie ein
+		/// Neuer Patient: ein leerer Stamm mit einer neuen Nummer vom Server und leerer Empfängerliste öffnet das Datenblatt wie ein
 		/// gefundener Patient (modusAufruf.neu); gespeichert wird er mit dem Datenblatt, beim Abbrechen gibt
 		/// das Datenblatt die Nummer zurück. Scheitert die Nummernvergabe (-1), bleibt es beim Hauptfenster.
 		/// </summary>
@@ -138,7 +138,7 @@ namespace QuaroVio.Client.Hauptfenster.ViewModels
 
 			Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.patientAusgewaehlt] = patnummer;
 			RufeAnderesModulAufGenerisch(new CmdZeigeModulPatient(),
-				new PatientAuswahl { patientenAuswahl = new Stamm(patnummer), modusAufruf = AuflistungenEingabemasken.modusAufruf.neu });
+				new PatientAuswahl { patientenAuswahl = new Stamm(patnummer) { lstArztbriefempfaenger = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen.EmpfaengerArztListe() }, modusAufruf = AuflistungenEingabemasken.modusAufruf.neu });
 		}
 		private void loeschePatient()
 		{

@@ -60,7 +60,7 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
                 _aktuellerTermin = value;
                 if (_ladeUntermaskenBeiTerminSelektiert && value != null && aktuellerPatient != null)
                 {
-                    Termin.holeZugehoerigeUntermasken(aktuellerPatient.stamm.patnummer, value);
+                    value.setzeUntermaskenAktuellerTermin(aktuellerPatient.stamm.patnummer);
                 }
                 aktuelleUntermaske = null;
                 bereiteSetzenAktuellerTerminNach(value);
