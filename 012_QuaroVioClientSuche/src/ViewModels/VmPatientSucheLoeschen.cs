@@ -28,7 +28,7 @@ namespace QuaroVio.Client.Suche.ViewModels
         /// </summary>
         protected override string BezeichnungArbeitsbereich
         {
-            get { return "FrmDruckListeTermin"; }
+            get { return "FrmPatientSucheTermin"; }
         }
         #region Konstruktor
 
