@@ -1516,6 +1516,7 @@ namespace QuaroVioProgrammLader.ViewModels
         private void BeiFehler(object sender, Microsoft.Tools.WindowsInstallerXml.Bootstrapper.ErrorEventArgs e)
         {
             this.Ladeprogramm.Engine.Log(LogLevel.Verbose, string.Format("OnDetectUpdateBegin: Result: {0}; ErrorMessage: {1}", e.Result, e.ErrorMessage));
+            this.installationsMeldung = e.ErrorMessage;
         }
 
         /// <summary>
@@ -1844,6 +1845,12 @@ namespace QuaroVioProgrammLader.ViewModels
 
                 if (e.Status != 0)
                 {
+                    // ohne Meldung aus BeiFehler den Status der Engine als Text
+                    if (string.IsNullOrEmpty(this.installationsMeldung))
+                    {
+                        this.installationsMeldung = new System.ComponentModel.Win32Exception(e.Status).Message;
+                    }
+
                     if (this.Ladeprogramm.Command.Display == Display.None)
                     {
                         if (this.Ladeprogramm.Command.Action == LaunchAction.Install)
@@ -2159,7 +2166,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 case artAnzeigeSeiteInstallation.neuinstallation:
                     if (this._aktuelleSeite == seitenInstallation.SeiteEinstellungenWcf && this._installationsArt == artenInstallation.Einzelplatz && this.bereitsInstalliert == false)
                     {
-                        if (this.einstellKomm.meldungPortNichtOk == Visibility.Collapsed)
+                        if (this.einstellKomm.meldungPortNichtOk == Visibility.Visible)
                         {
                             this.portSuche();
                         }

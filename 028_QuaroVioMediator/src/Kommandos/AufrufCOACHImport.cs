@@ -1,7 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Allgemein.Funktionen.FehlerBehandlung;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Mediator.ImportAbgleich;
@@ -34,9 +36,19 @@ namespace QuaroVio.Mediator.Kommandos
 
 			CopingListe listeCoping;
 
-			using (FileStream fs = new FileStream(auswahlFenster.FileName, FileMode.Open, FileAccess.Read))
+			// Eine Datei, die keine COACH-Exportdatei ist, wird gemeldet wie in den übrigen Importen; importiert wird nichts.
+			try
 			{
-				listeCoping = (CopingListe)new DataContractSerializer(typeof(CopingListe)).ReadObject(fs);
+				using (FileStream fs = new FileStream(auswahlFenster.FileName, FileMode.Open, FileAccess.Read))
+				{
+					listeCoping = (CopingListe)new DataContractSerializer(typeof(CopingListe)).ReadObject(fs);
+				}
+			}
+			catch (Exception ex)
+			{
+				Fehlermeldungen.meldungNormal(ex);
+				BenachrichtigungFehler.meldung(ex);
+				return;
 			}
 
 			// One matching instance for the whole file, so a choice made for all following
