@@ -126,12 +126,12 @@ namespace QuaroVio.Tests
         private ServiceHost _host;
 
         /// <summary>
-        /// öffnet den Host der ServerDienste wie ServerDienst.starteHosts, mit dem Endpunkt der Konfiguration
+        /// öffnet den Host der ServerDienste wie ServerDienst.starteHosts, mit dem Endpunkt der ServerDienste aus der Konfiguration
         /// </summary>
         public void starte()
         {
             _host = new ServiceHost(typeof(QuaroVio.DatenDienst.Server));
-            _host.Description.Endpoints.Single().Behaviors.Add(this);
+            _host.Description.Endpoints.Find(typeof(QuaroVio.DatenKontrakt.IServerDienste)).Behaviors.Add(this);
             QuaroVio.Server.ServerDienst.registriereDienstHost(_host);
         }
 
