@@ -349,6 +349,8 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
 
                 //Enum artAufrufUebersicht anbindung
                 _artSuche = obj.artAufruf;
+                HinweisEigenschaftGeaendert(nameof(buttonDruckenSichtbar));
+                HinweisEigenschaftGeaendert(nameof(sichtbarkeitAnrede));
 
                 //Eventaggragator mit dem Typen 'SerienbriefAuswahl' für Drucken übergeben
                 _serienbriefAuswahl = (SerienbriefAuswahl)obj.serienbriefAuswahl;
