@@ -258,24 +258,42 @@ namespace QuaroVio.Client.Ansichten
 
         /// <summary>
         /// Anmeldefenster; bei Erfolg stehen der Anwender und, wenn sein Passwort nicht komplex genug
-        /// ist, die Ergebnisse der Passwortprüfungen in den Eigenschaften der Anwendung.
+        /// und die Erinnerung daran fällig ist, die Ergebnisse der Passwortprüfungen in den Eigenschaften der Anwendung.
         /// </summary>
         private bool anmelden(Diction diction)
         {
             VmAnmeldung vmAnmeldung = new VmAnmeldung(diction.AnzeigeListeVorhandeneAnwender);
-            new FnstrAnmeldung { DataContext = vmAnmeldung }.ShowDialog();
+            FnstrAnmeldung fnstrAnmeldung = new FnstrAnmeldung { DataContext = vmAnmeldung };
+            // Die Sichtbarkeit des Fensters folgt VmAnmeldung.sichtbarkeitFenster; als Dialog zeigt es sich nur aus dem
+            // Verborgenen. Verbirgt es sich für den Benutzer- oder Passwortdialog, endet sein ShowDialog: es bleibt offen
+            // und wird wieder als Dialog gezeigt, bis es schließt (Anmeldung, Beenden)
+            bool geschlossen = false;
+            fnstrAnmeldung.Closed += (sender, e) => geschlossen = true;
+            while (!geschlossen)
+            {
+                fnstrAnmeldung.Hide();
+                fnstrAnmeldung.ShowDialog();
+            }
 
             if (!vmAnmeldung.anmeldungErfolgreich)
             {
                 return false;
             }
 
-            Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender] = vmAnmeldung.aktuellerAnwender;
+            Anwender anwender = vmAnmeldung.aktuellerAnwender;
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.anwender] = anwender;
 
+            // Der Hinweis auf ein nicht ausreichend komplexes Passwort kommt nur, wenn die Erinnerung fällig ist
+            // (Anwender.SollKomplexitaetPasswortGeprueftWerden); ihr Datum wird beim Anwender gespeichert (errkompl)
+            Properties[AuflistungenAllgemein.eigenschaftenApplication.pruefungenKomplexitaetPasswort] = null;
             using (PruefungPasswort pruefung = new PruefungPasswort(vmAnmeldung.PasswortAnmeldung))
             {
-                Properties[AuflistungenAllgemein.eigenschaftenApplication.pruefungenKomplexitaetPasswort] =
-                    pruefung.IstPasswortAusreichendKomplex() ? null : pruefung.ErstelleListeVerstoesseKomplexitaet().ToList();
+                if (anwender.SollKomplexitaetPasswortGeprueftWerden() && !pruefung.IstPasswortAusreichendKomplex())
+                {
+                    Properties[AuflistungenAllgemein.eigenschaftenApplication.pruefungenKomplexitaetPasswort] = pruefung.ErstelleListeVerstoesseKomplexitaet().ToList();
+                    anwender.DatumLetzteErinnerungKomplexitaetPasswort = DateTime.Today;
+                    Anwender.speichereAnwender(anwender);
+                }
             }
             return true;
         }

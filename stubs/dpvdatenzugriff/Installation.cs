@@ -8,7 +8,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
+using QuaroVio.Server.Daten.Datenbank.Tabellen.System;
 
 namespace dpvdatenzugriff
 {
@@ -62,12 +64,41 @@ namespace dpvdatenzugriff
                                              new[] { new XElement("vfpimporteinstell", new XElement("art", "hl7"), new XElement("verarbeit", 1), new XElement("zeitraum", 9)) });
                     if (neu == _datenwurzel)
                     {
-                        Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION),
-                                                 new[] { new XElement("vfpdiction", new XElement("signatur", new XElement(NAMENSRAUMSIGNATUR + "_signatur", SIGNATURDEMO))) });
+                        Tabellenablage.speichere(Tabellenablage.dateiTabelle(neu, TABELLEDICTION), new[] { einrichtungDemo() });
                     }
 
                     legeStandardzeilenAn(neu, neu == _datenwurzel ? SIGNATURDEMO : Path.GetFileName(neu.TrimEnd(Path.DirectorySeparatorChar)));
                 }
+            }
+        }
+
+        /// <summary>
+        /// die Einrichtung der Demo-Signatur mit jeder Spalte, die 031 für diction festlegt (Tabellen\System\diction),
+        /// nach Namen geordnet wie der Datenvertrag Diction
+        /// </summary>
+        private static XElement einrichtungDemo()
+        {
+            return new XElement("vfpdiction", typeof(diction).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                                                             .OrderBy(x => x.Name, StringComparer.Ordinal)
+                                                             .Select(spalte => new XElement(spalte.Name, wertNeueEinrichtung(spalte))));
+        }
+
+        /// <summary>
+        /// 031 gibt keiner Spalte einen Standardwert: jede steht leer wie in einem neuen FoxPro-Datensatz (Text leer,
+        /// logisch falsch, Zahl 0), die Signatur als Datenvertrag Signatur; das Schema der Dateinamen exportierter
+        /// Briefe (sch_exp) ist das erste, denn ein Schema 0 kann Diction nicht lesen (SchemaDateinameBenennungExport.holeOption)
+        /// </summary>
+        private static object wertNeueEinrichtung(PropertyInfo spalte)
+        {
+            Type typ = Nullable.GetUnderlyingType(spalte.PropertyType) ?? spalte.PropertyType;
+            switch (spalte.Name)
+            {
+                case "signatur":
+                    return new XElement(NAMENSRAUMSIGNATUR + "_signatur", SIGNATURDEMO);
+                case "sch_exp":
+                    return "1";
+                default:
+                    return typ == typeof(string) ? string.Empty : typ == typeof(bool) ? "false" : "0";
             }
         }
 
