@@ -125,6 +125,25 @@ namespace dpvdatenzugriff
                 return Tabellenablage.feld(zeile, name);
             }
 
+            // Punktrechnung über Felder und Zahlen (z.B. der BMI "gew/gros/gros*10000"), die Filterausdruck nicht
+            // liest: von links nach rechts; null, wenn ein Glied keine Zahl ist
+            if (Regex.IsMatch(name, @"^[\w.]+(\s*[*/]\s*[\w.]+)+$"))
+            {
+                double? ergebnis = null;
+                foreach (Match glied in Regex.Matches(name, @"([*/]?)\s*([\w.]+)"))
+                {
+                    string text = char.IsDigit(glied.Groups[2].Value[0]) ? glied.Groups[2].Value : Tabellenablage.feld(zeile, glied.Groups[2].Value);
+                    if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double zahl))
+                    {
+                        return null;
+                    }
+
+                    ergebnis = ergebnis == null ? zahl : glied.Groups[1].Value == "*" ? ergebnis * zahl : ergebnis / zahl;
+                }
+
+                return ergebnis;
+            }
+
             return Filterausdruck.leseWert(name)?.berechne(Tabellenablage.felder(zeile));
         }
 
