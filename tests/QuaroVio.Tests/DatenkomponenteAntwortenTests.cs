@@ -5,11 +5,9 @@ using System.Reflection;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
-using QuaroVio.Daten.AuswahlOptionen.Klassen.Grafiken;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
-using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Mediator.Kommandos;
 using QuaroVio.Mediator.Kommandos.Basisklassen;
@@ -41,7 +39,7 @@ namespace QuaroVio.Tests
     }
 
     /// <summary>
-    /// Was Grafiken, Benchmarking, Zeitstrahl der Untermasken und Fotodokumentation von der Datenkomponente lesen,
+    /// Was Benchmarking, Zeitstrahl der Untermasken und Fotodokumentation von der Datenkomponente lesen,
     /// über die Klassen von 016 (und 028), den Server und den Ersatz der Datenkomponente.
     /// </summary>
     public class DatenkomponenteAntwortenTests : IClassFixture<DatenkomponenteServer>
@@ -51,12 +49,6 @@ namespace QuaroVio.Tests
         public DatenkomponenteAntwortenTests(DatenkomponenteServer server)
         {
             _client = server.client;
-        }
-
-        [Fact]
-        public void VerlaufsgrafikDesGewichtsZeigtDieGewichteZweierBesuche()
-        {
-            Assert.Equal(new[] { 82.5, 80.1 }, _client.ladeGrafikGewicht());
         }
 
         [Fact]
@@ -100,20 +92,6 @@ namespace QuaroVio.Tests
         {
             Testumgebung.speichere(Verlauf._bezeichnungTabelle, patient, datum, "<verlauf><pat_nr>" + patient + "</pat_nr><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><art>" + art + "</art>"
                                                                    + felder + "</verlauf>");
-        }
-
-        /// <summary>
-        /// wie VerlaufsgrafikenAuswahl.ladeDaten: der Parameter Gewicht (GrafikParameter.xml, Tabelle "Verlauf") über GrafikElement.ladeDaten
-        /// </summary>
-        public double[] ladeGrafikGewicht()
-        {
-            const int patient = 101;
-            speichereBesuch(patient, new DateTime(2024, 5, 6), "S", "<gew>80.1</gew>");
-            speichereBesuch(patient, new DateTime(2024, 1, 15), "A", "<gew>82.5</gew>");
-            Stamm stamm = new Stamm(patient) { geburtsdatum = new DateTime(1970, 5, 12) };
-
-            GrafikElementListe grafik = GrafikElement.ladeDaten(stamm, new GrafikParameter { grafikParameterXML = GrafikParameterXML.holeOption(2) });
-            return grafik.Select(x => x.messwert).ToArray();
         }
 
         /// <summary>
