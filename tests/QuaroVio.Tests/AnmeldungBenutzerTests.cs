@@ -1,11 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security;
 using System.Windows;
 using System.Windows.Controls;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
-using QuaroVio.Allgemein.Funktionen.Verschluesselung;
 using QuaroVio.Client.DialogFenster.ViewModels;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
@@ -17,12 +17,10 @@ namespace QuaroVio.Tests
     /// Der Start auf einem neuen Datenordner, wie App ihn geht: die Einrichtung ist die Demo-Signatur der Datenwurzel
     /// (waehleSignatur ohne weitere Einrichtung), ihre Einstellungen lädt Diction.ladeDaten. Die Installation legt sie
     /// mit jeder Spalte an: die Standardterminart des Starts (setzeEigenschaftenEinrichtung) steht fest, und der Dialog
-    /// der Postleitzahl aus den Systemeinstellungen öffnet mit dem Land der Einrichtung. Das Anmeldefenster bietet ohne
-    /// Anwender nur "neuer Benutzer"; der erste Anwender, wie die Benutzerverwaltung ihn anlegt und speichert, meldet sich
-    /// danach an, ein falsches Passwort nicht.
-    /// Die Benutzerverwaltung selbst (VmBenutzerVerwaltung) und ihre Passwortprüfung laufen unter Mono nicht: PruefungPasswort
-    /// durchläuft die Typen aller geladenen Assemblies (AllgemeineFunktionen.ladeKlassen), und QuaroVio.Client.Allgemein
-    /// hält eine Klasse aus System.Windows.Controls.Ribbon, die es hier nicht gibt.
+    /// der Postleitzahl aus den Systemeinstellungen öffnet mit dem Land der Einrichtung. Das Anmeldefenster (App.anmelden)
+    /// bietet ohne Anwender nur "neuer Benutzer"; die Benutzerverwaltung, die es dazu öffnet, zeigt zu einem schwachen
+    /// Passwort die verfehlte Regel und legt den ersten Anwender an, der sich danach im selben Anmeldefenster anmeldet,
+    /// mit falschem Passwort nicht.
     /// </summary>
     public class AnmeldungBenutzerTests
     {
@@ -42,7 +40,7 @@ namespace QuaroVio.Tests
             using (Testserver server = new Testserver())
             {
                 entferneDatenwurzel(server);
-                Assert.Equal(new[] { "Visible|Collapsed", "False", "Collapsed|Visible", "True|True|Erika|True" },
+                Assert.Equal(new[] { "Visible|Collapsed", "True|Passwort Komplexität Sonderzeichen", "False|True", "False", "True|True|Erika|True" },
                              Testumgebung.erstelleClient<ClientAnmeldung>().legeErstenAnwenderAnUndMeldeAn(server.adresse));
             }
         }
@@ -80,25 +78,30 @@ namespace QuaroVio.Tests
             starteNeueInstallation(adresse);
             try
             {
+                // App.anmelden
                 Diction diction = Diction.ladeDaten();
                 VmAnmeldung anmeldung = new VmAnmeldung(diction.AnzeigeListeVorhandeneAnwender);
                 string angebotOhneAnwender = anmeldung.sichtbarkeitNeuAnlegen + "|" + anmeldung.sichtbarkeitEingaben;
 
-                // "neuer Benutzer": die Benutzerverwaltung legt den ersten Anwender mit Nutzerrechten an
-                // (erstelleNeuenDatensatz) und speichert ihn mit neuer ID und dem Passwort (speichereDaten)
-                Anwender erster = new Anwender { benutzerWirdBearbeitet = true, nutzerRechte = true, benutzername = "Erika" };
-                erster.id = AnwenderListe.neueAnwenderID();
-                erster.passwort = HashFunktionen.SecureStringZuMD5Summe(sicher("Kl1nik!Nord"));
-                Anwender.speichereAnwender(erster);
+                // "neuer Benutzer" (neuenAnwenderAnlegen): die Benutzerverwaltung auf einem neuen Anwender; zu einem Passwort
+                // ohne Sonderzeichen zeigt sie die verfehlte Regel, dann speichert sie ihn mit einem ausreichenden
+                VmBenutzerVerwaltung verwaltung = new VmBenutzerVerwaltung(false);
+                ((Anwender)verwaltung.datensatzBearbeitung).benutzername = "Erika";
+                verwaltung.passwortNeu1Sicher = sicher("Kl1nikNord");
+                string schwach = verwaltung.IstNeuesPasswortNichtAusreichendKomplex + "|" + string.Join("|", verwaltung.PruefungenPasswort.Where(x => !x.Item1).Select(x => x.Item2));
+                verwaltung.passwortNeu1Sicher = sicher("Kl1nik!Nord");
+                verwaltung.passwortNeu2Sicher = sicher("Kl1nik!Nord");
+                verwaltung.kommandoSpeichereDaten.Execute(null);
+                string gespeichert = verwaltung.IstNeuesPasswortNichtAusreichendKomplex + "|" + verwaltung.dialogErgebnis;
 
-                // danach lädt das Anmeldefenster die Anwender neu (neuenAnwenderAnlegen)
-                anmeldung = new VmAnmeldung(diction.AnzeigeListeVorhandeneAnwender) { AnwenderEingabeManuell = "Erika" };
+                // nach dem Dialog lädt das Anmeldefenster die Anwender neu (neuenAnwenderAnlegen)
+                anmeldung.listeAnwender = Anwender.ladeAnmeldeDaten();
+                anmeldung.AnwenderEingabeManuell = "Erika";
                 anmeldung.anmelden.Execute(new PasswordBox { Password = "Kl1nik!Sued" });
                 string falschesPasswort = anmeldung.anmeldungErfolgreich.ToString();
-                string angebotMitAnwender = anmeldung.sichtbarkeitNeuAnlegen + "|" + anmeldung.sichtbarkeitEingaben;
 
                 anmeldung.anmelden.Execute(new PasswordBox { Password = "Kl1nik!Nord" });
-                return new[] { angebotOhneAnwender, falschesPasswort, angebotMitAnwender,
+                return new[] { angebotOhneAnwender, schwach, gespeichert, falschesPasswort,
                                anmeldung.anmeldungErfolgreich + "|" + anmeldung.dialogErgebnis + "|" + anmeldung.aktuellerAnwender.benutzername + "|" + anmeldung.aktuellerAnwender.adminrechteVorhanden };
             }
             finally

@@ -13,16 +13,17 @@ using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Empfaenger;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief;
 using Xunit;
 
 namespace QuaroVio.Tests
 {
     /// <summary>
     /// Der Arztbrief eines Patienten mit einer Arztbriefempfängerin und einer empfohlenen CT (ArztbriefAuswahl → baueSeitenauf).
-    /// ArztbriefAuswahl und die Seiten von 005 laden unter Mono nicht (WPF: PageOrientation, FixedPage, UserControl); der
-    /// Test rechnet darum, was ArztbriefAuswahl.ladeDaten/ladeVm aus den gespeicherten Datensätzen den Seiten gibt (den
-    /// Empfänger der Druckliste, die Therapie des Insulinblocks), und liest die Texte der Seiten aus deren Bindungen:
-    /// das Adressfeld und die Anrede (DataContext VmDruckArztbrief.empfaenger) und die Vorlage, die die Therapie nennt
+    /// Die Seiten von 005 laden unter Mono nicht (WPF: FixedPage, UserControl); der Test lädt darum, was
+    /// ArztbriefAuswahl.ladeDaten/ladeVm aus den gespeicherten Datensätzen den Seiten gibt (den Empfänger der Druckliste, die
+    /// Blöcke des Briefs mit der Therapie des Insulinblocks), und liest die Texte der Seiten aus deren Bindungen: das
+    /// Adressfeld und die Anrede (DataContext VmDruckArztbrief.empfaenger) und die Vorlage, die die Therapie nennt
     /// (holeArztbriefdatei, DataContext insulinTherapie).
     /// </summary>
     public class ArztbriefDruckTests
@@ -84,11 +85,13 @@ namespace QuaroVio.Tests
                 Stamm stamm = Stamm.ladePatient(PATIENT);
                 Dictionary<string, object> vm = new Dictionary<string, object> { ["empfaenger"] = brief.listeEmpfaenger[0] };
 
-                // die Therapie des Insulinblocks wie ArztbriefBlockInsulintherapie.ladeInsulintherapie (deren Prüfung
-                // CT.pruefeObWerteEingegeben übersetzt Mono nicht: der WPF-Ersatz hat kein MessageBox.Show(string)), ihre
-                // Vorlage wie ladeArztbriefdatei, darin die Therapie als insulinTherapie
-                Verlauf verlauf = Verlauf.ladeDatensatzArztbriefInsulintherapie(stamm, termin.untersuchungsDatum, termin.art, "ladeverlauf_aktuellsteinsulintherapie", termin.datumTerminBis);
-                BasisInsulinTherapie therapie = BasisInsulinTherapie.ladeDatenInsulintherapieFuerAusgabe(stamm, verlauf, false)[0];
+                // die Blöcke des Briefs wie ArztbriefAuswahl.ladeDaten (ohne Stammdetail); der Insulinblock lädt die Therapie
+                // (ArztbriefBlockInsulintherapie.ladeInsulintherapie), ihre Vorlage wie ladeArztbriefdatei, darin die Therapie
+                // als insulinTherapie
+                brief.listeArztbriefBloecke = ArztbriefBlock.ladeListe();
+                brief.listeArztbriefBloecke.setzeAusschluss(ArztbriefBlock.holeOptionStmDetail());
+                brief.listeArztbriefBloecke.ladeArztbriefDaten(stamm, brief.termin);
+                BasisInsulinTherapie therapie = brief.listeArztbriefBloecke.OfType<ArztbriefBlockInsulintherapie>().Single().insulintherapie;
                 string vorlage = therapie.holeArztbriefdatei();
 
                 return new[]

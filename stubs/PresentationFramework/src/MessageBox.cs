@@ -1,7 +1,8 @@
 // Steht zur Laufzeit unter Mono für die WPF-Bibliothek PresentationFramework (nicht bei Mono dabei).
 // Die Aufzählungen, die in den Signaturen der Meldungsfunktionen (002 Meldungen) stehen, Werte wie in
-// WPF, und MessageBox.Show, wie MeldungBasis sie ruft: ohne Oberfläche antwortet niemand, die Meldung
-// geht in die Ablaufverfolgung und die vorgegebene Antwort zurück.
+// WPF, und MessageBox.Show, wie MeldungBasis sie ruft und, nur mit dem Text, die Prüfung eingegebener Werte
+// (BasisUntersuchungsdatenPatient.pruefeObWerteEingegebenDatentypPruefung): ohne Oberfläche antwortet niemand, die
+// Meldung geht in die Ablaufverfolgung und die vorgegebene Antwort zurück (ohne Vorgabe wie in WPF None).
 namespace System.Windows
 {
     public sealed class MessageBox
@@ -10,6 +11,11 @@ namespace System.Windows
         {
             Diagnostics.Trace.WriteLine(caption + ": " + messageBoxText);
             return defaultResult;
+        }
+
+        public static MessageBoxResult Show(string messageBoxText)
+        {
+            return Show(messageBoxText, string.Empty, MessageBoxButton.OK, MessageBoxImage.None, MessageBoxResult.None);
         }
     }
 
