@@ -47,7 +47,7 @@ namespace QuaroVio.Tests
                 string[] grafik = Testumgebung.erstelleClient<ClientDruckAusgaben>().ladeGrafikProfilBmi(server.adresse);
 
                 // eine Grafik, der BMI (Gewicht / Größe²) der zwei Besuche mit Gewicht und Größe; der Besuch ohne Größe fehlt
-                Assert.Equal(new[] { "Body Mass Index", "27.9", "26.6" }, grafik);
+                Assert.Equal(new[] { "BMI", "27.9", "26.6" }, grafik);
             }
         }
     }

@@ -19,9 +19,6 @@ using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Proxy;
 using QuaroVio.Server;
 using Xunit;
-using Xunit.Abstractions;
-
-[assembly: TestCollectionOrderer("QuaroVio.Tests.ReihenfolgeTestklassen", "QuaroVio.Tests")]
 
 namespace QuaroVio.Tests
 {
@@ -277,19 +274,6 @@ namespace QuaroVio.Tests
 
         public void uebermittleNachricht(string dummyNachricht)
         {
-        }
-    }
-
-    /// <summary>
-    /// Reihenfolge der Testklassen: die Tests des Zusammenführens zuerst. Unter Mono verdirbt ein Clientbereich, der
-    /// QuaroVio.Client.Allgemein (003) lädt, den Typdurchlauf späterer Bereiche (AllgemeineFunktionen.ladeKlassen im
-    /// Abgleich des Zusammenführens: die WPF-Typen von 003 fehlen im WPF-Ersatz)
-    /// </summary>
-    public class ReihenfolgeTestklassen : ITestCollectionOrderer
-    {
-        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testklassen)
-        {
-            return testklassen.OrderBy(x => x.DisplayName.Contains("Zusammenfuehren") ? 0 : 1);
         }
     }
 }
