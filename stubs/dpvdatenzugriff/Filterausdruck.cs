@@ -312,7 +312,8 @@ namespace dpvdatenzugriff
             switch (name)
             {
                 case "empty":
-                    return erstes == null || (erstes is string s && s.Trim().Length == 0)
+                    // die Datensätze halten Texte ohne Typ: wie FoxPro ist auch die Zahl 0 ("0", "0.0") und false leer
+                    return erstes == null || (erstes is string s && (alsZahl(s) == 0 || s.Trim() == "false"))
                            || (erstes is double d && d == 0) || (erstes is bool b && !b);
                 case "isnull":
                     return erstes == null;

@@ -115,19 +115,24 @@ namespace QuaroVio.Tests
 
         /// <summary>
         /// das Grafikprofil 6 der Standardzeilen (BMI) wie VerlaufsgrafikenAuswahl: ladeEinstellungen lädt das Profil, ladeDaten
-        /// je Grafikparameter die Punkte; je Grafik die Bezeichnung des Parameters (wie Grafiken.xaml sie zeigt) und die Messwerte (eine Stelle)
+        /// je Grafikparameter die Punkte; je Grafik die Bezeichnung des Parameters (wie Grafiken.xaml sie zeigt) und die Messwerte (eine Stelle).
+        /// Die Besuche speichert Verlauf.speichereVerlauf wie das Datenblatt: ein nicht eingegebener Wert steht als 0 im Datensatz.
         /// </summary>
         public string[] ladeGrafikProfilBmi(string adresse)
         {
             starte(adresse);
             try
             {
-                speichereBesuch(new DateTime(2024, 1, 15), "<gew>82.5</gew><gros>172</gros>");
-                speichereBesuch(new DateTime(2024, 3, 11), "<hba1c>7.5</hba1c>");
-                speichereBesuch(new DateTime(2024, 5, 6), "<gew>80.1</gew><gros>173.5</gros>");
+                Stamm stamm = Stamm.ladePatient(PATIENT);
+                foreach ((DateTime datum, double gewicht, double groesse) in new[] { (new DateTime(2024, 1, 15), 82.5, 172), (new DateTime(2024, 3, 11), 81, 0), (new DateTime(2024, 5, 6), 80.1, 173.5) })
+                {
+                    Verlauf verlauf = Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(stamm, datum, datum, AuflistungenVerlauf.artUntersuchung.ambulant, new Signatur("KLINIK1"));
+                    verlauf.gewicht = gewicht;
+                    verlauf.groesse = groesse;
+                    Verlauf.speichereVerlauf(verlauf, null);
+                }
 
                 GrafikProfil profil = GrafikProfil.ladeProfil(6);
-                Stamm stamm = Stamm.ladePatient(PATIENT);
                 return profil.lstGrafikParameter.Select(x => GrafikElement.ladeDaten(stamm, x))
                              .SelectMany(grafik => new[] { grafik.grafikParameter.grafikParameterXML.bezeichnungLang }
                                                    .Concat(grafik.Select(x => x.messwert.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture))))
