@@ -9,11 +9,12 @@ using System.Windows;
 using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Client.Druck.EreignisAnhaeufung;
+using QuaroVio.Client.Druck.ViewModels;
 using QuaroVio.Daten.Allgemein.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
-using QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung;
 using Xunit;
 
 namespace QuaroVio.Tests
@@ -21,8 +22,7 @@ namespace QuaroVio.Tests
     /// <summary>
     /// Ausdrucke über den Server aus gespeicherten Besuchen, wie die Druckauswahlen von 008 sie laden: die
     /// Zusammenfassung (ZusammenfassungAuswahl) gelesen über die Bindungen ihrer Seite und eine Verlaufsgrafik eines
-    /// Grafikprofils aus den Standardzeilen (VerlaufsgrafikenAuswahl). Die Druckauswahlen und ViewModels selbst (008) und
-    /// die WPF-Seiten laufen unter Mono nicht (DruckAuswahlBasis hält FixedPage und PageOrientation).
+    /// Grafikprofils aus den Standardzeilen (VerlaufsgrafikenAuswahl). Die WPF-Seiten laufen unter Mono nicht.
     /// </summary>
     public class DruckAusgabenTests
     {
@@ -74,8 +74,8 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// die Zusammenfassung des Profils 2 (mit LDL) wie ZusammenfassungAuswahl: ladeEinstellungen, ladeDaten, ladeVm für die
-        /// erste Seite; gelesen wie die Seite Zusammenfassung.xaml sie bindet: [0] die Überschriften, dann je Zeile die Werte
+        /// die Zusammenfassung des Profils 2 (mit LDL) über ZusammenfassungAuswahl wie VmAusgaben: ladeEinstellungen, ladeDaten,
+        /// ladeVm für die erste Seite; gelesen wie die Seite Zusammenfassung.xaml sie bindet: [0] die Überschriften, dann je Zeile die Werte
         /// </summary>
         public string[][] druckeZusammenfassungProfil2(string adresse)
         {
@@ -85,26 +85,15 @@ namespace QuaroVio.Tests
                 speichereBesuch(new DateTime(2024, 1, 15), "<chol_ldl>130</chol_ldl><mad>95</mad>");
                 speichereBesuch(new DateTime(2024, 5, 6), "<chol_ldl>110</chol_ldl><mad>92</mad>");
 
-                // ladeEinstellungen
-                struktZusammenfassung art = new struktZusammenfassung { artAusgabe = AuflistungenZusammenfassung.zusammenfassungArtAusgabe.komplett, profil = 2 };
-                ZusammenfassungFeldVFPListe felder = ZusammenfassungFeldVFP.ladeFelder(art.profil);
-                felder.fuegeDatumHinzu();
-                felder.sortierePosition();
-                ZusammenfassungUeberschriftListe ueberschriften = ZusammenfassungUeberschrift.ladeUeberschriften(art, felder);
+                ZusammenfassungAuswahl auswahl = new ZusammenfassungAuswahl { strZusammen = new struktZusammenfassung { artAusgabe = AuflistungenZusammenfassung.zusammenfassungArtAusgabe.komplett, profil = 2 } };
+                auswahl.patienten.Add(new Patient { stamm = new Stamm(PATIENT) });
+                auswahl.ladeEinstellungen();
+                auswahl.ladeDaten(0);
+                VmDruckZusammenfassung vm = (VmDruckZusammenfassung)auswahl.ladeVm(0, 0);
 
-                // ladeDaten
-                Stamm stamm = Stamm.ladePatient(PATIENT);
-                stamm.chronischeDiagnosen = Diagnose.ladeDiagnosen(stamm, "");
-                if (felder.setzeUeberschriftenStammdatenabhaengig(stamm))
-                {
-                    ueberschriften = ZusammenfassungUeberschrift.ladeUeberschriften(art, felder);
-                }
-                ZusammenfassungElementListeListe daten = ZusammenfassungElement.ladeDatenZusammenfassungProfil(stamm, ueberschriften, art, felder);
-
-                // ladeVm, Seite 1: listeUeberschriften und listeDaten des VmDruckZusammenfassung
                 const string SEITE = "005_QuaroVioClientBerichte/src/BerichtDateien/Zusammenfassung.xaml";
-                return new[] { SeiteBindungen.texte(SEITE, "listeUeberschriften", ueberschriften).SelectMany(x => x).ToArray() }
-                       .Concat(SeiteBindungen.texte(SEITE, "listeDaten", daten.ladeUnterListe(0)).Select(x => x.ToArray()))
+                return new[] { SeiteBindungen.texte(SEITE, "listeUeberschriften", vm.listeUeberschriften).SelectMany(x => x).ToArray() }
+                       .Concat(SeiteBindungen.texte(SEITE, "listeDaten", vm.listeDaten).Select(x => x.ToArray()))
                        .ToArray();
             }
             finally

@@ -1,12 +1,13 @@
 // Steht zur Laufzeit unter Mono für die Typen der WPF-Bibliothek PresentationFramework, die Klassen der Teile
-// QuaroVio.Allgemein (002), QuaroVio.Client.Allgemein (003), QuaroVio.Client.DialogFenster (007) und QuaroVio.Client.Suche
-// (012) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
+// QuaroVio.Allgemein (002), QuaroVio.Client.Allgemein (003), QuaroVio.Client.Berichte (005), QuaroVio.Client.DialogFenster
+// (007), QuaroVio.Client.Druck (008) und QuaroVio.Client.Suche (012) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
 // nur damit ein Durchlauf aller Typen (AllgemeineFunktionen.ladeKlassen → Assembly.GetTypes und Type.IsClass, das unter
 // Mono die Felder jeder Klasse auflöst; etwa die Regeln der Passwortprüfung, PruefungPasswort in VmBenutzerVerwaltung)
 // diese Klassen laden kann. Mono merkt sich eine Klasse, die nicht lädt, für den ganzen Prozess, und ein neuer
 // Anwendungsbereich übernimmt die schon geladenen Assemblies, auf die eine bei ihm geladene verweist.
 // Die Vererbung wie in WPF, soweit die Klassen sie brauchen (FrameworkElement über UIElement aus dem Ersatz
-// PresentationCore auf DependencyObject aus WindowsBase, so dass Behavior<FrameworkElement> lädt). Ohne Mitglieder;
+// PresentationCore auf DependencyObject aus WindowsBase, so dass Behavior<FrameworkElement> lädt). Ohne Mitglieder
+// außer Control.Template, das die Zusammenfassung beim Laden eines Profils setzt (ZusammenfassungProfil.ladeProfil);
 // beim Übersetzen gilt die echte Bibliothek.
 namespace System.Windows
 {
@@ -21,12 +22,21 @@ namespace System.Windows
     public class DataTemplate
     {
     }
+
+    public sealed class Style
+    {
+    }
+
+    public struct Thickness
+    {
+    }
 }
 
 namespace System.Windows.Controls
 {
     public class Control : FrameworkElement
     {
+        public ControlTemplate Template { get; set; }
     }
 
     public class ItemsControl : Control
@@ -62,6 +72,10 @@ namespace System.Windows.Controls
     }
 
     public class Grid : Panel
+    {
+    }
+
+    public class ColumnDefinition
     {
     }
 
