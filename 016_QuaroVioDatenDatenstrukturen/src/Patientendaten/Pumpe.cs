@@ -24,6 +24,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
     {
         public static new string _bezeichnungTabelle = SprachDateien.ladeZeichenKetten("tblInsulinPumpe");
         public static new string ProzedurDatenLaden = "datenzugriff";
+        public new const string DATEIARZTBRIEF = "ArztbriefInsulintherapiePumpe";
 
         private double _gesamttagesdosisAusgelesen;
         private double _gesamtErnaehrungAusgelesen;
@@ -39,6 +40,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         [KopierenNichtErlaubt]
         public override string bezeichnungTabelle => _bezeichnungTabelle;
+
+        /// <summary>
+        /// der Abschnitt der Pumpentherapie im Arztbrief
+        /// </summary>
+        public override string holeArztbriefdatei()
+        {
+            return DATEIARZTBRIEF;
+        }
 
         /// <summary>
         /// aus der Pumpe ausgelesene Gesamttagesdosis
