@@ -109,8 +109,7 @@ namespace QuaroVio.Tests
                 speichereBesuch("<verlauf><pat_nr>4711</pat_nr><auf_dat>2024-01-15T00:00:00</auf_dat><art>A</art><gros>172</gros><hbasds>7.9</hbasds></verlauf>", new DateTime(2024, 1, 15));
                 speichereBesuch("<verlauf><pat_nr>4711</pat_nr><auf_dat>2024-05-06T00:00:00</auf_dat><art>S</art><gros>173.5</gros></verlauf>", new DateTime(2024, 5, 6));
 
-                // wie ZusammenfassungAuswahl.ladeEinstellungen und ladeDaten (ZusammenfassungProfil.ladeProfil in ladeVm hält
-                // ein Feld eines Ribbon-Typs und lädt unter Mono nicht)
+                // die Felder des Profils 1 aus den Standardzeilen und je Besuch eine Zeile, wie ZusammenfassungAuswahl sie lädt
                 struktZusammenfassung art = new struktZusammenfassung { artAusgabe = AuflistungenZusammenfassung.zusammenfassungArtAusgabe.komplett, profil = 1 };
                 ZusammenfassungFeldVFPListe felder = ZusammenfassungFeldVFP.ladeFelder(art.profil);
                 felder.fuegeDatumHinzu();
