@@ -429,7 +429,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         {
             // Deletes only after the user confirms with Yes; any other answer leaves the list as
             // it was.
-            if (MeldungFrage.meldungFrage(SprachDateien.ladeZeichenKetten("wbMeldungLoeschenEíntrag")).Equals(System.Windows.MessageBoxResult.Yes))
+            if (MeldungFrage.meldungFrage(SprachDateien.ladeZeichenKetten("wbMeldungLoeschenEintrag")).Equals(System.Windows.MessageBoxResult.Yes))
             {
                 lstFreiesSchema.Remove(freiesSchemaSelektiert);
                 aktualisiereListe();
