@@ -12,6 +12,17 @@ namespace QuaroVio.Tests
     public class Teil016PatientendatenTests
     {
         /// <summary>
+        /// Der Arztbrief nennt die Schulung in einem Satz aus dem Wörterbuch: wer geschult wurde (nach dem Geschlecht),
+        /// das Datum, Initial- oder Folgeschulung und in Klammern Einzel- oder Gruppenschulung.
+        /// </summary>
+        [Fact]
+        public void ArztbriefSatzDerSchulungNenntPersonDatumUndArt()
+        {
+            Assert.StartsWith("Die Patientin wurde am 01.03.2024 in einer Initialschulung geschult. (Gruppenschulung)",
+                Testumgebung.erstelleClient<ClientSchulungArztbrief>().baueSatz());
+        }
+
+        /// <summary>
         /// Die Gesamtbasalrate ist die Summe der 48 Halbstundenwerte; die Angaben bisher/empfohlen
         /// zählen nicht mit.
         /// </summary>
@@ -72,6 +83,26 @@ namespace QuaroVio.Tests
 
             fussdoku.cviArtSrl = 1;
             Assert.Equal(-1, fussdoku.cviRechtsSrl);
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche (Anwendung mit Wörterbuch): der Satz der Schulung, den der Arztbrief druckt
+    /// </summary>
+    public class ClientSchulungArztbrief : MarshalByRefObject
+    {
+        public string baueSatz()
+        {
+            Testumgebung.starteAnwendung();
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var schulung = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Schulung
+            {
+                geschultePersonSrl = "P", schulungsdatum = new DateTime(2024, 3, 1), artInitialFolgeSrl = "I", artEinzelGruppeSrl = "Gruppenschulung"
+            };
+            schulung.strktStammdaten = new QuaroVio.Daten.Datenstrukturen.Strukturen.struktStammdaten(
+                new QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten.GeschlechtFaul { Wert = QuaroVio.Daten.AuswahlOptionen.Klassen.Geschlecht.holeOption("W") },
+                new DateTime(1980, 1, 1), null, AuflistungenStammdaten.artStammdaten.patient);
+            return schulung.arztbriefSchulung();
         }
     }
 }
