@@ -106,6 +106,9 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         private RelayCommand _kommandoParameterEntfernen;
         public RelayCommand kommandoParameterEntfernen => _kommandoParameterEntfernen ?? (_kommandoParameterEntfernen = new RelayCommand(entferneParameter));
 
+        private RelayCommand _kommandoParameterHinzufuegen;
+        public RelayCommand kommandoParameterHinzufuegen => _kommandoParameterHinzufuegen ?? (_kommandoParameterHinzufuegen = new RelayCommand(fuegeParameterHinzu));
+
         #region Konstruktor
         public VmZusammenfassungProfil(ZusammenfassungProfilAuswahl auswahlZusammenfassungProfil):base()
         {
@@ -143,6 +146,23 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 lstFelderZusammenfassungAusgewaehlt.Remove(zielParaZusammenfass);
                 erstelleListeAusgewaehlteProfileNeu();
                 lstFelderZusammenfassungMoeglich.aktiviereElement(zielParaZusammenfass);
+            }
+        }
+
+        /// <summary>
+        /// eine Spalte aus den möglichen Feldern hinzufügen
+        /// </summary>
+        private void fuegeParameterHinzu()
+        {
+            ZusammenfassungFeldXML quellParaZusammenfass = kommandoParameterHinzufuegen.uebergabeParameter as ZusammenfassungFeldXML;
+            if (quellParaZusammenfass != null && !quellParaZusammenfass.nichtAuswaehlbar)
+            {
+                // The possible field is converted into a selected one; the list is replaced so the
+                // grid and the width refresh, and the field can no longer be chosen a second time.
+                ZusammenfassungFeldVFP zielParaZusammenfass = quellParaZusammenfass;
+                lstFelderZusammenfassungAusgewaehlt.Add(zielParaZusammenfass);
+                erstelleListeAusgewaehlteProfileNeu();
+                quellParaZusammenfass.setzeAlsNichtAuswaehlbar();
             }
         }
 
