@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Media.Imaging;
 
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {
@@ -26,7 +27,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             speicherstrom.CopyTo(_streamSource);
             _streamSource.Seek(0, SeekOrigin.Begin);
+            Bild = new BitmapImage();
+            Bild.BeginInit();
+            Bild.CacheOption = BitmapCacheOption.OnLoad;
+            Bild.StreamSource = _streamSource;
+            Bild.EndInit();
         }
+
+        /// <summary>
+        /// Das Bild aus dem Speicherstrom, das ein Image zeigt (beim Anlegen gelesen, OnLoad, bleibt also nach
+        /// Dispose); null bei einer leeren Fotodatei.
+        /// </summary>
+        public BitmapImage Bild { get; }
 
         /// <summary>
         /// Der Speicherstrom mit dem Bildinhalt (zum Speichern auf dem Server).
