@@ -1,6 +1,6 @@
 // Steht zur Laufzeit unter Mono für die Typen der WPF-Bibliothek PresentationFramework, die Klassen der Teile
 // QuaroVio.Allgemein (002), QuaroVio.Client.Allgemein (003), QuaroVio.Client.Berichte (005), QuaroVio.Client.DialogFenster
-// (007), QuaroVio.Client.Druck (008) und QuaroVio.Client.Suche (012) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
+// (007), QuaroVio.Client.Druck (008), QuaroVio.Client.Suche (012) und QuaroVio.Client.Systemmenue (013) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
 // nur damit ein Durchlauf aller Typen (AllgemeineFunktionen.ladeKlassen → Assembly.GetTypes und Type.IsClass, das unter
 // Mono die Felder jeder Klasse auflöst; etwa die Regeln der Passwortprüfung, PruefungPasswort in VmBenutzerVerwaltung)
 // diese Klassen laden kann. Mono merkt sich eine Klasse, die nicht lädt, für den ganzen Prozess, und ein neuer
@@ -195,6 +195,14 @@ namespace System.Windows.Shapes
 namespace System.Windows.Interop
 {
     public abstract class HwndHost : FrameworkElement
+    {
+    }
+}
+
+namespace System.Windows.Controls
+{
+    // Typ eines Feldes von VmWordVorlageBearbeiten (013); in WPF über ActiveXHost
+    public sealed class WebBrowser : System.Windows.Interop.HwndHost
     {
     }
 }
