@@ -20,14 +20,14 @@ namespace QuaroVio.Tests
     /// unter Mono nicht: ihre Konstruktoren gruppieren die möglichen Felder über CollectionViewSource und validiereDaten
     /// verschiebt den Fokus über Keyboard, beides WPF, das Mono fehlt.
     /// </summary>
-    public class SystemmenueProfileTests
+    public class EinheitendefinitionTests
     {
         [Fact]
         public void GrenzenDerEinheitendefinitionStehenAlsReferenzbereichImArztbrief()
         {
             using (Testserver server = new Testserver())
             {
-                string[] bereiche = Testumgebung.erstelleClient<ClientSystemmenueProfile>().speichereGrenzenUndLeseReferenzbereiche(server.adresse);
+                string[] bereiche = Testumgebung.erstelleClient<ClientEinheitendefinition>().speichereGrenzenUndLeseReferenzbereiche(server.adresse);
 
                 // HbA1c ([EinheitNurObergrenze]) nur mit der Obergrenze, Kalium mit Unter- und Obergrenze
                 Assert.Equal(new[] { "[<6,5]", "[3,5-5,1]" }, bereiche);
@@ -38,7 +38,7 @@ namespace QuaroVio.Tests
     /// <summary>
     /// Client ohne Oberfläche in eigenem Bereich: Einrichtung KLINIK1 mit den Einheitendefinitionen wie nach dem Start
     /// </summary>
-    public class ClientSystemmenueProfile : MarshalByRefObject
+    public class ClientEinheitendefinition : MarshalByRefObject
     {
         public string[] speichereGrenzenUndLeseReferenzbereiche(string adresse)
         {

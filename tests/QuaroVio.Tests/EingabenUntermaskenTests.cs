@@ -29,7 +29,7 @@ namespace QuaroVio.Tests
     /// Patientenanschreiben (Briefkopf.ladeBriefkopf liest den Briefkopf mit XamlReader.Load(XmlReader) in ein
     /// UserControl, das der WPF-Ersatz unter Mono nicht bietet).
     /// </summary>
-    public class EingabenUndBriefeTests
+    public class EingabenUntermaskenTests
     {
         /// <summary>
         /// "Neu" legt eine Kopie der Eingabe in lstFreiesSchema: die Uhrzeit setzt die Zeit des Untersuchungsdatums, die
@@ -38,7 +38,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void FreiesSchemaNeuFuegtEineKopieDerEingabeHinzu()
         {
-            string ergebnis = Testumgebung.erstelleClient<ClientEingabenUndBriefe>().gebeZeileFreiesSchemaEin();
+            string ergebnis = Testumgebung.erstelleClient<ClientEingabenUntermasken>().gebeZeileFreiesSchemaEin();
 
             Assert.Equal("07:30 2025-04-14T07:30 LyP 1.5*4=6 KF 30 NPH 8 | Kopie, Eingabe leer", ergebnis);
         }
@@ -50,7 +50,7 @@ namespace QuaroVio.Tests
         [Fact]
         public void FreiesSchemaNimmtKeineZeileOhneWerteUndKeineDoppelteUhrzeit()
         {
-            string[] ergebnis = Testumgebung.erstelleClient<ClientEingabenUndBriefe>().pruefeRegelnFreiesSchema();
+            string[] ergebnis = Testumgebung.erstelleClient<ClientEingabenUntermasken>().pruefeRegelnFreiesSchema();
 
             Assert.Equal(new[] { "leer: 0", "nur Uhrzeit: 0", "doppelt: 07:30 KF 30" }, ergebnis);
         }
@@ -64,7 +64,7 @@ namespace QuaroVio.Tests
         {
             using (Testserver server = new Testserver())
             {
-                string ergebnis = Testumgebung.erstelleClient<ClientEingabenUndBriefe>().hakeGesundheitsAppAnUndLadeSie(server.adresse);
+                string ergebnis = Testumgebung.erstelleClient<ClientEingabenUntermasken>().hakeGesundheitsAppAnUndLadeSie(server.adresse);
 
                 Assert.Equal("Oviva: True True, Zanadio: False False", ergebnis);
             }
@@ -75,7 +75,7 @@ namespace QuaroVio.Tests
     /// Client ohne Oberfläche in eigenem Bereich (Wörterbuch als Anwendungsressourcen); Eingaben gehen über die Bindungen der
     /// Ansicht aus dem Quellbaum an das ViewModel
     /// </summary>
-    public class ClientEingabenUndBriefe : MarshalByRefObject
+    public class ClientEingabenUntermasken : MarshalByRefObject
     {
         private const int PATIENT = 4712;
         private static readonly DateTime Tag = new DateTime(2025, 4, 14);
