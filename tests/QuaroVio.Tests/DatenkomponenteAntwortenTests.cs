@@ -2,9 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Allgemein.Funktionen;
+using QuaroVio.Client.Allgemein.PrismBibliothek;
+using QuaroVio.Client.EingabeWeitere.ViewModels;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
@@ -68,6 +71,12 @@ namespace QuaroVio.Tests
         public void HochgeladenesFotoIstGespeichertUndLaedtWieder()
         {
             Assert.Equal("fuss 1,2,3,4", _client.speichereUndLadeFoto());
+        }
+
+        [Fact]
+        public void AuswahlInDerFotoUebersichtLaedtDasFoto()
+        {
+            Assert.Equal("1,2,3,4", _client.waehleFotoInUebersicht());
         }
     }
 
@@ -143,6 +152,31 @@ namespace QuaroVio.Tests
         {
             const int patient = 104;
             DateTime tag = new DateTime(2024, 6, 3);
+            speichereFoto(patient, tag);
+
+            Fotodokumentation geladen = Fotodokumentation.LadeListeFotodokumentation(patient, tag).Single();
+            geladen.LadeUndSetzeFoto();
+            return geladen.FotoName + " " + string.Join(",", geladen.BildFoto.HoleStreamSource().ToArray());
+        }
+
+        /// <summary>
+        /// ein gespeichertes Foto, in der Übersicht (VmFotodokumentationVerwaltungBasis) ausgewählt wie das DataGrid es tut
+        /// (DatensatzAktuell aus der geladenen Liste): der Inhalt, den das Image über DatensatzAktuell.BildFoto.Bild zeigt
+        /// </summary>
+        public string waehleFotoInUebersicht()
+        {
+            const int patient = 105;
+            DateTime tag = new DateTime(2024, 6, 3);
+            speichereFoto(patient, tag);
+            PrismObjekte.eventAggregator = new EventAggregator();
+
+            VmFotodokumentationUebersicht uebersicht = new VmFotodokumentationUebersicht();
+            uebersicht.DatensatzAktuell = Fotodokumentation.LadeListeFotodokumentation(patient, tag).Single();
+            return string.Join(",", uebersicht.DatensatzAktuell.BildFoto?.HoleStreamSource().ToArray() ?? new byte[0]);
+        }
+
+        private void speichereFoto(int patient, DateTime tag)
+        {
             string datei = Path.GetTempFileName();
             File.WriteAllBytes(datei, new byte[] { 1, 2, 3, 4 });
             int id = Fotodokumentation.HoleNeueFotoID();
@@ -154,10 +188,6 @@ namespace QuaroVio.Tests
             foto.PfadFotodateiServer = foto.ermittlePfadFotodateiServer(foto.FotoPfad);
             Fotodokumentation.speichereDatensatz(foto);
             File.Delete(datei);
-
-            Fotodokumentation geladen = Fotodokumentation.LadeListeFotodokumentation(patient, tag).Single();
-            geladen.LadeUndSetzeFoto();
-            return geladen.FotoName + " " + string.Join(",", geladen.BildFoto.HoleStreamSource().ToArray());
         }
     }
 }

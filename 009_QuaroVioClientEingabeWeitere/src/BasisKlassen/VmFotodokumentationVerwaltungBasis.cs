@@ -104,7 +104,7 @@ namespace QuaroVio.Client.EingabeWeitere.BasisKlassen
         public Fotodokumentation DatensatzAktuell
         {
             get { return this._datensatzAktuell; }
-            set { this._datensatzAktuell = value; this.HinweisEigenschaftGeaendert("DatensatzAktuell"); }
+            set { this._datensatzAktuell = value; this._datensatzAktuell?.LadeBildvorschau(); this.HinweisEigenschaftGeaendert("DatensatzAktuell"); }
         }
 
         /// <summary>
