@@ -13,12 +13,13 @@ namespace QuaroVio.Tests
     {
         /// <summary>
         /// Der Arztbrief nennt die Schulung in einem Satz aus dem Wörterbuch: wer geschult wurde (nach dem Geschlecht),
-        /// das Datum, Initial- oder Folgeschulung und in Klammern Einzel- oder Gruppenschulung.
+        /// das Datum, Initial- oder Folgeschulung und in Klammern Einzel- oder Gruppenschulung; dann die empfohlene
+        /// Schulung mit dem Dativ der Person (nach dem Geschlecht).
         /// </summary>
         [Fact]
         public void ArztbriefSatzDerSchulungNenntPersonDatumUndArt()
         {
-            Assert.StartsWith("Die Patientin wurde am 01.03.2024 in einer Initialschulung geschult. (Gruppenschulung)",
+            Assert.Equal("Die Patientin wurde am 01.03.2024 in einer Initialschulung geschult. (Gruppenschulung) Wir empfehlen der Patientin eine Diabetesschulung.",
                 Testumgebung.erstelleClient<ClientSchulungArztbrief>().baueSatz());
         }
 
@@ -87,7 +88,7 @@ namespace QuaroVio.Tests
     }
 
     /// <summary>
-    /// Client ohne Oberfläche (Anwendung mit Wörterbuch): der Satz der Schulung, den der Arztbrief druckt
+    /// Client ohne Oberfläche (Anwendung mit Wörterbuch): der Satz der Schulung mit Empfehlung, den der Arztbrief druckt
     /// </summary>
     public class ClientSchulungArztbrief : MarshalByRefObject
     {
@@ -97,7 +98,8 @@ namespace QuaroVio.Tests
             System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             var schulung = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Schulung
             {
-                geschultePersonSrl = "P", schulungsdatum = new DateTime(2024, 3, 1), artInitialFolgeSrl = "I", artEinzelGruppeSrl = "Gruppenschulung"
+                geschultePersonSrl = "P", schulungsdatum = new DateTime(2024, 3, 1), artInitialFolgeSrl = "I", artEinzelGruppeSrl = "Gruppenschulung",
+                empfehlungDiabetesSchulungSrl = "j", empfehlungHypertonieSchulungSrl = "n"
             };
             schulung.strktStammdaten = new QuaroVio.Daten.Datenstrukturen.Strukturen.struktStammdaten(
                 new QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten.GeschlechtFaul { Wert = QuaroVio.Daten.AuswahlOptionen.Klassen.Geschlecht.holeOption("W") },
