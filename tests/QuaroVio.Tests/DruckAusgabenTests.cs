@@ -13,6 +13,7 @@ using QuaroVio.Client.Druck.EreignisAnhaeufung;
 using QuaroVio.Client.Druck.ViewModels;
 using QuaroVio.Daten.Allgemein.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
 using Xunit;
@@ -48,6 +49,25 @@ namespace QuaroVio.Tests
 
                 // eine Grafik, der BMI (Gewicht / Größe²) der zwei Besuche mit Gewicht und Größe; der Besuch ohne Größe fehlt
                 Assert.Equal(new[] { "BMI", "27.9", "26.6" }, grafik);
+            }
+        }
+
+        /// <summary>
+        /// Das HbA1c-Patientenanschreiben, wie PatientanschreibenAuswahl.ladeVm es mit der Patientin als Empfängerin füllt
+        /// (ohne Briefkopf, den XamlReader lädt): Anrede nach dem Geschlecht, Besuch, Wert und Zielwert in Sätzen aus dem Wörterbuch
+        /// </summary>
+        [Fact]
+        public void HbA1cPatientenanschreibenNenntBesuchWertUndZiel()
+        {
+            using (Testserver server = new Testserver())
+            {
+                string[] zeilen = Testumgebung.erstelleClient<ClientDruckAusgaben>().schreibePatientenanschreiben(server.adresse);
+
+                Assert.Equal("Sehr geehrte Frau Anna Muster,", zeilen[0]);
+                Assert.Equal("wir möchten Sie über den HbA1c-Wert aus der Untersuchung von Anna Muster am 06.05.2024 informieren.", zeilen[2]);
+                Assert.StartsWith("Der HbA1c-Wert betrug 7,2 %", zeilen[4]);
+                Assert.StartsWith("Angestrebt wird ein HbA1c-Wert unter ", zeilen[6]);
+                Assert.Equal("Mit freundlichen Grüßen", zeilen[10]);
             }
         }
     }
@@ -95,6 +115,32 @@ namespace QuaroVio.Tests
                 return new[] { SeiteBindungen.texte(SEITE, "listeUeberschriften", vm.listeUeberschriften).SelectMany(x => x).ToArray() }
                        .Concat(SeiteBindungen.texte(SEITE, "listeDaten", vm.listeDaten).Select(x => x.ToArray()))
                        .ToArray();
+            }
+            finally
+            {
+                Testumgebung.trenne();
+            }
+        }
+
+        /// <summary>
+        /// der Text des Patientenanschreibens zu einem Besuch mit HbA1c, je Zeile; der Verlauf wie PatientanschreibenAuswahl.ladeDaten ihn lädt
+        /// </summary>
+        public string[] schreibePatientenanschreiben(string adresse)
+        {
+            starte(adresse);
+            try
+            {
+                Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.spracheinstellung] = "de-DE";
+                Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c] = HbA1cNormalbereich.ladeDaten();
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Testumgebung.speichere(Stamm._bezeichnungTabelle, PATIENT, null, "<stamm><geb_dat>1970-05-12</geb_dat><geschl>W</geschl><name>Muster</name><pat_nr>4711</pat_nr><vorname>Anna</vorname></stamm>");
+                Testumgebung.speichere(Verlauf._bezeichnungTabelle, PATIENT, new DateTime(2024, 5, 6), "<verlauf><auf_dat>2024-05-06T00:00:00</auf_dat><pat_nr>4711</pat_nr><art>A</art><hba1c>7.2</hba1c></verlauf>");
+
+                Patient patient = new Patient { stamm = Stamm.ladePatient(PATIENT) };
+                Verlauf verlauf = Verlauf.ladeDatensatz(patient.stamm, new DateTime(2024, 5, 6), AuflistungenVerlauf.artUntersuchung.ambulant, new Signatur("KLINIK1"));
+                VmDruckPatientenanschreiben vm = new VmDruckPatientenanschreiben(verlauf, patient) { empfaenger = patient.stamm };
+                vm.erstelleInhalt();
+                return vm.text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             }
             finally
             {

@@ -2,6 +2,7 @@
 // Nur was die Serverwege (Importdienst, Tests) berühren: wie in WPF ist Application.Current die erzeugte
 // Anwendung und null, solange keine erzeugt ist (ein Dienstprozess wie der Server erzeugt keine; Tests, die
 // Clientwege gehen, erzeugen eine). Properties und Resources werden nur hinter dieser Prüfung gelesen.
+// LoadComponent (aus InitializeComponent der übersetzten Ansichten) lädt nichts: unter Mono wird keine Ansicht gezeigt.
 // Beim Übersetzen gilt die echte Bibliothek.
 using System.Collections;
 using System.Reflection;
@@ -28,6 +29,10 @@ namespace System.Windows
         public IDictionary Properties { get; } = new Hashtable();
 
         public ResourceDictionary Resources { get; set; } = new ResourceDictionary();
+
+        public static void LoadComponent(object component, Uri resourceLocator)
+        {
+        }
     }
 
     public class ResourceDictionary : Hashtable

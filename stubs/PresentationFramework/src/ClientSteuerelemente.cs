@@ -7,12 +7,14 @@
 // Anwendungsbereich übernimmt die schon geladenen Assemblies, auf die eine bei ihm geladene verweist.
 // Die Vererbung wie in WPF, soweit die Klassen sie brauchen (FrameworkElement über UIElement aus dem Ersatz
 // PresentationCore auf DependencyObject aus WindowsBase, so dass Behavior<FrameworkElement> lädt). Ohne Mitglieder
-// außer Control.Template, das die Zusammenfassung beim Laden eines Profils setzt (ZusammenfassungProfil.ladeProfil);
+// außer Control.Template, das die Zusammenfassung beim Laden eines Profils setzt (ZusammenfassungProfil.ladeProfil), und
+// FrameworkElement.DataContext, den das Patientenanschreiben seinem Adressblock gibt (VmDruckPatientenanschreiben.erstelleInhalt);
 // beim Übersetzen gilt die echte Bibliothek.
 namespace System.Windows
 {
     public class FrameworkElement : UIElement
     {
+        public object DataContext { get; set; }
     }
 
     public class Window : Controls.ContentControl
