@@ -23,7 +23,8 @@ namespace QuaroVio.Tests
     /// <summary>
     /// Ausdrucke über den Server aus gespeicherten Besuchen, wie die Druckauswahlen von 008 sie laden: die
     /// Zusammenfassung (ZusammenfassungAuswahl) gelesen über die Bindungen ihrer Seite und eine Verlaufsgrafik eines
-    /// Grafikprofils aus den Standardzeilen (VerlaufsgrafikenAuswahl). Die WPF-Seiten laufen unter Mono nicht.
+    /// Grafikprofils aus den Standardzeilen (VerlaufsgrafikenAuswahl) und der Text des HbA1c-Patientenanschreibens
+    /// (VmDruckPatientenanschreiben). Die WPF-Seiten laufen unter Mono nicht.
     /// </summary>
     public class DruckAusgabenTests
     {
