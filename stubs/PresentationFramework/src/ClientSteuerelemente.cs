@@ -1,6 +1,6 @@
 // Steht zur Laufzeit unter Mono für die Typen der WPF-Bibliothek PresentationFramework, die Klassen der Teile
 // QuaroVio.Allgemein (002), QuaroVio.Client.Allgemein (003), QuaroVio.Client.Berichte (005), QuaroVio.Client.DialogFenster
-// (007), QuaroVio.Client.Druck (008), QuaroVio.Client.Patient (011), QuaroVio.Client.Suche (012) und QuaroVio.Client.Systemmenue (013) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
+// (007), QuaroVio.Client.Druck (008), QuaroVio.Client.EingabeWeitere (009), QuaroVio.Client.Patient (011), QuaroVio.Client.Suche (012) und QuaroVio.Client.Systemmenue (013) erben, umsetzen oder als Typ ihrer Felder tragen (auch die benannten Steuerelemente der übersetzten Ansichten):
 // nur damit ein Durchlauf aller Typen (AllgemeineFunktionen.ladeKlassen → Assembly.GetTypes und Type.IsClass, das unter
 // Mono die Felder jeder Klasse auflöst; etwa die Regeln der Passwortprüfung, PruefungPasswort in VmBenutzerVerwaltung)
 // diese Klassen laden kann. Mono merkt sich eine Klasse, die nicht lädt, für den ganzen Prozess, und ein neuer
@@ -190,6 +190,11 @@ namespace System.Windows.Controls.Primitives
 
     public class StatusBar : ItemsControl
     {
+    }
+
+    public enum PlacementMode
+    {
+        MousePoint = 8
     }
 }
 
