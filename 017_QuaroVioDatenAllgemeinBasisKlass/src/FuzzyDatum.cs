@@ -215,7 +215,7 @@ namespace QuaroVio.Daten.Allgemein.BasisKlassen
 
         private static void meldeReihenfolgeFalsch(string wbMeldung, string bezeichnungDavor, string bezeichnungDanach)
         {
-            MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbMeldung, bezeichnungDanach, bezeichnungDavor));
+            MeldungWarnung.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung(wbMeldung, bezeichnungDavor, bezeichnungDanach));
         }
 
         private static AuflistungenAllgemein.artFuzzyDatum grobereArt(AuflistungenAllgemein.artFuzzyDatum art1, AuflistungenAllgemein.artFuzzyDatum art2)

@@ -85,6 +85,63 @@ namespace QuaroVio.Tests
             fussdoku.cviArtSrl = 1;
             Assert.Equal(-1, fussdoku.cviRechtsSrl);
         }
+
+        /// <summary>
+        /// Die Beschriftung des CGM-Feldes Time in Range nennt seinen Bereich von der unteren bis zur oberen
+        /// Grenze, in mg/dl und in mmol/l (CGMSBeschriftung der Aufzählung, zusammengefügt mit "Oder").
+        /// </summary>
+        [Fact]
+        public void CgmFeldTimeInRangeNenntSeineGrenzenInBeidenEinheiten()
+        {
+            Assert.Equal("Time in Range Anteil: 70 mg/dl bis 180 mg/dl\r\nOder\r\nTime in Range Anteil: 3,9 mmol/l bis 10 mmol/l",
+                Testumgebung.erstelleClient<ClientWoerterbuchMeldungen>().beschriftungTimeInRange());
+        }
+
+        /// <summary>
+        /// Liegt der Beginn einer Diagnose nach ihrem Ende, nennt die Warnung den Beginn zuerst
+        /// (FuzzyDatum.vergleicheDatum gibt die Bezeichnungen in der Reihenfolge des Aufrufers weiter),
+        /// und das Ende bleibt ungesetzt.
+        /// </summary>
+        [Fact]
+        public void DiagnoseBeginnNachEndeNenntBeginnVorEnde()
+        {
+            Assert.Equal("Diagnose Beginn liegt nach Diagnose Ende",
+                Testumgebung.erstelleClient<ClientWoerterbuchMeldungen>().warnungDiagnoseBeginnNachEnde());
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche (Anwendung mit Wörterbuch): Beschriftungen und Warnungen, deren Text Werte einsetzt;
+    /// die Warnung geht im MessageBox-Ersatz in die Ablaufverfolgung, die hier mitgeschrieben wird
+    /// </summary>
+    public class ClientWoerterbuchMeldungen : MarshalByRefObject
+    {
+        public string beschriftungTimeInRange()
+        {
+            Testumgebung.starteAnwendung();
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            return QuaroVio.Daten.Datenstrukturen.BasisEingabe.erstelleBeschriftung(typeof(QuaroVio.Daten.Datenstrukturen.Patientendaten.CGMS).GetProperty("sensorTimeInRangeSrl"));
+        }
+
+        public string warnungDiagnoseBeginnNachEnde()
+        {
+            Testumgebung.starteAnwendung();
+            var diagnose = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Diagnose
+            {
+                strktStammdaten = new QuaroVio.Daten.Datenstrukturen.Strukturen.struktStammdaten(
+                    new QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten.GeschlechtFaul { Wert = QuaroVio.Daten.AuswahlOptionen.Klassen.Geschlecht.holeOption("W") },
+                    new DateTime(1980, 1, 1), null, AuflistungenStammdaten.artStammdaten.patient)
+            };
+            diagnose.endeDiagnose = new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.tagesGenau, new DateTime(2020, 5, 1));
+            diagnose.validierungErlaubt = true;
+            var mitschrift = new System.IO.StringWriter();
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(mitschrift));
+            diagnose.beginnDiagnose = new FuzzyDatum(AuflistungenAllgemein.artFuzzyDatum.tagesGenau, new DateTime(2021, 5, 1));
+            System.Diagnostics.Trace.Flush();
+            Assert.Null(diagnose.beginnDiagnose?.datum);
+            string zeile = mitschrift.ToString().Trim();
+            return zeile.Substring(zeile.IndexOf(": ") + 2);
+        }
     }
 
     /// <summary>
