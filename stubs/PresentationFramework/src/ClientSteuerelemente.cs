@@ -160,6 +160,11 @@ namespace System.Windows.Controls
     public abstract class ValidationRule
     {
     }
+
+    // Typ eines Feldes von VmWordVorlageBearbeiten (013); in WPF über ActiveXHost
+    public sealed class WebBrowser : System.Windows.Interop.HwndHost
+    {
+    }
 }
 
 namespace System.Windows.Controls.Primitives
@@ -227,14 +232,6 @@ namespace System.Windows.Shapes
 namespace System.Windows.Interop
 {
     public abstract class HwndHost : FrameworkElement
-    {
-    }
-}
-
-namespace System.Windows.Controls
-{
-    // Typ eines Feldes von VmWordVorlageBearbeiten (013); in WPF über ActiveXHost
-    public sealed class WebBrowser : System.Windows.Interop.HwndHost
     {
     }
 }
