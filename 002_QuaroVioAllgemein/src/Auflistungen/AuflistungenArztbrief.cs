@@ -45,9 +45,10 @@ namespace QuaroVio.Allgemein.Auflistungen
             manifestation,
 
             /// <summary>
-            /// Has no EnumMember, so it serializes by name; the fixed value 99 keeps it apart from
+            /// EnumMember without a Value, so it serializes by name; the fixed value 99 keeps it apart from
             /// the lettered kinds.
             /// </summary>
+            [EnumMember]
             [Woerterbucheintrag("wbAggregiert")]
             aggregiert = 99,
             keine,
