@@ -53,8 +53,8 @@ public class AnnaeherungSpline
         int numpts;
 
         double[,] Msc = new double[_listePunkte.Count, 4];
-        // Needs at least three points; the solver further reads rows 0 and 1, so at least four
-        // points are required in practice.
+        // Needs at least three points; with exactly three the solver handles the single row
+        // directly.
         double[,] Ms = new double[_listePunkte.Count - 2, 5];
         double[] B = new double[_listePunkte.Count - 2];
         _x = new double[_listePunkte.Count - 2];
@@ -164,6 +164,11 @@ public class AnnaeherungSpline
 
         m1[0, 0] = m[0, 2];
         if (m1[0, 0] == 0) return false;
+        if (n == 1)
+        {
+            _x[0] = r[0] / m1[0, 0];
+            return true;
+        }
         m1[0, 1] = m[0, 3] / m1[0, 0];
         m1[0, 2] = m[0, 4] / m1[0, 0];
         m1[1, 3] = m[1, 1];
