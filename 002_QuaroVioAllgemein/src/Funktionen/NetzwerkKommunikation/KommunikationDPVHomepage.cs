@@ -80,8 +80,10 @@ namespace QuaroVio.Allgemein.Funktionen.NetzwerkKommunikation
 
                     request.Timeout = 5000;
                     request.Credentials = CredentialCache.DefaultNetworkCredentials;
-                    var response = (HttpWebResponse)request.GetResponse();
-                    vorhanden = response.StatusCode == HttpStatusCode.OK;
+                    using (var response = (HttpWebResponse)request.GetResponse())
+                    {
+                        vorhanden = response.StatusCode == HttpStatusCode.OK;
+                    }
                 }
                 catch (System.Exception)
                 {
