@@ -42,6 +42,8 @@ public class PluginSmartPix
     public void installationPlugin()
     {
         vorbereitungPlugin();
+        if (string.IsNullOrEmpty(_pfadExportSmartPix))
+            return;
         speicherePlugin();
         aktivierungPluginIni();
         neustartSmartPixSoftware();
@@ -109,8 +111,8 @@ public class PluginSmartPix
     }
 
     /// <summary>
-    /// Returns an empty string when the dialog is cancelled, and that empty path is still written
-    /// into the plug-in.
+    /// Returns an empty string when the dialog is cancelled, in which case the installation stops
+    /// without changing anything.
     /// </summary>
     private string erfragePfadExport()
     {
