@@ -291,7 +291,7 @@ namespace QuaroVio.Allgemein.Funktionen
                 // works without Application.Current.
                 using (Stream stream = Assembly.Load("QuaroVio.Allgemein.Texte").GetManifestResourceStream(ressourceSource))
                 {
-                    dict = (ResourceDictionary)XamlReader.Load(stream);
+                    dict = stream != null ? (ResourceDictionary)XamlReader.Load(stream) : null;
                 }
                 if (dict != null)
                 {
@@ -309,11 +309,12 @@ namespace QuaroVio.Allgemein.Funktionen
 
             if (!string.IsNullOrEmpty(suchbegriff))
             {
+                CultureInfo.CurrentCulture = spracheAnzeige;
                 return suchbegriff;
             }
             else
             {
-                // CultureInfo.CurrentCulture is set back to its earlier value only on this branch.
+                // CultureInfo.CurrentCulture is set back to its earlier value on both branches.
                 CultureInfo.CurrentCulture = spracheAnzeige;
                 return schluessel;
             }
