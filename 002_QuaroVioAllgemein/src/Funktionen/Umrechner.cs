@@ -269,9 +269,9 @@ namespace QuaroVio.Allgemein.Funktionen
 
         public static Double stringToDouble(string zeichenkette, CultureInfo kulturInfo)
         {
-            // AllowDecimalPoint alone rejects signs, thousands separators and white space, so
-            // "-1.5" or " 2" give 0.
-            return stringToDouble(zeichenkette, NumberStyles.AllowDecimalPoint, kulturInfo);
+            // Allows a leading sign and the decimal point, but rejects thousands separators and
+            // white space, so " 2" gives 0.
+            return stringToDouble(zeichenkette, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, kulturInfo);
         }
 
         /// <summary>
@@ -705,9 +705,9 @@ namespace QuaroVio.Allgemein.Funktionen
 
             foreach (char c in value)
             {
-                // Only '.' counts as the decimal point. Example: "3.125" gives "F3", and text
-                // without a dot gives "F0".
-                if (c == '.')
+                // '.' and ',' count as the decimal point. Example: "3.125" or "3,125" gives "F3",
+                // and text without either gives "F0".
+                if (c == '.' || c == ',')
                 {
                     decimalPointFound = true;
                 }
