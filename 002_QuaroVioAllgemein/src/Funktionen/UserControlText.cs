@@ -74,6 +74,8 @@ namespace QuaroVio.Allgemein.Funktionen
         /// </summary>
         private static void leseGridAus( Grid tmpGrid , object datenKontext , DependencyObject elternObjekt )
         {
+            var spaltenbreitenVorher = tmpGrid.ColumnDefinitions.Select( x => x.Width ).ToList();
+
             foreach ( ColumnDefinition colDef in tmpGrid.ColumnDefinitions )
             {
                 if ( colDef.Width.IsAuto )
@@ -83,6 +85,11 @@ namespace QuaroVio.Allgemein.Funktionen
             }
 
             leseBasisGridAus( tmpGrid , datenKontext , tmpGrid.RowDefinitions.Count , tmpGrid.ColumnDefinitions.Count , elternObjekt );
+
+            for ( int intI = 0 ; intI < spaltenbreitenVorher.Count ; intI++ )
+            {
+                tmpGrid.ColumnDefinitions[intI].Width = spaltenbreitenVorher[intI];
+            }
         }
 
         private static void leseUniformGridAus( UniformGrid tmpGrid , object datenKontext , DependencyObject elternObjekt )
@@ -94,6 +101,7 @@ namespace QuaroVio.Allgemein.Funktionen
         {
             // Pinning the panel to its current width keeps the layout from shifting while elements
             // are measured or temporarily changed.
+            double breiteVorher = tmpGrid.Width;
             tmpGrid.Width = tmpGrid.ActualWidth;
             tmpGrid.UpdateLayout();
 
@@ -101,6 +109,7 @@ namespace QuaroVio.Allgemein.Funktionen
 
             if ( anzahlElemente == 0 )
             {
+                tmpGrid.Width = breiteVorher;
                 return;
             }
 
@@ -145,6 +154,7 @@ namespace QuaroVio.Allgemein.Funktionen
             }
 
             macheZeilenumbruchUnterhalb( tmpGrid , elternObjekt );
+            tmpGrid.Width = breiteVorher;
         }
 
         /// <summary>
@@ -187,9 +197,8 @@ namespace QuaroVio.Allgemein.Funktionen
 
                 if ( tmpGrid != null )
                 {
-                    // The column index comes from the loop over the same ColumnDefinitions count,
-                    // so it stays in range for a Grid.
-                    platzhalterbreite = tmpGrid.ColumnDefinitions[spalte].ActualWidth;
+                    // A Grid without column definitions is read as one column as wide as the Grid.
+                    platzhalterbreite = spalte < tmpGrid.ColumnDefinitions.Count ? tmpGrid.ColumnDefinitions[spalte].ActualWidth : tmpGrid.ActualWidth;
                 }
                 else
                 {
@@ -387,6 +396,7 @@ namespace QuaroVio.Allgemein.Funktionen
             if ( anzahlKinder == 0 )
             {
                 sbErgebnis.Append( leseTextAusElement( objekt , elternObjekt ) );
+                macheZeilenumbruchUnterhalb( objekt , elternObjekt );
 
                 return;
             }
@@ -633,9 +643,11 @@ namespace QuaroVio.Allgemein.Funktionen
 
                 if ( ausrichtungHorizontal.Equals( HorizontalAlignment.Stretch ) )
                 {
-                    // Relies on the enum values being equal: Left, Right and Center match by
-                    // number. Justify (3) becomes Stretch (3).
-                    ausrichtungHorizontal = (HorizontalAlignment)ausrichtungText;
+                    // Left (0) and Justify (3) match Left and Stretch by number. Right and Center
+                    // are numbered differently and are mapped by name.
+                    ausrichtungHorizontal = ausrichtungText == TextAlignment.Right ? HorizontalAlignment.Right
+                                          : ausrichtungText == TextAlignment.Center ? HorizontalAlignment.Center
+                                          : (HorizontalAlignment)ausrichtungText;
                 }
             }
             else
@@ -676,6 +688,12 @@ namespace QuaroVio.Allgemein.Funktionen
                 // In a horizontal StackPanel elements sit side by side, so each one gets its own
                 // length plus one separating space instead of a width share.
                 return text.Length + 1;
+            }
+
+            // Without a measured control width there is no share, so the text keeps its length.
+            if ( breiteUserControl <= 0 )
+            {
+                return text.Length;
             }
 
             double anteilBreite = holeBreiteElement( element ) / breiteUserControl;

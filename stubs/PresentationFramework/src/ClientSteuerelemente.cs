@@ -32,6 +32,10 @@ namespace System.Windows
     public struct Thickness
     {
     }
+
+    public struct GridLength
+    {
+    }
 }
 
 namespace System.Windows.Controls
