@@ -52,7 +52,7 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
             }
             return Regex.Replace(
                 value,
-                @"\\u(?<Value>[a-zA-Z0-9]{4})",
+                @"\\u(?<Value>[a-fA-F0-9]{4})",
                 m =>
                 {
                     return ( (char)int.Parse( m.Groups["Value"].Value, System.Globalization.NumberStyles.HexNumber ) ).ToString();
