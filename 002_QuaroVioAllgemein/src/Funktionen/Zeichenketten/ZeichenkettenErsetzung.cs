@@ -60,8 +60,8 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
             string strImBrief = zeichenkette;
 
             // The number of loops is the count of every '{', including any that is not a
-            // placeholder.
-            int anzahlParameter = zeichenkette.Count( i => ( i.ToString() == "{" ) );
+            // placeholder, but at least the number of values.
+            int anzahlParameter = Math.Max( zeichenkette.Count( i => ( i.ToString() == "{" ) ), parameterListe.Length );
 
             string ersetzeDurch;
             string ersetzeString;
@@ -267,9 +267,8 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
         /// </summary>
         public static string vervielfaeltigeZeichenkette(string zeichenkette, int anzahl)
         {
-            // Only the first character is repeated, so ("ab", 2) gives "aa". An empty string
-            // throws.
-            return vervielfaeltigeZeichenkette(zeichenkette[0], anzahl);
+            // The whole string is repeated, so ("ab", 2) gives "abab".
+            return String.Concat(Enumerable.Repeat(zeichenkette, anzahl));
         }
         public static string vervielfaeltigeZeichenkette(char zeichen, int anzahl)
         {
@@ -301,8 +300,8 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
             {
                 return result;
             }
-            // A CRLF is split twice, which gives an empty entry between each pair of lines.
-            result = text.Split(new[] { '\r', '\n' });
+            // CRLF, CR and LF each count as one line break.
+            result = text.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 
             return result;
         }
