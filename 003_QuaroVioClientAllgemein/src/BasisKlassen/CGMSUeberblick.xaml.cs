@@ -50,6 +50,10 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         /// never to the subset currently shown.
         /// </summary>
         private CGMEinzelmessungListe _lstCGMEinzelmessung;
+        /// <summary>
+        /// Holds the list the statistics and charts are currently built from.
+        /// </summary>
+        private CGMEinzelmessungListe _lstAngezeigt;
         private bool _internGesetzt;
         private bool _initialisierung;
 
@@ -475,10 +479,11 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                 return;
             }
 
-            // _internGesetzt is true only while setzeIntern assigns a filtered subset. Only an
-            // assignment from outside is kept as the full list in _lstCGMEinzelmessung, resets the
-            // filter and recomputes the date range. A filtered subset must never replace the full
-            // list, or later filters could not widen the range again.
+            // setzeIntern shows a filtered subset without assigning it to this property, so the
+            // bound source keeps the full list. An assignment from outside is kept as the full
+            // list in _lstCGMEinzelmessung, resets the filter and recomputes the date range. A
+            // filtered subset must never replace the full list, or later filters could not widen
+            // the range again.
             if (Ueberblick._internGesetzt == false)
             {
                 Ueberblick._lstCGMEinzelmessung = (CGMEinzelmessungListe)e.NewValue;
@@ -489,8 +494,8 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                 {
                     // _initialisierung makes the date callbacks return early. Without it, setting
                     // the current start would filter the list against an end date that is not yet
-                    // set, and each filter would reassign CGMEinzelmessungen while this callback
-                    // is still running.
+                    // set, and each filter would rebuild the figures while this callback is still
+                    // running.
                     Ueberblick._initialisierung = true;
                     Ueberblick.DatumStart = Liste.Min(x => x.zeitpunkt);
                     Ueberblick.DatumStartAktuell = Ueberblick.DatumStart;
@@ -504,9 +509,10 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                     Ueberblick.EingabeAktiv = true;
                 }
             }
-            // Statistics and charts are rebuilt from the assigned list on every call, both for the
-            // full list and for a filtered subset.
+            // Statistics and charts are rebuilt from the assigned full list; a filtered subset is
+            // shown through setzeIntern.
             Ueberblick.CGMEinzelmessungen = Liste;
+            Ueberblick._lstAngezeigt = Liste;
             Ueberblick.bereiteWerteAuf();
         }
 
@@ -584,7 +590,8 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         private void setzeIntern(CGMEinzelmessungListe liste)
         {
             _internGesetzt = true;
-            CGMEinzelmessungen = liste;
+            _lstAngezeigt = liste;
+            bereiteWerteAuf();
             _internGesetzt = false;
         }
 
@@ -730,7 +737,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         /// </summary>
         private void bereiteWerteAuf()
         {
-            if (CGMEinzelmessungen.Where(x =>
+            if (_lstAngezeigt.Where(x =>
                 x.wert > 0).ToList().Count == 0)
             {
                 this.setzeBlankoWerte();
@@ -741,7 +748,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                 // A new CGMMesswerte is created from the current, possibly filtered, list. Its own
                 // callback then recalculates the unit definition, the mean and the GMI before the
                 // figures are copied over.
-                CGMMesswerte = new CGMMesswerte(CGMEinzelmessungen);
+                CGMMesswerte = new CGMMesswerte(_lstAngezeigt);
                 uebertrageCGMMesswerte();
                 setzeCGMSGrafiken();
             }
@@ -870,7 +877,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         {
             CGMSGrafiken = CGMSGrafik.ladeListe();
             CGMEinzelmessungListe listeFilter = new CGMEinzelmessungListe();
-            listeFilter.AddRange(CGMEinzelmessungen.Where(y => y.wert > 0).ToList());
+            listeFilter.AddRange(_lstAngezeigt.Where(y => y.wert > 0).ToList());
             CGMSGrafiken.ForEach(x =>
              {
                  x.cgmsGrafikInterface.listeMesswerte = listeFilter;
