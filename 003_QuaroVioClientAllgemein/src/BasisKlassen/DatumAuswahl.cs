@@ -6,6 +6,7 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
     using System.Runtime.Remoting.Messaging;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Data;
     using QuaroVio.Allgemein.Auflistungen;
     using QuaroVio.Allgemein.Funktionen.Meldungen;
     using QuaroVio.Allgemein.Funktionen.Zeichenketten;
@@ -257,9 +258,12 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
             }
             else
             {
-                // ClearValue drops the local value, then SetCurrentValue forces null as the
-                // current value.
-                ClearValue(GewaehltesFuzzyDatumEigenschaft);
+                // ClearValue drops the local value when no binding is set, then SetCurrentValue
+                // forces null as the current value.
+                if (BindingOperations.GetBindingExpressionBase(this, GewaehltesFuzzyDatumEigenschaft) == null)
+                {
+                    ClearValue(GewaehltesFuzzyDatumEigenschaft);
+                }
                 SetCurrentValue(GewaehltesFuzzyDatumEigenschaft, null);
                 return;
             }
