@@ -67,9 +67,9 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                             break;
                         case AuflistungenAllgemein.datentypen.System_Double:
                             double erg;
-                            // AllowDecimalPoint alone rejects signs and thousands separators, so a
-                            // value like "-1.5" or "1,000.5" goes to the fallback branch.
-                            NumberStyles zz = NumberStyles.AllowDecimalPoint;
+                            // A leading sign is accepted, but thousands separators are rejected, so
+                            // a value like "1,000.5" goes to the fallback branch.
+                            NumberStyles zz = NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign;
                             // With en-GB the decimal point is '.', so "5.25" parses to 5.25.
                             System.Globalization.CultureInfo ci = CultureInfo.CreateSpecificCulture("en-GB");
                             if (double.TryParse(wert, zz, ci, out erg))

@@ -188,10 +188,10 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
         /// <returns>Der berechnete Wert</returns>
         private double rechneStringZuDouble(string wert)
         {
-            // Parses with '.' as decimal separator under en-GB and AllowDecimalPoint only.
+            // Parses with '.' as decimal separator under en-GB; a leading sign is accepted.
             return QuaroVio.Allgemein.Funktionen.Umrechner.stringToDouble(
                 wert,
-                System.Globalization.NumberStyles.AllowDecimalPoint,
+                System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign,
                 System.Globalization.CultureInfo.CreateSpecificCulture("en-GB")
             );
         }
