@@ -68,9 +68,8 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Excel {
                 zeile++;
             }
 
-            // OpenOrCreate does not truncate, so overwriting a longer existing file may leave old
-            // bytes at the end.
-            schreibeExcelDatei(FileMode.OpenOrCreate, FileAccess.Write);
+            // Create truncates an existing file, so no old bytes remain at the end.
+            schreibeExcelDatei(FileMode.Create, FileAccess.Write);
         }
     }
 }
