@@ -45,7 +45,7 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Ressourcenverwaltung
             var brushEinstellung = new BrushEinstellungen();
             // The brushes are switched after the colour, so a contrast colour also gets the
             // contrast brushes.
-            brushEinstellung.AendereBrush(farbe);
+            brushEinstellung.AendereBrush(farbe ?? SPEICHERWERTSTANDARD);
 
         }
         #endregion
