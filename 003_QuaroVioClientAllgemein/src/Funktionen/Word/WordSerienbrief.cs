@@ -458,9 +458,13 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Word
             {
                 _dokument.Save();
             }
-            catch (COMException)
+            catch (COMException fehler)
             {
-                 // Save errors are dropped silently; the caller gets no sign that saving failed.
+                 // Save errors are logged and shown to the user.
+                 Fehlermeldungen.meldungNormal(fehler);
+                 MeldungFehler.meldung(
+                     SprachDateien.ladeZeichenKetten("wbMeldungFehlerSpeichernWordAllgemein"),
+                     SprachDateien.ladeZeichenKetten("wbMeldungFehlerSpeichernWord"));
                  return;
             }
         }
