@@ -31,9 +31,9 @@ namespace QuaroVio.Client.Allgemein.Konvertierungen
                 return DependencyProperty.UnsetValue;
             }
 
-            // Checked writes the parameter back as the new source value; unchecked also returns
-            // the parameter.
-            return parameter;
+            // Checked writes the parameter back as the new source value; unchecked leaves the
+            // source untouched.
+            return true.Equals(wert) ? parameter : Binding.DoNothing;
         }
     }
 }
