@@ -164,9 +164,8 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             try
             {
                 AnzeigeBlutdruckPathologisch a = d as AnzeigeBlutdruckPathologisch;
-                // Only datum can deliver null here, so clearing the date leaves the warning as it
-                // was.
-                if ((a != null) && (e.NewValue != null))
+                // Only datum can deliver null here, and the check then hides the warning.
+                if (a != null)
                 {
                     a.ueberpruefeBlutdruckPathologisch();
                 }
