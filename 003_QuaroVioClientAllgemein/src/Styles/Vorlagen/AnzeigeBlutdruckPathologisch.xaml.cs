@@ -188,9 +188,10 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
                         if (e.OldValue is struktStammdaten itemAlt)
                         {
                             // Dropping a previously set geschlechtFaul does not re-check, so the
-                            // last warning state stays on screen.
+                            // last warning is hidden.
                             if ((itemAlt.geschlechtFaul != null) && (itemNeu.geschlechtFaul == null))
                             {
+                                a.sichtbarkeitPathologisch = Visibility.Hidden;
                                 return;
                             }
                         }

@@ -187,9 +187,8 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             try
             {
                 AnzeigeBlutdruckPerzentile a = d as AnzeigeBlutdruckPerzentile;
-                // Only datum can deliver null here, so clearing the date leaves the current
-                // display as it is.
-                if ((a != null) && (e.NewValue != null))
+                // Only datum can deliver null here; ermittlePerzentile then hides the display.
+                if (a != null)
                 {
                     a.ermittlePerzentile();
                 }
@@ -212,10 +211,11 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
                         if (e.OldValue is struktStammdaten itemAlt)
                         {
                             // A change that drops a previously set geschlechtFaul does not
-                            // recalculate, so the last result stays on screen. When there is no
+                            // recalculate, so the last result is hidden. When there is no
                             // old value, the evaluation always runs.
                             if ((itemAlt.geschlechtFaul != null) && (itemNeu.geschlechtFaul == null))
                             {
+                                a.SichtbarkeitPerzentile = Visibility.Hidden;
                                 return;
                             }
                         }
