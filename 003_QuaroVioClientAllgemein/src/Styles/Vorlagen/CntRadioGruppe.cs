@@ -267,7 +267,7 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
                         {
                             i2++;
                         }
-                        int i3 = i2 / (_anzahlZeilen+1);
+                        int i3 = i2 / anzahlProZeile;
                         int i4 = i2 % anzahlProZeile;
 
                         setzeRadioButtons((AuswahlOption) _radioGroup[i1], i3, i4);
