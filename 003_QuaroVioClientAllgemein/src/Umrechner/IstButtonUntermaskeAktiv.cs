@@ -234,9 +234,10 @@ namespace QuaroVio.Client.Allgemein.Umrechner
 
                 if (values.Length >= 3)
                 {
-                    if (values[2] != null)
+                    if (values[2] is DateTime)
                     {
-                        // An index 2 value that is not null is cast to DateTime.
+                        // Only a DateTime at index 2 is compared; anything else, such as the unset
+                        // placeholder, is skipped.
                         if ((DateTime)values[2] == default(DateTime))
                         {
                             return false;
@@ -255,7 +256,7 @@ namespace QuaroVio.Client.Allgemein.Umrechner
             PropertyInfo istVonVerlaufAbhaenging = typElement.GetProperty("istVonVerlaufAbhaenging");
             if (istVonVerlaufAbhaenging == null)
             { return true; }
-            return !(bool)istVonVerlaufAbhaenging.GetValue(assembly.CreateInstance(namensraum + "." + ansicht.datenstruktur), null);
+            return !(bool)istVonVerlaufAbhaenging.GetValue(assembly.CreateInstance(typElement.FullName), null);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
