@@ -79,6 +79,11 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             // Takes the first format that yields data, so the order of formats in the data object
             // decides the value.
             Object wertDrag = holeWert(e.Data);
+            if (wertDrag == null)
+            {
+                _controlZielDrop = null;
+                return;
+            }
             try
             {
                 // The target's DataContext must be set, otherwise GetType throws and the error
@@ -150,7 +155,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
                     {
                         // If both types declare a conversion, the one on the target type wins
                         // because it is assigned last.
-                        methodInfo = holeMethodeImpliziteKonvertierung(zielTyp, zielTyp).First();
+                        methodInfo = holeMethodeImpliziteKonvertierung(zielTyp, zielTyp).First(mi => (mi.GetParameters().FirstOrDefault() != null) && mi.GetParameters().FirstOrDefault().ParameterType == startTyp);
                     }
 
                     if(methodInfo != null)

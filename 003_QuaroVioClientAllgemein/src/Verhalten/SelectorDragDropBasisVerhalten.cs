@@ -81,6 +81,11 @@ namespace QuaroVio.Client.Allgemein.Verhalten
                 return;
 
             object wert = holeWert(e.Data);
+            if (wert == null)
+            {
+                _selectorZielDrop = null;
+                return;
+            }
 
             try
             {
