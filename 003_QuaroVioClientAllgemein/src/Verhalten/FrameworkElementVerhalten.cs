@@ -230,7 +230,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             var parent = d as FrameworkElementVerhalten;
             if (parent != null)
             {
-                parent.DatenKontextVM = (VmBasis)e.NewValue;
+                parent.SetCurrentValue(_datenKontextVM, (VmBasis)e.NewValue);
             }
         }
     }
