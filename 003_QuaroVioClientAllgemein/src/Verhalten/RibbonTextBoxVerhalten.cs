@@ -23,7 +23,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
         }
 
         /// <summary>
-        /// The paste is not cancelled; the default paste inserts whatever data object is set here.
+        /// An invalid paste is cancelled; otherwise the default paste inserts whatever data object is set here.
         /// Valid input keeps the pasted string.
         /// </summary>
         private void PastingHandler(object sender, DataObjectPastingEventArgs e)
@@ -51,6 +51,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
                     {
                         e.DataObject = new DataObject(DataFormats.UnicodeText, LeererWert);
                     }
+                    e.CancelCommand();
                 }
             }
         }
