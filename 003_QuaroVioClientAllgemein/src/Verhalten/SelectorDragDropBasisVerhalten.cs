@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 
@@ -89,9 +90,9 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
             try
             {
-                // The type of the target's current item is the item type passed to holeWertDrop,
-                // so the target needs a current item.
-                object itemWert = holeWertDrop(wert, wert.GetType(), _selectorZielDrop.Items.CurrentItem.GetType());
+                // The type of the target's current item is the item type passed to holeWertDrop;
+                // without a current item the dropped value's own type is used.
+                object itemWert = holeWertDrop(wert, wert.GetType(), _selectorZielDrop.Items.CurrentItem?.GetType() ?? wert.GetType());
 
                 if (itemWert == DependencyProperty.UnsetValue)
                 {
@@ -213,8 +214,9 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
 
         /// <summary>
-        /// Inserts through the overload, then copies the items into a new collection of the same
-        /// type and assigns it as ItemsSource so the selector rebuilds its containers. This needs a
+        /// Inserts through the overload, then, when ItemsSource is not data-bound, copies the items
+        /// into a new collection of the same type and assigns it as ItemsSource so the selector
+        /// rebuilds its containers; a bound ItemsSource is kept and its view refreshed. The copy needs a
         /// public parameterless constructor. UpdateLayout makes the new containers exist right away
         /// for hit-testing.
         /// </summary>
@@ -224,12 +226,19 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
             fuegeWertHinzu(wert, index, items);
 
-            IList sammlung = (IList)Activator.CreateInstance(items.GetType(), false);
-            foreach (object obj in items)
+            if (BindingOperations.IsDataBound(_selectorZielDrop, ItemsControl.ItemsSourceProperty))
             {
-                sammlung.Add(obj);
+                _selectorZielDrop.Items.Refresh();
             }
-            _selectorZielDrop.ItemsSource = sammlung;
+            else
+            {
+                IList sammlung = (IList)Activator.CreateInstance(items.GetType(), false);
+                foreach (object obj in items)
+                {
+                    sammlung.Add(obj);
+                }
+                _selectorZielDrop.ItemsSource = sammlung;
+            }
             _selectorZielDrop.UpdateLayout();
         }
 
