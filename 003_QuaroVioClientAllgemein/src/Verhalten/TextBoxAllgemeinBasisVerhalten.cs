@@ -368,8 +368,8 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             int selectionStart = textBox.SelectionStart;
             string aktuellerText = textBox.Text;
 
-            // Initialised empty, so a false return yields an empty string, never null.
-            text = string.Empty;
+            // Initialised to null, so a false return yields null and no replacement text.
+            text = null;
 
             if (selectionLength > 0)
             {
