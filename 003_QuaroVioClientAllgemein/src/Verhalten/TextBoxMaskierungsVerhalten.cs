@@ -168,6 +168,16 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             AssociatedObject.PreviewTextInput -= AssociatedObject_PreviewTextInput;
             AssociatedObject.PreviewKeyDown -= AssociatedObject_PreviewKeyDown;
             DataObject.RemovePastingHandler(AssociatedObject, Pasting);
+            System.ComponentModel.DependencyPropertyDescriptor descriptor = System.ComponentModel.DependencyPropertyDescriptor.FromProperty(System.Windows.Controls.TextBox.TextProperty, typeof(DatumAuswahlTextBox));
+            if (descriptor != null)
+            {
+                descriptor.RemoveValueChanged(AssociatedObject, TextGeaendert);
+            }
+        }
+
+        private void TextGeaendert(object sender, EventArgs e)
+        {
+            UpdateText();
         }
 
         private void AssociatedObject_PreviewKeyDown(object sender,
@@ -259,8 +269,8 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             System.ComponentModel.DependencyPropertyDescriptor descriptor = System.ComponentModel.DependencyPropertyDescriptor.FromProperty(System.Windows.Controls.TextBox.TextProperty, typeof(DatumAuswahlTextBox));
             if (descriptor != null)
             {
-                descriptor.AddValueChanged(AssociatedObject,
-                                      (s, args) => UpdateText());
+                descriptor.RemoveValueChanged(AssociatedObject, TextGeaendert);
+                descriptor.AddValueChanged(AssociatedObject, TextGeaendert);
             }
         }
     }
