@@ -271,12 +271,13 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
             int positionDezimaltrennzeichen = holePositionDezimaltrennzeichen(text, out var bezDezimaltrennzeichen);
 
-            // Once the caret reaches the integer part's limit without a separator, a separator
-            // goes in before the last character. With a limit of 3, "1234" becomes "123.4" and the
-            // caret moves one place further.
+            // Once the caret reaches the integer part's limit without a separator, the culture's
+            // decimal separator goes in before the last character. With a limit of 3, "1234"
+            // becomes "123.4" (or "123,4" under a comma culture) and the caret moves one place further.
             if ((caretAusText >= leerstelleVorKomma) && (positionDezimaltrennzeichen == -1))
             {
                 int offset = 1;
+                bezDezimaltrennzeichen = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 text = text.Substring(0, text.Length - 1) + bezDezimaltrennzeichen + text.Substring(text.Length - (1), offset);
                 this._positionCursorSoll = caretAusText + offset;
             }
