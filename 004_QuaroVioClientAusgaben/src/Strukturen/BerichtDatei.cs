@@ -186,7 +186,7 @@ namespace QuaroVio.Client.Ausgaben.Strukturen
             #endregion
 
             #region XPS-Datei einlesen
-            string path = @"C:\programdata\dravator\dpv\blub.xps";
+            string path = @"c:\programdata\dravator\dpv\test.xps";
             Package package = Package.Open(path, FileMode.Open, FileAccess.Read);
             #endregion
 
@@ -242,7 +242,7 @@ namespace QuaroVio.Client.Ausgaben.Strukturen
                             pageOuterXml = Helper.ReplaceAttribute(pageOuterXml, "FontUri", item.Key, item.Value);
                         }
                         #endregion
-                        FixedPage fp = XamlReader.Load(new MemoryStream(Encoding.Default.GetBytes(pageOuterXml))) as FixedPage;
+                        FixedPage fp = XamlReader.Load(new MemoryStream(Encoding.UTF8.GetBytes(pageOuterXml))) as FixedPage;
 
                         #region erstelle FlowDocument
                         BlockUIContainer uiContainer = new BlockUIContainer
@@ -254,6 +254,9 @@ namespace QuaroVio.Client.Ausgaben.Strukturen
                     }
                 }
             }
+            xps1.Close();
+            PackageStore.RemovePackage(new Uri(packageUri));
+            package.Close();
             #endregion
 
             #region RTF-Datei schreiben
