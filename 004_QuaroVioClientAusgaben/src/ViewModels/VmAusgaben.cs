@@ -473,11 +473,13 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
             }
             else
             {
+                List<PageContent> seitenDieserDatei = new List<PageContent>();
                 foreach (FixedPage seite in _druckAuswahl.seiten)
                 {
                     PageContent pageContent = new PageContent();
                     ((System.Windows.Markup.IAddChild)pageContent).AddChild(seite);
                     listeSeitenInhalt.Add(pageContent);
+                    seitenDieserDatei.Add(pageContent);
                     if (!_druckAuswahl.termineZusammengefasst)
                     {
                         _druckAuswahl.dokument.Pages.Add(pageContent);
@@ -485,7 +487,7 @@ namespace QuaroVio.Client.Ausgaben.ViewModels
                 }
                 if (!_druckAuswahl.termineZusammengefasst)
                 {
-                    _berichte.Add(new BerichtDatei(listeSeitenInhalt, _druckAuswahl.holeDateiName(indexPatient, indexTermin)));
+                    _berichte.Add(new BerichtDatei(seitenDieserDatei, _druckAuswahl.holeDateiName(indexPatient, indexTermin)));
                 }
             }
 
