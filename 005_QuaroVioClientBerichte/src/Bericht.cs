@@ -34,9 +34,8 @@ namespace QuaroVio.Client.Berichte
         /// <param name="resource"> hier wird der Pfad für das xaml übergeben</param>
         public static FixedPage holeBericht(string resource)
         {
-            // OxyPlot.Wpf.dll must be in the current working directory, which need not be the
-            // program directory, or GetAssemblyName throws.
-            var exepath = System.IO.Directory.GetCurrentDirectory().ToString();
+            // OxyPlot.Wpf.dll must be in the program directory, or GetAssemblyName throws.
+            var exepath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             string AssemblyName = System.Reflection.AssemblyName.GetAssemblyName(exepath + "\\OxyPlot.Wpf.dll").ToString();
             var assembly = System.Reflection.Assembly.Load(AssemblyName);
             // The resource must be given by its full manifest name in this assembly; an unknown
