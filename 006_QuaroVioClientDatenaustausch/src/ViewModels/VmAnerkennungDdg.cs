@@ -246,6 +246,10 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
             sichtbarkeitStatus = Visibility.Hidden;
             fortschrittPatienten = "";
             fortschrittProzent = 0;
+            if (e.Error != null)
+            {
+                Fehlermeldungen.meldungNormal(e.Error);
+            }
             ergebnisVorherigeAuswertung = ddgAnerkennungLadeErgebnis(false, ddgAnerkennungArt);
             // Cleared last so a new calculation cannot start before the result has been reloaded.
             _lauftBerechnung = false;
@@ -407,6 +411,10 @@ namespace QuaroVio.Client.Datenaustausch.ViewModels
                 {
                     exportExcel.ExportiereDatenNachExcel();
                     hatExportFunktioniert = exportExcel.WarExportErfolgreich;
+                }
+                else
+                {
+                    continue;
                 }
                 // The result is keyed by export path, so two rows producing the same path make Add
                 // throw.
