@@ -270,14 +270,14 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Nachricht
             fensterTitel = wbTitel;
             SichtbarkeitMailadressen = sichtbarkeitMailadressen;
             setzeSichtbarkeitButtons(nachrichtenButton);
+            _ergebnisNachricht = MessageBoxResult.Cancel;
 
             // A new window is created for every call. The reference is kept so klickAusfuehren can
             // close it.
             _fnstrNachricht = new FnstrBenachrichtigung { DataContext = this };
             _fnstrNachricht.ShowDialog();
 
-            // If the window is closed without a button, the result stays Cancel, or keeps the
-            // previous result if the instance is reused.
+            // If the window is closed without a button, the result stays Cancel.
             return _ergebnisNachricht;
         }
 
