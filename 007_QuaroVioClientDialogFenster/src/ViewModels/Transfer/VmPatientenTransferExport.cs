@@ -76,6 +76,11 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.Transfer
 					() =>
 					{
 						sichtbarkeitExportInArbeit = Visibility.Collapsed;
+						if ( e.Error != null )
+						{
+							MeldungWarnung.meldung ( e.Error.Message );
+							return;
+						}
 						sichtbarkeitExportFertig = Visibility.Visible;
 						transferArbeiterFertig = true;
 						// The result is a MemoryStream already rewound to position 0 by the
