@@ -57,10 +57,10 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.RoteListe
 
         public List<glied> ladeGlieder(string schluessel)
         {
-            // The ? makes the key's last character optional before one digit and a final dot;
-            // unanchored at the start, key "12" matches codes ending "123." or "13.".
+            // Matches codes made of the whole key followed by one digit and a final dot;
+            // anchored at the start, key "12" matches codes such as "123.".
             return _hauptglied.glied.Where(x => Regex.IsMatch(string.Join(string.Empty, x.gugl.Text),
-                                                                   schluessel + @"?\d\.$")).ToList();
+                                                                   "^" + schluessel + @"\d\.$")).ToList();
         }
 
         protected override void ladeKinder()
