@@ -71,7 +71,14 @@ namespace QuaroVio.Client.DialogFenster.ViewModels.TreeViewViewModels.RoteListe
 
         public void fuegeKindHinzu(praep praeparat) => kinder.Add(new VmTreeViewPraeparat(praeparat, this));
 
-        public void sortierePraeparate() => kinder.Cast<VmTreeViewPraeparat>().ToList().Sort((x, y) => x.bezeichnung.CompareTo(y.bezeichnung));
+        public void sortierePraeparate()
+        {
+            var sortiert = kinder.Cast<VmTreeViewPraeparat>().ToList();
+            sortiert.Sort((x, y) => x.bezeichnung.CompareTo(y.bezeichnung));
+            kinder.Clear();
+            foreach (var praeparat in sortiert)
+                kinder.Add(praeparat);
+        }
 
         /// <summary>
         /// Both embedded resources are loaded and parsed again on every call. A preparation becomes
