@@ -130,7 +130,10 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
                         x => x.idDPVInstanz == (Guid)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.idAnwendung])
                     .FirstOrDefault();
 
-            benutzer.vorlageAnzeigeAktuellerBenutzer = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktOk");
+            if (benutzer != null)
+            {
+                benutzer.vorlageAnzeigeAktuellerBenutzer = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeRessource<System.Windows.Controls.ControlTemplate>("vktOk");
+            }
 
             return listeBenutzer;
         }
