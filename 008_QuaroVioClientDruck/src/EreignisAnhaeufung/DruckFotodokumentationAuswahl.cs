@@ -86,7 +86,8 @@ namespace QuaroVio.Client.Druck.EreignisAnhaeufung
             {
                 // The preview image is loaded before the photo is queued, so every page can render
                 // it.
-                item.fotodokumentation.LadeBildvorschau();
+                if (item.fotodokumentation != null)
+                    item.fotodokumentation.LadeBildvorschau();
                 lstFotodokumentation.Add(item.fotodokumentation);
             }
 
