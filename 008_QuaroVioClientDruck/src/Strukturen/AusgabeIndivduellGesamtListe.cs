@@ -160,7 +160,7 @@ namespace QuaroVio.Client.Druck.Strukturen
                 AusgabeIndividuellSeiteListe AktSeite = this[i];
                 // A page that opens with a single value pulls the last element of the previous
                 // page to its front. The value, now second, then moves up by 10.
-                if(AktSeite.liste[0] is ArztbriefWerte && AktSeite.liste.Count >= 2 && !(AktSeite.liste[1] is ArztbriefWerte))
+                if(AktSeite.liste.Count >= 2 && AktSeite.liste[0] is ArztbriefWerte && !(AktSeite.liste[1] is ArztbriefWerte))
                 {
                     UserControlArztbriefWerteBasis element = this[i].vorherige.liste[this[i].vorherige.liste.Count-1] as UserControlArztbriefWerteBasis;
                     AktSeite.vorherige.ElementWeg(element);
