@@ -356,6 +356,7 @@ namespace QuaroVio.Client.EingabeWeitere.BasisKlassen
             // obj.Stamm must not be null, or this line throws.
             this._patnummer = obj.Stamm.patnummer;
             this._untersuchungsdatum = obj.Untersuchungsdatum;
+            this.HinweisEigenschaftGeaendert("AnzeigeUntersuchungsdatum");
             // The field is written directly, so no change notification is raised for Stamm.
             this._stamm = obj.Stamm;
             // The setter also updates the hint about missing photos.

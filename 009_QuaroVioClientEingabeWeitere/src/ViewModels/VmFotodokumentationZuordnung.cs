@@ -62,6 +62,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             PrismObjekte.eventAggregator.GetEvent<PubSubEvent<FotodokumentationZuFuss>>().Unsubscribe(beimUebergebenZugeordneteFotodoku);
             _patnummer = fotodokuZuordnung.Stamm.patnummer;
             _untersuchungsdatum = fotodokuZuordnung.Untersuchungsdatum;
+            HinweisEigenschaftGeaendert("AnzeigeUntersuchungsdatum");
             _stamm = fotodokuZuordnung.Stamm;
             LstfotodokumentationAlle = fotodokuZuordnung.LstFotodokumentation;
             _rechtsLinks = fotodokuZuordnung.RechtsLinks;
