@@ -173,11 +173,13 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         private void fuegeFotoHinzu(int patientennummer, DateTime untersuchungsdatum)
         {
             // erstelleObjektFotodokumentation returns null when no new ID can be obtained;
-            // waehleUndSetzeFoto then uses Datensatz and fails on null unless the dialog is
-            // cancelled.
+            // no photo is chosen in that case.
             Datensatz = erstelleObjektFotodokumentation(patientennummer, untersuchungsdatum);
 
-            waehleUndSetzeFoto();
+            if (Datensatz != null)
+            {
+                waehleUndSetzeFoto();
+            }
         }
 
         private void waehleUndSetzeFoto()
