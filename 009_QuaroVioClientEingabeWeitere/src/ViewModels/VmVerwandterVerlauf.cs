@@ -32,7 +32,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             // InvalidCastException.
             var vmVerwandter = (VmVerwandter)_vmUebergeordnet;
             verwandterVerlauf = vmVerwandter.verwandterVerlauf;
-            // The first set goes through the null branch of the setter, which puts in the current
+            // The first set goes through the first-load branch of the setter, which puts in the current
             // time when the stored date is null and then refreshes the follow-up data.
             untersuchungsdatumNullable = verwandterVerlauf.untersuchungsdatum;
         }
@@ -70,6 +70,10 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
         /// </summary>
         private DateTime? _untersuchungsdatumNullable;
         /// <summary>
+        /// Gibt an, ob das Untersuchungsdatum bereits erstmalig gesetzt wurde
+        /// </summary>
+        private bool _untersuchungsdatumGeladen;
+        /// <summary>
         /// Das Untersuchungsdatum für die Terminliste
         /// </summary>
         public DateTime? untersuchungsdatumNullable
@@ -79,8 +83,9 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 // Only the first assignment skips validation, so the initial load is not checked
                 // against the appointment list.
-                if (_untersuchungsdatumNullable == null)
+                if (!_untersuchungsdatumGeladen)
                 {
+                    _untersuchungsdatumGeladen = true;
                     _untersuchungsdatumNullable = value ?? DateTime.Now;
                     verwandterVerlauf.untersuchungsdatum = (DateTime)_untersuchungsdatumNullable;
                     verwandterVerlauf.aktualisiereVerlaufVerwandter();
