@@ -301,7 +301,7 @@ namespace QuaroVio.Client.Patient.BasisKlassen
                     // again. This covers a country that arrives after the yes/no answer. A nested
                     // run only sets the country to a value it already has, so it does not recurse
                     // further.
-                    if (e.OldValue == null)
+                    if (e.OldValue == null && meinSteuerelement.WertInLandEinrichtungGeboren != null)
                     {
                         meinSteuerelement.aendereMigrationshintergrund();
                     }
