@@ -174,7 +174,7 @@ namespace QuaroVio.Client.Patient.Funktionen.UebernahmeBasalrateInsulindaten
             string meldungErgaenzung = string.Empty;
             var listeErsetzungen = new List<string> {
                         SprachDateien.ladeZeichenketteAlternativAttribut(uebergabeParameter.BisherEmpfohlen),
-                        WoerterbuchArtDaten
+                        SprachDateien.ladeZeichenKetten(WoerterbuchArtDaten)
                     };
 
             switch (uebergabeParameter.ArtTherapie)
