@@ -400,11 +400,15 @@ namespace QuaroVio.Client.Patient.ViewModels
                     verlauf = Verlauf.ladeDatensatz(stamm, ausgewaehltesUntersuchungsdatum, AuflistungenVerlauf.artUntersuchung.labor, signatur);
                 }
 
-                // ladeDatensatz can return null, in which case it is not re-registered; the
-                // following line then needs a non-null verlauf.
+                // ladeDatensatz can return null, in which case it is not re-registered and the
+                // view is not opened.
                 if (verlauf != null)
                 {
                     lstDatenUntermasken.fuegeUntermaskeHinzuOriginaldatum(verlauf);
+                }
+                else
+                {
+                    return;
                 }
             }
 
