@@ -633,7 +633,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                 {
                     verlauf = verl;
                     ladeVerlaufsdatenNeuFuerUntermaske();
-                    verlauf.art = artUntersuchung;
+                    verlauf.art = artUnters;
                     lstDatenVerlauf.fuegeHinzu(verlauf);
                 }
                 else
@@ -659,7 +659,7 @@ namespace QuaroVio.Client.Patient.ViewModels
                         {
                             ladeDatenVerlaufAusDB(verMani.untersuchungsdatum, verlauf.art, signatur);
                         }
-                        verlauf.art = artUntersuchung;
+                        verlauf.art = artUnters;
                         // Moves the reused manifestation record to the new date. The old date no
                         // longer exists as a separate entry.
                         verlauf.untersuchungsdatum = datumNeu;
