@@ -343,6 +343,11 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// </summary>
         private Boolean _schemaWirdBearbeitet;
 
+        /// <summary>
+        /// Uhrzeit des bearbeiteten Schemas vor der Bearbeitung.
+        /// </summary>
+        private String _uhrzeitVorBearbeitung;
+
         #endregion Attribute
 
         /// <summary>
@@ -378,9 +383,14 @@ namespace QuaroVio.Client.Patient.ViewModels
 
             if (_schemaWirdBearbeitet)
             {
-                // While editing, the old entry is removed first and then re-added from the input,
-                // so an unchanged time never counts as a duplicate and the original date and time
-                // are kept.
+                // While editing, a changed time that another entry already has is refused; an
+                // unchanged time never counts as a duplicate. The old entry is then removed and
+                // re-added from the input, so the original date and time are kept.
+                if (freiesSchemaEingabe.uhrzeit != _uhrzeitVorBearbeitung && lstFreiesSchema.enthaeltEintrag(freiesSchemaEingabe.uhrzeit))
+                {
+                    MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungUhrzeitDoppelt"));
+                    return;
+                }
                 lstFreiesSchema.loescheEintrag(freiesSchemaEingabe);
             }
             else
@@ -419,6 +429,7 @@ namespace QuaroVio.Client.Patient.ViewModels
             // Edits are made on a copy so that cancelling leaves the list entry unchanged.
             freiesSchemaEingabe = BasisDatenKopierer.erstelleKopie<FreiesSchema>(freiesSchemaSelektiert, new FreiesSchema(false));
             freiesSchemaEingabe.berechnungAktiv = true;
+            _uhrzeitVorBearbeitung = freiesSchemaEingabe.uhrzeit;
         }
 
         /// <summary>
