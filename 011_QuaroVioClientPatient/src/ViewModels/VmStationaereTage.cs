@@ -164,6 +164,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         /// <param name="vmDatenblattUebergeordnet">das ViewModel in welchem dieses ViewModel genutzt wird</param>
         public VmStationaereTage(VmDatenblatt vmDatenblattUebergeordnet)
         {
+            lstStationaereTage = new StationaereTageListe();
             aktualisiereViewModel(vmDatenblattUebergeordnet);
         }
 
