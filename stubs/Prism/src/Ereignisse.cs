@@ -112,6 +112,11 @@ namespace Prism.Events
             }
         }
 
+        public bool Contains(Action<TPayload> subscriber)
+        {
+            lock (_abonnements) return _abonnements.Exists(a => a.gleicheAktion(subscriber));
+        }
+
         public void Publish(TPayload payload)
         {
             List<Abonnement> kopie;

@@ -297,8 +297,9 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
 
         /// <summary>
         /// The command parameter gives preview on or off. This instance unsubscribes first so that
-        /// publishing the filled selection does not call beiDruckGewaehlt on it again. The output
-        /// module is opened before publishing so it can receive the selection.
+        /// publishing the filled selection does not call beiDruckGewaehlt on it again, and
+        /// subscribes again afterwards. The output module is opened before publishing so it can
+        /// receive the selection.
         /// </summary>
         protected void druckeBericht(RelayCommand kommando, bool wordAusgabe, QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief.Wordvorlagen wordVorlage)
         {
@@ -314,8 +315,9 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
 
                 _druckAuswahl.vorschau = blnVorschau;
 
-                // Appends to the patients already on the selection, so a selection reused for
-                // printing keeps its earlier entries.
+                // The selection's patients are replaced by the print list, so printing again with
+                // the same selection does not add the patients a second time.
+                _druckAuswahl.patienten.Clear();
                 _druckAuswahl.patienten.AddRange(listeDruck);
                 _druckAuswahl.anzahlAusdruck = _anzahlAusdrucke;
                 _druckAuswahl.ausgabeUeberWord = wordAusgabe;
@@ -329,6 +331,14 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
             {
                 QuaroVio.Allgemein.Funktionen.FehlerBehandlung.Fehlermeldungen.meldungNormal(ex);
                 QuaroVio.Allgemein.Funktionen.FehlerBehandlung.BenachrichtigungFehler.meldung(ex);
+            }
+            finally
+            {
+                PubSubEvent<DruckAuswahlBasis> psDruckAuswahl = PrismObjekte.eventAggregator.GetEvent<PubSubEvent<DruckAuswahlBasis>>();
+                if (!psDruckAuswahl.Contains(beiDruckGewaehlt))
+                {
+                    psDruckAuswahl.Subscribe(beiDruckGewaehlt);
+                }
             }
         }
 
