@@ -36,7 +36,8 @@ namespace QuaroVio.Client.Suche.ViewModels.BasisViewModels
         #region Konstruktor
         public VmPatientSucheDruckOptionenBasis(suchmaske artSuche) : base(artSuche)
         {
-            // Subscribes again as well as in the base constructor.
+            // Replaces the subscription made in the base constructor, so the handler runs once.
+            PrismObjekte.eventAggregator.GetEvent<PubSubEvent<DruckAuswahlBasis>>().Unsubscribe(beiDruckGewaehlt);
             PrismObjekte.eventAggregator.GetEvent<PubSubEvent<DruckAuswahlBasis>>().Subscribe(beiDruckGewaehlt);
         }
         #endregion Konstruktor
