@@ -331,9 +331,9 @@ namespace QuaroVio.Client.Suche.ViewModels
                 }
                 else
                 {
-                    // The flag marks that the record being edited is the patient's own payer, so
+                    // The flag marks that the patient's own payer is or was edited or deleted here, so
                     // closing this view hands the updated payer back to the patient.
-                    if (_kostentraegerVonPatient != null && DatensatzAktuell.kostentraegerId == _kostentraegerVonPatient.kostentraegerId)
+                    if (_kostentraegerVonPatientGeaendert || (_kostentraegerVonPatient != null && DatensatzAktuell.kostentraegerId == _kostentraegerVonPatient.kostentraegerId))
                     {
                         _kostentraegerVonPatientGeaendert = true;
                     }
@@ -544,11 +544,11 @@ namespace QuaroVio.Client.Suche.ViewModels
             DatenListeFilter.sortiereName();
             kostentraegerGefunden();
             // Only after an edit or delete of the patient's own payer: replaces the held object
-            // with the freshly loaded entry of the same id, so later publishing sends current
-            // data.
+            // with the freshly loaded entry of the same id, if one exists, so later publishing
+            // sends current data.
             if (_kostentraegerVonPatientGeaendert)
             {
-                _kostentraegerVonPatient = DatenListe.Find(x => x.kostentraegerId == _kostentraegerVonPatient.kostentraegerId);
+                _kostentraegerVonPatient = DatenListe.Find(x => x.kostentraegerId == _kostentraegerVonPatient.kostentraegerId) ?? _kostentraegerVonPatient;
             }
         }
 
