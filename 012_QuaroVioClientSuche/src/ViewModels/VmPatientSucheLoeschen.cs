@@ -163,7 +163,7 @@ namespace QuaroVio.Client.Suche.ViewModels
 
 
                         //prüfen, ob Weitere Untersuchungen übrig bleiben; wenn sie einmal da waren, wird ein Hinweis 
-                        if (aktuellerTermin.lstUntersuchungenUnabhaengig.Count - lstBleibt.Count > 0)
+                        if (aktuellerTermin.lstUntersuchungenUnabhaengig != null && aktuellerTermin.lstUntersuchungenUnabhaengig.Count - lstBleibt.Count > 0)
                             Verlauf.speichereVerlauf(Verlauf.erstelleNeuesVerlaufsobjektWeitereUntersuchungen(aktuellerPatient.stamm, aktuellerTermin, AuflistungenVerlauf.artUntersuchung.untermaske), null);
 
 
