@@ -34,7 +34,7 @@ namespace QuaroVio.Client.Systemmenue
                 // Menu and view are keyed by class name so they can be looked up by name string.
                 unityContainer.RegisterType<object, MnEigeneMaskenVerwaltung>(nameof(MnEigeneMaskenVerwaltung));
                 unityContainer.RegisterType<object, FrmEigeneMaskenVerwaltung>(nameof(FrmEigeneMaskenVerwaltung));
-                unityContainer.RegisterType<object, VmEigeneMaskenVerwaltung>("VmWatchdog");
+                unityContainer.RegisterType<object, VmEigeneMaskenVerwaltung>(nameof(VmEigeneMaskenVerwaltung));
                 // The view model is resolved by its concrete type and assigned to the main window.
                 System.Windows.Application.Current.MainWindow.DataContext = unityContainer.Resolve<VmEigeneMaskenVerwaltung>();
             }
