@@ -137,6 +137,9 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 {
                     Datensatz.WorddokumentServerClient.SetzeSpeicherStromServer(Datensatz.WorddokumentServerClient.WorddokumentServerOriginal.PfadAbsolut);
                 }
+                // Ensures exactly one subscription for the stream returned by this editing session.
+                PrismObjekte.eventAggregator.GetEvent<PubSubEvent<WordVorlageStream>>().Unsubscribe(beiWordVorlageZurueckUebergeben);
+                PrismObjekte.eventAggregator.GetEvent<PubSubEvent<WordVorlageStream>>().Subscribe(beiWordVorlageZurueckUebergeben);
                 // Opens the Word editor as a separate module and passes the record along.
                 RufeAnderesModulAufGenerisch(new CmdZeigeModulSystemeinstellungen(nameof(MdlWordVorlageBearbeiten), nameof(FrmWordVorlageBearbeiten), nameof(MnWordVorlageBearbeiten)), new WordVorlageAuswahl(Datensatz));
             }
