@@ -311,7 +311,13 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
         {
             SichtbarkeitStatus = Visibility.Hidden;
 
-            if (_erfolgIndexreorganisation)
+            if (e.Error != null)
+            {
+                Fehlermeldungen.meldungNormal(e.Error);
+                MeldungFehler.meldung(SprachDateien.ladeZeichenKetten("wbDatenintegritaetPruefungFehler"), SprachDateien.ladeZeichenKetten("Datenintegrität"));
+                AnzahlInkonsistenzen = null;
+            }
+            else if (_erfolgIndexreorganisation)
             {
                 // Any failed check makes the count unknown (null) rather than a possibly too-low
                 // number, even if other checks found results.
