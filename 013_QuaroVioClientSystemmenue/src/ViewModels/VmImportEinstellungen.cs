@@ -383,7 +383,7 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 // the same name there is replaced.
                 Datensatz.dateinameXsltDatei = Path.GetFileName(xsltDatei.FileName);
 
-                using (var zipToOpen = new FileStream(xsltDatei.FileName, FileMode.Open))
+                using (var zipToOpen = new FileStream(xsltDatei.FileName, FileMode.Open, FileAccess.Read))
                 {
                     string signaturOrdnerName = ((Signatur)Application.Current.Properties[eigenschaftenApplication.signaturEinrichtung]).HoleOrdnerSignatur();
 
