@@ -479,12 +479,9 @@ public class VmTextbausteinVerwaltung : Client.Allgemein.BasisKlassen.ViewModels
         this._artSuche = obj.artAufruf;
         this._kategorie = obj.kategorie;
 
-        this.aktuelleKategorie = this.lstTextbausteineKategorie.holeKategorie(this._kategorie);
         // If the passed category is not in the list, the screen falls back to Allgemein.
-        if (this.aktuelleKategorie == null)
-        {
-            this.aktuelleKategorie = this.lstTextbausteineKategorie.holeKategorie(AuflistungenEingabemasken.TextbausteineKategorie.Allgemein);
-        }
+        this.aktuelleKategorie = this.lstTextbausteineKategorie.holeKategorie(this._kategorie)
+                                 ?? this.lstTextbausteineKategorie.holeKategorie(AuflistungenEingabemasken.TextbausteineKategorie.Allgemein);
     }
     #endregion
 }
