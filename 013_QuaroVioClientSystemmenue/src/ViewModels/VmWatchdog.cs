@@ -236,10 +236,12 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 return;
             }
 
-            // Disables the check command through kannPruefungGestartetWerden. Within pruefeAlle
-            // the flag is never reset; only the worker's completion handler clears it, and
-            // pruefeAlle does not start the worker.
+            // Disables the check command through kannPruefungGestartetWerden. The flag is reset
+            // when pruefeAlle ends, through any return or an exception, since pruefeAlle does not
+            // start the worker.
             _laeuftPruefung = true;
+            try
+            {
 
             Mouse.SetCursor(Cursors.Wait);
             // Rule definitions and the on/off choice are stored before loading, so the check runs
@@ -288,6 +290,11 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             }
 
             zeigeBericht(lstRegelnVerletzt);
+            }
+            finally
+            {
+                _laeuftPruefung = false;
+            }
         }
 
         private Boolean kannPruefungGestartetWerden()
