@@ -117,9 +117,9 @@ namespace QuaroVio.Daten.Datenstrukturen
         return true;
       }
 
-      // An unset previous value also skips validation, so a first entry of a fuzzy birth date is
-      // not checked here.
-      if (datumDavor == null || datumDavor.Equals(datumGeburt) || datumGeburt == null)
+      // Only a changed, non-null value is validated, so a first entry of a fuzzy birth date is
+      // checked as well.
+      if (datumGeburt == null || (datumDavor != null && datumDavor.Equals(datumGeburt)))
       {
         return true;
       }
