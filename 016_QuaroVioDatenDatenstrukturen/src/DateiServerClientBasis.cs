@@ -829,7 +829,7 @@ namespace QuaroVio.Daten.Datenstrukturen
         {
             // The element text is read before the subclass hook runs, so LeseXML can rely on
             // DateiNameMitOrdner. The order and encoding must mirror WriteXml.
-            DateiNameMitOrdner = Kodierung.DecodeEncodedNonAsciiCharacters(reader.ReadString());
+            DateiNameMitOrdner = Kodierung.DecodeEncodedNonAsciiCharacters(reader.ReadElementContentAsString());
             LeseXML();
         }
 
