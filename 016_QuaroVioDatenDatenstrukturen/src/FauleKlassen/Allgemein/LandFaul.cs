@@ -101,7 +101,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Allgemein
         {
             this.setzeWert();
 
-            return this.Wert.bezeichnungLang;
+            return this.Wert != null ? this.Wert.bezeichnungLang : string.Empty;
         }
 
         #endregion
