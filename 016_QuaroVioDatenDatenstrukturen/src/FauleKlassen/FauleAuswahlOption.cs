@@ -37,6 +37,8 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen
 
         private CancellationTokenSource _abbruchTokenQuelle = new CancellationTokenSource();
 
+        private readonly object _sperre = new object();
+
         public bool datenWurdenGeladen { get; set; }
 
         private bool _werdenDatenGeladen;
@@ -113,21 +115,25 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen
                         // A cancelled load leaves the value alone. A failed load falls back to the
                         // standard value but still counts as loaded, so it is never retried. A
                         // successful load goes through the setter so that notifications fire.
+                        var token = this._abbruchTokenQuelle.Token;
                         this.LadeWertAsynchron().ContinueWith(t =>
                         {
-                            if (!t.IsCanceled)
+                            lock (this._sperre)
                             {
-                                if (t.IsFaulted)
+                                if (!t.IsCanceled && !token.IsCancellationRequested)
                                 {
-                                    this._wert = this._standardWert;
-                                    this.datenWurdenGeladen = true;
-                                    this.werdenDatenGeladen = false;
-                                    this.HinweisEigenschaftGeaendert();
-                                    this.HinweisEigenschaftGeandertAbhaengigeWerte();
-                                }
-                                else
-                                {
-                                    this.Wert = t.Result;
+                                    if (t.IsFaulted)
+                                    {
+                                        this._wert = this._standardWert;
+                                        this.datenWurdenGeladen = true;
+                                        this.werdenDatenGeladen = false;
+                                        this.HinweisEigenschaftGeaendert();
+                                        this.HinweisEigenschaftGeandertAbhaengigeWerte();
+                                    }
+                                    else
+                                    {
+                                        this.Wert = t.Result;
+                                    }
                                 }
                             }
                         });
@@ -138,19 +144,22 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen
             }
             set
             {
-                // A value that is set explicitly wins over a pending load. Cancelling lets a load
-                // that honours the token end as cancelled, and the continuation then skips it.
-                if (this.werdenDatenGeladen)
+                // A value that is set explicitly wins over a pending load. Cancelling makes the
+                // continuation skip the load's result, whether or not the load honours the token.
+                lock (this._sperre)
                 {
-                    this.LadenAbbrechen();
-                }
-                if (!EqualityComparer<T>.Default.Equals(this._wert, value))
-                {
-                    this._wert = value;
-                    this.datenWurdenGeladen = true;
-                    this.werdenDatenGeladen = false;
-                    this.HinweisEigenschaftGeaendert();
-                    this.HinweisEigenschaftGeandertAbhaengigeWerte();
+                    if (this.werdenDatenGeladen)
+                    {
+                        this.LadenAbbrechen();
+                    }
+                    if (!EqualityComparer<T>.Default.Equals(this._wert, value))
+                    {
+                        this._wert = value;
+                        this.datenWurdenGeladen = true;
+                        this.werdenDatenGeladen = false;
+                        this.HinweisEigenschaftGeaendert();
+                        this.HinweisEigenschaftGeandertAbhaengigeWerte();
+                    }
                 }
             }
         }
@@ -259,7 +268,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen
         public void ReadXml(XmlReader reader)
         {
             // Only the key is stored. The value is loaded on first access.
-            this._speicherwert = reader.ReadString();
+            this._speicherwert = reader.ReadElementContentAsString();
         }
 
         public void WriteXml(XmlWriter writer)
