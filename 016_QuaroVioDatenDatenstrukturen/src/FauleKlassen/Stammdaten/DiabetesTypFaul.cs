@@ -104,9 +104,10 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 
 		protected override void HinweisEigenschaftGeandertAbhaengigeWerte()
 		{
-			// Only the precursor flag is raised here, so bindings to IstDiabetesTyp1 are not
+			// The precursor flag and the type 1 flag are raised here, so bindings to both are
 			// notified through this method.
 			HinweisEigenschaftGeaendert( nameof( IstVorstufeTyp1 ) );
+			HinweisEigenschaftGeaendert( nameof( IstDiabetesTyp1 ) );
 		}
 	}
 }
