@@ -49,8 +49,10 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 		public string diabTypMitIcd()
 		{
 			// The value must be loaded before Wert is read; the ICD in brackets is appended only
-			// when it is non-empty.
+			// when it is non-empty. A stored value that matches no option gives an empty text.
 			setzeWert();
+			if ( Wert == null )
+				return string.Empty;
 			return Wert.bezeichnungLang + ( !string.IsNullOrEmpty( Wert.icd ) ? " (" + Wert.icd + ")" : string.Empty );
 		}
 

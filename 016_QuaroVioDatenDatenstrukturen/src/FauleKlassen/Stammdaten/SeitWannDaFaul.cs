@@ -60,7 +60,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
         {
             this.setzeWert();
 
-            return this.Wert.bezeichnungLang;
+            return this.Wert != null ? this.Wert.bezeichnungLang : string.Empty;
         }
 
         #endregion
