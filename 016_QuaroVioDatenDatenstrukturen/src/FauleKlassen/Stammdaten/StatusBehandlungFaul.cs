@@ -68,7 +68,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
         {
             this.setzeWert();
 
-            return this.Wert.bezeichnungLang;
+            return this.Wert == null ? string.Empty : this.Wert.bezeichnungLang;
         }
 
         #endregion
