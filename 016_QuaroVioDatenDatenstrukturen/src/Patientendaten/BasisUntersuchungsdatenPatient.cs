@@ -972,10 +972,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
             // Prüfung, ob Entlasstag größer ist Aufnahmetag
             double dauer = (datumEntlassung.Value - datumAufnahme.Value).TotalDays;
-            // A stay that starts and ends on the same day is accepted at once, so the long-stay
-            // questions, the duplicate check, the conversion and both overlap checks are all
-            // skipped.
-            if (dauer == 0) return true;
+            // A discharge before the admission is rejected. A stay that starts and ends on the
+            // same day skips only the duplicate check of the discharge date.
+            if (dauer < 0) return false;
 
             // Stays of 201 to 999 days need a Yes from the user to continue. Stays above 999 days
             // are always rejected, with 999 named in the message as the limit.
@@ -993,7 +992,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 }
             }
 
-            if (istDatumDoppeltVorhanden(lstTermine, datumEntlassung, "wbMeldungDatumEntlassungDoppeltPatient")) return false;
+            if (dauer > 0 && istDatumDoppeltVorhanden(lstTermine, datumEntlassung, "wbMeldungDatumEntlassungDoppeltPatient")) return false;
 
             // bei der Umwandlung des Termins, muss falls sich die stationäre Entlassung ändert, der Laborwert verändert werden
             if (umwandlung)
