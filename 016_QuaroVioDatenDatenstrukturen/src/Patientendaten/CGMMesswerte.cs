@@ -80,6 +80,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 return;
             }
+            untersuchungsdatum = _cGMEinzelmessungen[_cGMEinzelmessungen.Count - 1].untersuchungsdatum;
             // Order matters: every share below divides by anzahlMessungen, so setzeAnzahlMessungen
             // must run before them, setzeMittelwertMessungen before setzeVariationskoeffizient and
             // setzeGMI, and setzeDatumVonBis first because it sets the unit definition.
@@ -218,7 +219,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             Einheit einheit_bz = QuaroVio.Daten.AuswahlOptionen.Klassen.Einheiten.Einheit.ladeEinheit("Einheiten.Einheit_bz", "mg/dl");
             // Needs the unit definitions in the application properties and one matching the
-            // examination date; the date is taken from the last reading in the constructor.
+            // examination date; the date is taken from the last reading of the current list.
             Einheitendefinition ed = ((EinheitendefinitionListe)Application.Current.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition]).passendeEinheitendefinition(this.untersuchungsdatum);
             // The mean is passed in mg/dl; the result is expressed in the HbA1c unit of that unit
             // definition.
@@ -374,8 +375,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             return new FeldDefinition
             {
-                wert = holeWertArztbrief(wert, this.einheitendefinition.blutzuckerParameter.EingabeFormatNachkommastellen, false),
-                anzeigeEinheit = AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlOptionKurz(this.einheitendefinition.blutzucker)
+                wert = holeWertArztbrief(wert, this.einheitendefinition?.blutzuckerParameter.EingabeFormatNachkommastellen ?? FORMATNACHKOMMASTELLEN, false),
+                anzeigeEinheit = this.einheitendefinition != null ? AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlOptionKurz(this.einheitendefinition.blutzucker) : string.Empty
             };
         }
 
