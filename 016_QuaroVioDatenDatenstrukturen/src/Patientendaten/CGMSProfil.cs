@@ -116,8 +116,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // least one value; a null list throws as well.
             this.datumStart = cgmsMesswert.listeMesswerte.Min(x => x.zeitpunkt);
             this.datumEnde = cgmsMesswert.listeMesswerte.Max(x => x.zeitpunkt);
-            // The list itself is shared, not copied. anzahlMesswerte is not set here and stays 0.
+            // The list itself is shared, not copied.
             this.listeMesswerte = cgmsMesswert.listeMesswerte;
+            this.anzahlMesswerte = cgmsMesswert.listeMesswerte.Count();
         }
         #endregion Konstruktoren
 
