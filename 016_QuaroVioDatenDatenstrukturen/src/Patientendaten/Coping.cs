@@ -1536,9 +1536,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     else if (eig.PropertyType == typeof(double?))
                     {
                         double? gesamtscore = (double?)eigWert;
-                        // For the double? total, the condition is a stored value above 0 plus
-                        // answered items. A null or 0 total is left as it is.
-                        if (gesamtscore > 0 && pruefeEinzelwerteEingetragen(fb))
+                        // A double? total is only filled when it is null and at least one item is
+                        // answered. A stored total is kept.
+                        if (!gesamtscore.HasValue && pruefeEinzelwerteEingetragen(fb))
                         {
                             var tmpGesamtscore = berechneGesamtscore(fb);
                             double? wert = tmpGesamtscore;
