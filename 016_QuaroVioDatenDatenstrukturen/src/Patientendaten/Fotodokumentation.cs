@@ -406,10 +406,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     behandleFehlerDateiLaden(dateiPfad);
                 }
 
-                FileStream fsSource = new FileStream(dateiPfad, FileMode.Open, FileAccess.Read);
                 MemoryStream speicher = new MemoryStream();
 
-                fsSource.CopyTo(speicher);
+                using (FileStream fsSource = new FileStream(dateiPfad, FileMode.Open, FileAccess.Read))
+                {
+                    fsSource.CopyTo(speicher);
+                }
                 // The file is copied into memory and the copy is rewound, so the image data stays
                 // usable once the local file is no longer read.
                 speicher.Seek(0, SeekOrigin.Begin);
@@ -484,9 +486,12 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             {
                 return;
             }
-            // The current image is disposed before the server file is deleted, so it cannot be
-            // used after the delete, even if the delete fails.
-            setzeStreamSourceZurueck();
+            // When the file of the current image is deleted, the image is disposed first, so it
+            // cannot be used after the delete, even if the delete fails.
+            if (dateiPfad == FotoPfad)
+            {
+                setzeStreamSourceZurueck();
+            }
 
             var pfadFotodateiServer = ermittlePfadFotodateiServer(dateiPfad);
 
@@ -642,7 +647,18 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
         public static bool IstFotodokumentationInDatenbankVorhanden(int patNum, DateTime datum, AuflistungenFotodokumentation.ArtFoto artFoto)
         {
-            return DatenbehaelterUntersuchungsdaten.istDatensatzVorhanden<FotodokumentationListe, Fotodokumentation>(patNum, datum);
+            FotodokumentationListe fotodokuListe = LadeListeFotodokumentation(patNum, datum);
+            if (fotodokuListe != null)
+            {
+                foreach (Fotodokumentation fotodoku in fotodokuListe)
+                {
+                    if (fotodoku.FotoArt == artFoto)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         public static void speichereDatensatz(Fotodokumentation fotodokumentation)
