@@ -653,15 +653,16 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private void berechneWerteBlutbild()
         {
-            // MCV needs no unit conversion and is always recalculated; MCH and MCHC are only
+            // MCV is always recalculated, from haematokrit in percent when its unit is recognized;
+            // MCH and MCHC are only
             // updated when haemoglobin (and for MCHC also haematokrit) is in a recognized unit.
-            mcv = berechneMCV();
+            var tmpHaematokrit = holeHaematokritInProzent(out var erfolgreichHk);
+            mcv = berechneMCV(erythrozyten, erfolgreichHk ? tmpHaematokrit : haematokrit);
             var tmpHaemoglobin = holeHaemoglobin_gdl(out var erfolgreich);
             if (erfolgreich)
             {
                 mch = berechneMCH(tmpHaemoglobin);
-                var tmpHaematokrit = holeHaematokritInProzent(out erfolgreich);
-                if (erfolgreich)
+                if (erfolgreichHk)
                 {
                     mchc = berechneMCHC(tmpHaemoglobin, tmpHaematokrit);
                 }

@@ -5,10 +5,10 @@ using System.Collections.Generic;
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 {
 	/// <summary>
-	/// Computes MCV. The raw values are used without unit conversion, so Hk in % and erythrocytes
-	/// per pl are assumed.
+	/// Computes MCV from Hk in % (converted from the unit of the unit definition, e.g. l/l) and
+	/// erythrocytes per pl, giving fl.
 	/// </summary>
-	public class LaborwertBerechnungMCV : LaborwertBerechnungBasis
+	public class LaborwertBerechnungMCV : LaborwertBerechnungUmrechnungEinheitBasis
 	{
 		//Definitionen
 		protected override int AnzahlNachkommastellenRundung { get { return 1; } }
@@ -24,9 +24,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 		{
 			Laborwert ere = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.ery];
 			Laborwert hk = (Laborwert)_laborUntersuchung.Laborwerte[artLaborwert.hk];
-			// Only erythrocytes are checked. A missing Hk yields zero, not null. Example: Hk 45
+			double? hkWert = RechneEinheitUm( hk, _laborUntersuchung.einheitendefinition.haematokrit, "%", "Einheiten.Einheit_hk", _laborUntersuchung.validierungErlaubt );
+			// Only erythrocytes are checked. A missing Hk yields zero, not null. Example: Hk 45 %
 			// and erythrocytes 5 give 90.
-			if ( ere > 0 ) return ( hk / ere ) * 10;
+			if ( ere > 0 ) return ( ( hkWert ?? 0 ) / ere ) * 10;
 			return null;
 		}
 		#endregion
