@@ -109,7 +109,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Laborwerte.Berechnungen
 
 		private double? Schwartz2009( double kreatinin, bool istWeiblich )
 		{
-			double faktorSchwartz = 0.391;
+			double faktorSchwartz = 0.413;
 			return BerechneGFRSchwartz( kreatinin, faktorSchwartz );
 		}
 
