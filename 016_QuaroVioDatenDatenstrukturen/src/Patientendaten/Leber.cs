@@ -92,9 +92,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
       set 
       {
         // Height feeds every expected value and every percentage, so each dependent property is
-        // notified. The lebervergleichsgroesse values are not notified here even though
-        // lebervergleichsgroesseMW and lebervergleichsgroesseProzent derive from the expected
-        // values as well.
+        // notified, including lebervergleichsgroesseMW and lebervergleichsgroesseProzent, which
+        // derive from the expected values as well.
         _groesse = value;
         HinweisEigenschaftGeaendert("groesse");
         HinweisEigenschaftGeaendert("sternallinieMW");
@@ -103,6 +102,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         HinweisEigenschaftGeaendert("medioClavicularlinieProzent");
         HinweisEigenschaftGeaendert("vordereAxillarlinieMW");
         HinweisEigenschaftGeaendert("vordereAxillarlinieProzent");
+        HinweisEigenschaftGeaendert("lebervergleichsgroesseMW");
+        HinweisEigenschaftGeaendert("lebervergleichsgroesseProzent");
       }
     }
 
