@@ -151,15 +151,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
         {
             List<Patient> lstStamm = this.FindAll(delegate (Patient pat)
             {
-                // The flags are checked in order and only the first set flag decides, so with
-                // ambulant and stationaer both true only "A" counts.
+                // A patient matches when the exam type of any set flag is recorded, so with
+                // ambulant and stationaer both true either "A" or "S" counts.
                 if (!string.IsNullOrEmpty(pat.stamm.vorhandenUntersuchungsarten))
                 {
-                    if (ambulant)
-                        return pat.stamm.vorhandenUntersuchungsarten.Contains("A");
+                    if (ambulant && pat.stamm.vorhandenUntersuchungsarten.Contains("A"))
+                        return true;
 
-                    if (stationaer)
-                        return pat.stamm.vorhandenUntersuchungsarten.Contains("S");
+                    if (stationaer && pat.stamm.vorhandenUntersuchungsarten.Contains("S"))
+                        return true;
 
                     return telefon && pat.stamm.vorhandenUntersuchungsarten.Contains("T");
                 }
