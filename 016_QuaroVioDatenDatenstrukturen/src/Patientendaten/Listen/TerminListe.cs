@@ -108,11 +108,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             lstGefiltert = konvertiereListe(this.FindAll
                 (t =>
                     {
-                        // Substring test on the whole criterion string, e.g. "A/B" matches entries
-                        // stored as "A", "B" or "/". An entry whose stored value is an empty
-                        // string matches every criterion, and a null stored value makes Contains
-                        // throw.
-                        if (kriterium.Contains(t.terminArtSpeicherwert))
+                        // Exact match against the criterion values separated by "/", e.g. "A/B"
+                        // matches entries stored as "A" or "B". An entry without a stored value
+                        // matches no criterion.
+                        if (!string.IsNullOrEmpty(t.terminArtSpeicherwert)
+                            && kriterium.Split('/').Select(k => k.Trim()).Contains(t.terminArtSpeicherwert))
                         {
                             return true;
                         }
