@@ -81,8 +81,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             {
                 this.ForEach(x =>
                 {
-                    // Convert.ToDateTime throws on an empty or unparsable value, so every row must
-                    // hold a date here.
+                    // Convert.ToDateTime throws on an empty or unparsable value, so empty rows are
+                    // left as they are and every other row must hold a date here.
+                    if (string.IsNullOrEmpty(x.wert)) return;
                     DateTime dt = Convert.ToDateTime(x.wert);
                     x.wert = dt.ToShortDateString();
                 });
