@@ -1598,7 +1598,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         {
             // Loads the stored record; ladeDatensatzFuerBearbeitung then prepares it for editing
             // with name and signature.
-            BasisUntersuchungsdatenPatient datensatzTherapie = ladeTherapie(patNum, datum, String.Empty);
+            BasisUntersuchungsdatenPatient datensatzTherapie = ladeTherapie(patNum, datum, pfad);
             return ladeDatensatzFuerBearbeitung<Mischinsulin>(datensatzTherapie, patNum, nname, vname, datum, signatur);
         }
         public static Mischinsulin ladeTherapieFuerAusgabe(int patNum, DateTime datum)
