@@ -439,7 +439,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
       if (_richtungBerechnungUrinalbumin.Equals(AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine))
       {
         // With no direction set, the concentration is treated as the source. The screening setter
-        // below then sees this flag, resets it to keineVorgabe and returns without writing back
+        // below then sees this flag, resets it to keine and returns without writing back
         // the concentration.
         _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.screeningNachQuantitativ;
       }
@@ -499,10 +499,14 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         // or 20) from an earlier category is cleared to 0, so that no marker value is shown as a
         // measurement.
         default:
-          if (urinalbuminQuantitativ == URINALBUMINNICHTPATHOLOGISCH ||
-            urinalbuminQuantitativ == URINALBUMINPATHOLOGISCH)
+          if (urinalbuminKonzentrationsmessung == URINALBUMINNICHTPATHOLOGISCH ||
+            urinalbuminKonzentrationsmessung == URINALBUMINPATHOLOGISCH)
           {
             urinalbuminKonzentrationsmessung = URINALBUMINLEERERWERT;
+          }
+          else
+          {
+            _richtungBerechnungUrinalbumin = AuflistungenNephropathie.urinalbuminRichtungBerechnung.keine;
           }
           break;
       }
