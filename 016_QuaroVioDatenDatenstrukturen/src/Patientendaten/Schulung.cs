@@ -1830,8 +1830,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 		/// Deletion is done by saving: a new, empty education record with the same patient number
 		/// and date is stored together with the meter record loaded for that date. Setting
 		/// datumOriginal to the date in both records tells storage which existing entry to address.
-		/// If no meter record exists for that date, the load may return null and the property
-		/// access below would throw.
+		/// If no meter record exists for that date, only the empty education record is stored.
 		/// </summary>
 		public static new void loescheSchulung(BasisUntersuchungsdatenPatient tmpBasisUntersuchungsdaten)
 		{
@@ -1839,14 +1838,17 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 			var tmpUntDat = tmpBasisUntersuchungsdaten.untersuchungsdatum;
 			var zBlutzuckerMessgeraet = DatenbehaelterUntersuchungsdaten.ladeDatensatz<BlutzuckerMessgeraetListe,
 				BlutzuckerMessgeraet>(tmpPatNum, tmpUntDat);
-			zBlutzuckerMessgeraet.datumOriginal = tmpUntDat;
+			if (zBlutzuckerMessgeraet != null)
+			{
+				zBlutzuckerMessgeraet.datumOriginal = tmpUntDat;
+			}
 			// Only the patient number, dates and the name copied from the meter record are set, so
 			// every education field is stored empty or at its default.
 			var tmpSchulung = new Schulung(tmpPatNum, tmpUntDat)
 			{
 				datumOriginal = tmpUntDat,
-				vorname = zBlutzuckerMessgeraet.vorname,
-				nachname = zBlutzuckerMessgeraet.nachname
+				vorname = zBlutzuckerMessgeraet?.vorname,
+				nachname = zBlutzuckerMessgeraet?.nachname
 			};
 			speichereSchulung(tmpSchulung, zBlutzuckerMessgeraet);
 		}
