@@ -2011,7 +2011,7 @@ public class Stamm : BasisEingabeStammdaten
                 var text = "";
                 if (patnummer > -1)
                     text = bezeichnungName + " " + SprachDateien.ladeZeichenKetten("wbGeborenAm") + " " + geburtsdatum.ToShortDateString() + " - " +
-                           diabetestypFaul.holeBezeichnungLang() + " " + SprachDateien.ladeZeichenKetten("wbSeit") + " " + DiabetesDiagnoseDatumFuzzy.textAusgabe;
+                           diabetestypFaul.holeBezeichnungLang() + " " + SprachDateien.ladeZeichenKetten("wbSeit") + " " + (DiabetesDiagnoseDatumFuzzy?.textAusgabe ?? "...");
                 return text;
             }
         }
