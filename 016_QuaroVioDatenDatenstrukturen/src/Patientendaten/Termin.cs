@@ -1073,7 +1073,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <returns>true= Untermaske enthält schon Daten</returns>
         public bool enthaltDatenEigeneMaske(Type typEigeneMaske)
         {
-            BasisEigeneMaske basisEigeneMaske = _listeEigeneMasken.Where(x => x.GetType() == typEigeneMaske).FirstOrDefault();
+            BasisEigeneMaske basisEigeneMaske = _listeEigeneMasken.Where(x => x != null && x.GetType() == typEigeneMaske).FirstOrDefault();
             return objektEnthaeltDaten(basisEigeneMaske);
         }
         
@@ -1979,7 +1979,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         private DateTime holeDatumEigeneMaske(Type typEigeneMaske)
         {
             BasisEigeneMaske basisEigeneMaske =
-                _listeEigeneMasken.Where(x => x.GetType() == typEigeneMaske).FirstOrDefault();
+                _listeEigeneMasken.Where(x => x != null && x.GetType() == typEigeneMaske).FirstOrDefault();
             // DateTime.MinValue means no such form; callers must treat it as missing.
             return basisEigeneMaske == null ? DateTime.MinValue : basisEigeneMaske.untersuchungsdatum;
         }
@@ -2143,16 +2143,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             if (art == artUntersuchung.ambulant)
             {
                 // prüfen, ob alle Werte aus dem Labor stammen.
-                if (verlauf == null || !verlauf.datenGeladen)
+                if (verlauf != null && !verlauf.datenGeladen)
                 {
-                    // Reached when verlauf is null as well, and then verlauf.patnummer throws;
-                    // only the not-loaded case works.
+                    // Reached only for a verlauf that is present but not loaded.
                     verlauf = Verlauf.ladeDatensatzEingabe(new Stamm(verlauf.patnummer), untersuchungsDatum, art,
                         signatur);
                 }
 
                 // Art auf Laborwert umstellen, da Spezial-Funktion "bgz über Labor sonst" im Verlauf nicht möglich
-                if (!verlauf.pruefeWerteAusserLaborwerteEingetragen())
+                if (verlauf != null && !verlauf.pruefeWerteAusserLaborwerteEingetragen())
                 {
                     art = artUntersuchung.labor;
                     verlauf.art = artUntersuchung.labor;
