@@ -449,8 +449,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                         got = result1;
                         gpt = result2;
                         thrombozyten = result3;
-                        // The score that is output is the one stored in Fib4Score; setting got,
-                        // gpt and thrombozyten here does not recompute it in the shown code.
+                        // The score that is output is the one stored in Fib4Score; the setters of
+                        // got, gpt and thrombozyten recompute it, the last one with all three values.
                         if (this.Fib4Score > 0)
                         {
                             ausgabe = this.Fib4Score.ToString();
@@ -745,6 +745,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             // The unit definition has to be set before the HbA1c steps, which return empty text
             // while einheitendefinition is null.
             this.setzeEinheitendefinition();
+            // The SDS depends on the reference entry for the examination date, so it is recomputed
+            // here; the HbA1c setter recomputes it only when the value changes.
+            this.berechneSDSHb(this.hbA1c);
             // The argument is not used; the method and the steps it calls all read this.hbA1c.
             this.berechneHbA1cAbhaengigeEigenschaften(this.hbA1c);
             this.berechneGFR();
