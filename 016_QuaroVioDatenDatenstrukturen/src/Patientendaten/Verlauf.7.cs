@@ -572,7 +572,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         private double berechneGFRSchwartz2009(double tmpKreatinin, string einheitKreatininBezeichnung, bool istWeiblich)
         {
             // Schwartz 2009 uses the same factor for every age and sex.
-            double faktorSchwartz = 0.391;
+            double faktorSchwartz = 0.413;
 
             return berechneGFRSchwartz(tmpKreatinin, einheitKreatininBezeichnung, faktorSchwartz);
         }
