@@ -627,7 +627,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private bool istGeburtsdatumAusgefuellt()
         {
-            if (geburtsdatumFuzzyDatum != null)
+            if (istFuzzyDatumBefuellt(geburtsdatumFuzzyDatum))
             {
                 return true;
             }
