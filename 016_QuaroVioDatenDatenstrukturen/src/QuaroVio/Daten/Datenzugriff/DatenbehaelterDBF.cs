@@ -255,9 +255,10 @@ namespace QuaroVio.Daten.Datenzugriff
             List<IDictionary<string, object>> ausgabe = new List<IDictionary<string, object>>();
 
             ladeDatenAusDBF();
-            // The raw result is used here without bereinigeXmlErgebnis, so control-character
-            // references are not removed on this path.
-            _datenStrom = new MemoryStream(Encoding.UTF8.GetBytes(xmlErgebnis));
+            // The result is cleaned with bereinigeXmlErgebnis, as on the other load path, so
+            // control-character references are removed here too.
+            bereinigeXmlErgebnis();
+            _datenStrom.Position = 0;
 
             foreach (dynamic x in erstelleExpando())
             {
