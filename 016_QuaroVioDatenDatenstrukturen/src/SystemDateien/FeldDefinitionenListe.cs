@@ -90,8 +90,11 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                     {
                         res.RemoveAt(i - 1);
                         i--;
-                        res.RemoveAt(i - 1);
-                        i--;
+                        if (i > 0)
+                        {
+                            res.RemoveAt(i - 1);
+                            i--;
+                        }
                         continue;
                     }
                     var leer = new FeldDefinition()
@@ -129,7 +132,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
                 // type overrides Equals.
                 if (!Contains(x))
                 {
-                    Insert(pos, x);
+                    Insert(Math.Min(pos, Count), x);
                 }
                 pos++;
             });
