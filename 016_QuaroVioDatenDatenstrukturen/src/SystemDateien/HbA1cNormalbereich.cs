@@ -431,7 +431,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
             // Wenn beide Optionen nicht eingegeben wurden
             if (this.mittelwert == 0 && this.standardabweichung == 0)
             {
-                if (this.normalbereichVon == 0 || this.normalbereichBis == 0)
+                if (this.normalbereichVon == 0 || this.normalbereichBis == 0 || this.normalbereichVon >= this.normalbereichBis)
                 {
                     MeldungWarnung.meldung(SprachDateien.ladeZeichenKetten("wbMeldungEingabeHbA1cBereich"));
                     return false;
@@ -522,13 +522,14 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         /// </summary>
         public static void loescheDaten(HbA1cNormalbereich datensatz)
         {
-            // The record to delete is found by its current gueltigAb, not by datumOriginal.
+            // The record to delete is found by the date it was loaded with (datumOriginal), not by
+            // its current gueltigAb.
             DatenbehaelterDBF<HbA1cNormalbereichListe, HbA1cNormalbereich> daten = new DatenbehaelterDBF<HbA1cNormalbereichListe, HbA1cNormalbereich>
             {
                 vfpFunktion = "loeschedatensatz",
                 xmlDatenVertrag = BEZEICHNUNGXMLALIAS,
                 tabelle = _bezeichnungTabelle,
-                termin = datensatz.gueltigAb,
+                termin = datensatz.datumOriginal,
                 bezeichnungDatum = BEZEICHNUNGIDDATUM
             };
             daten.loescheDatensatz();

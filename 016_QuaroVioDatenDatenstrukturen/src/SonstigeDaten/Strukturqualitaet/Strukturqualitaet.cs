@@ -2170,8 +2170,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet
         }
 
         /// <summary>
-        /// Deletes by the record's current date, not by datumOriginal. The date in memory must
-        /// therefore match the stored one when this is called.
+        /// Deletes by the date the record was loaded with (datumOriginal), so a date changed in
+        /// memory but not yet saved still finds the stored record.
         /// </summary>
         public static void loescheStrukturqualitaet(Strukturqualitaet strukturqualitaet)
         {
@@ -2180,7 +2180,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet
                 vfpFunktion = "loeschedatensatz",
                 xmlDatenVertrag = BEZEICHNUNGXMLALIAS,
                 tabelle = _bezeichnungTabelle,
-                termin = strukturqualitaet.datumStrukturqualitaet
+                termin = strukturqualitaet.datumOriginal
             }.loescheDatensatz();
         }
 

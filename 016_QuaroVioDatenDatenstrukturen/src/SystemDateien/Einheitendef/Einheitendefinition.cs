@@ -3230,12 +3230,12 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef
 			new QuaroVio.Daten.Datenzugriff.DatenbehaelterDBF<EinheitendefinitionListe, Einheitendefinition>
 			{
 				// The row to delete is found by its date, in the field named by
-				// BEZEICHNUNGFELDIDDATUM. The current date is used, not datumOriginal, so a date
-				// changed but not yet saved points at a different row.
+				// BEZEICHNUNGFELDIDDATUM. The date it was loaded with (datumOriginal) is used, so a
+				// date changed but not yet saved still points at the stored row.
 				vfpFunktion = "loeschedatensatz",
 				xmlDatenVertrag = BEZEICHNUNGXMLALIAS,
 				tabelle = _bezeichnungTabelle,
-				termin = einheitendefinition.datumEinheitendefinition,
+				termin = einheitendefinition.datumOriginal,
 				bezeichnungDatum = BEZEICHNUNGFELDIDDATUM,
 			}.loescheDatensatz();
 		}
