@@ -83,8 +83,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 		private string erstelleAbfrageICDDiagnosen(string icdWert, string bezFeld)
 		{
 			string anfrageICD = string.Empty;
+			// FoxPro has no doubled quote inside '...': a quote ends the literal and is joined in as "'".
 			if (!string.IsNullOrEmpty(icdWert))
-				anfrageICD = "'" + icdWert + "' $ " + bezFeld;
+				anfrageICD = "'" + icdWert.Replace("'", "' + \"'\" + '") + "' $ " + bezFeld;
 			return anfrageICD;
 		}
 
@@ -184,7 +185,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 			string suche = abfrage;
 			if (string.IsNullOrEmpty(abfrageBedingung))
 			{
-				string eingabeSelektion = kriteriumSucheText;
+				string eingabeSelektion = kriteriumSucheText == null ? null : kriteriumSucheText.Replace("'", "' + \"'\" + '");
 				if (zeichenkettenKonvertierung)
 					eingabeSelektion = QuaroVio.Allgemein.Funktionen.Zeichenketten.Kodierung.EncodeNonAsciiCharacters(eingabeSelektion);
 				suche = suche.Replace("§eingabe§", eingabeSelektion);
