@@ -31,7 +31,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 		{
 			if (string.IsNullOrEmpty(abfrageBedingung))
 			{
-				string eingabe = kriteriumSucheText;
+				// FoxPro has no doubled quote inside '...': a quote ends the literal and is joined in as "'".
+				string eingabe = (kriteriumSucheText ?? string.Empty).Replace("'", "' + \"'\" + '");
 				if (zeichenkettenKonvertierung)
 					eingabe = QuaroVio.Allgemein.Funktionen.Zeichenketten.Kodierung.EncodeNonAsciiCharacters(eingabe);
 				return abfrage.Replace("§eingabe§", eingabe);
