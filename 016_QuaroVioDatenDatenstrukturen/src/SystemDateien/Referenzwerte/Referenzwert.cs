@@ -336,11 +336,12 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Referenzwerte
 
         /// <summary>
         /// Needs a non-empty list sorted by alterBis. Ages below the first row's upper bound,
-        /// including negative ages, get the first row.
+        /// including negative ages, get the first row, unless exactly one row matches the
+        /// predictor (for example the height band), which is then used.
         /// </summary>
         private Referenzwert ermittleReferenzwertAlter(List<Referenzwert> listeNurMerkmalGeschlecht, Func<Referenzwert, bool> predictor, double alterTage)
         {
-            if (alterTage < listeNurMerkmalGeschlecht[0].alterBis)
+            if (alterTage < listeNurMerkmalGeschlecht[0].alterBis && listeNurMerkmalGeschlecht.Count(predictor) != 1)
                 return listeNurMerkmalGeschlecht[0];
 
             return ermittleReferenzwert(listeNurMerkmalGeschlecht, predictor);
@@ -352,8 +353,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Referenzwerte
         /// </summary>
         private Referenzwert ermittleReferenzwertGroesse(List<Referenzwert> listeNurMerkmalGeschlecht, Func<Referenzwert, bool> predictor, double groesse)
         {
-            if (groesse < listeNurMerkmalGeschlecht[0].grosBis)
-                return listeNurMerkmalGeschlecht[0];
+            List<Referenzwert> nachGroesse = listeNurMerkmalGeschlecht.OrderBy(x => x.grosBis).ToList();
+            if (groesse < nachGroesse[0].grosBis)
+                return nachGroesse[0];
 
             return ermittleReferenzwert(listeNurMerkmalGeschlecht, predictor);
         }
