@@ -21,9 +21,10 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Schulung
         {
             foreach (SchulungsprogrammListe programm in this)
             {
-                // Each group writes its own entries; a null group added by ladeListe would throw
+                // Each group writes its own entries; a null group added by ladeListe is skipped
                 // here.
-                programm.schreibeSchulungsWerte(schulung);
+                if (programm != null)
+                    programm.schreibeSchulungsWerte(schulung);
             }
         }
 
