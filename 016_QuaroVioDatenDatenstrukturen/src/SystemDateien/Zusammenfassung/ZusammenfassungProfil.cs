@@ -81,12 +81,12 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
         }
 
         /// <summary>
-        /// A name that is empty or all whitespace is replaced by the profile label plus the id; a
-        /// null name throws on Trim.
+        /// A name that is null, empty or all whitespace is replaced by the profile label plus the
+        /// id.
         /// </summary>
         private void setzeBeschriftungProfil()
         {
-            if (String.IsNullOrEmpty(nameProfil.Trim()))
+            if (String.IsNullOrWhiteSpace(nameProfil))
             {
                 nameProfil = SprachDateien.ladeZeichenKetten("wbProfil") + " " + idProfil.ToString();
             }
