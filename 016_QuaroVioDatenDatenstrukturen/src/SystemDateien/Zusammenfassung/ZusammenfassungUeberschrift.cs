@@ -87,7 +87,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
             }
             // The leading spacer gets width 0, so the first field starts flush at the left. Widths
             // are scaled after this step, so the zero carries through.
-            ueberschriften[0].breite = 0;
+            if (ueberschriften.Count > 0)
+                ueberschriften[0].breite = 0;
             // Scaling must come last, after all widths, including the zeroed spacer, are final.
             ueberschriften.berechneBreiten();
             return ueberschriften;
