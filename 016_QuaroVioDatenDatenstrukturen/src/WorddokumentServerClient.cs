@@ -301,9 +301,13 @@ namespace QuaroVio.Daten.Datenstrukturen
 			if (PruefeDateiServerVorhanden())
 			{
 				DateipfadBasis dateinameServer = DateiServerOriginal;
-				// If the folder dialog is cancelled, the path is empty and the target becomes "\"
-				// plus the file name.
-				string dateiPfadClient = waehlePfadClient() + "\\" + dateinameServer.Dateiname;
+				// If the folder dialog is cancelled, the path is empty and nothing is copied.
+				string ordnerClient = waehlePfadClient();
+				if (string.IsNullOrEmpty(ordnerClient))
+				{
+					return;
+				}
+				string dateiPfadClient = ordnerClient + "\\" + dateinameServer.Dateiname;
 
 				// The Word management is started only for the copy and ended right after;
 				// BeendeWordVerwaltungServer is not called if the save throws.
@@ -388,6 +392,9 @@ namespace QuaroVio.Daten.Datenstrukturen
 				case AuflistungenAllgemein.ServerClient.Server:
 					if (PruefeDateiPfadGesetzt(WorddokumentServer))
 					{
+						// Server mode reports success when the path is set, unless the save in the
+						// template branch below fails; a failed rename is not reported here.
+						retValue = true;
 						switch (modus)
 						{
 							case AuflistungenEingabemasken.modusBearbeitung.neu:
@@ -397,11 +404,11 @@ namespace QuaroVio.Daten.Datenstrukturen
 								{
 									if (StromDatei != null)
 									{
-										SpeichereDateiStreamAufServer(WorddokumentServer.Dateiname, WorddokumentServer.PfadAbsolut, StromDatei);
+										retValue = SpeichereDateiStreamAufServer(WorddokumentServer.Dateiname, WorddokumentServer.PfadAbsolut, StromDatei);
 									}
 									else
 									{
-										SpeichereDateiServerAufServer(WorddokumentServer.PfadAbsolut);
+										retValue = SpeichereDateiServerAufServer(WorddokumentServer.PfadAbsolut);
 									}
 								}
 								break;
@@ -409,9 +416,6 @@ namespace QuaroVio.Daten.Datenstrukturen
 								AendereDateinamenWordDokumentAufServer();
 								break;
 						}
-						// Server mode reports success whenever the path is set, even if the save
-						// or rename in the branches above failed.
-						retValue = true;
 					}
 					break;
 				case AuflistungenAllgemein.ServerClient.Client:
