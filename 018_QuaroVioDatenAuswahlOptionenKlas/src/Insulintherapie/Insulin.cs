@@ -191,8 +191,8 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
         }
 
         /// <summary>
-        /// Entries with key 0 are always left out. The sort calls CompareTo on manufacturer and
-        /// brand name, so both must be non-null whenever groups are equal.
+        /// Entries with key 0 are always left out. The sort orders by group, manufacturer and brand
+        /// name; a null manufacturer or brand name sorts first.
         /// </summary>
         private static InsulinListe LadeInsuline(List<AuflistungenInsulinTherapie.insulinpraeparatGruppierung> listeFilterGruppierung)
         {
@@ -203,8 +203,8 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
                         predictorElement = x => (listeFilterGruppierung.Contains(x.insulinGruppe) && x.schluesselInsulin != 0),
                         predictorSortierung = (x, y) => {
                                 int ergebnis = x.insulinGruppe.CompareTo(y.insulinGruppe);
-                                if (ergebnis == 0) { ergebnis = x.hersteller.CompareTo(y.hersteller); }
-                                if (ergebnis == 0) { ergebnis = x.handelsname.CompareTo(y.handelsname); }
+                                if (ergebnis == 0) { ergebnis = string.Compare(x.hersteller, y.hersteller); }
+                                if (ergebnis == 0) { ergebnis = string.Compare(x.handelsname, y.handelsname); }
                                 return ergebnis;
                             }
                     };

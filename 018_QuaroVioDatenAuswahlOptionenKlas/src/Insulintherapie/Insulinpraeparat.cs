@@ -84,6 +84,10 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
 
       foreach (Insulinpraeparat praeparat in liste)
       {
+        // The stored value is taken from the option file before any translation, so it does not
+        // depend on the UI language; renaming an entry in the option file changes what is saved for it.
+        praeparat.speicherWert = !string.IsNullOrEmpty(praeparat.bezeichnungLang) ? praeparat.bezeichnungLang
+          : !string.IsNullOrEmpty(praeparat.handelsname) ? praeparat.handelsname : praeparat.handelsnameWoerterbuch;
         // The dictionary lookup must run before the long-name fallback below, so that a missing
         // long name is taken from the translated trade name.
         if (!string.IsNullOrEmpty(praeparat.handelsnameWoerterbuch))
@@ -94,9 +98,6 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
         {
           praeparat.bezeichnungLang = praeparat.handelsname;
         }
-        // The stored value is the long name, so renaming an entry in the option file changes what
-        // is saved for it.
-        praeparat.speicherWert = praeparat.bezeichnungLang;
       }
 
       // Sorting happens after the name fill-in, because the comparisons read the long names set
@@ -106,8 +107,8 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
     }
 
     /// <summary>
-    /// Orders by insulin group, then manufacturer, then trade name. CompareTo on a null
-    /// manufacturer or trade name throws.
+    /// Orders by insulin group, then manufacturer, then trade name. A null manufacturer or
+    /// trade name sorts first.
     /// </summary>
     static Comparison<Insulinpraeparat> _praeparatVergleich = new Comparison<Insulinpraeparat>
     (
@@ -118,12 +119,12 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
          //, dann Hersteller 
          if (ergebnisVergleich == 0)
          {
-           ergebnisVergleich = x.hersteller.CompareTo(y.hersteller);
+           ergebnisVergleich = string.Compare(x.hersteller, y.hersteller);
          }
          //dann nach Handelsnamen
          if (ergebnisVergleich == 0)
          {
-           ergebnisVergleich = x.handelsname.CompareTo(y.handelsname);
+           ergebnisVergleich = string.Compare(x.handelsname, y.handelsname);
          }
          return ergebnisVergleich;
        }
@@ -131,8 +132,8 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
 
 
     /// <summary>
-    /// Returns only the preparations of one insulin group, sorted by the loader with the comparison
-    /// above; the names are translated only after that sort.
+    /// Returns only the preparations of one insulin group, sorted with the comparison above
+    /// again after the names are translated.
     /// </summary>
     public static InsulinpraeparatListe ladeListe(int insulinArt)
     {
@@ -155,6 +156,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
         }
       }
 
+      liste.Sort(_praeparatVergleich);
       return liste;
     }
   }
