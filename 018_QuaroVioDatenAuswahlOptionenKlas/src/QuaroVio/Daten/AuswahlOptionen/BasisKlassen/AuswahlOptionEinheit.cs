@@ -66,7 +66,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.BasisKlassen {
       protected void setzeEinheitText() {
          // A null or empty dictionary key clears the unit text.
          if (!string.IsNullOrEmpty(woerterbuchEinheit)) {
-            einheitTextFix += QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(woerterbuchEinheit);
+            einheitTextFix = QuaroVio.Allgemein.Funktionen.SprachDateien.ladeZeichenKetten(woerterbuchEinheit);
          }
          else {
             einheitTextFix = string.Empty;
