@@ -226,8 +226,11 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Schwangerschaft
         public void loescheNichtEingetragen()
         {
             // Remove relies on the Equals of the option type to match the freshly loaded instance
-            // and removes only its first occurrence.
-            Remove(SchwangerschaftFehlbildung.holeOptionNichtEingetragen());
+            // and is repeated until every occurrence is gone.
+            SchwangerschaftFehlbildung nichtEingetragen = SchwangerschaftFehlbildung.holeOptionNichtEingetragen();
+            while (Remove(nichtEingetragen))
+            {
+            }
         }
 
         private void loescheDoppelteEintraege()
