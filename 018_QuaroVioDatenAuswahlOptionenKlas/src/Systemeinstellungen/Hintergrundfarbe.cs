@@ -34,7 +34,8 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Systemeinstellungen
       Hintergrundfarbe hintergrundfarbe = xml.ladeDatensatz();
       
       // ursprüngliche Einstellung zu speicher, // falls jemand im Dialog ausgewählt hat und mit Abbrechen schließt
-      hintergrundfarbe._speicherWertStart = hintergrundfarbe.speicherWert;
+      if (hintergrundfarbe != null)
+        hintergrundfarbe._speicherWertStart = hintergrundfarbe.speicherWert;
       return hintergrundfarbe;
     }
 
