@@ -67,7 +67,7 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Verlaufsdaten
             set
             {
                 _liter = value;
-                ml = value * 10;
+                ml = value * 1000;
                 berechneGrammProTag();
             }
         }
