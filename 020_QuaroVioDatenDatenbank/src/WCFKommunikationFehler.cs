@@ -9,6 +9,7 @@ namespace QuaroVio.Daten.Datenbank
         /// Holds the error text handed back from a service call. The constructor stores the
         /// argument as given, so null or empty text stays as it is.
         /// </summary>
+        [DataMember]
         public string NachrichtFehler { get; set; }
 
         /// <summary>
