@@ -138,7 +138,8 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
         #endregion
 
         /// <summary>
-        /// Expects root, then one element per table, then one element per record. Any exception,
+        /// Expects the document, then its root element (VFPData) as the one table, then one element
+        /// per record; XDocument.Elements() yields that root element. Any exception,
         /// including bad XML or a missing element, makes the whole run fail; records added before
         /// the error stay in the list.
         /// </summary>
@@ -329,6 +330,10 @@ namespace QuaroVio.Daten.Datenintegritaet.Datenstrukturen
                         // ":".
                         fuegeProtokollBereinigungTextHinzu(patient.Stammdaten?.bezeichnungName + ":");
                         patient.BereinigungErfolgreich = BereinigeDaten(patient);
+                    }
+                    else
+                    {
+                        continue;
                     }
 
                     switch (patient.BereinigungErfolgreich)
