@@ -145,7 +145,7 @@ namespace QuaroVio.Datenbank.AuswahlOptionen.Klassen.PostgreSQL
             }
             set
             {
-                this._mitTransaktion = false;
+                this._mitTransaktion = value;
             }
         }
 
