@@ -103,9 +103,12 @@ namespace QuaroVio.Datenbank.Verwaltung.Datenbankfunktionen
                 }
             }
 
-            // Runs once after all exports; Directory.GetDirectories throws if the temp folder was
-            // never created.
-            BereinigeCsvDateien(pfadMigrationTemp);
+            // Runs once after all exports; when no export created the temp folder, as on a fresh
+            // install with only skipped signatures, there is nothing to clean.
+            if (Directory.Exists(pfadMigrationTemp))
+            {
+                BereinigeCsvDateien(pfadMigrationTemp);
+            }
         }
 
         private void BereinigeCsvDateien(string pfadMigrationTemp)
