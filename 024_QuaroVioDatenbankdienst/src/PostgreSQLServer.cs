@@ -177,6 +177,8 @@ namespace QuaroVio.Datenbankdienst
                 // pg_ctl start returns without waiting for the server to accept connections, so
                 // readiness is polled separately below.
                 _postgreSqlServerProzess.Start();
+                _postgreSqlServerProzess.BeginOutputReadLine();
+                _postgreSqlServerProzess.BeginErrorReadLine();
 
                 //Warten bis der PostgreSQL Datenbankdienst vollständig gestartet ist.
                 Stopwatch stoppUhr = new Stopwatch();
