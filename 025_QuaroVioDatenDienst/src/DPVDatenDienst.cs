@@ -212,7 +212,7 @@ namespace QuaroVio.DatenDienst
 
         public Stream ladeSicherung(string pfadSicherung)
         {
-            if (System.IO.File.Exists(pfadSicherung))
+            if (System.IO.File.Exists(pfadSicherung) && liegtImOrdner(Konfiguration.ladeEinstellung("DirectoryPath"), pfadSicherung))
             {
                 return System.IO.File.OpenRead(pfadSicherung);
             }
@@ -224,7 +224,7 @@ namespace QuaroVio.DatenDienst
 
         public void loescheSicherung(string pfadSicherung)
         {
-            if (System.IO.File.Exists(pfadSicherung))
+            if (System.IO.File.Exists(pfadSicherung) && liegtImOrdner(Konfiguration.ladeEinstellung("DirectoryPath"), pfadSicherung))
             {
                 System.IO.File.Delete(pfadSicherung);
             }
@@ -265,6 +265,8 @@ namespace QuaroVio.DatenDienst
             {
                 Trace.WriteLine("Stopp " + eBeenden.ToString());
             }
+            try
+            {
             // zunächst die Datei schreiben
 
             string pfadZielDaten = Path.Combine(pfadBasis, "Daten");
@@ -320,15 +322,19 @@ namespace QuaroVio.DatenDienst
             Importserver.importiereVorhandeneCGMSDaten();
 
             File.Delete(dateiSicherung);
-            try
-            {
-                var startTimeout = TimeSpan.FromMilliseconds(5000);
-                dpvServicename.Start();
-                dpvServicename.WaitForStatus(ServiceControllerStatus.Running, startTimeout);
             }
-            catch (Exception eStarten)
+            finally
             {
-                Trace.WriteLine("start " + eStarten.ToString());
+                try
+                {
+                    var startTimeout = TimeSpan.FromMilliseconds(5000);
+                    dpvServicename.Start();
+                    dpvServicename.WaitForStatus(ServiceControllerStatus.Running, startTimeout);
+                }
+                catch (Exception eStarten)
+                {
+                    Trace.WriteLine("start " + eStarten.ToString());
+                }
             }
         }
     }
