@@ -16,6 +16,7 @@ namespace QuaroVio.DatenDienst.DienstFunktionen
 
         public event ListeGeaendertEventHandler ListeGeaendert;
         private List<Server> _listeServer;
+        private readonly object _sperreListe = new object();
 
         public int Anzahl => _listeServer.Count;
 
@@ -35,25 +36,35 @@ namespace QuaroVio.DatenDienst.DienstFunktionen
         public void fuegeServerHinzu(
             Server server)
         {
-            _listeServer.Add(server);
-            rufeEventAufListeGeaendert();
+            lock (_sperreListe)
+            {
+                _listeServer.Add(server);
+                rufeEventAufListeGeaendert();
+            }
         }
 
         public void entferneServer(
             Guid idClient)
         {
-            var elementServer = _listeServer.FirstOrDefault(x => x.guidClient == idClient);
-            if (elementServer != null)
+            lock (_sperreListe)
             {
-                entferneServer(elementServer);
+                var elementServer = _listeServer.FirstOrDefault(x => x.guidClient == idClient);
+                if (elementServer != null)
+                {
+                    entferneServer(elementServer);
+                }
             }
         }
 
         public void entferneServer(
             Server server)
         {
-            lock (new object())
+            lock (_sperreListe)
             {
+                if (!_listeServer.Contains(server))
+                {
+                    return;
+                }
                 server.beendeDatenbank();
                 _listeServer.Remove(server);
                 rufeEventAufListeGeaendert();
@@ -69,12 +80,15 @@ namespace QuaroVio.DatenDienst.DienstFunktionen
 
         public void pruefeServer()
         {
-            for (var i = _listeServer.Count - 1; i >= 0; i--)
+            lock (_sperreListe)
             {
-                var serverElement = _listeServer[i];
-                if (((ICommunicationObject)serverElement.rueckruf).State != CommunicationState.Opened)
+                for (var i = _listeServer.Count - 1; i >= 0; i--)
                 {
-                    entferneServer(serverElement);
+                    var serverElement = _listeServer[i];
+                    if (((ICommunicationObject)serverElement.rueckruf).State != CommunicationState.Opened)
+                    {
+                        entferneServer(serverElement);
+                    }
                 }
             }
         }
