@@ -130,6 +130,7 @@ namespace QuaroVio.DatenDienst
         public void berechneStatistik(string filter)
         {
             berechnungLaeuft = true;
+            abbruch = false;
             // ohne Nachrichtenschlange (Mono hat kein MSMQ) läuft die Berechnung ohne Zwischenstände
             try
             {
