@@ -85,7 +85,7 @@ namespace QuaroVio.Mediator
                         // success path sets Arrow again.
                         Application.Current.MainWindow.Cursor = Cursors.Wait;
 
-                        using Stream sicherungStream = File.Open(ladeSicherung.FileName, FileMode.Open);
+                        using Stream sicherungStream = File.Open(ladeSicherung.FileName, FileMode.Open, FileAccess.Read);
                         using MemoryStream sicherungMemoryStream = new();
 
                         // The whole file is copied into memory before the transfer call, so the
