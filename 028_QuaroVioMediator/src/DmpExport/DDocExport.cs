@@ -119,11 +119,11 @@ namespace QuaroVio.Mediator.DmpExport
             base.rufeExternesProgrammAuf(pfadExportdatei);
 
             // The program path is quoted so that spaces in it work. The export file path is passed
-            // unquoted after "impbdt", so a space in that path splits the argument.
+            // quoted after "impbdt", so a space in that path does not split the argument.
             ProcessStartInfo processStartInfo = new ProcessStartInfo
                                                 {
                                                     FileName = ErweiterungZeichenkette.fuegeAnfuehrungszeichenAn(_pfadDDoc),
-                                                    Arguments = "impbdt " + pfadExportdatei,
+                                                    Arguments = "impbdt " + ErweiterungZeichenkette.fuegeAnfuehrungszeichenAn(pfadExportdatei),
                                                     UseShellExecute = true,
                                                     WorkingDirectory = Path.GetDirectoryName(_pfadDDoc)
                                                 };
