@@ -476,9 +476,9 @@ namespace QuaroVio.Mediator.ImportAbgleich {
             Type typ = typeof(Verlauf);
             Type typKlassenListe = this.ErmittleTypKlassenliste(typ);
             foreach (Verlauf verlaufImport in this.LadeListeDatensaetze(typKlassenListe, typ, uebergabeListeDatenImport)) {
-                // Only imported visits that have a local visit on the same examination date are
-                // merged and saved in this loop. Visits without a local counterpart are not saved
-                // here.
+                // terminLaden gives a new, empty visit when none is stored on that date, so imported
+                // visits without a local counterpart are merged with it and saved as well. Only a
+                // failed read, which has already been reported, gives no visit; that visit is skipped.
                 if (this.LadeDatensatzDatenbank(typKlassenListe, typ, stamm,
                                                 verlaufImport.untersuchungsdatum) is not Verlauf verlaufDatenbank) {
                     continue;
@@ -1049,15 +1049,15 @@ namespace QuaroVio.Mediator.ImportAbgleich {
         /// Medikation präventiv
         /// </summary>
         protected void gleicheMedikationPraeventativAb(Stamm stamm) {
-            MedikationPraeventiv medPraeventImport = MedikationPraeventiv.LadeDatensatzImport(stamm.patnummer, this._pfadMitDaten);
+            MedikationPraeventiv medPraeventImport = MedikationPraeventiv.LadeDatensatzImport(stamm.neuePatientennummer, this._pfadMitDaten);
             // A patient without preventive medication in the import file is left untouched.
             if (medPraeventImport == null) {
                 return;
             }
 
-            // The local record is loaded by neuePatientennummer. A missing local record means the
+            // The local record is loaded by patnummer. A missing local record means the
             // import is saved without merging.
-            var medPraeventDatenbank = MedikationPraeventiv.LadeDatensatzDatenbank(stamm.neuePatientennummer);
+            var medPraeventDatenbank = MedikationPraeventiv.LadeDatensatzDatenbank(stamm.patnummer);
             if (medPraeventDatenbank != null) {
                 this.FuehreDatenangleichPatientDurch(medPraeventImport, medPraeventDatenbank, stamm);
             }
