@@ -29,6 +29,9 @@ namespace QuaroVio.Mediator.ImportAbgleich
 
         #endregion abstract Eigenschaften
 
+        // Set by GleicheArtAnUndSpeichereInsulintherapie when the therapy type was really taken over.
+        private bool _artInsulintherapieUebernommen;
+
         #endregion private/protected Eigenschaften
 
         #region Konstruktoren
@@ -101,7 +104,8 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 if (ende.wertImport != ende.wertDatenbank)
                 {
                     this.GleicheArtAnUndSpeichereInsulintherapie(stamm, paarDatenbank, paarImport, ende);
-                    insulintherapieArtGewaehlt = true;
+                    if (this._artInsulintherapieUebernommen)
+                        insulintherapieArtGewaehlt = true;
                 }
                 else
                 {
@@ -221,6 +225,8 @@ namespace QuaroVio.Mediator.ImportAbgleich
                 ? datenabgleich.ArtAbgleichWert
                 : ErmittleArtAbgleichWert(datenabgleich, this._abgleichAllgemein);
 
+            this._artInsulintherapieUebernommen = false;
+
             try
             {
                 switch (artAbgleichWert)
@@ -241,6 +247,8 @@ namespace QuaroVio.Mediator.ImportAbgleich
                         // nothing is saved.
                         throw new Exception($"artAbgleichWert ist nicht gesetzt! (Merkmal: {datenabgleich.Merkmal}, Abgleich-Art: {datenabgleich.ArtAbgleichWert})");
                 }
+
+                this._artInsulintherapieUebernommen = true;
             }
             catch (Exception ex)
             {
