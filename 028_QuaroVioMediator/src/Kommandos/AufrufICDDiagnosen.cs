@@ -215,6 +215,8 @@ namespace QuaroVio.Mediator.Kommandos
             foreach (int icdKey in diagnoseSchluesselMitICD)
             {
                 Match match = rgxICD.Match(dictDiagnosenFreitext[icdKey].Item1);
+                if (!match.Success)
+                    continue;
                 // Both values are trimmed, so spaces around the slash or before the bracket do not
                 // end up in the code or label.
                 string icdSchluessel = match.Groups[2].ToString().Trim();
@@ -282,6 +284,8 @@ namespace QuaroVio.Mediator.Kommandos
             foreach (int icdKey in diagnoseSchluesselMitICD)
             {
                 Match match = rgxICD.Match(dictDiagnosenFreitext[icdKey].Item1);
+                if (!match.Success)
+                    continue;
                 string icdSchluessel = match.Groups[2].ToString().Trim();
                 string icdBeschriftung = match.Groups[1].ToString().Trim();
                 Diagnose diagnose = dictKombinationen.ladeDiagnose(icdSchluessel, icdBeschriftung, this.stammdaten, signatur);
