@@ -157,8 +157,8 @@ namespace QuaroVio.Mediator.Kommandos.Basisklassen
             {
                 return ((BetreuenderArzt)aktuelleBox.SelectedItem).idBetreuenderArzt.ToString();
             }
-            // Throws when nothing is selected, because SelectedItem is then null.
-            return aktuelleBox.SelectedItem.ToString();
+            // Returns an empty string when nothing is selected, because SelectedItem is then null.
+            return aktuelleBox.SelectedItem != null ? aktuelleBox.SelectedItem.ToString() : String.Empty;
         }
 
         /// <summary>
