@@ -84,6 +84,8 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 			text = text.Replace("Source=\"", "Source=\"" + _pfadTemporaer + "\\");
 			text = text.Replace("\\", "\\\\"); //Zeilenumbrüche werden verändert und deshalb müssen diese wieder geändert werden
 
+			pruefeMarkup(text);
+
 			UserControl uc = (UserControl)XamlReader.Load(XmlReader.Create(new System.IO.StringReader(text)));
 
 			BriefKopfBasis briefkopf = new()
@@ -94,6 +96,40 @@ namespace QuaroVio.Proxy.BriefkopfFunktionen
 			briefkopf.ladeBilder();
 
 			return briefkopf;
+		}
+
+		private static readonly string[] _gesperrteTypen = { "ObjectDataProvider", "XmlDataProvider", "Code", "FactoryMethod", "Arguments", "Frame", "WebBrowser" };
+
+		private static void pruefeMarkup(string text)
+		{
+			using XmlReader leser = XmlReader.Create(new System.IO.StringReader(text));
+			while (leser.Read())
+			{
+				if (leser.NodeType != XmlNodeType.Element)
+				{
+					continue;
+				}
+				string element = leser.LocalName;
+				pruefeName(element);
+				while (leser.MoveToNextAttribute())
+				{
+					pruefeName(leser.LocalName);
+					if (leser.Value.IndexOf("clr-namespace:", StringComparison.OrdinalIgnoreCase) >= 0
+						|| leser.Value.IndexOf("assembly=", StringComparison.OrdinalIgnoreCase) >= 0
+						|| (element == "ResourceDictionary" && leser.LocalName == "Source"))
+					{
+						throw new InvalidDataException("Briefkopf enthält nicht zulässige Angaben: " + leser.Name);
+					}
+				}
+			}
+		}
+
+		private static void pruefeName(string name)
+		{
+			if (Array.IndexOf(_gesperrteTypen, name.Split('.')[0]) >= 0)
+			{
+				throw new InvalidDataException("Briefkopf enthält nicht zulässige Elemente: " + name);
+			}
 		}
 
 		public void loescheBriefkopf()
