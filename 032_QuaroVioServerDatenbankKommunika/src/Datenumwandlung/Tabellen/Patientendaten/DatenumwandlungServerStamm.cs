@@ -148,11 +148,10 @@ namespace QuaroVio.Server.Datenbank.Kommunikation.Datenumwandlung.Tabellen.Patie
 		}
 
 		/// <summary>
-		/// Precondition: dboBasis must not be null, and geb_dat, hvgeb_dat and tod_dat must all
-		/// hold a value. Reading .Value from an empty Nullable&lt;DateTime&gt; throws
-		/// InvalidOperationException, so a record with, for example, no date of death cannot be
-		/// converted by this method. Text fields have no such check and are passed into their
-		/// wrappers as they are, including null.
+		/// Precondition: dboBasis must not be null, and geb_dat must hold a value. Reading .Value
+		/// from an empty Nullable&lt;DateTime&gt; throws InvalidOperationException. An empty
+		/// hvgeb_dat or tod_dat leaves the matching field null. Text fields have no such check and
+		/// are passed into their wrappers as they are, including null.
 		/// </summary>
 		public QuaroVio.Server.Daten.Datenbank.Tabellen.Patientendaten.diabetik UmwandlungDBODatenbankBasis(QuaroVio.Server.Daten.Kommunikation.Tabellen.Patientendaten.diabetikDBO dboBasis)
 		{
@@ -201,7 +200,7 @@ namespace QuaroVio.Server.Datenbank.Kommunikation.Datenumwandlung.Tabellen.Patie
 				hla_dq_2 = dboBasis.hla_dq_2,
 				hla_dr_1 = dboBasis.hla_dr_1,
 				hla_dr_2 = dboBasis.hla_dr_2,
-				hvgeb_dat = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungDatumKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<DateTime>(dboBasis.hvgeb_dat.Value)),
+				hvgeb_dat = dboBasis.hvgeb_dat.HasValue ? new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungDatumKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<DateTime>(dboBasis.hvgeb_dat.Value)) : null,
 				hvname = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungTextKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<string>(dboBasis.hvname)),
 				hvvorname = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungTextKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<string>(dboBasis.hvvorname)),
 				hypothyreo = dboBasis.hypothyreo,
@@ -255,7 +254,7 @@ namespace QuaroVio.Server.Datenbank.Kommunikation.Datenumwandlung.Tabellen.Patie
 				tel = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungTextKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<string>(dboBasis.tel)),
 				tgadiaki = dboBasis.tgadiaki,
 				titel = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungTextKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<string>(dboBasis.titel)),
-				tod_dat = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungDatumKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<DateTime>(dboBasis.tod_dat.Value)),
+				tod_dat = dboBasis.tod_dat.HasValue ? new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungDatumKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<DateTime>(dboBasis.tod_dat.Value)) : null,
 				vater_d = dboBasis.vater_d,
 				vaterseit = dboBasis.vaterseit,
 				vkbespers = new QuaroVio.Server.Allgemein.Funktionen.Verschluesselung.Konvertierer.VerschluesselungTextKonvertierer(new QuaroVio.Server.Allgemein.Basisklassen.WertDatenbank<string>(dboBasis.vkbespers)),
