@@ -15,6 +15,7 @@ namespace QuaroVio.Server.ImportDienst.Funktionen
     {
         private DictionListe _listeKliniken;
         private Timer _importTimer;
+        private readonly object _importSperre = new object();
         private Dictionary<Signatur, FileSystemWatcher> _listeDateiUeberwacher = new Dictionary<Signatur, FileSystemWatcher>();
         private Dictionary<Signatur, ImportEinstellungen> _listeEinstellungen =new Dictionary<Signatur, ImportEinstellungen>();
         private List<AufrufImportSchnittstelle> _listeSchnittstellen = new List<AufrufImportSchnittstelle>();
@@ -96,19 +97,32 @@ namespace QuaroVio.Server.ImportDienst.Funktionen
 
         private void importTimerTick(object state)
         {
+            if (!Monitor.TryEnter(_importSperre))
+                return;
             try
             {
                 List<AufrufImportSchnittstelle> tmpListeSchnittstellen = new List<AufrufImportSchnittstelle>();
                 tmpListeSchnittstellen.AddRange(_listeSchnittstellen);
                 foreach (var tmpSchnittstelle in tmpListeSchnittstellen)
                 {
-                    tmpSchnittstelle.rufeImportAuf();
+                    try
+                    {
+                        tmpSchnittstelle.rufeImportAuf();
+                    }
+                    catch (Exception ex)
+                    {
+                        Fehlermeldungen.meldungNormal(ex);
+                    }
 
                 }
             }
             catch (Exception e)
             {
                 Fehlermeldungen.meldungNormal(e);
+            }
+            finally
+            {
+                Monitor.Exit(_importSperre);
             }
         }
 
