@@ -18,6 +18,8 @@ namespace QuaroVio.Server.ImportDienst.Importschnittstellen.Xml
         private readonly ImportEinstellungen _einstellungenImport;
         private readonly string _pfadDatenbank;
         private IEnumerable<string> _listeDateienVerarbeitung;
+        private XslCompiledTransform _transformiereXml;
+        private string _dateiTransformation;
 
         public XmlSchnittstelle(Signatur signatur, ImportEinstellungen einstellungenImport,string pfadDatenbank)
         {
@@ -45,6 +47,7 @@ namespace QuaroVio.Server.ImportDienst.Importschnittstellen.Xml
 
             if (File.Exists(tmpDateiXslt))
             {
+                _transformiereXml = null;
 
                 
                 foreach (var tmpDatei in _listeDateienVerarbeitung)
@@ -64,15 +67,21 @@ namespace QuaroVio.Server.ImportDienst.Importschnittstellen.Xml
 
         private string wandleXmlDateiUm(string dateiname,string transformationsDatei)
         {
-            XslCompiledTransform tmpTransformiereXml = new XslCompiledTransform();
+            XslCompiledTransform tmpTransformiereXml = _transformiereXml;
             XsltSettings tmpTransformationsEinstellungen = new XsltSettings{EnableScript = true};
             XsltArgumentList tmpArgumenteListe = new XsltArgumentList();
+            if (tmpTransformiereXml == null || _dateiTransformation != transformationsDatei)
+            {
+            tmpTransformiereXml = new XslCompiledTransform();
             using (
                 StreamReader tmpStreamReaderTransformationsDatei = new StreamReader(transformationsDatei)){
 
             XmlReader tmpArgumenteReader = XmlReader.Create(
                 tmpStreamReaderTransformationsDatei);
             tmpTransformiereXml.Load(tmpArgumenteReader, tmpTransformationsEinstellungen, new XmlUrlResolver()); }
+            _transformiereXml = tmpTransformiereXml;
+            _dateiTransformation = transformationsDatei;
+            }
             StringBuilder tmpStringBuilder = new StringBuilder();
 
             XmlWriterSettings tmpWriterEinstellungen = new XmlWriterSettings{Indent = true};
