@@ -79,6 +79,12 @@ namespace QuaroVio.Client.Ansichten
 
         private void _verschluesselungArbeiter_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                rctBeschaeftigt.Visibility = Visibility.Collapsed;
+                Fehlermeldungen.meldungNormal(e.Error);
+                return;
+            }
             // This holds the value DoWork received: true after sign-on and false after sign-off.
             // Backups and the password notice follow only a sign-on.
             bool anmeldung = (bool)e.Result;
