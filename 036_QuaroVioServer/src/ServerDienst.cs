@@ -101,7 +101,15 @@ namespace QuaroVio.Server
 
         _leitung = new NamedPipeServerStream("DPVServerUpdateCGMS", PipeDirection.In, 1, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024, 1024, sicherheit);
       }
-      _leitung.WaitForConnection();
+      try
+      {
+        _leitung.WaitForConnection();
+      }
+      catch (Exception)
+      {
+        // Leitung wurde beim Beenden des Dienstes geschlossen
+        return;
+      }
 
       try
       {
