@@ -71,6 +71,17 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
+        public void Bereinigung_AbbruchBleibtTrotzAltemFehlerEinesUebersprungenenPatienten()
+        {
+            var pruefung = erstellePruefung((1, Erfolgsmeldung.Abbruch), (2, Erfolgsmeldung.Erfolg), (3, Erfolgsmeldung.Erfolg));
+            // Ergebnis eines früheren Laufs
+            pruefung.ListePatient[1].BereinigungErfolgreich = Erfolgsmeldung.Fehler;
+
+            Assert.Equal(Erfolgsmeldung.Abbruch, pruefung.FuehreBereinigungDurch());
+            Assert.Equal(new[] { 1 }, pruefung.Bereinigt);
+        }
+
+        [Fact]
         public void Bereinigung_NurSelektiertePatientenWerdenBereinigt()
         {
             var pruefung = erstellePruefung((1, Erfolgsmeldung.Erfolg), (2, Erfolgsmeldung.Erfolg));
