@@ -41,6 +41,12 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
+        public void StringToDoubleEnGBLiestNegativeZahlen()
+        {
+            Assert.Equal(-1.5, Umrechner.StringToDoubleEnGB("-1.5"));
+        }
+
+        [Fact]
         public void InRangeVergleichtTageweiseEinschliesslich()
         {
             DateTime start = new DateTime(2020, 1, 1);
