@@ -77,6 +77,12 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
+        public void DekodierungLaesstBenutzerordnerImPfadStehen()
+        {
+            Assert.Equal("C:\\Users\\username\\Stra\u00dfe", Kodierung.DecodeEncodedNonAsciiCharacters(@"C:\Users\username\Stra\u00dfe"));
+        }
+
+        [Fact]
         public void DatensicherungLiestEintragAusSicherungsarchiv()
         {
             string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip");
