@@ -1,4 +1,10 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Security;
+using NPOI.XSSF.UserModel;
+using QuaroVio.Client.Allgemein.Funktionen.Excel;
 using QuaroVio.Client.Allgemein.Funktionen.PasswortPruefung.PasswortKomplexitaet;
 using Xunit;
 
@@ -38,6 +44,53 @@ namespace QuaroVio.Tests
             kleinbuchstaben.PruefeAnforderung(sicher("ö1#"));
             Assert.False(grossbuchstaben.ErgebnisPruefung);
             Assert.True(kleinbuchstaben.ErgebnisPruefung);
+        }
+
+        /// <summary>
+        /// Excel-Ausgabe einer Tabelle in eine feste Datei, ohne Dateiauswahl.
+        /// </summary>
+        private class ExcelDataGridDatei : ExcelDataGrid
+        {
+            public ExcelDataGridDatei(DataTable daten, string pfad) : base(daten, "Werte", true)
+            {
+                _pfadExcelDatei = pfad;
+            }
+
+            protected override bool BereiteExportVor()
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Ein negativer Dezimalwert mit Punkt wird unter deutscher Kultur mit seinem Wert
+        /// ausgegeben, nicht mit dem Punkt als Tausendertrennzeichen.
+        /// </summary>
+        [Fact]
+        public void ExcelExportSchreibtNegativenDezimalwertUnterDeutscherKultur()
+        {
+            CultureInfo kultur = CultureInfo.CurrentCulture;
+            string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                var daten = new DataTable();
+                daten.Columns.Add("Wert");
+                daten.Rows.Add("-1.5");
+
+                new ExcelDataGridDatei(daten, pfad).ExportiereDatenNachExcel();
+
+                using (FileStream strom = File.OpenRead(pfad))
+                {
+                    var mappe = new XSSFWorkbook(strom);
+                    Assert.Equal(-1.5, mappe.GetSheetAt(0).GetRow(1).GetCell(0).NumericCellValue);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = kultur;
+                File.Delete(pfad);
+            }
         }
     }
 }
