@@ -92,5 +92,34 @@ namespace QuaroVio.Tests
                 File.Delete(pfad);
             }
         }
+
+        /// <summary>
+        /// Eine vorhandene größere Datei wird beim Export ersetzt; von ihr bleibt nichts am Ende stehen.
+        /// </summary>
+        [Fact]
+        public void ExcelExportUeberschreibtGroessereDateiGanz()
+        {
+            string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            try
+            {
+                File.WriteAllBytes(pfad, new byte[1024 * 1024]);
+                var daten = new DataTable();
+                daten.Columns.Add("Wert");
+                daten.Rows.Add("5");
+
+                new ExcelDataGridDatei(daten, pfad).ExportiereDatenNachExcel();
+
+                Assert.True(new FileInfo(pfad).Length < 1024 * 1024);
+                using (FileStream strom = File.OpenRead(pfad))
+                {
+                    var mappe = new XSSFWorkbook(strom);
+                    Assert.Equal(5, mappe.GetSheetAt(0).GetRow(1).GetCell(0).NumericCellValue);
+                }
+            }
+            finally
+            {
+                File.Delete(pfad);
+            }
+        }
     }
 }
