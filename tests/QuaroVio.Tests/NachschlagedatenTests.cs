@@ -14,6 +14,7 @@ using QuaroVio.Daten.Datenstrukturen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Referenzwerte;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.RoteListe.Glieder;
 using QuaroVio.Daten.Datenzugriff;
 using Xunit;
 
@@ -82,6 +83,28 @@ namespace QuaroVio.Tests
             VmTreeViewWirkstoff stoff = Assert.IsType<VmTreeViewWirkstoff>(Assert.Single(tablette.kinder));
             Assert.Equal("sulfonylharnstoffGlimepiridSrl", stoff.medikament.dpvFeld);
             Assert.Equal(2, glimepirid.kinder.Count);
+        }
+
+        /// <summary>
+        /// Eine Gruppe der Rote-Liste-Gliederung zeigt beim Aufklappen nur ihre eigenen Untergruppen (Schlüssel der
+        /// Gruppe und eine Ziffer), nicht die der Nachbargruppe oder fremde Schlüssel mit ähnlichem Ende.
+        /// </summary>
+        [Fact]
+        public void RoteListeGruppeZeigtNurIhreEigenenUntergruppen()
+        {
+            hauptglied haupt = new hauptglied
+            {
+                ghgl = "12",
+                glied = new[] { "01", "02", "011.", "012.", "021.", "101." }
+                        .Select(x => new glied { gugl = new gugl { Text = new[] { x } }, gugtxt = new gugtxt { Text = new[] { x } } }).ToArray()
+            };
+            VmTreeViewHauptglied hauptgruppe = new VmTreeViewHauptglied(haupt);
+            hauptgruppe.istAusgeklappt = true;
+            VmTreeViewGlied gruppe = hauptgruppe.kinder.Cast<VmTreeViewGlied>().Single(x => x.untergruppe == "01");
+
+            gruppe.istAusgeklappt = true;
+
+            Assert.Equal(new[] { "011.", "012." }, gruppe.kinder.Cast<VmTreeViewGlied>().Select(x => x.untergruppe).ToArray());
         }
 
         /// <summary>
