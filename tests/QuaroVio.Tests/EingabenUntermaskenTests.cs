@@ -56,6 +56,18 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
+        /// Beim Bearbeiten wird eine Zeile, deren Uhrzeit auf die einer anderen Zeile geändert wird, abgewiesen; beide Zeilen
+        /// bleiben wie sie waren
+        /// </summary>
+        [Fact]
+        public void FreiesSchemaBearbeitenNimmtKeineDoppelteUhrzeit()
+        {
+            string ergebnis = Testumgebung.erstelleClient<ClientEingabenUntermasken>().bearbeiteZeileAufDoppelteUhrzeit();
+
+            Assert.Equal("07:30 KF 30, 09:00 KF 40", ergebnis);
+        }
+
+        /// <summary>
         /// Ein Haken an einer App in LstGesundheitsApps steht nach validiereDaten in GesundheitsApps, wird mit der Untermaske
         /// gespeichert und beim nächsten Laden wieder gelesen
         /// </summary>
@@ -123,6 +135,24 @@ namespace QuaroVio.Tests
             string doppelt = "doppelt: " + string.Join(", ", vm.lstFreiesSchema.Select(x => x.uhrzeit + " KF " + x.korrekturfaktor.ToString(CultureInfo.InvariantCulture)));
 
             return new[] { leer, nurUhrzeit, doppelt };
+        }
+
+        public string bearbeiteZeileAufDoppelteUhrzeit()
+        {
+            VmFreiesSchema vm = oeffneFreiesSchema();
+            foreach (var zeile in new[] { Tuple.Create("07:30", 30.0), Tuple.Create("09:00", 40.0) })
+            {
+                gebeEin(vm, ANSICHTFREIESSCHEMA, "freiesSchemaEingabe.uhrzeit", zeile.Item1);
+                gebeEin(vm, ANSICHTFREIESSCHEMA, "freiesSchemaEingabe.korrekturfaktor", zeile.Item2);
+                vm.kommandoFreiesSchemaNeu.Execute(null);
+            }
+
+            vm.freiesSchemaSelektiert = vm.lstFreiesSchema.Single(x => x.uhrzeit == "09:00");
+            vm.kommandoFreiesSchemaBearbeiten.Execute(null);
+            gebeEin(vm, ANSICHTFREIESSCHEMA, "freiesSchemaEingabe.uhrzeit", "07:30");
+            vm.kommandoFreiesSchemaNeu.Execute(null);
+
+            return string.Join(", ", vm.lstFreiesSchema.OrderBy(x => x.uhrzeit).Select(x => x.uhrzeit + " KF " + x.korrekturfaktor.ToString(CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
