@@ -87,6 +87,23 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
+        /// Wird beim Urinalbumin-Screening Schlüssel 4 gewählt, während die Konzentration einen echten Messwert
+        /// hält, bleibt der Wert stehen; die nächste eingegebene Konzentration bestimmt das Screening wieder
+        /// (0,01 ergibt Schlüssel 2, nicht pathologisch).
+        /// </summary>
+        [Fact]
+        public void NachScreeningSchluessel4BestimmtDieKonzentrationWiederDasScreening()
+        {
+            var nephropathie = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Nephropathie();
+            nephropathie.urinalbuminKonzentrationsmessung = 50;
+            nephropathie.urinalbuminScreening = QuaroVio.Daten.AuswahlOptionen.Klassen.Nephropathie.UrinalbuminScreening.holeOptionSchluessel(4);
+            Assert.Equal(50, nephropathie.urinalbuminKonzentrationsmessung);
+
+            nephropathie.urinalbuminKonzentrationsmessung = 0.01;
+            Assert.Equal(2, QuaroVio.Daten.AuswahlOptionen.BasisKlassen.AuswahlOption.holeAuswahlOptionSchluessel(nephropathie.urinalbuminScreening));
+        }
+
+        /// <summary>
         /// Die Beschriftung des CGM-Feldes Time in Range nennt seinen Bereich von der unteren bis zur oberen
         /// Grenze, in mg/dl und in mmol/l (CGMSBeschriftung der Aufzählung, zusammengefügt mit "Oder").
         /// </summary>
