@@ -11,6 +11,7 @@ using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Referenzwerte;
 using QuaroVio.Daten.Funktionen.PruefungBlutdruck;
 using Xunit;
 
@@ -56,6 +57,23 @@ namespace QuaroVio.Tests
                 // SDS und Perzentil systolisch, dann diastolisch, dann die Referenzwerte
                 Assert.Equal(new[] { "True", "1,61", "95", "2,36", "99", "KiGGS (Robert Koch-Institut)" }, ergebnis.Skip(2));
             }
+        }
+
+        /// <summary>
+        /// Die Perzentile nach Alter und Größe: im ersten Altersband einer nach Größe gestaffelten Tabelle gilt die Zeile
+        /// des Größenbands des Kindes, nicht die erste Zeile der Tabelle.
+        /// </summary>
+        [Fact]
+        public void PerzentilImErstenAltersbandFolgtDemGroessenband()
+        {
+            ReferenzwertListe tabelle = new ReferenzwertListe
+            {
+                new Referenzwert { merkmal = "RRS", geschlecht = "m", alterVon = 0, alterBis = 365, grosVon = 40, grosBis = 60, p95 = 100 },
+                new Referenzwert { merkmal = "RRS", geschlecht = "m", alterVon = 0, alterBis = 365, grosVon = 60, grosBis = 80, p95 = 110 },
+                new Referenzwert { merkmal = "RRS", geschlecht = "m", alterVon = 365, alterBis = 730, grosVon = 60, grosBis = 100, p95 = 120 }
+            };
+
+            Assert.Equal(110, tabelle.ladePercentilAlterGroesse("RRS", "m", 200, 70));
         }
 
         /// <summary>
