@@ -9,6 +9,7 @@ using QuaroVio.Daten.AuswahlOptionen.Klassen.Arztbrief;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.DiabetesPass;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.DiabetesPass;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Arztbrief;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung;
 using QuaroVio.Daten.Datenzugriff;
@@ -107,6 +108,25 @@ namespace QuaroVio.Tests
             ArztbriefBlockListe zeitraum = ladeBloecke(new Termin(AusgabenServer.BESUCH1, AuflistungenVerlauf.artUntersuchung.ambulant) { datumTerminBis = AusgabenServer.BESUCH2 });
             Assert.Equal(new[] { "15.01.2024", "7.9", "130", "", "06.05.2024", "7.1", "110", "" }, werteBlock(zeitraum, 5));
             Assert.Equal(new[] { "Erstvorstellung", "Entlassung" }, werteBlock(zeitraum, 17));
+        }
+
+        /// <summary>
+        /// Die Felder eines Briefblocks, deren erstes ein Entlassdatum ist: es fällt weg, und die Liste wird ohne Fehler
+        /// gebaut.
+        /// </summary>
+        [Fact]
+        public void FeldlisteMitEntlassdatumAmAnfangWirdGebaut()
+        {
+            FeldDefinition untersuchung = new FeldDefinition { woerterbuchLang = "wbUntersuchungsdatum", anzeigeBeschriftung = "Untersuchung", wert = "06.05.2024" };
+            FeldDefinition gewicht = new FeldDefinition { woerterbuchLang = "wbGewicht", anzeigeBeschriftung = "Gewicht", wert = "80.1" };
+            FeldDefinitionenListe felder = new FeldDefinitionenListe
+            {
+                new FeldDefinition { woerterbuchLang = "wbEntlassdatum", anzeigeBeschriftung = "Entlassung", wert = "10.05.2024" },
+                untersuchung,
+                gewicht
+            };
+
+            Assert.Equal(new[] { untersuchung, gewicht }, felder.bearbeiteFeldListe());
         }
 
         [Fact]
