@@ -8,6 +8,8 @@ using QuaroVio.Daten.AuswahlOptionen.Klassen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.DiabetesPass;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Import;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Patientenfrageboegen;
+using QuaroVio.Daten.AuswahlOptionen.Klassen.Schwangerschaft;
+using QuaroVio.Daten.AuswahlOptionen.Klassen.Verlaufsdaten;
 using QuaroVio.Daten.BasisDatenzugriff.Datenzugriff;
 using Xunit;
 
@@ -67,6 +69,17 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
+        public void FehlbildungslisteBehaeltNebenEinerFehlbildungKeinNichtEingetragen()
+        {
+            SchwangerschaftFehlbildungListe liste = new SchwangerschaftFehlbildungListe(SchwangerschaftFehlbildung.holeOption("2"),
+                SchwangerschaftFehlbildung.setzeStandardwertNichtEingetragen(null), SchwangerschaftFehlbildung.setzeStandardwertNichtEingetragen(null));
+
+            liste.aktualisiereListe();
+
+            Assert.Equal("2", Assert.Single(liste).speicherWert);
+        }
+
+        [Fact]
         public void WertGiltNurAlsEingegebenWennErNichtDerLeereSpeicherwertIst()
         {
             Assert.True(AuswahlOption.pruefeObWertEingegeben(new AuswahlOption("ja", "1"), "0"));
@@ -104,6 +117,17 @@ namespace QuaroVio.Tests
         {
             Assert.Equal(AuflistungenDiabetespass.AltersgruppePatient.KinderJugendliche, ArtPass.ErmittleAltersgruppe(18.0));
             Assert.Equal(AuflistungenDiabetespass.AltersgruppePatient.Erwachsene, ArtPass.ErmittleAltersgruppe(18.5));
+        }
+
+        [Fact]
+        public void AlkoholikaRechnenLiterInMilliliterUndGrammProTag()
+        {
+            Alkoholika bier = new Alkoholika { volumenProzent = 0.05, anzahlTag = 1 };
+
+            bier.liter = 0.5;
+
+            Assert.Equal(500, bier.ml, 6);
+            Assert.Equal(19.725, bier.grammTag, 6);
         }
 
         [Fact]
