@@ -41,6 +41,12 @@ namespace QuaroVio.Tests
         }
 
         [Fact]
+        public void StringToDoubleEnGBLiestNegativeZahlen()
+        {
+            Assert.Equal(-1.5, Umrechner.StringToDoubleEnGB("-1.5"));
+        }
+
+        [Fact]
         public void InRangeVergleichtTageweiseEinschliesslich()
         {
             DateTime start = new DateTime(2020, 1, 1);
@@ -68,6 +74,12 @@ namespace QuaroVio.Tests
             byte[] andererSchluessel = new byte[32];
             andererSchluessel[0] = 1;
             Assert.ThrowsAny<Exception>(() => dienst.Entschluessele(verschluesselt, Convert.ToBase64String(andererSchluessel)));
+        }
+
+        [Fact]
+        public void DekodierungLaesstBenutzerordnerImPfadStehen()
+        {
+            Assert.Equal("C:\\Users\\username\\Stra\u00dfe", Kodierung.DecodeEncodedNonAsciiCharacters(@"C:\Users\username\Stra\u00dfe"));
         }
 
         [Fact]

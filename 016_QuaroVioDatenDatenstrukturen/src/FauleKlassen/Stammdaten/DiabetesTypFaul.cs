@@ -49,8 +49,10 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 		public string diabTypMitIcd()
 		{
 			// The value must be loaded before Wert is read; the ICD in brackets is appended only
-			// when it is non-empty.
+			// when it is non-empty. A stored value that matches no option gives an empty text.
 			setzeWert();
+			if ( Wert == null )
+				return string.Empty;
 			return Wert.bezeichnungLang + ( !string.IsNullOrEmpty( Wert.icd ) ? " (" + Wert.icd + ")" : string.Empty );
 		}
 
@@ -104,9 +106,10 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 
 		protected override void HinweisEigenschaftGeandertAbhaengigeWerte()
 		{
-			// Only the precursor flag is raised here, so bindings to IstDiabetesTyp1 are not
+			// The precursor flag and the type 1 flag are raised here, so bindings to both are
 			// notified through this method.
 			HinweisEigenschaftGeaendert( nameof( IstVorstufeTyp1 ) );
+			HinweisEigenschaftGeaendert( nameof( IstDiabetesTyp1 ) );
 		}
 	}
 }
