@@ -35,41 +35,37 @@ namespace QuaroVio.Client.Allgemein.Umrechner
 
                 if (values.Length > 1 && values[1] != null)
                 {
-                    string _ri = values[1] as string;
-                    if (_ri != null)
+                    string reiterText = values[1] as string;
+                    if (reiterText != null)
                     {
-                        _arrParameter[1] = _ri;
+                        _arrParameter[1] = reiterText;
                     }
 
                     // A tab number taken from the attribute of a medication or insulin therapy
                     // value replaces any string set just above; without the attribute, slot 1
                     // stays empty.
-                    object _x1 = values[1];
-                    if (_x1 is artMedikament)
+                    if (values[1] is artMedikament medikament)
                     {
-                        artMedikament _r = (artMedikament)_x1;
-                        ReiternummerAttribute _s = SprachDateien.ladeAttribut<artMedikament, ReiternummerAttribute>(_r);
-                        if (_s is not null)
+                        ReiternummerAttribute reiternummerAttribut = SprachDateien.ladeAttribut<artMedikament, ReiternummerAttribute>(medikament);
+                        if (reiternummerAttribut is not null)
                         {
-                            _arrParameter[1] = ((ReiternummerAttribute)_s).reiternummer;
+                            _arrParameter[1] = reiternummerAttribut.reiternummer;
                         }
                     }
 
-                    object _x2 = values[1];
-                    if (_x2 is artInsulinTherapie)
+                    if (values[1] is artInsulinTherapie insulintherapie)
                     {
-                        artInsulinTherapie _r = (artInsulinTherapie)_x2;
-                        ReiternummerAttribute _s = SprachDateien.ladeAttribut<artInsulinTherapie, ReiternummerAttribute>(_r);
-                        if (_s is not null)
+                        ReiternummerAttribute reiternummerAttribut = SprachDateien.ladeAttribut<artInsulinTherapie, ReiternummerAttribute>(insulintherapie);
+                        if (reiternummerAttribut is not null)
                         {
-                            _arrParameter[1] = ((ReiternummerAttribute)_s).reiternummer;
+                            _arrParameter[1] = reiternummerAttribut.reiternummer;
                         }
                     }
 
                     // A custom form goes into slot 4, and slot 1 then stays empty.
-                    if (values[1] is EigeneMaske _em)
+                    if (values[1] is EigeneMaske eigeneMaske)
                     {
-                        _arrParameter[4] = _em;
+                        _arrParameter[4] = eigeneMaske;
                     }
                 }
 
@@ -80,11 +76,9 @@ namespace QuaroVio.Client.Allgemein.Umrechner
 
                 if (values.Length > 3)
                 {
-                    object _x4 = values[3];
-                    if (_x4 is bisherEmpfohlen)
+                    if (values[3] is bisherEmpfohlen bisherOderEmpfohlen)
                     {
-                        bisherEmpfohlen _ = (bisherEmpfohlen)_x4;
-                        _arrParameter[3] = _;
+                        _arrParameter[3] = bisherOderEmpfohlen;
                     }
                 }
 
