@@ -95,7 +95,7 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             DependencyProperty.Register("blutdruckSystolisch",
                                         typeof(int),
                                         typeof(AnzeigeBlutdruckPathologisch),
-                                        new FrameworkPropertyMetadata((int)0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
+                                        new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
 
         public int blutdruckSystolisch
         {
@@ -107,7 +107,7 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             DependencyProperty.Register("blutdruckDiastolisch",
                                         typeof(int),
                                         typeof(AnzeigeBlutdruckPathologisch),
-                                        new FrameworkPropertyMetadata((int)0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
+                                        new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
 
         public int blutdruckDiastolisch
         {

@@ -118,7 +118,7 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             DependencyProperty.Register("blutdruckSystolisch",
                                         typeof(int),
                                         typeof(AnzeigeBlutdruckPerzentile),
-                                        new FrameworkPropertyMetadata((int)0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
+                                        new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
 
         public int blutdruckSystolisch
         {
@@ -130,7 +130,7 @@ namespace QuaroVio.Client.Allgemein.Styles.Vorlagen
             DependencyProperty.Register("blutdruckDiastolisch",
                                         typeof(int),
                                         typeof(AnzeigeBlutdruckPerzentile),
-                                        new FrameworkPropertyMetadata((int)0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
+                                        new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.None, aktualisiereBerechnung));
 
         public int blutdruckDiastolisch
         {
