@@ -69,10 +69,10 @@ namespace QuaroVio.Client.Allgemein.BasisKlassen
                             double erg;
                             // A leading sign is accepted, but thousands separators are rejected, so
                             // a value like "1,000.5" goes to the fallback branch.
-                            NumberStyles zz = NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign;
+                            NumberStyles zahlenstil = NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign;
                             // With en-GB the decimal point is '.', so "5.25" parses to 5.25.
                             System.Globalization.CultureInfo ci = CultureInfo.CreateSpecificCulture("en-GB");
-                            if (double.TryParse(wert, zz, ci, out erg))
+                            if (double.TryParse(wert, zahlenstil, ci, out erg))
                             {
                                 zelle.SetCellValue(erg);
                                 zelle.CellStyle = this._stilDouble;
