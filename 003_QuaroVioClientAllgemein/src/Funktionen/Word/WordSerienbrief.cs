@@ -291,12 +291,12 @@ namespace QuaroVio.Client.Allgemein.Funktionen.Word
         {
             // The same values as wdFormatDocumentDefault (16) and wdFormatDocument (0), so a .doc
             // template gives a .doc result and everything else gives .docx.
-            int am = 16;
+            int wordFormat = (int)WdSaveFormat.wdFormatDocumentDefault;
             if (_dateiEndungVorlage == ".doc")
             {
-                am = 0;
+                wordFormat = 0;
             }
-            return am;
+            return wordFormat;
         }
 
         /// <summary>
