@@ -18,14 +18,14 @@ using Xunit;
 namespace QuaroVio.Tests
 {
     /// <summary>
-    /// Was die Anzeigen des Datenblatts (Issues 59 und 60) aus den Daten eines Besuchs berechnen. Die Steuerelemente
+    /// Was die Anzeigen des Datenblatts aus den Daten eines Besuchs berechnen. Die Steuerelemente
     /// (003 CGMSUeberblick, AnzeigeBlutdruckPathologisch/-Perzentile, 011 InsulintherapieUebersicht, 003 GrafikBasalrate) laufen
     /// unter Mono nicht (WPF); die Tests gehen darum den Weg ihrer Daten so, wie Datenblatt und Steuerelement ihn gehen.
     /// </summary>
     public class DatenblattAnzeigenTests
     {
         /// <summary>
-        /// 59.4: ein ambulanter Besuch (80 kg) mit bisheriger und empfohlener CT; VmDatenblatt.setzeViewModelInsulintherapie
+        /// Ein ambulanter Besuch (80 kg) mit bisheriger und empfohlener CT; VmDatenblatt.setzeViewModelInsulintherapie
         /// lädt die CT zum Verlauf, gibt ihr Gewicht und Art des Besuchs und berechnet die Übersicht beider Seiten.
         /// </summary>
         [Fact]
@@ -42,7 +42,7 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// 59.5: die Blutdruckauswertung der Verlaufsmaske mit den Referenzwerten der Systemeinstellungen (KiGGS): ein
+        /// Die Blutdruckauswertung der Verlaufsmaske mit den Referenzwerten der Systemeinstellungen (KiGGS): ein
         /// Erwachsener mit 160/95 ist pathologisch, mit 125/78 nicht; ein zehnjähriger Junge (140 cm, 120/80) bekommt SDS und
         /// Perzentilen.
         /// </summary>
@@ -77,7 +77,7 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// 60.1/60.7: die Tabelle des Excel-Exports der Basalrate nennt die Zeitpunkte mit den kurzen Uhrzeiten des
+        /// Die Tabelle des Excel-Exports der Basalrate nennt die Zeitpunkte mit den kurzen Uhrzeiten des
         /// Wörterbuchs (wbUhrzeitHHMMKurz), stündlich nur die vollen Stunden; die Beschriftung der Y-Achse ist die Einheit
         /// des Intervalls (wbEinheitBasalrateProStunde/-ProHalbeStunde).
         /// </summary>
@@ -93,7 +93,7 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// 59.3: die Kennzahlen des CGM-Überblicks aus den Sensorwerten der 30 Tage vor dem Besuch (geladen wie
+        /// Die Kennzahlen des CGM-Überblicks aus den Sensorwerten der 30 Tage vor dem Besuch (geladen wie
         /// VmDatenblatt.ladeCGMEinzelmessungen, berechnet wie CGMSUeberblick.bereiteWerteAuf mit CGMMesswerte).
         /// </summary>
         [Fact]

@@ -14,9 +14,9 @@ using Xunit;
 namespace QuaroVio.Tests
 {
     /// <summary>
-    /// Einheitendefinition im Systemmenü (issue 58.6): die Grenzen, die der Benutzer in FrmEinheitendefinition je Wert einträgt
+    /// Einheitendefinition im Systemmenü: die Grenzen, die der Benutzer in FrmEinheitendefinition je Wert einträgt
     /// (EinstellungEinheit an Datensatz.XParameter von VmEinheitendefinition), werden gespeichert und stehen als Referenzbereich
-    /// im Arztbrief, wie ArztbriefAuswahl ihn liest. Die Editoren der Zusammenfassungs- und Grafikprofile (58.3, 58.4) laufen
+    /// im Arztbrief, wie ArztbriefAuswahl ihn liest. Die Editoren der Zusammenfassungs- und Grafikprofile laufen
     /// unter Mono nicht: ihre Konstruktoren gruppieren die möglichen Felder über CollectionViewSource und validiereDaten
     /// verschiebt den Fokus über Keyboard, beides WPF, das Mono fehlt.
     /// </summary>

@@ -46,7 +46,7 @@ namespace QuaroVio.Tests
                 int nummer = Stamm.holeNeuePatientennummer();
                 bool vorher = Stamm.istDatensatzVorhanden(nummer);
                 // Statusergänzung leer wie nach dem Einlesen einer Versichertenkarte: ein nie gesetztes Textfeld lädt erst,
-                // wenn der Ersatz der Datenkomponente es leer statt null beantwortet (Issue 34)
+                // wenn der Ersatz der Datenkomponente es leer statt null beantwortet
                 Stamm neu = new Stamm(nummer) { nachname = "Neumann", vorname = "Nora", geburtsdatum = new DateTime(1980, 2, 3), versStatus2 = "" };
                 Stamm.speicherePatient(neu);
 
