@@ -759,9 +759,9 @@ namespace QuaroVio.Client.Patient.ViewModels
             // the same dates to the list twice.
             if(!_listeTypGeladenFuerZeitstrahl.Contains(elementTyp))
             {
-                string wh = BasisUntersuchungsdatenPatient.HoleDatumUntersuchungAnzeigeLetzteUntersuchung(elementTyp);
+                string bezDatum = BasisUntersuchungsdatenPatient.HoleDatumUntersuchungAnzeigeLetzteUntersuchung(elementTyp);
                 // Only records of type 'A' or 'S' are read.
-                TerminListe lst = Termin.ladeAlleTermine(patnum, ansichtWechseln.tabelle, wh, "(v.art=='A' OR v.art=='S')");
+                TerminListe lst = Termin.ladeAlleTermine(patnum, ansichtWechseln.tabelle, bezDatum, "(v.art=='A' OR v.art=='S')");
                 if(elementTyp == typeof(Coping))
                 {
                     TerminListe lstKickCovid = Termin.ladeAlleTermine(patnum, KickCovid._bezeichnungTabelle, "auf_dat");
