@@ -1,7 +1,7 @@
 namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 {
     /// <summary>
-    /// Schlüssel der Wörterbucheinträge, die Verlauf.5.cs über nameof(DatenLocal.…) benennt;
+    /// Schlüssel der Wörterbucheinträge, die Verlauf.ImmunologieKonstruktorenValidierung.cs über nameof(DatenLocal.…) benennt;
     /// jeder Eintrag trägt seinen eigenen Namen als Schlüssel.
     /// </summary>
     internal static class DatenLocal
