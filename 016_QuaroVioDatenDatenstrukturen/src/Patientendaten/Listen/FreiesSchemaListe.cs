@@ -88,15 +88,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
             }
             //Liste sortieren
             sortiereUhrzeit();
-            // d and e accumulate the correction factor sum and count, f holds the first non-zero
-            // calorie value, and i3 the first non-zero gesamteinheiten. g, h and smartPen keep the
-            // value of the last entry.
-            double d = 0;
-            double e = 0;
-            int f = 0;
-            double i3 = 0;
-            string g = "";
-            double h = 0;
+            // korrekturfaktor and anzahlKorrekturfaktoren accumulate the correction factor sum and count,
+            // gesamtkalorien and gesamteinheiten hold the first non-zero value. insulinpraeparat,
+            // abweichendeInsulindosis and smartPen keep the value of the last entry.
+            double korrekturfaktor = 0;
+            double anzahlKorrekturfaktoren = 0;
+            int gesamtkalorien = 0;
+            double gesamteinheiten = 0;
+            string insulinpraeparat = "";
+            double abweichendeInsulindosis = 0;
             var anzahlInjektionseintraege = 0;
             var smartPen = false;
             var dateOfValue = DateTime.MinValue;
@@ -115,21 +115,21 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 //Korrekturfaktor
                 if (fs.korrekturfaktor > 0)
                 {
-                    d += fs.korrekturfaktor;
-                    e++;
+                    korrekturfaktor += fs.korrekturfaktor;
+                    anzahlKorrekturfaktoren++;
                 }
                 //Kalorien
-                if (f == 0)
+                if (gesamtkalorien == 0)
                 {
-                    f = fs.gesamtkalorien;
+                    gesamtkalorien = fs.gesamtkalorien;
                 }
-                if (i3 == 0.0)
+                if (gesamteinheiten == 0.0)
                 {
-                    i3 = fs.gesamteinheiten;
+                    gesamteinheiten = fs.gesamteinheiten;
                 }
                 //Praeparat
-                g = fs.insulinpraeparat;
-                h = fs.durchschnittlichAbweichendeInsulindosis;
+                insulinpraeparat = fs.insulinpraeparat;
+                abweichendeInsulindosis = fs.durchschnittlichAbweichendeInsulindosis;
                 smartPen = fs.SmartPen;
                 // dateOfValue carries the previous entry's examination date into the count, and
                 // starts at DateTime.MinValue for the first entry.
@@ -138,10 +138,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                 dateOfValue = fs.untersuchungsdatum;
             }
 
-            // Averages only the positive correction factors. For example, 40 and 50 give d = 45.
-            // If none were positive, d stays 0 and e is never divided by.
-            if (d > 0)
-                d /= e;
+            // Averages only the positive correction factors. For example, 40 and 50 give korrekturfaktor = 45.
+            // If none were positive, korrekturfaktor stays 0 and anzahlKorrekturfaktoren is never divided by.
+            if (korrekturfaktor > 0)
+                korrekturfaktor /= anzahlKorrekturfaktoren;
 
             // Copy the data to Insulin Therapy data structure
             switch (bisherEmpfohlen)
@@ -154,7 +154,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     ergebnis.ernaehrungZM3Bisher = _lstDurchschnittlicheErnaehrung[4];
                     ergebnis.ernaehrungAbendBisher = _lstDurchschnittlicheErnaehrung[5];
                     ergebnis.ernaehrungSpaetBisher = _lstDurchschnittlicheErnaehrung[6];
-                    ergebnis.gesamtErnaehrungBisher = i3;
+                    ergebnis.gesamtErnaehrungBisher = gesamteinheiten;
                     ergebnis.altinsulinEinheitenMorgensBisher = _lstAnzahlEinheitenSchnell[0];
                     ergebnis.altinsulinEinheitenMittagsBisher = _lstAnzahlEinheitenSchnell[1];
                     ergebnis.altinsulinEinheitenAbendsBisher = _lstAnzahlEinheitenSchnell[2];
@@ -171,15 +171,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     ergebnis.verzoegerungsinsulinArtMittagsBisherSrl = _lstInsulinartVerzoegert[1];
                     ergebnis.verzoegerungsinsulinArtAbendsBisherSrl = _lstInsulinartVerzoegert[2];
                     ergebnis.verzoegerungsinsulinArtSpaetBisherSrl = _lstInsulinartVerzoegert[3];
-                    ergebnis.gesamtkalorienBisher = f;
-                    ergebnis.insulinpraeparatBisher = g;
+                    ergebnis.gesamtkalorienBisher = gesamtkalorien;
+                    ergebnis.insulinpraeparatBisher = insulinpraeparat;
                     // Rounded half-to-even by Math.Round, so an average of 42.5 stores 42.
-                    ergebnis.korrekturfaktorAltinsulinBisher = (int)Math.Round(d, 0);
+                    ergebnis.korrekturfaktorAltinsulinBisher = (int)Math.Round(korrekturfaktor, 0);
                     // The auslesung branch also resets both read-out totals to 0. The empfohlung
                     // branch leaves them and durchschnittlichAbweichendeInsulindosis untouched.
                     ergebnis.PenBisher = false;
                     ergebnis.SmartPenBisher = smartPen;
-                    ergebnis.durchschnittlichAbweichendeInsulindosis = h;
+                    ergebnis.durchschnittlichAbweichendeInsulindosis = abweichendeInsulindosis;
                     ergebnis.anzahlInjektionszeitpunkteBisher = (Convert.ToString(anzahlInjektionseintraege));
                     ergebnis.gesamttagesdosisAusgelesen = 0;
                     ergebnis.gesamtErnaehrungAusgelesen = 0;
@@ -192,7 +192,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     ergebnis.ernaehrungZM3Empfohlen = _lstDurchschnittlicheErnaehrung[4];
                     ergebnis.ernaehrungAbendEmpfohlen = _lstDurchschnittlicheErnaehrung[5];
                     ergebnis.ernaehrungSpaetEmpfohlen = _lstDurchschnittlicheErnaehrung[6];
-                    ergebnis.gesamtErnaehrungEmpfohlen = i3;
+                    ergebnis.gesamtErnaehrungEmpfohlen = gesamteinheiten;
                     ergebnis.altinsulinEinheitenMorgensEmpfohlen = _lstAnzahlEinheitenSchnell[0];
                     ergebnis.altinsulinEinheitenMittagsEmpfohlen = _lstAnzahlEinheitenSchnell[1];
                     ergebnis.altinsulinEinheitenAbendsEmpfohlen = _lstAnzahlEinheitenSchnell[2];
@@ -209,9 +209,9 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen
                     ergebnis.verzoegerungsinsulinArtAbendsEmpfohlenSrl = _lstInsulinartVerzoegert[2];
                     ergebnis.verzoegerungsinsulinArtMittagsEmpfohlenSrl = _lstInsulinartVerzoegert[1];
                     ergebnis.verzoegerungsinsulinArtSpaetEmpfohlenSrl = _lstInsulinartVerzoegert[3];
-                    ergebnis.gesamtkalorienEmpfohlen = f;
-                    ergebnis.insulinpraeparatEmpfohlen = g;
-                    ergebnis.korrekturfaktorAltinsulinEmpfohlen = (int)Math.Round(d, 0);
+                    ergebnis.gesamtkalorienEmpfohlen = gesamtkalorien;
+                    ergebnis.insulinpraeparatEmpfohlen = insulinpraeparat;
+                    ergebnis.korrekturfaktorAltinsulinEmpfohlen = (int)Math.Round(korrekturfaktor, 0);
                     ergebnis.PenEmpfohlen = false;
                     ergebnis.SmartPenEmpfohlen = smartPen;
                     ergebnis.anzahlInjektionszeitpunkteEmpfohlen = Convert.ToString(anzahlInjektionseintraege);
