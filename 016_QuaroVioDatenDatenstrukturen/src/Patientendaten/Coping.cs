@@ -1749,10 +1749,10 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// </summary>
         private void setzeAmpelfarbeCOACH()
         {
-            // A total that is empty or not an integer leaves tmpint at 0, so it counts as the
-            // lowest score. The same applies to tmpint2 on the next line.
-            int.TryParse(phq9Gesamt, out int tmpint);
-            int.TryParse(gad7Gesamt, out int tmpint2);
+            // A total that is empty or not an integer leaves summePHQ9 at 0, so it counts as the
+            // lowest score. The same applies to summeGAD7 on the next line.
+            int.TryParse(phq9Gesamt, out int summePHQ9);
+            int.TryParse(gad7Gesamt, out int summeGAD7);
             int wertSui = CopingBasis.holeWertBerechnung(phq9Frage9);
             ampelfarben = AuflistungenAllgemein.Ampelfarben.keine;
             wertGAD7 = string.Empty;
@@ -1768,30 +1768,30 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 // before, so red outranks yellow and yellow outranks green. For example, PHQ-9 8,
                 // GAD-7 3 and item 9 at 0 gives yellow; PHQ-9 22 gives red whatever the other
                 // values are.
-                if (tmpint < 7 && tmpint2 < 7 && wertSui == 0)
+                if (summePHQ9 < 7 && summeGAD7 < 7 && wertSui == 0)
                 {
                     ampelfarben = AuflistungenAllgemein.Ampelfarben.gruen;
                 }
                 // This mirrors FORMELAMPELGELB. The inner condition keeps yellow from being set
                 // when a red threshold is also reached, although the red check below would
                 // overwrite it anyway.
-                if ((tmpint >= 7 && tmpint < 20) || (tmpint2 >= 7 && tmpint2 < 15) || wertSui == 1)
+                if ((summePHQ9 >= 7 && summePHQ9 < 20) || (summeGAD7 >= 7 && summeGAD7 < 15) || wertSui == 1)
                 {
-                    if (tmpint < 20 && tmpint2 < 15 && wertSui < 2)
+                    if (summePHQ9 < 20 && summeGAD7 < 15 && wertSui < 2)
                     {
                         ampelfarben = AuflistungenAllgemein.Ampelfarben.gelb;
                     }
                 }
                 // Any single red criterion is enough: PHQ-9 at or above 20, GAD-7 at or above 15,
                 // or item 9 at or above 2.
-                if (tmpint >= 20 || tmpint2 >= 15 || wertSui >= 2)
+                if (summePHQ9 >= 20 || summeGAD7 >= 15 || wertSui >= 2)
                 {
                     ampelfarben = AuflistungenAllgemein.Ampelfarben.rot;
                 }
                 // The display values are only filled when a rating was actually computed, so they
                 // always match the shown colour.
-                wertGAD7 = tmpint2.ToString();
-                wertPHQ9 = tmpint.ToString();
+                wertGAD7 = summeGAD7.ToString();
+                wertPHQ9 = summePHQ9.ToString();
                 wertSuizidalitaet = wertSui.ToString();
             }
         }
