@@ -776,24 +776,23 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 return true;
             }
 
-            PropertyInfo tmpEigenschafttmpEigenschaftAnteilInnerhaltNorm
-                                                    = GetType().GetProperty(bezEigenschaftEingabeInnerhalbNorm);
+            PropertyInfo tmpEigenschaftAnteilInnerhalbNorm = GetType().GetProperty(bezEigenschaftEingabeInnerhalbNorm);
 
-            if (tmpEigenschafttmpEigenschaftAnteilInnerhaltNorm == null)
+            if (tmpEigenschaftAnteilInnerhalbNorm == null)
             {
                 return false;
             }
 
             if (_bezeichnungEigenschaftEingabe.Key == null && _bezeichnungEigenschaftEingabe.Value == null)
             {
-                _bezeichnungEigenschaftEingabe = new DictionaryEntry(tmpEigenschafttmpEigenschaftAnteilInnerhaltNorm.Name, wertNeu);
+                _bezeichnungEigenschaftEingabe = new DictionaryEntry(tmpEigenschaftAnteilInnerhalbNorm.Name, wertNeu);
             }
 
             bool tmpRueckgabe = false;
 
-            if (BerechneSetzeAnteileGlukoseFuer100Prozent(tmpEigenschafttmpEigenschaftAnteilInnerhaltNorm, wertNeu))
+            if (BerechneSetzeAnteileGlukoseFuer100Prozent(tmpEigenschaftAnteilInnerhalbNorm, wertNeu))
             {
-                tmpRueckgabe = PruefeGesamtWertUndZugehoerigeAnteile(tmpEigenschafttmpEigenschaftAnteilInnerhaltNorm, wertNeu);
+                tmpRueckgabe = PruefeGesamtWertUndZugehoerigeAnteile(tmpEigenschaftAnteilInnerhalbNorm, wertNeu);
             }
 
             _bezeichnungEigenschaftEingabe.Key = null;
