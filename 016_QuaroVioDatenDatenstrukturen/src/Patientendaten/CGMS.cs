@@ -883,7 +883,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             return tmpRueckgabe;
         }
 
-        private bool BerechneSetzeAnteileGlukoseFuer100Prozent(PropertyInfo eigenschaftEingabeInnerhalbNorm, double? wertNeuInnerhaltNorm)
+        private bool BerechneSetzeAnteileGlukoseFuer100Prozent(PropertyInfo eigenschaftEingabeInnerhalbNorm, double? wertNeuInnerhalbNorm)
         {
             // Re-entrancy guard: setting the computed share below runs the property setters again,
             // which call back here; while the flag is set those nested calls pass without
@@ -897,7 +897,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             bool tmpRueckgabe;
 
             // Clearing a component clears the derived 100-percent component too.
-            if (WurdeFeldGeleert(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm))
+            if (WurdeFeldGeleert(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhalbNorm))
             {
                 LeereErgebnisSummeAnteilGlukose(wertBerechnetAnteilGlukose);
 
@@ -905,11 +905,11 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
             }
             else
             {
-                AnteilGlukoseEingruppierung tmpFeldBerechnung = ermittleZuBerechnendenWert100Prozent(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm);
+                AnteilGlukoseEingruppierung tmpFeldBerechnung = ermittleZuBerechnendenWert100Prozent(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhalbNorm);
 
                 if (!tmpFeldBerechnung.Equals(AnteilGlukoseEingruppierung.Keiner))
                 {
-                    double? tmpErgebnisSumme = BerechneSummenAnteileGlukose(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm, tmpFeldBerechnung);
+                    double? tmpErgebnisSumme = BerechneSummenAnteileGlukose(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhalbNorm, tmpFeldBerechnung);
                     // The missing share is whatever is left of 100 after summing the other TIR
                     // components; e.g. TIR 70 and low total 5 give a high total of 25.
                     double? tmpErgebnis = 100 - tmpErgebnisSumme;
@@ -922,7 +922,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
 
                         // A total of zero forces both bands of that group to zero as well, with
                         // none marked as derived.
-                        if (wertNeuInnerhaltNorm == 0)
+                        if (wertNeuInnerhalbNorm == 0)
                         {
                             AnteilGlukose tmpArtBerechnung = HoleAnteilGlukose(eigenschaftEingabeInnerhalbNorm);
 
@@ -932,7 +932,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 }
                 else
                 {
-                    tmpRueckgabe = PruefeSummeAnteileOhneBerechnung(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhaltNorm);
+                    tmpRueckgabe = PruefeSummeAnteileOhneBerechnung(eigenschaftEingabeInnerhalbNorm, wertNeuInnerhalbNorm);
                 }
             }
 
