@@ -1,5 +1,5 @@
 // Ersatz für Prism.Events (Prism.Core): der Ereignis-Verteiler (IEventAggregator/EventAggregator) und
-// PubSubEvent<T> mit den Subscribe-Formen, Unsubscribe und Publish, die der Client aufruft.
+// PubSubEvent<T> mit den Subscribe-Formen, Unsubscribe, Contains und Publish, die der Client aufruft.
 // Eigener Code, nur die benutzten Glieder.
 using System;
 using System.Collections.Generic;
