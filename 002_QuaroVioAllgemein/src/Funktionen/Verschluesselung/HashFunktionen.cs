@@ -85,6 +85,8 @@ namespace QuaroVio.Allgemein.Funktionen.Verschluesselung
             finally
             {
                 System.Runtime.InteropServices.Marshal.ZeroFreeGlobalAllocUnicode(valuePtr);
+                Array.Clear(valueArr, 0, valueArr.Length);
+                Array.Clear(bytes, 0, bytes.Length);
             }
         }
 
