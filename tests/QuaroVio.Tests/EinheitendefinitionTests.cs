@@ -1,10 +1,12 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows;
 using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Allgemein.Funktionen;
 using QuaroVio.Client.Allgemein.EreignisAnhaeufung.AuswahlEingabeWeitere;
 using QuaroVio.Client.Allgemein.PrismBibliothek;
 using QuaroVio.Client.Systemmenue.ViewModels;
@@ -33,6 +35,17 @@ namespace QuaroVio.Tests
                 Assert.Equal(new[] { "[<6,5]", "[3,5-5,1]" }, bereiche);
             }
         }
+
+        /// <summary>
+        /// Die Antikörper IA2 und ZnT8 tragen je ihre eigene Beschriftung aus dem Wörterbuch (Woerterbucheintrag der
+        /// Aufzählung, wie VmKontextmenueUmrechnen sie liest)
+        /// </summary>
+        [Fact]
+        public void AntikoerperIA2UndZnT8HabenEigeneBeschriftungen()
+        {
+            Assert.Equal(new[] { "Tyrosin Phosphatase Antikörper", "Zinktransporter 8 Antikörper" },
+                Testumgebung.erstelleClient<ClientEinheitendefinition>().beschriftungenAntikoerper());
+        }
     }
 
     /// <summary>
@@ -40,6 +53,13 @@ namespace QuaroVio.Tests
     /// </summary>
     public class ClientEinheitendefinition : MarshalByRefObject
     {
+        public string[] beschriftungenAntikoerper()
+        {
+            Testumgebung.starteAnwendung();
+            return new[] { AuflistungenEinheitendefinition.einheitendefinitionParameter.IA2, AuflistungenEinheitendefinition.einheitendefinitionParameter.ZnT8 }
+                .Select(x => SprachDateien.ladeZeichenKetten(SprachDateien.ladeWoerterbuchEintragAusEnum(x))).ToArray();
+        }
+
         public string[] speichereGrenzenUndLeseReferenzbereiche(string adresse)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");

@@ -214,11 +214,7 @@ namespace QuaroVio.Allgemein.Auflistungen
             [XMLDatei("Einheiten.Einheit_ak_gad")]
             GAD,
 
-            /// <summary>
-            /// The dictionary key "wbZinktransporter8Antikoerper" is also used by ZnT8, so both
-            /// members show the same text.
-            /// </summary>
-            [Woerterbucheintrag("wbZinktransporter8Antikoerper")]
+            [Woerterbucheintrag("wbTyrosinPhosphataseAntikoerper")]
             [XMLDatei("Einheiten.Einheit_ak_ia2")]
             IA2,
 
@@ -262,9 +258,6 @@ namespace QuaroVio.Allgemein.Auflistungen
             [XMLDatei("Einheiten.Einheit_ak_beleg")]
             BelegzellenAK,
 
-            /// <summary>
-            /// Shares its dictionary key with IA2, but each points to a different unit file.
-            /// </summary>
             [Woerterbucheintrag("wbZinktransporter8Antikoerper")]
             [XMLDatei("Einheiten.Einheit_ak_znt8")]
             ZnT8,
