@@ -82,8 +82,6 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             get { return _fensterTitel; }
             set
             {
-                // The constructor passes text that is already translated, so the value is looked
-                // up a second time here.
                 _fensterTitel = ladeZeichenKetten(value);
                 HinweisEigenschaftGeaendert("FensterTitel");
             }
@@ -136,7 +134,7 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
         public VmUebernahmeWerteFrueher(TerminListe listeTermine, string wbTitel)
         {
             lstTermineUebernahme = listeTermine;
-            FensterTitel = ladeZeichenKetten(wbTitel);
+            FensterTitel = wbTitel;
         }
 
         #endregion // Konstruktoren
