@@ -93,14 +93,15 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             {
                 verschiebeFokus();
 
-                // On failed validation the method returns early; the unlock and cursor reset after
-                // the try block are then skipped, so the record stays locked and editable.
+                // On failed validation the method returns early; the cursor reset after the try
+                // block is then skipped, and the record stays locked and editable.
                 if (!Datensatz.validierung(true))
                 {
                     return;
                 }
 
                 EmpfaengerArzt.speichereEmpfaenger(Datensatz);
+                Datensatz.entsperreEmpfaenger();
 
                 PrismObjekte.eventAggregator.GetEvent<PubSubEvent<EmpfaengerAktualisierung>>().Publish(new EmpfaengerAktualisierung { empfaengerAuswahl = Datensatz });
 
@@ -112,10 +113,6 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 BenachrichtigungFehler.meldung(ex);
                 Fehlermeldungen.meldungNormal(ex);
             }
-
-            // Reached after a successful save and after a caught exception, so the lock is
-            // released in both cases.
-            Datensatz.entsperreEmpfaenger();
 
             Mouse.SetCursor(Cursors.Arrow);
         }
