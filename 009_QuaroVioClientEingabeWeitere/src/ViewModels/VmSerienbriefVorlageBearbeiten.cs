@@ -55,6 +55,7 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
             Mouse.SetCursor(Cursors.Wait);
             try
             {
+                verschiebeFokus();
                 if (!ValidiereDaten())
                 {
                     // A failed validation returns before the finally-less cursor reset, leaving
@@ -62,7 +63,6 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                     return;
                 }
 
-                verschiebeFokus();
                 // Saves first and unlocks afterwards; if saving throws, the template stays locked
                 // and the screen stays open.
                 Serienbriefvorlage.speichereSerienbriefvorlage(Datensatz);
