@@ -125,6 +125,27 @@ namespace QuaroVio.Tests
             Assert.Equal("Diagnose Beginn liegt nach Diagnose Ende",
                 Testumgebung.erstelleClient<ClientWoerterbuchMeldungen>().warnungDiagnoseBeginnNachEnde());
         }
+
+        /// <summary>
+        /// Die SAS zählt die mit ja beantworteten Fragen als Symptome und summiert deren Schweregrade; wird eine
+        /// Frage wieder mit nein beantwortet, fällt ihr Schweregrad weg und beide Summen folgen.
+        /// </summary>
+        [Fact]
+        public void SasZaehltSymptomeUndSchweregradeUndLeertSchweregradBeiNein()
+        {
+            var neuropathie = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Neuropathie();
+            neuropathie.SASFrage1aSrl = "1";
+            neuropathie.SASFrage1bSrl = "4";
+            neuropathie.SASFrage7aSrl = "1";
+            neuropathie.SASFrage7bSrl = "2";
+            Assert.Equal(2, neuropathie.SASAnzahlSymptome);
+            Assert.Equal(6, neuropathie.SASGesamtscore);
+
+            neuropathie.SASFrage1aSrl = "0";
+            Assert.Null(neuropathie.SASFrage1b);
+            Assert.Equal(1, neuropathie.SASAnzahlSymptome);
+            Assert.Equal(2, neuropathie.SASGesamtscore);
+        }
     }
 
     /// <summary>

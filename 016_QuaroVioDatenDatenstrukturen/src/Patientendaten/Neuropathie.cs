@@ -1017,6 +1017,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage1a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage1, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public SASJaNein SASFrage1a {
@@ -1039,6 +1040,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage1b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage1, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage1)]
 		public SASFrageB SASFrage1b {
@@ -1058,6 +1060,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage2a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage2, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public SASJaNein SASFrage2a {
@@ -1078,6 +1081,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage2b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage2, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage2)]
 		public SASFrageB SASFrage2b {
@@ -1097,6 +1101,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage3a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage3, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public SASJaNein SASFrage3a {
@@ -1117,6 +1122,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage3b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage3, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage3)]
 		public SASFrageB SASFrage3b {
@@ -1136,6 +1142,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage4a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage4, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public SASJaNein SASFrage4a {
@@ -1156,6 +1163,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage4b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage4, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage4)]
 		public SASFrageB SASFrage4b {
@@ -1175,6 +1183,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage5a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage5, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public SASJaNein SASFrage5a {
@@ -1195,6 +1204,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage5b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage5, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage5)]
 		public SASFrageB SASFrage5b {
@@ -1214,6 +1224,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage6a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage6, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public SASJaNein SASFrage6a {
@@ -1234,6 +1245,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage6b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage6, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage6)]
 		public SASFrageB SASFrage6b {
@@ -1253,6 +1265,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage7a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage7, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public SASJaNein SASFrage7a {
@@ -1273,6 +1286,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage7b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage7, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage7)]
 		public SASFrageB SASFrage7b {
@@ -1292,6 +1306,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage8a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage8, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public SASJaNein SASFrage8a {
@@ -1312,6 +1327,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage8b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage8, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage8)]
 		public SASFrageB SASFrage8b {
@@ -1331,6 +1347,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage9a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage9, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public SASJaNein SASFrage9a {
@@ -1351,6 +1368,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage9b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage9, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage9)]
 		public SASFrageB SASFrage9b {
@@ -1370,6 +1388,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage10a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage10, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public SASJaNein SASFrage10a {
@@ -1390,6 +1409,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage10b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage10, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage10)]
 		public SASFrageB SASFrage10b {
@@ -1409,6 +1429,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage11a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage11, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public SASJaNein SASFrage11a {
@@ -1429,6 +1450,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage11b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage11, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage11)]
 		public SASFrageB SASFrage11b {
@@ -1448,6 +1470,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage12a = SASJaNein.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage12, AuflistungenNeuropathie.SASFrageArt.SASFrageA)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public SASJaNein SASFrage12a {
@@ -1468,6 +1491,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten {
 			set { SASFrage12b = SASFrageB.holeOption(value); }
 		}
 
+		[NeuropathieSAS(AuflistungenNeuropathie.Fragebogen.SAS, AuflistungenNeuropathie.SASFrage.SASFrage12, AuflistungenNeuropathie.SASFrageArt.SASFrageB)]
 		[VomBenutzerAenderbar]
 		[AnmerkungenWoerterbucheintrag(AuflistungenNeuropathie.SASFrage.SASFrage12)]
 		public SASFrageB SASFrage12b {
