@@ -146,6 +146,16 @@ namespace QuaroVio.Tests
             Assert.Equal(1, neuropathie.SASAnzahlSymptome);
             Assert.Equal(2, neuropathie.SASGesamtscore);
         }
+
+        /// <summary>
+        /// Liefert der Lader zu einer Verwandtennummer keine Liste (hier: keine Verbindung zum Server), sind dem
+        /// Verwandten keine DPV-Patienten zugeordnet: die Liste ist leer.
+        /// </summary>
+        [Fact]
+        public void ZugehoerigeDpvPatientenOhneListeDesLadersSindLeer()
+        {
+            Assert.Equal(0, Testumgebung.erstelleClient<ClientVerwandteOhneServer>().anzahlZugehoerigeDPVPatienten(10));
+        }
     }
 
     /// <summary>
@@ -179,6 +189,19 @@ namespace QuaroVio.Tests
             Assert.Null(diagnose.beginnDiagnose?.datum);
             string zeile = mitschrift.ToString().Trim();
             return zeile.Substring(zeile.IndexOf(": ") + 2);
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche (Anwendung mit Wörterbuch), nicht mit einem Server verbunden: die zugeordneten
+    /// DPV-Patienten eines Verwandten
+    /// </summary>
+    public class ClientVerwandteOhneServer : MarshalByRefObject
+    {
+        public int anzahlZugehoerigeDPVPatienten(int verwandtenNummer)
+        {
+            Testumgebung.starteAnwendung();
+            return QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient.ladeZugehoerigeDPVPatienten(verwandtenNummer).Count;
         }
     }
 

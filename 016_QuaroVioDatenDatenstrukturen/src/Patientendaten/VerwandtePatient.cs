@@ -446,8 +446,8 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                     vfpFunktion = VerwandtePatient.VFPPROZEDURLADEZUGEHOERIGEDPVPATIENTEN,
                     xmlDatenVertrag = VerwandtePatient.BEZEICHNUNGXMLALIAS,
                     patient = verwNr
-                }.ladeListe();
-            // Unlike ladeZugehoerigeVerwandten this does not check for null before sorting.
+                }.ladeListe() ?? new VerwandtePatientListe();
+            // Unlike ladeZugehoerigeVerwandten, a null from the loader becomes an empty list.
             lstErgebnis.sortiereNachnamePatient();
             return lstErgebnis;
         }
