@@ -125,6 +125,37 @@ namespace QuaroVio.Tests
             Assert.Equal("Diagnose Beginn liegt nach Diagnose Ende",
                 Testumgebung.erstelleClient<ClientWoerterbuchMeldungen>().warnungDiagnoseBeginnNachEnde());
         }
+
+        /// <summary>
+        /// Die SAS zählt die mit ja beantworteten Fragen als Symptome und summiert deren Schweregrade; wird eine
+        /// Frage wieder mit nein beantwortet, fällt ihr Schweregrad weg und beide Summen folgen.
+        /// </summary>
+        [Fact]
+        public void SasZaehltSymptomeUndSchweregradeUndLeertSchweregradBeiNein()
+        {
+            var neuropathie = new QuaroVio.Daten.Datenstrukturen.Patientendaten.Neuropathie();
+            neuropathie.SASFrage1aSrl = "1";
+            neuropathie.SASFrage1bSrl = "4";
+            neuropathie.SASFrage7aSrl = "1";
+            neuropathie.SASFrage7bSrl = "2";
+            Assert.Equal(2, neuropathie.SASAnzahlSymptome);
+            Assert.Equal(6, neuropathie.SASGesamtscore);
+
+            neuropathie.SASFrage1aSrl = "0";
+            Assert.Null(neuropathie.SASFrage1b);
+            Assert.Equal(1, neuropathie.SASAnzahlSymptome);
+            Assert.Equal(2, neuropathie.SASGesamtscore);
+        }
+
+        /// <summary>
+        /// Liefert der Lader zu einer Verwandtennummer keine Liste (hier: keine Verbindung zum Server), sind dem
+        /// Verwandten keine DPV-Patienten zugeordnet: die Liste ist leer.
+        /// </summary>
+        [Fact]
+        public void ZugehoerigeDpvPatientenOhneListeDesLadersSindLeer()
+        {
+            Assert.Equal(0, Testumgebung.erstelleClient<ClientVerwandteOhneServer>().anzahlZugehoerigeDPVPatienten(10));
+        }
     }
 
     /// <summary>
@@ -158,6 +189,19 @@ namespace QuaroVio.Tests
             Assert.Null(diagnose.beginnDiagnose?.datum);
             string zeile = mitschrift.ToString().Trim();
             return zeile.Substring(zeile.IndexOf(": ") + 2);
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche (Anwendung mit Wörterbuch), nicht mit einem Server verbunden: die zugeordneten
+    /// DPV-Patienten eines Verwandten
+    /// </summary>
+    public class ClientVerwandteOhneServer : MarshalByRefObject
+    {
+        public int anzahlZugehoerigeDPVPatienten(int verwandtenNummer)
+        {
+            Testumgebung.starteAnwendung();
+            return QuaroVio.Daten.Datenstrukturen.Patientendaten.VerwandtePatient.ladeZugehoerigeDPVPatienten(verwandtenNummer).Count;
         }
     }
 
