@@ -61,13 +61,14 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 verschiebeFokus();
 
                 // Returning here leaves the lock in place and the wait cursor set, because the
-                // unlock below runs only when the try block completes or throws.
+                // cursor reset below runs only when the try block completes or throws.
                 if (!Datensatz.validierung(true))
                 {
                     return;
                 }
 
                 Kostentraeger.speichereKostentraeger(Datensatz);
+                Datensatz.entsperreKostentraeger();
 
                 PrismObjekte.eventAggregator.GetEvent<PubSubEvent<KostentraegerAktualisierung>>().Publish(new KostentraegerAktualisierung { kostentraegerAuswahl = Datensatz });
 
@@ -78,9 +79,6 @@ namespace QuaroVio.Client.EingabeWeitere.ViewModels
                 BenachrichtigungFehler.meldung(ex);
                 Fehlermeldungen.meldungNormal(ex);
             }
-
-            // Runs after a successful save and after a caught exception alike.
-            Datensatz.entsperreKostentraeger();
 
             Mouse.SetCursor(Cursors.Arrow);
         }
