@@ -297,6 +297,12 @@ namespace QuaroVio.DatenDienst {
             return ueberschritten;
         }
 
+        // prüft, ob der Pfad innerhalb des Ordners liegt
+        private static bool liegtImOrdner(string ordner, string pfad) {
+            string ordnerVoll = Path.GetFullPath(ordner).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(pfad).StartsWith(ordnerVoll, StringComparison.OrdinalIgnoreCase);
+        }
+
         public void setzePfadSignatur(Signatur signatur) {
             dpvZugriff.setzesignaturpfad(ladeEinstellung("DirectoryPath") + @"Datenbank\Daten", signatur.HoleOrdnerSignatur());
         }
@@ -386,7 +392,7 @@ namespace QuaroVio.DatenDienst {
 
         public MemoryStream ladeDatei(string virtuellerPfad) {
             string dateiPfad = Path.Combine(ladeEinstellung("DirectoryPath"), virtuellerPfad);
-            if (!File.Exists(dateiPfad)) {
+            if (!File.Exists(dateiPfad) || !liegtImOrdner(ladeEinstellung("DirectoryPath"), dateiPfad)) {
                 return null;
             }
 
@@ -406,6 +412,10 @@ namespace QuaroVio.DatenDienst {
         /// <param name="nachricht">die zu verarbeitende Nachricht</param>
         public void speicherDatei(QuaroVio.DatenKontrakt.NachrichtenKontrakt.DatenTransferNachricht nachricht) {
             string dateiPfad = ladeEinstellung("DirectoryPath") + nachricht.virtuellerPfad;
+            if (!liegtImOrdner(ladeEinstellung("DirectoryPath"), dateiPfad)) {
+                throw new ArgumentException("Ungültiger virtueller Pfad.", nameof(nachricht));
+            }
+
             if (File.Exists(dateiPfad)) {
                 File.Delete(dateiPfad);
             }
@@ -422,7 +432,7 @@ namespace QuaroVio.DatenDienst {
         /// <param name="virtuellerPfad">der virtuelle Pfad, der vom DatenServer gelöscht werden soll</param>
         public void loescheDatei(string virtuellerPfad) {
             string dateiPfad = Path.Combine(ladeEinstellung("DirectoryPath"), virtuellerPfad);
-            if (File.Exists(dateiPfad)) {
+            if (File.Exists(dateiPfad) && liegtImOrdner(ladeEinstellung("DirectoryPath"), dateiPfad)) {
                 gesendeteDateiGeloescht(dateiPfad);
                 File.Delete(dateiPfad);
             }
@@ -444,6 +454,10 @@ namespace QuaroVio.DatenDienst {
                     return FehlerDateiKopieren.PfadZuLang;
                 }
 
+                if (!liegtImOrdner(ladeEinstellung("DirectoryPath"), pfadQuelldatei) || !liegtImOrdner(ladeEinstellung("DirectoryPath"), pfadZieldatei)) {
+                    return FehlerDateiKopieren.UnbekannterFehler;
+                }
+
                 File.Copy(pfadQuelldatei, pfadZieldatei, sollUeberschriebenWerden);
             } catch (Exception e) {
                 Trace.WriteLine(e);
@@ -460,7 +474,7 @@ namespace QuaroVio.DatenDienst {
         /// <returns></returns>
         public bool dateiVorhanden(string virtuellerPfad) {
             string lokalerDateiname = Path.Combine(ladeEinstellung("DirectoryPath"), virtuellerPfad);
-            return File.Exists(lokalerDateiname);
+            return File.Exists(lokalerDateiname) && liegtImOrdner(ladeEinstellung("DirectoryPath"), lokalerDateiname);
         }
         #endregion
 

@@ -1,10 +1,13 @@
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Proxy;
 using QuaroVio.Server;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Text;
 using System.Xml.Linq;
 using Xunit;
+using static QuaroVio.Allgemein.Auflistungen.AuflistungenFehler;
 
 namespace QuaroVio.Tests
 {
@@ -26,6 +29,42 @@ namespace QuaroVio.Tests
                 server.verbinde(Signatur.LeererWert);
                 Assert.StartsWith("DPVServerdienste - ", ServerStatisch.funktionenClient.info());
                 Assert.Equal(typeof(ServerDienst).Assembly.GetName().Version.ToString(), ServerStatisch.funktionenClient.serverVersion()?.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Virtuelle Pfade wie in DateiServerClientBasis (Datenbank\Daten\&lt;Signatur&gt;\…) kopiert und lädt der Server; ein Pfad, der
+        /// mit ".." aus dem Datenordner führt, erreicht die Datei neben dem Ordner nicht: ladeDatei null, dateiVorhanden
+        /// falsch, KopiereDatei UnbekannterFehler, loescheDatei lässt sie stehen, speicherDatei scheitert.
+        /// </summary>
+        [Fact]
+        public void DateioperationenBleibenImDatenordner()
+        {
+            using (Testserver server = new Testserver())
+            {
+                string daneben = server.ordnerDaten.TrimEnd(Path.DirectorySeparatorChar) + "-daneben.txt";
+                string pfadDaneben = @"..\" + Path.GetFileName(daneben);
+                File.WriteAllText(daneben, "daneben");
+                Directory.CreateDirectory(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1"));
+                File.WriteAllText(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", "brief.txt"), "Brief");
+                try
+                {
+                    server.verbinde(Signatur.LeererWert);
+                    QuaroVioServerDiensteClient client = ServerStatisch.funktionenClient;
+                    Assert.Equal(FehlerDateiKopieren.KeinFehler, client.KopiereDatei(@"Datenbank\Daten\KLINIK1\brief.txt", @"Datenbank\Daten\KLINIK1\kopie.txt", true));
+                    Assert.Equal("Brief", Encoding.UTF8.GetString(client.ladeDatei(@"Datenbank\Daten\KLINIK1\kopie.txt").ToArray()));
+
+                    Assert.Null(client.ladeDatei(pfadDaneben));
+                    Assert.False(client.dateiVorhanden(pfadDaneben));
+                    Assert.Equal(FehlerDateiKopieren.UnbekannterFehler, client.KopiereDatei(@"Datenbank\Daten\KLINIK1\brief.txt", pfadDaneben, true));
+                    client.loescheDatei(pfadDaneben);
+                    Assert.ThrowsAny<FaultException>(() => client.speicherDatei(pfadDaneben, new MemoryStream(Encoding.UTF8.GetBytes("Brief"))));
+                    Assert.Equal("daneben", File.ReadAllText(daneben));
+                }
+                finally
+                {
+                    File.Delete(daneben);
+                }
             }
         }
     }
