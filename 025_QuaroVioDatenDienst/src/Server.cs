@@ -520,7 +520,9 @@ namespace QuaroVio.DatenDienst {
             using (ZipArchive archiv = new(speicherstrom)) {
                 foreach (ZipArchiveEntry eintrag in archiv.Entries) {
                     string neuePfad = Path.Combine(ladeEinstellung("DirectoryPath"), @"Ressourcen\Arztbrief", eintrag.FullName);
-                    eintrag.ExtractToFile(neuePfad, true);
+                    if (liegtImOrdner(Path.Combine(ladeEinstellung("DirectoryPath"), @"Ressourcen\Arztbrief"), neuePfad)) {
+                        eintrag.ExtractToFile(neuePfad, true);
+                    }
                 }
             }
         }
@@ -1043,10 +1045,14 @@ namespace QuaroVio.DatenDienst {
                 using (ZipArchive archivQuelle = new(zipQuelle)) {
                     foreach (ZipArchiveEntry eintrag in archivQuelle.Entries) {
                         string dat = Path.Combine(zielverzeichnis, eintrag.FullName);
-                        if (Path.GetExtension(dat) != ".dia") {
+                        if (Path.GetExtension(dat) != ".dia" && liegtImOrdner(zielverzeichnis, dat)) {
                             eintrag.ExtractToFile(dat, true);
                             if (File.Exists(dat)) {
                                 ZipArchiveEntry eintragDiary = holeEintragDiary(dat, archivQuelle);
+                                if (eintragDiary != null && !liegtImOrdner(zielverzeichnis, Path.Combine(zielverzeichnis, eintragDiary.FullName))) {
+                                    eintragDiary = null;
+                                }
+
                                 if (eintragDiary != null) {
                                     string datDiary = Path.Combine(zielverzeichnis, eintragDiary.FullName);
                                     eintragDiary.ExtractToFile(datDiary, true);
@@ -1099,7 +1105,9 @@ namespace QuaroVio.DatenDienst {
 
             using (ZipArchive archiv = new(importDateiStrom)) {
                 foreach (ZipArchiveEntry eintrag in archiv.Entries) {
-                    eintrag.ExtractToFile(Path.Combine(ordnerTemp, eintrag.FullName), true);
+                    if (liegtImOrdner(ordnerTemp, Path.Combine(ordnerTemp, eintrag.FullName))) {
+                        eintrag.ExtractToFile(Path.Combine(ordnerTemp, eintrag.FullName), true);
+                    }
                 }
             }
 

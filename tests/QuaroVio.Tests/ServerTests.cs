@@ -1,7 +1,9 @@
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Proxy;
 using QuaroVio.Server;
+using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
@@ -66,6 +68,55 @@ namespace QuaroVio.Tests
                     File.Delete(daneben);
                 }
             }
+        }
+
+        /// <summary>
+        /// Archive des Clients (Briefkopf.importiereBriefkopf, VmDatenimport, VmVerlauf.aufrufImportCGM): ein Eintrag, dessen
+        /// Name mit ".." aus dem Zielordner führt, wird nicht geschrieben, die Datei dort bleibt; kopf.txt kommt in Arztbrief.
+        /// </summary>
+        [Fact]
+        public void ArchiveSchreibenNurInIhrenZielordner()
+        {
+            using (Testserver server = new Testserver())
+            {
+                Signatur klinik = new Signatur("KLINIK1");
+                Directory.CreateDirectory(Path.Combine(server.ordnerDaten, "Ressourcen", "Arztbrief"));
+                Directory.CreateDirectory(Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", "cgmsdaten"));
+                string[] vorhanden = { Path.Combine(server.ordnerDaten, "Ressourcen", "kopf.txt"), Path.Combine(server.ordnerDaten, "Datenbank", "Temp", "liste.txt"),
+                                       Path.Combine(server.ordnerDaten, "Datenbank", "Daten", "KLINIK1", "werte.csv") };
+                foreach (string datei in vorhanden)
+                {
+                    File.WriteAllText(datei, "alt");
+                }
+
+                server.verbinde(klinik);
+                QuaroVioServerDiensteClient client = ServerStatisch.funktionenClient;
+                client.importiereBriefkopf(archiv("kopf.txt", "../kopf.txt"));
+                client.aufbereitungImportdaten(archiv("../liste.txt"), klinik, DateTime.Today, DateTime.Today);
+                client.speichereCGMDaten(archiv("../werte.csv"), klinik).Dispose();
+
+                Assert.Equal("neu", File.ReadAllText(Path.Combine(server.ordnerDaten, "Ressourcen", "Arztbrief", "kopf.txt")));
+                Assert.All(vorhanden, datei => Assert.Equal("alt", File.ReadAllText(datei)));
+            }
+        }
+
+        /// <summary>
+        /// ein Zip-Archiv mit je einem Eintrag "neu" unter jedem der Namen
+        /// </summary>
+        private static MemoryStream archiv(params string[] namen)
+        {
+            MemoryStream paket = new MemoryStream();
+            using (ZipArchive archiv = new ZipArchive(paket, ZipArchiveMode.Create, true))
+            {
+                foreach (string name in namen)
+                {
+                    using (StreamWriter eintrag = new StreamWriter(archiv.CreateEntry(name).Open()))
+                    {
+                        eintrag.Write("neu");
+                    }
+                }
+            }
+            return paket;
         }
     }
 }
