@@ -4,8 +4,11 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows;
+using Prism.Events;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Client.Allgemein.PrismBibliothek;
+using QuaroVio.Client.Patient.ViewModels;
 using QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
@@ -105,6 +108,20 @@ namespace QuaroVio.Tests
 
                 // Anzahl, Tage, Mittelwert, GMI, Time in Range, Anteil sehr niedrig, Anteil hoch (der Wert 300 vor 40 Tagen fehlt)
                 Assert.Equal("5 3 120 6.18 0.6 0.2 0.2", ergebnis);
+            }
+        }
+
+        /// <summary>
+        /// Ein Besuch mit Pumpe als bisheriger und empfohlener Therapie (ohne gespeicherte Pumpendaten): das Datenblatt lädt die
+        /// Insulintherapien wie vor dem Öffnen der Maske (VmDatenblatt.rufeInsulintherapieAuf, LadeUndUebertrageInsulintherapien)
+        /// und bekommt eine Pumpe.
+        /// </summary>
+        [Fact]
+        public void InsulintherapienEinesBesuchsMitPumpeWerdenGeladen()
+        {
+            using (Testserver server = new Testserver())
+            {
+                Assert.Equal("Pumpe pumpe 7", Testumgebung.erstelleClient<ClientDatenblattAnzeigen>().ladeInsulintherapienMitPumpe(server.adresse));
             }
         }
     }
@@ -272,6 +289,35 @@ namespace QuaroVio.Tests
                                    Convert.ToString(kennzahlen.sensorTimeInRange, CultureInfo.InvariantCulture),
                                    Convert.ToString(kennzahlen.sensorAnteilGlukoseSehrNiedrig, CultureInfo.InvariantCulture),
                                    Convert.ToString(kennzahlen.sensorAnteilGlukoseHoch, CultureInfo.InvariantCulture));
+            }
+            finally
+            {
+                Testumgebung.trenne();
+            }
+        }
+
+        public string ladeInsulintherapienMitPumpe(string adresse)
+        {
+            starteKlinik(adresse);
+            PrismObjekte.eventAggregator = new EventAggregator();
+            try
+            {
+                // die Einrichtung mit der Richtung der Berechnung Mahlzeiteninsulin (r_rech_gkh), wie die Systemeinstellungen sie speichern
+                Testumgebung.speichere(@"system\diction", 0, null, "<vfpdiction><land>D</land><r_rech_gkh>1</r_rech_gkh><signatur xmlns:a=\"http://schemas.datacontract.org/2004/07/"
+                                                                   + "QuaroVio.Allgemein.BasisKlassen.Strukturen\"><a:_signatur>KLINIK1</a:_signatur></signatur></vfpdiction>");
+                Stamm stamm = speicherePatient(71, "1985-01-15", "W");
+                DateTime datum = new DateTime(2024, 5, 6);
+                // bisher und empfohlen Pumpe (4)
+                Verlauf verlauf = speichereBesuch(stamm, datum, "<art_bis>4</art_bis><art_emp>4</art_emp>");
+
+                // das Datenblatt nach der Wahl des Besuchs, dann VmDatenblatt.rufeInsulintherapieAuf
+                VmDatenblatt datenblatt = new VmDatenblatt { stamm = stamm, signatur = Klinik, ausgewaehltesUntersuchungsdatum = datum, verlauf = verlauf };
+                datenblatt.lstDatenVerlauf.Add(verlauf);
+                datenblatt.vmInsulintherapie = new VmInsulintherapie(datenblatt);
+                datenblatt.LadeUndUebertrageInsulintherapien(verlauf);
+
+                VmInsulintherapie vm = datenblatt.vmInsulintherapie;
+                return vm.pumpe.GetType().Name + " " + vm.pumpe.artInsulintherapie + " " + vm.lstDatenInsulintherapie.Count;
             }
             finally
             {

@@ -997,14 +997,14 @@ namespace QuaroVio.Client.Patient.ViewModels
             }
 
             /// <summary>
-            /// Every therapy type must have a public static ladeDatensatz(Verlauf, DateTime).
+            /// Every therapy type must declare a public static ladeDatensatz(Verlauf, DateTime, string).
             /// GetMethod returns null otherwise, and Invoke then throws. A loaded record without a
             /// signature takes the signature of the visit.
             /// </summary>
             private BasisInsulinTherapie ladeInsulintherapie(artInsulinTherapie artInsulintherapie, Type typInsulintherapie, DateTime datum, Verlauf verl)
             {
-                MethodInfo methodInfo = typInsulintherapie.GetMethod("ladeDatensatz", new[] { typeof(Verlauf), typeof(DateTime) });
-                BasisInsulinTherapie insulinTherapie = (BasisInsulinTherapie)methodInfo.Invoke(null, new object[] { verl, datum });
+                MethodInfo methodInfo = typInsulintherapie.GetMethod("ladeDatensatz", new[] { typeof(Verlauf), typeof(DateTime), typeof(string) });
+                BasisInsulinTherapie insulinTherapie = (BasisInsulinTherapie)methodInfo.Invoke(null, new object[] { verl, datum, string.Empty });
 
                 if (insulinTherapie != null)
                 {
