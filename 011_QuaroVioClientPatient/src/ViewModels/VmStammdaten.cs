@@ -762,7 +762,7 @@ namespace QuaroVio.Client.Patient.ViewModels
         private void kostentraegerBearbeiten()
         {
             // Unsubscribe before Subscribe keeps a single registration. It is set up before the
-            // guard and so stays active even after an early return.
+            // guard; a locked record drops it again below.
             PrismObjekte.eventAggregator.GetEvent<Prism.Events.PubSubEvent<KostentraegerAktualisierung>>()
                 .Unsubscribe(aktualisiereKostentraeger);
             PrismObjekte.eventAggregator.GetEvent<Prism.Events.PubSubEvent<KostentraegerAktualisierung>>()
@@ -781,6 +781,8 @@ namespace QuaroVio.Client.Patient.ViewModels
                     stamm.kostentraeger.kostentraegerId, out bool datensatzGesperrt);
                 if (datensatzGesperrt)
                 {
+                    PrismObjekte.eventAggregator.GetEvent<Prism.Events.PubSubEvent<KostentraegerAktualisierung>>()
+                        .Unsubscribe(aktualisiereKostentraeger);
                     AufrufDatensatzGesperrt.rufeFensterDatensatzsperreAuf(stamm.kostentraeger);
                     return;
                 }
