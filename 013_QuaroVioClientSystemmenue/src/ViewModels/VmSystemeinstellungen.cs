@@ -29,6 +29,7 @@ using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Hintergrund;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
+using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Mediator.Kommandos;
 using QuaroVio.Mediator;
 using QuaroVio.Daten.Funktionen.Kopierer;
@@ -785,13 +786,14 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
                 return;
             }
             #endregion
-            // After the user confirms, only graph profiles are deleted; a summary profile gets the
-            // checks and the question but is not removed here.
+            // After the user confirms, the profile of either kind is deleted.
             if (MeldungFrage.meldungFrage(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungProfilLoeschen"
                 , profilname), SprachDateien.ladeZeichenKetten("wbProfilLoeschen")).Equals(MessageBoxResult.Yes))
             {
                 if (this.kommandoProfilLoeschen.uebergabeParameter is GrafikProfil grafikprofil)
                     this.loescheProfilGrafik(grafikprofil);
+                if (this.kommandoProfilLoeschen.uebergabeParameter is ZusammenfassungProfil zusammenfassungprofilLoeschen)
+                    this.loescheProfilZusammenfassung(zusammenfassungprofilLoeschen);
             }
         }
         /// <summary> 
@@ -1070,6 +1072,19 @@ namespace QuaroVio.Client.Systemmenue.ViewModels
             GrafikProfil.loescheGrafikProfil(grafikProfil);
             GrafikParameter.loescheParameter(grafikProfil.idProfil);
             this.lstProfileGrafik = GrafikProfil.ladeProfile(string.Empty);
+        }
+
+        /// <summary>
+        /// Lösche das Zusammenfassungsprofil
+        /// </summary>
+        /// <param name="zusammenfassungProfil">Zusammenfassungsprofil</param>
+        private void loescheProfilZusammenfassung(ZusammenfassungProfil zusammenfassungProfil)
+        {
+            // As for graph profiles: the profile, then its fields (found by id_profil), then the
+            // list is reloaded from storage.
+            DatenbehaelterUntersuchungsdaten.loescheDatensatz<ZusammenfassungProfilListe, ZusammenfassungProfil>(zusammenfassungProfil, string.Empty, "vfpzusfasprof", zusammenfassungProfil.idProfil, "id_profil");
+            DatenbehaelterUntersuchungsdaten.loescheDatensatz<ZusammenfassungFeldVFPListe, ZusammenfassungFeldVFP>(null, string.Empty, ZusammenfassungFeldVFP.BEZEICHNUNGXMLALIAS, zusammenfassungProfil.idProfil, "id_profil");
+            this.lstProfileZusammenfassung = ZusammenfassungProfil.ladeProfile();
         }
 
         /// <summary>
