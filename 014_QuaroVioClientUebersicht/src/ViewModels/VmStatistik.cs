@@ -300,15 +300,16 @@ namespace QuaroVio.Client.Uebersicht.ViewModels
 
             #endregion
 
+            // Captured in the constructor, which runs on the UI thread; later callbacks and worker
+            // events use it to reach that thread.
+            _dispatcher = Dispatcher.CurrentDispatcher;
+
             // Subscribes before any calculation is started so that server status messages for this
             // client are received.
             _statistikClient.statistikAbonnieren();
 
             AufrufProzedur.rufeProzedurAuf("statistik", "statistik_tabellen_anlegen");
 
-            // Captured in the constructor, which runs on the UI thread; later callbacks and worker
-            // events use it to reach that thread.
-            _dispatcher = Dispatcher.CurrentDispatcher;
             listeKategorien = StatistikKategorie.ladeListe(true);
             listeSeiten = StatistikKategorie.ladeListeAlsTab(true, istSWEETZentrum);
 
