@@ -81,6 +81,7 @@ namespace QuaroVio.Tests
                 Testumgebung.trenne();
             }
         }
+
         public string bearbeiteGesperrtenKostentraeger(string adresse)
         {
             Signatur klinik = new Signatur("KLINIK1");
