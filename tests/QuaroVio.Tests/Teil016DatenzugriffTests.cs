@@ -1,14 +1,19 @@
+using System;
 using System.Linq;
 using System.Xml.Linq;
+using QuaroVio.Allgemein.Auflistungen;
+using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Daten.Datenstrukturen.SonstigeDaten;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenzugriff;
+using QuaroVio.Daten.Funktionen.Kopierer;
 using Xunit;
 
 namespace QuaroVio.Tests
 {
     /// <summary>
     /// Teil 016: DatenbehaelterDBF schreibt den Aufgabentext und den Datenteil für den Server und liest die Datensätze
-    /// einer Antwort zurück in die Datenklassen.
+    /// einer Antwort zurück in die Datenklassen. Über den Server: Patientenzahlen, wie die Maske sie speichert und lädt.
     /// </summary>
     public class Teil016DatenzugriffTests
     {
@@ -72,6 +77,47 @@ namespace QuaroVio.Tests
             Assert.Equal("4711", wert("patient"));
             Assert.Equal("art = 'A'", wert("kriterium"));
             Assert.Equal("01.03.2024", wert("termin"));
+        }
+
+        [Fact]
+        public void PatientenzahlenMitGeaendertemJahrErsetzenDieGespeicherteZeile()
+        {
+            using (Testserver server = new Testserver())
+            {
+                string[] zeilen = Testumgebung.erstelleClient<ClientTeil016Datenzugriff>().aendereJahrPatientenzahlen(server.adresse);
+
+                // die Angabe für 2019, im Bearbeiten auf 2018 gesetzt: eine Zeile, 2018 mit ihren Zahlen
+                Assert.Equal(new[] { "2018:12/30/1" }, zeilen);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Client ohne Oberfläche in eigenem Bereich: Einrichtung KLINIK1 wie nach dem Start
+    /// </summary>
+    public class ClientTeil016Datenzugriff : MarshalByRefObject
+    {
+        /// <summary>
+        /// wie VmPatientenzahlen: eine neue Angabe speichern, die geladene Zeile als Kopie bearbeiten (Jahr geändert) und
+        /// speichern; die danach geladenen Zeilen als Jahr:Typ1/Typ2/Typ3
+        /// </summary>
+        public string[] aendereJahrPatientenzahlen(string adresse)
+        {
+            Testumgebung.starteKlinik(adresse, new Signatur("KLINIK1"));
+            try
+            {
+                Patientenzahlen.SpeichereDaten(new Patientenzahlen { JahrSrl = 2019, AnzahlTyp1 = 12, AnzahlTyp2 = 30, AnzahlTyp3 = 1 }, AuflistungenEingabemasken.modusBearbeitung.neu);
+
+                Patientenzahlen bearbeitung = BasisDatenKopierer.erstelleKopie<Patientenzahlen>(Patientenzahlen.ladeDaten().Single());
+                bearbeitung.JahrSrl = 2018;
+                Patientenzahlen.SpeichereDaten(bearbeitung, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
+
+                return Patientenzahlen.ladeDaten().Select(x => x.JahrSrl + ":" + x.AnzahlTyp1 + "/" + x.AnzahlTyp2 + "/" + x.AnzahlTyp3).ToArray();
+            }
+            finally
+            {
+                Testumgebung.trenne();
+            }
         }
     }
 }

@@ -225,9 +225,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten
                 bezeichnungID = "jahr"
             };
 
-            // The key passed as patient is the current year in edit mode and the year read at load
-            // time in every other mode.
-            if (modus == AuflistungenEingabemasken.modusBearbeitung.bearbeiten)
+            // The key passed as patient is the current year for a new record and the year read at
+            // load time in edit mode, so a changed year still finds the stored row.
+            if (modus == AuflistungenEingabemasken.modusBearbeitung.neu)
             {
                 datenbehaelterPatientenzahlen.patient = Convert.ToInt32(datensatz.JahrSrl);
             }
