@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten;
+using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Daten.Funktionen.Kopierer;
@@ -13,7 +14,8 @@ namespace QuaroVio.Tests
 {
     /// <summary>
     /// Teil 016: DatenbehaelterDBF schreibt den Aufgabentext und den Datenteil für den Server und liest die Datensätze
-    /// einer Antwort zurück in die Datenklassen. Über den Server: Patientenzahlen, wie die Maske sie speichert und lädt.
+    /// einer Antwort zurück in die Datenklassen. Über den Server: Patientenzahlen und Strukturqualität, wie die Masken sie
+    /// speichern und laden.
     /// </summary>
     public class Teil016DatenzugriffTests
     {
@@ -90,6 +92,18 @@ namespace QuaroVio.Tests
                 Assert.Equal(new[] { "2018:12/30/1" }, zeilen);
             }
         }
+
+        [Fact]
+        public void StrukturqualitaetMitGeaendertemDatumErsetztDieGespeicherteZeile()
+        {
+            using (Testserver server = new Testserver())
+            {
+                string[] daten = Testumgebung.erstelleClient<ClientTeil016Datenzugriff>().aendereDatumStrukturqualitaet(server.adresse);
+
+                // die Strukturqualität vom 01.03.2024, im Bearbeiten auf den 15.04.2024 gesetzt: ein Datensatz mit dem neuen Datum
+                Assert.Equal(new[] { "2024-04-15" }, daten);
+            }
+        }
     }
 
     /// <summary>
@@ -113,6 +127,30 @@ namespace QuaroVio.Tests
                 Patientenzahlen.SpeichereDaten(bearbeitung, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
 
                 return Patientenzahlen.ladeDaten().Select(x => x.JahrSrl + ":" + x.AnzahlTyp1 + "/" + x.AnzahlTyp2 + "/" + x.AnzahlTyp3).ToArray();
+            }
+            finally
+            {
+                Testumgebung.trenne();
+            }
+        }
+
+        /// <summary>
+        /// wie VmAuswahlStrukturqualitaet und VmStrukturqualitaet: eine neue Strukturqualität speichern, die geladene im
+        /// Bearbeiten mit einem anderen Datum (DatePicker an datumStrukturqualitaetNullable) speichern; die danach geladenen Daten
+        /// </summary>
+        public string[] aendereDatumStrukturqualitaet(string adresse)
+        {
+            Testumgebung.starteKlinik(adresse, new Signatur("KLINIK1"));
+            try
+            {
+                Strukturqualitaet.speichereStrukturqualitaet(new Strukturqualitaet { datumStrukturqualitaet = new DateTime(2024, 3, 1), signatur = new Signatur("KLINIK1") },
+                                                             AuflistungenEingabemasken.modusBearbeitung.neu);
+
+                Strukturqualitaet bearbeitung = Strukturqualitaet.ladeListeStrukturqualitaet().Single();
+                bearbeitung.datumStrukturqualitaetNullable = new DateTime(2024, 4, 15);
+                Strukturqualitaet.speichereStrukturqualitaet(bearbeitung, AuflistungenEingabemasken.modusBearbeitung.bearbeiten);
+
+                return Strukturqualitaet.ladeListeStrukturqualitaet().Select(x => x.datumStrukturqualitaet.ToString("yyyy-MM-dd")).ToArray();
             }
             finally
             {

@@ -2131,8 +2131,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet
         }
 
         /// <summary>
-        /// Saves one record. The modus decides which date is passed on as the key: in Aendern mode
-        /// the current date is used, and in every other mode the date remembered at load time.
+        /// Saves one record. The modus decides which date is passed on as the key: a new record uses
+        /// its current date, and every other mode the date remembered at load time.
         /// </summary>
         public static void speichereStrukturqualitaet(Strukturqualitaet strukturqualitaet,
             AuflistungenEingabemasken.modusBearbeitung modus)
@@ -2141,7 +2141,7 @@ namespace QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet
             // list.
             StrukturqualitaetListe datensaetze = new StrukturqualitaetListe {strukturqualitaet};
 
-            if (modus.Equals(AuflistungenEingabemasken.modusBearbeitung.bearbeiten))
+            if (modus.Equals(AuflistungenEingabemasken.modusBearbeitung.neu))
             {
                 speichereStrukturqualitaet(datensaetze, strukturqualitaet.datumStrukturqualitaet);
                 return;
