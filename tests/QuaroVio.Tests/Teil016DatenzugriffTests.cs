@@ -1,11 +1,16 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Windows;
 using System.Xml.Linq;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Allgemein.BasisKlassen.Strukturen;
+using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten;
 using QuaroVio.Daten.Datenstrukturen.SonstigeDaten.Strukturqualitaet;
 using QuaroVio.Daten.Datenstrukturen.SystemDateien;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Einheitendef;
+using QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken;
 using QuaroVio.Daten.Datenzugriff;
 using QuaroVio.Daten.Funktionen.Kopierer;
 using Xunit;
@@ -14,8 +19,8 @@ namespace QuaroVio.Tests
 {
     /// <summary>
     /// Teil 016: DatenbehaelterDBF schreibt den Aufgabentext und den Datenteil für den Server und liest die Datensätze
-    /// einer Antwort zurück in die Datenklassen. Über den Server: Patientenzahlen und Strukturqualität, wie die Masken sie
-    /// speichern und laden.
+    /// einer Antwort zurück in die Datenklassen. Über den Server: Patientenzahlen, Strukturqualität und Verlaufsgrafiken, wie die
+    /// Masken und Druckauswahlen sie speichern und laden.
     /// </summary>
     public class Teil016DatenzugriffTests
     {
@@ -104,6 +109,20 @@ namespace QuaroVio.Tests
                 Assert.Equal(new[] { "2024-04-15" }, daten);
             }
         }
+
+        [Fact]
+        public void VerlaufsgrafikZeigtUmgerechneteWerteUndFuelltLueckenUeberZweiJahre()
+        {
+            using (Testserver server = new Testserver())
+            {
+                string[][] grafik = Testumgebung.erstelleClient<ClientTeil016Datenzugriff>().ladeVerlaufsgrafikHbA1c(server.adresse);
+
+                // 6,05 % (Methode 2010: 5,05 ± 0,25) ist in der heutigen Methode (5,5 ± 0,5) 7,5 %; 7,0 % von 2023 bleibt
+                Assert.Equal(new[] { "7.50", "7.00" }, grafik[0]);
+                // die sieben Jahre dazwischen mit fünf Punkten auf der Geraden gefüllt
+                Assert.Equal(new[] { "7.50", "7.43", "7.36", "7.29", "7.21", "7.14", "7.00" }, grafik[1]);
+            }
+        }
     }
 
     /// <summary>
@@ -111,6 +130,8 @@ namespace QuaroVio.Tests
     /// </summary>
     public class ClientTeil016Datenzugriff : MarshalByRefObject
     {
+        private const int PATIENT = 4711;
+
         /// <summary>
         /// wie VmPatientenzahlen: eine neue Angabe speichern, die geladene Zeile als Kopie bearbeiten (Jahr geändert) und
         /// speichern; die danach geladenen Zeilen als Jahr:Typ1/Typ2/Typ3
@@ -155,6 +176,49 @@ namespace QuaroVio.Tests
             finally
             {
                 Testumgebung.trenne();
+            }
+        }
+
+        /// <summary>
+        /// das Grafikprofil 2 der Standardzeilen (HbA1c) wie VerlaufsgrafikenAuswahl.ladeDaten, mit zwei HbA1c-Methoden (ab 2010
+        /// und ab 2020) und zwei Besuchen sieben Jahre auseinander: [0] die Punkte, [1] die Linie mit den gefüllten Punkten
+        /// (Y, zwei Stellen)
+        /// </summary>
+        public string[][] ladeVerlaufsgrafikHbA1c(string adresse)
+        {
+            Application anwendung = Testumgebung.starteKlinik(adresse, new Signatur("KLINIK1"));
+            try
+            {
+                anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.einheitendefinition] = Einheitendefinition.ladeEinheitendefinitionen();
+                HbA1cNormalbereich.speichereDaten(new HbA1cNormalbereich(new DateTime(2010, 1, 1)) { mittelwert = 5.05, standardabweichung = 0.25 }, AuflistungenEingabemasken.modusBearbeitung.neu);
+                HbA1cNormalbereich.speichereDaten(new HbA1cNormalbereich(new DateTime(2020, 1, 1)) { mittelwert = 5.5, standardabweichung = 0.5 }, AuflistungenEingabemasken.modusBearbeitung.neu);
+                anwendung.Properties[AuflistungenAllgemein.eigenschaftenApplication.normalbereichHbA1c] = HbA1cNormalbereich.ladeDaten();
+                speichereHbA1cBesuche();
+
+                GrafikElementListe grafik = GrafikElement.ladeDaten(Stamm.ladePatient(PATIENT), GrafikProfil.ladeProfil(2).lstGrafikParameter.Single());
+                return new[]
+                {
+                    grafik.punkteListe.Select(x => x.Y.ToString("0.00", CultureInfo.InvariantCulture)).ToArray(),
+                    grafik.interpolierteListe.Select(x => x.Y.ToString("0.00", CultureInfo.InvariantCulture)).ToArray()
+                };
+            }
+            finally
+            {
+                Testumgebung.trenne();
+            }
+        }
+
+        /// <summary>
+        /// die Patientin und ihre Besuche mit HbA1c; eine eigene Methode, damit die Tabellennamen (aus dem Wörterbuch der
+        /// Anwendung) erst nach dem Start gelesen werden
+        /// </summary>
+        private static void speichereHbA1cBesuche()
+        {
+            Testumgebung.speichere(Stamm._bezeichnungTabelle, PATIENT, null, "<stamm><geb_dat>2005-05-12</geb_dat><name>Muster</name><pat_nr>4711</pat_nr><vorname>Anna</vorname></stamm>");
+            foreach ((DateTime datum, string hba1c) in new[] { (new DateTime(2016, 3, 1), "6.05"), (new DateTime(2023, 3, 1), "7.0") })
+            {
+                Testumgebung.speichere(Verlauf._bezeichnungTabelle, PATIENT, datum, "<verlauf><auf_dat>" + datum.ToString("yyyy-MM-ddTHH:mm:ss") + "</auf_dat><pat_nr>4711</pat_nr><art>A</art><hba1c>"
+                                                                                   + hba1c + "</hba1c></verlauf>");
             }
         }
     }

@@ -359,17 +359,15 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Grafiken {
         }
         
         /// <summary>
-        /// Order matters: points and min/max are set first, units converted next, gaps computed,
-        /// then percentiles and the reference line widen the Y range.
+        /// Order matters: units are converted first, gaps computed next, then points and min/max
+        /// are set, then percentiles and the reference line widen the Y range.
         /// </summary>
         public void vorbereitungen() {
-            setzePunkte();
-            // Runs after setzePunkte, so point lists keep the unconverted values while the
-            // elements are converted.
             einheitUmrechnen();
-            // Runs after setzePunkte, which reads differenz, so the gaps used for interpolation
-            // there are still zero on this first pass.
             abstandTermine();
+            // Runs after einheitUmrechnen and abstandTermine, so the points take the converted
+            // values and the gaps used for interpolation.
+            setzePunkte();
             percentileLaden();
 			this.setzeReferenzLinie();
 			this.pruefePathologisch();
