@@ -1212,8 +1212,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien
         {
             get
             {
-                // The port getter dereferences the option, so serializing needs a port option to
-                // be set.
+                // Without a port option (no reader) this gives -1, which
+                // DictionPortLesegeraet.istKeinPortGewaehlt reads as no port.
                 return AuswahlOption.holeAuswahlOptionSpeicherwertNumerisch(portLesegeraet);
             }
             set
