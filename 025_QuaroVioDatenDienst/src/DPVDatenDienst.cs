@@ -235,7 +235,7 @@ namespace QuaroVio.DatenDienst
             _dpvZugriff.setzesignaturpfad(Allgemein.Funktionen.Konfiguration.ladeEinstellung("DirectoryPath") + "Datenbank\\Daten", signatur.HoleOrdnerSignatur());
         }
 
-        private static bool liegtImOrdner(string pfadBasis, string pfadDatei)
+        internal static bool liegtImOrdner(string pfadBasis, string pfadDatei)
         {
             string basisVoll = Path.GetFullPath(pfadBasis).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string dateiVoll = Path.GetFullPath(pfadDatei);
