@@ -983,14 +983,14 @@ namespace QuaroVioProgrammLader.ViewModels
                     }));
                     this.Ladeprogramm.Engine.Log(LogLevel.Verbose, "hhh " + nachricht + " - " + nachrichtAnzeige);
                 }
+
+                this._leitung.Disconnect();
+                this._leitung.Close();
             }
             catch (Exception e)
             {
                 this.Ladeprogramm.Engine.Log(LogLevel.Verbose, "hhh " + e);
             }
-
-            this._leitung.Disconnect();
-            this._leitung.Close();
         }
 
         /// <summary>
@@ -1265,6 +1265,7 @@ namespace QuaroVioProgrammLader.ViewModels
                 thread.Start();
             }
 
+            this.PlannedAction = LaunchAction.Install;
             this.Ladeprogramm.Engine.Plan(LaunchAction.Install);
         }
 
@@ -1285,6 +1286,7 @@ namespace QuaroVioProgrammLader.ViewModels
 
             this.stoppeDienste();
 
+            this.PlannedAction = LaunchAction.Uninstall;
             this.Ladeprogramm.Engine.Plan(LaunchAction.Uninstall);
         }
 
@@ -1643,7 +1645,9 @@ namespace QuaroVioProgrammLader.ViewModels
             var folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             var pfad_datei = Path.Combine(folder, Path.GetFileName(e.LocalSource));
             this.Ladeprogramm.Engine.SetLocalSource(e.PackageOrContainerId, e.PayloadId, pfad_datei);
-            e.Result = Result.Retry;
+
+            // Nur wenn die Datei dort liegt, erneut versuchen; sonst meldet die Engine sie als nicht gefunden, statt dieselbe Suche endlos zu wiederholen.
+            e.Result = File.Exists(pfad_datei) ? Result.Retry : Result.Ok;
             this.Ladeprogramm.Engine.Log(LogLevel.Verbose, string.Format("OnResolveSource: LocalSource: {0}; Result: {1}; folder: {2}; pfad_datei: {3}", e.LocalSource, e.Result, folder, pfad_datei));
         }
 
@@ -1766,7 +1770,12 @@ namespace QuaroVioProgrammLader.ViewModels
             {
                 if (this._stilleDeinstallation)
                 {
-                    this.DeinstallationAusfuehren();
+                    // bei vorhandener Installation hat installationPruefen die Deinstallation schon geplant
+                    if (this.PlannedAction == LaunchAction.Unknown)
+                    {
+                        this.DeinstallationAusfuehren();
+                    }
+
                     return;
                 }
             }
@@ -1781,9 +1790,9 @@ namespace QuaroVioProgrammLader.ViewModels
                 }
             }
 
-            if (this.Ladeprogramm.Command.Display == Display.None && this._stilleInstallation && !this._stilleDeinstallation)
+            if (this.Ladeprogramm.Command.Display == Display.None && this._stilleInstallation && !this._stilleDeinstallation && this.PlannedAction == LaunchAction.Unknown)
             {
-                // Installation gestarten. keine andere Handlungsmöglichkeit.
+                // Installation starten, wenn installationPruefen sie nicht schon geplant hat. keine andere Handlungsmöglichkeit.
                 this.Ladeprogramm.Engine.Plan(LaunchAction.Install);
             }
         }
@@ -1951,7 +1960,8 @@ namespace QuaroVioProgrammLader.ViewModels
                 this.installationNetFrameworkNichtVorhanden = true;
             }
 
-            if ((this._serverBetrachtet && this._clientBetrachtet) || (this._clientBetrachtet && this._stilleInstallation) || (this._clientBetrachtet && this._nurClientInstallation))
+            // Nur bis installationPruefen eine Ausführung geplant hat; weitere Pakete planen nicht erneut.
+            if (this.PlannedAction == LaunchAction.Unknown && ((this._serverBetrachtet && this._clientBetrachtet) || (this._clientBetrachtet && this._stilleInstallation) || (this._clientBetrachtet && this._nurClientInstallation)))
             {
                 this.installationPruefen();
             }
@@ -2059,12 +2069,12 @@ namespace QuaroVioProgrammLader.ViewModels
                                 }
                                 else
                                 {
-                                    this.InstallationAusfuehren();
+                                    this.UpdateDurchfuehren();
                                 }
                             }
-                            else
+                            else if (!this._stilleDeinstallation)
                             {
-                                this.UpdateDurchfuehren();
+                                this.InstallationAusfuehren();
                             }
                         }
 
