@@ -256,23 +256,29 @@ namespace QuaroVio.Daten.Datenstrukturen
 		/// <summary>
 		/// Ändert den Dateinamen im Server
 		/// </summary>
-		public void AendereDateinamenWordDokumentAufServer()
+		/// <returns>Ergebnis</returns>
+		public bool AendereDateinamenWordDokumentAufServer()
 		{
 			if (!PruefePfadeServerGesetzt())
 			{
 				MeldungFehler.meldung(ZeichenkettenErsetzung.ersetzeZeichenketteBenachrichtigung("wbMeldungFehlerDateiSpeichern", WorddokumentServer.Dateiname));
-				return;
+				return false;
 			}
 
 			// The old file is deleted only when copying under the new name succeeded, so a failed
-			// rename never loses the document.
+			// rename never loses the document and returns false.
 			if (PruefeUnterschiedeServerPfade())
 			{
 				if (SpeichereDateiServerAufServer(WorddokumentServer.PfadAbsolut))
 				{
 					LoescheDateiServer();
 				}
+				else
+				{
+					return false;
+				}
 			}
+			return true;
 		}
 
 		/// <summary>
@@ -392,14 +398,12 @@ namespace QuaroVio.Daten.Datenstrukturen
 				case AuflistungenAllgemein.ServerClient.Server:
 					if (PruefeDateiPfadGesetzt(WorddokumentServer))
 					{
-						// Server mode reports success when the path is set, unless the save in the
-						// template branch below fails; a failed rename is not reported here.
-						retValue = true;
+						// Server mode reports the result of the save from the template or of the
+						// rename; a new entry not created from a template stores nothing here and
+						// the result stays false.
 						switch (modus)
 						{
 							case AuflistungenEingabemasken.modusBearbeitung.neu:
-								// A new entry not created from a template stores nothing here, yet
-								// the result is still true.
 								if (neuanlegenUeberTemplate)
 								{
 									if (StromDatei != null)
@@ -413,7 +417,7 @@ namespace QuaroVio.Daten.Datenstrukturen
 								}
 								break;
 							case AuflistungenEingabemasken.modusBearbeitung.bearbeiten:
-								AendereDateinamenWordDokumentAufServer();
+								retValue = AendereDateinamenWordDokumentAufServer();
 								break;
 						}
 					}

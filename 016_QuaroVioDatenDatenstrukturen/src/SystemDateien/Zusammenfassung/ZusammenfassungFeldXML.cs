@@ -438,8 +438,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
 
             foreach (ZusammenfassungFeldXML element in zusammenfassungListe)
             {
-                element.setzeEigenschaften();
                 element.setzeEinheit();
+                element.setzeEigenschaften();
             }
 
             return zusammenfassungListe;
@@ -458,8 +458,8 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.Zusammenfassung
 
             if (zusammenfassung != null)
             {
-                zusammenfassung.setzeEigenschaften();
                 zusammenfassung.setzeEinheit();
+                zusammenfassung.setzeEigenschaften();
             }
 
             return zusammenfassung;

@@ -29,9 +29,9 @@ namespace QuaroVio.Daten.Datenstrukturen.SystemDateien.PatientengruppeFreiWaehlb
 				kriterium = kriterium + (kriterium.Equals("") ? "" : " and ") + abfrageBedingung2;
 				kriterium = kriterium.Replace("§feld§", abfrageFeld2);
 				kriterium = kriterium.Replace("§eingabe§", kriteriumSucheText2);
-				if (zeichenkettenKonvertierung)
-					kriterium = QuaroVio.Allgemein.Funktionen.Zeichenketten.Kodierung.EncodeNonAsciiCharacters(kriterium);
 			}
+			if (zeichenkettenKonvertierung)
+				kriterium = QuaroVio.Allgemein.Funktionen.Zeichenketten.Kodierung.EncodeNonAsciiCharacters(kriterium);
 			return kriterium;
 		}
 
