@@ -2412,16 +2412,15 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         }
 
         /// <summary>
-        /// Copies weight and examination kind from a Verlauf. Assigning gewichtVerlauf first
-        /// triggers the per-kg recompute in its setter. At that moment gewichtAufnahmeVerlauf and
-        /// artVerlaufsuntersuchung still hold their earlier values, so that recompute runs with
-        /// them.
+        /// Copies weight and examination kind from a Verlauf. gewichtVerlauf is assigned last,
+        /// because its setter recomputes the per-kg values, and that recompute must already see
+        /// the new gewichtAufnahmeVerlauf and artVerlaufsuntersuchung.
         /// </summary>
         public void setzeWerteVerlauf(Verlauf verl)
         {
-            gewichtVerlauf = verl.gewicht;
             gewichtAufnahmeVerlauf = verl.gewichtAufnahme;
             artVerlaufsuntersuchung = verl.art;
+            gewichtVerlauf = verl.gewicht;
         }
 
         /// <summary>

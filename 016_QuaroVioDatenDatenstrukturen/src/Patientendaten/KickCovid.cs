@@ -1273,7 +1273,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
         /// <summary>
         /// Stichtag des FollowUps für die Anpassung der Fragebögen
         /// </summary>
-        private static DateTime _stichtagFollowUpVersion = new DateTime(2023, 10, 01);
+        private static DateTime _stichtagFollowUpVersion = new DateTime(2024, 11, 06);
         #endregion
 
         #region Konstruktoren
@@ -1325,7 +1325,7 @@ namespace QuaroVio.Daten.Datenstrukturen.Patientendaten
                 datum = DateTime.Now;
 
             // A date before the cutoff selects Initial and any later date selects
-            // FollowUp. For example, 2023-09-30 gives Initial, while 2023-10-01 gives FollowUp, because
+            // FollowUp. For example, 2024-11-05 gives Initial, while 2024-11-06 gives FollowUp, because
             // the comparison is strictly less-than. By this point datum always has a value, so the
             // nullable comparison never sees null.
             if (datum < _stichtagFollowUpVersion)

@@ -58,7 +58,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Allgemein
         /// </summary>
         public void setzeStandardLandAusDiction()
         {
-            if (string.IsNullOrWhiteSpace(_speicherwert))
+            if (string.IsNullOrWhiteSpace(holeSpeicherwert()))
             {
                 // The standard country is turned into its storage value and loaded again, so Wert
                 // comes from the same lookup as stored values.

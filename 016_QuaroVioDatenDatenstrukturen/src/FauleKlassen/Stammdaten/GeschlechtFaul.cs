@@ -41,8 +41,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 
 		public bool istGeschlechtDivers()
 		{
-			// Unlike the other checks this reads Wert without calling setzeWert first, so it
-			// depends on the value having been loaded earlier.
+			setzeWert();
 			return Wert.geschlecht == Auflistungen::AuflistungenStammdaten.geschlecht.nichtBinaer;
 		}
 
@@ -267,6 +266,7 @@ namespace QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten
 
 		public string holeBezeichnungLangGeschlechtBiologisch()
 		{
+			setzeWert();
 			return Wert.geschlechtBiologisch.holeAuswahlOptionLang();
 		}
 
