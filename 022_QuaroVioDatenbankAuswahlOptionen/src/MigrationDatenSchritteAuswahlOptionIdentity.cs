@@ -75,6 +75,11 @@ namespace QuaroVio.Datenbank.AuswahlOptionen.Klassen.PostgreSQL
         {
             foreach (var signaturInfo in this.listeSignaturenMigration)
             {
+                if (!SollSchrittMigrationAusgefuehrtWerden(signaturInfo.signaturInhaltInitialisieren, this.durchfuehrungInhaltInitialisieren))
+                {
+                    continue;
+                }
+
                 var signatur = signaturInfo.signatur;
                 var zugriffSignatur = new Datenbankzugriff(signatur.ErstelleNameDatenbank(), zugriffDatenbank.portDatenbank, zugriffDatenbank.benutzerDatenbank, zugriffDatenbank.hostDatenbank);
                 // The connection is opened only to read current maxima; the ALTER statements run

@@ -337,9 +337,9 @@ namespace QuaroVio.Daten.AuswahlOptionen.Klassen.Insulintherapie
                     break;
                 case AuflistungenInsulinTherapie.artDarstellungInsulinpraeparat.aenderungUnter1_NoBasalrate:
                 {   
-                    // Unlike the mode above, this one keeps every kind except basal, including
+                    // Unlike the mode above, this one keeps every kind except basalrate, including
                     // keinEintrag.
-                    daten.predictorElement = x => (x.artInsulinpraeparat != AuflistungenInsulinTherapie.artInsulinPraeparat.basal);
+                    daten.predictorElement = x => (x.artInsulinpraeparat != AuflistungenInsulinTherapie.artInsulinPraeparat.basalrate);
                 }
 
                     break;

@@ -55,7 +55,7 @@ namespace QuaroVio.Server.Daten.Modelle
 
         public Type BasisKlasse 
         {
-            get { return typeof(DPVModelEigeneMaskeKlassendefinition); }
+            get { return typeof(DPVModelEigeneMaskenBasis); }
         }
 
         /// <summary>

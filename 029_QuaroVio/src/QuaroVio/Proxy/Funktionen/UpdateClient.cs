@@ -40,13 +40,13 @@ namespace QuaroVio.Proxy.Funktionen
 		{
 			ServiceController controller = new("DPVClientUpdateDienst");
 
-			if (controller.Status == ServiceControllerStatus.Running)
-			{
-				return true;
-			}
-
 			try
 			{
+				if (controller.Status == ServiceControllerStatus.Running)
+				{
+					return true;
+				}
+
 				controller.Start();
 			}
 			catch (Exception ex)
