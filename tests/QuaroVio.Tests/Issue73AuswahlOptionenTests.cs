@@ -47,13 +47,15 @@ namespace QuaroVio.Tests
         }
 
         /// <summary>
-        /// Ist der Update-Dienst nicht da, meldet der Client, dass die Aktualisierung nicht möglich ist,
-        /// statt mit der Ausnahme der Statusabfrage abzubrechen.
+        /// Ist der Update-Dienst nicht da, meldet der Client, dass die Aktualisierung nicht möglich ist, und
+        /// VmClientUpdate schließt mit dem Ergebnis false, statt mit der Ausnahme der Statusabfrage abzubrechen.
         /// </summary>
         [Fact]
         public void UpdateOhneInstalliertenDienstEndetMitMeldung()
         {
-            Assert.Null(Record.Exception(() => new UpdateClient().starteUpdateUeberPipe()));
+            bool gestartet = true;
+            Assert.Null(Record.Exception(() => gestartet = new UpdateClient().starteUpdateUeberPipe()));
+            Assert.False(gestartet);
         }
     }
 }

@@ -1,10 +1,13 @@
 using System;
 using QuaroVio.Allgemein.Auflistungen;
 using QuaroVio.Daten.AuswahlOptionen.Klassen;
+using QuaroVio.Daten.AuswahlOptionen.Klassen.Systemeinstellungen;
 using QuaroVio.Daten.Datenstrukturen.FauleKlassen.Allgemein;
+using QuaroVio.Daten.Datenstrukturen.FauleKlassen.Stammdaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten;
 using QuaroVio.Daten.Datenstrukturen.Patientendaten.Listen;
 using QuaroVio.Daten.Datenzugriff;
+using QuaroVio.Daten.Funktionen.PruefungBlutdruck;
 using QuaroVio.Proxy;
 using Xunit;
 
@@ -34,6 +37,20 @@ namespace QuaroVio.Tests
         public void StandardlandUeberschreibtKeinGewaehltesLand()
         {
             Assert.Equal(new[] { "A", "D" }, Testumgebung.erstelleClient<ClientIssue73Patientendaten>().landNachStandardland("A"));
+        }
+
+        /// <summary>
+        /// Nach der Second Task Force gilt für 10 bis 12 Jahre die systolische Grenze 126, erst ab 13 Jahren 136:
+        /// 130 mmHg ist mit 11 Jahren pathologisch, mit 13 Jahren nicht.
+        /// </summary>
+        [Fact]
+        public void SecondTaskForceHatFuerZehnBisZwoelfJahreEigeneSystolischeGrenze()
+        {
+            BlutdruckPathologisch pathologisch = new BlutdruckPathologisch(false) { ReferenzwerteBlutdruck = DictionSDSBlutdruck.holeOption(DictionSDSBlutdruck.SPEICHERWERTSECONDTASKFORCE) };
+            GeschlechtFaul weiblich = new GeschlechtFaul { Wert = Geschlecht.holeOption("W") };
+
+            Assert.True(pathologisch.pruefePathologisch(new DateTime(2013, 1, 1), weiblich, new DateTime(2024, 6, 1), 130, 70, 150));
+            Assert.False(pathologisch.pruefePathologisch(new DateTime(2011, 1, 1), weiblich, new DateTime(2024, 6, 1), 130, 70, 160));
         }
 
         /// <summary>

@@ -71,9 +71,8 @@ namespace QuaroVio.Client.DialogFenster.ViewModels
             // exception in DoWork also ends up in the warning branch.
             if (_updateClient.installationsdateiDa())
             {
-                _updateClient.starteUpdateUeberPipe();
                 // Closes the dialog with a positive result only after the update was started.
-                dialogErgebnis = true;
+                dialogErgebnis = _updateClient.starteUpdateUeberPipe();
             }
             else
             {

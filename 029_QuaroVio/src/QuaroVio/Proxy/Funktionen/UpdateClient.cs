@@ -58,12 +58,12 @@ namespace QuaroVio.Proxy.Funktionen
 			return true;
 		}
 
-		public void starteUpdateUeberPipe()
+		public bool starteUpdateUeberPipe()
 		{
 			if (!starteUpdateDienst())
 			{
 				MeldungFehler.meldung(SprachDateien.ladeZeichenKetten("wbMeldungClientAktualisierungNichtMoeglich"));
-				return;
+				return false;
 			}
 
 			NamedPipeClientStream pipeClient = new("127.0.0.1", "DPVClientUpdatePipe", PipeDirection.Out, PipeOptions.None, TokenImpersonationLevel.Impersonation);
@@ -79,6 +79,7 @@ namespace QuaroVio.Proxy.Funktionen
 			sw.WriteLine(verbindungsString);
 			sw.Flush();
 			pipeClient.Close();
+			return true;
 		}
 
 		#endregion Funktionen

@@ -92,8 +92,7 @@ namespace QuaroVio.Daten.Funktionen.PruefungBlutdruck
 
         private bool pruefeSecondtaskforcePathologisch(double alter, double systole, double diastole)
         {
-            // Age bands are in years. Age exactly 2 falls in the first band, and ages 10 to under
-            // 16 share the systolic limit of 136.
+            // Age bands are in years. Age exactly 2 falls in the first band.
             if (alter <= 2.0 && systole > 111.0)
             {
                 return true;
@@ -106,7 +105,7 @@ namespace QuaroVio.Daten.Funktionen.PruefungBlutdruck
             {
                 return true;
             }
-            if (alter >= 10.0 && alter < 13.0 && systole > 136.0)
+            if (alter >= 10.0 && alter < 13.0 && systole > 126.0)
             {
                 return true;
             }
