@@ -103,7 +103,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
         /// <summary>
         /// Handled is always set, so rejected input is dropped and accepted input reaches the box
-        /// only through schreibeTextInTextBox.
+        /// only through schreibeTextInTextBox. A read-only box takes no input.
         /// </summary>
         private void PreviewTextInputHandler(object sender, TextCompositionEventArgs e)
         {
@@ -112,7 +112,7 @@ namespace QuaroVio.Client.Allgemein.Verhalten
             string eingetragenerText = e.Text;
             string textSoll = schreibeNeuenText(eingetragenerText);
 
-            if (validiereText(textSoll, eingetragenerText))
+            if (!((TextBox)AssociatedObject).IsReadOnly && validiereText(textSoll, eingetragenerText))
             {
                 schreibeTextInTextBox(textSoll);
             }
@@ -126,9 +126,10 @@ namespace QuaroVio.Client.Allgemein.Verhalten
 
             bereiteEingabeVor();
 
+            // A read-only box keeps its own key handling: navigation, selection, copying and
+            // leaving the field work, and the box itself refuses every edit.
             if (textBox.IsReadOnly)
             {
-                e.Handled = true;
                 return;
             }
 

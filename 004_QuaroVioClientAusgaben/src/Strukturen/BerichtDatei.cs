@@ -262,10 +262,11 @@ namespace QuaroVio.Client.Ausgaben.Strukturen
             #region RTF-Datei schreiben
             TextRange range = new TextRange(doc.ContentStart, doc.ContentEnd);
 
-            // The RTF file is written only if the range supports the RTF format.
+            // The RTF file is written only if the range supports the RTF format, named after the
+            // report (".rtf" appended, as for PDF) in the folder of the temporary XPS file.
             if (range.CanSave(System.Windows.DataFormats.Rtf))
             {
-                using (FileStream fs = new FileStream(@"C:\programdata\dravator\dpv\test.rtf", FileMode.Create))
+                using (FileStream fs = new FileStream(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), dateiName + ".rtf"), FileMode.Create))
                 {
                     range.Save(fs, System.Windows.DataFormats.Rtf);
                 }

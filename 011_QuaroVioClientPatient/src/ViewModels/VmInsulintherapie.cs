@@ -646,13 +646,13 @@ namespace QuaroVio.Client.Patient.ViewModels
                 beimReiterWechselnInsulintherapie();
 
                 if (pumpe.aufrufBasalrateBisher
-                    && insulintherapieBisher.GetType() != typeof(Pumpe))
+                    && insulintherapieBisher?.GetType() != typeof(Pumpe))
                 {
                     return false;
                 }
 
                 if (pumpe.aufrufBasalrateEmpfohlen
-                    && insulintherapieEmpfohlen.GetType() != typeof(Pumpe))
+                    && insulintherapieEmpfohlen?.GetType() != typeof(Pumpe))
                 {
                     return false;
                 }

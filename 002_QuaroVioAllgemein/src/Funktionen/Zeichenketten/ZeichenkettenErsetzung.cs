@@ -120,8 +120,8 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
             // Only as many placeholders as there are values are replaced; others stay in the text.
             for ( int i = 0 ; i <= parameterListe.Length - 1 ; i++ )
             {
-                // Values that are not strings are treated like null and become the error text.
-                string tmpStr = parameterListe[i] as string;
+                // Values that are not strings are inserted in their string form; null becomes the error text.
+                string tmpStr = parameterListe[i]?.ToString();
                 string ersetzeDurch = tmpStr ?? SprachDateien.ladeZeichenKetten( "wbFehlerInKlammern" );
 
                 // An empty value leaves its placeholder in place.
@@ -147,7 +147,7 @@ namespace QuaroVio.Allgemein.Funktionen.Zeichenketten
 
             for ( int intI = 0 ; intI <= parameterListe.Length - 1 ; intI++ )
             {
-                string tmpStr = parameterListe[intI] as string;
+                string tmpStr = parameterListe[intI]?.ToString();
                 string ersetzeDurch = tmpStr ?? SprachDateien.ladeZeichenKetten( "wbFehlerInKlammern" );
 
                 if ( string.IsNullOrEmpty(ersetzeDurch) ) { continue; }
