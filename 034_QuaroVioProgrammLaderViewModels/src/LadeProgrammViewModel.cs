@@ -1646,7 +1646,7 @@ namespace QuaroVioProgrammLader.ViewModels
             var pfad_datei = Path.Combine(folder, Path.GetFileName(e.LocalSource));
             this.Ladeprogramm.Engine.SetLocalSource(e.PackageOrContainerId, e.PayloadId, pfad_datei);
 
-            // Nur wenn die Datei dort liegt, erneut versuchen; sonst meldet die Engine sie als nicht gefunden, statt dieselbe Suche endlos zu wiederholen.
+            // Nur wenn die Datei dort liegt, erneut versuchen; sonst meldet die Engine sie als nicht gefunden.
             e.Result = File.Exists(pfad_datei) ? Result.Retry : Result.Ok;
             this.Ladeprogramm.Engine.Log(LogLevel.Verbose, string.Format("OnResolveSource: LocalSource: {0}; Result: {1}; folder: {2}; pfad_datei: {3}", e.LocalSource, e.Result, folder, pfad_datei));
         }
